@@ -1,0 +1,182 @@
+using System;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Collections.Generic;
+using System.CodeDom.Compiler;
+using System.Diagnostics.CodeAnalysis;
+using Opc.Ua;
+
+
+namespace Opc.Ua.Gds
+{
+    #region RevokeCertificateMethodStateResult Class
+    /// <remarks />
+    public class RevokeCertificateMethodStateResult
+    {
+        /// <remarks />
+        public ServiceResult ServiceResult { get; set; }
+    }
+    #endregion
+
+    #region RevokeCertificateMethodState Class
+    #pragma warning disable 1591
+    #pragma warning restore 1591
+    /// <remarks />
+    [GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3+de5e8b6acf5fba0bedfaa92769ad19ee956ca973")]
+    [ExcludeFromCodeCoverage]
+    public class RevokeCertificateMethodState : MethodState
+    {
+        #region Public Fields
+        /// <remarks />
+        public RevokeCertificateMethodStateMethodCallHandler OnCall;
+
+        /// <remarks />
+        public RevokeCertificateMethodStateMethodAsyncCallHandler OnCallAsync;
+        #endregion
+
+        #region Contructor
+        /// <remarks />
+        public RevokeCertificateMethodState(NodeState parent) : base(parent)
+        {
+        }
+
+        /// <remarks />
+        public static new NodeState Construct(NodeState parent)
+        {
+            return new RevokeCertificateMethodState(parent);
+        }
+        #endregion
+
+        #region Public Methods
+
+        /// <remarks />
+        public override bool DeepEquals(NodeState node)
+        {
+            if (!(node is RevokeCertificateMethodState target))
+            {
+                return false;
+            }
+
+            if (!base.DeepEquals(target))
+            {
+                return false;
+            }
+
+            return true;
+        }
+
+        /// <remarks />
+        public override int DeepGetHashCode()
+        {
+            return base.DeepGetHashCode();
+        }
+        #endregion
+
+        #region Protected Methods
+
+        /// <inheritdoc/>
+        protected override void CopyTo(NodeState target)
+        {
+            if (target is not RevokeCertificateMethodState instance)
+            {
+                return;
+            }
+
+            base.CopyTo(target);
+        }
+
+        /// <inheritdoc/>
+        protected override NodeState CreateCopy()
+        {
+            return new RevokeCertificateMethodState(null);
+        }
+
+        /// <inheritdoc/>
+        protected override void Initialize(ISystemContext context)
+        {
+            base.Initialize(context);
+            Initialize(context, OpcUaGdsExtensions.CreateInstanceOfRevokeCertificateMethodType(context, null, default)!);
+            InitializeOptionalChildren(context);
+        }
+
+        /// <inheritdoc/>
+        protected override void InitializeOptionalChildren(ISystemContext context)
+        {
+            base.InitializeOptionalChildren(context);
+        }
+
+        /// <inheritdoc/>
+        protected override ServiceResult Call(
+            ISystemContext _context,
+            NodeId _objectId,
+            ArrayOf<Variant> _inputArguments,
+            List<Variant> _outputArguments)
+        {
+            if (OnCall == null)
+            {
+                return base.Call(_context, _objectId, _inputArguments, _outputArguments);
+            }
+            ServiceResult _result = null;
+            NodeId trustListId = default;
+            _inputArguments[0].TryGetValue(ref trustListId);
+            ByteString certificate = default;
+            _inputArguments[1].TryGetValue(ref certificate);
+
+            if (OnCall != null)
+            {
+                _result = OnCall(
+                    _context,
+                    this,
+                    _objectId,
+                    trustListId,
+                    certificate);
+            }
+            return _result;
+        }
+
+        /// <inheritdoc/>
+        protected override async ValueTask<ServiceResult> CallAsync(
+            ISystemContext _context,
+            NodeId _objectId,
+            ArrayOf<Variant> _inputArguments,
+            List<Variant> _outputArguments,
+            CancellationToken cancellationToken = default)
+        {
+            RevokeCertificateMethodStateResult result = null;
+            if (OnCall == null && OnCallAsync == null)
+            {
+                return await base.CallAsync(_context, _objectId, _inputArguments, _outputArguments, cancellationToken).ConfigureAwait(false);
+            }
+
+            NodeId trustListId = default;
+            _inputArguments[0].TryGetValue(ref trustListId);
+            ByteString certificate = default;
+            _inputArguments[1].TryGetValue(ref certificate);
+
+            if (OnCallAsync != null)
+            {
+                result = await OnCallAsync(
+                    _context,
+                    this,
+                    _objectId,
+                    trustListId,
+                    certificate,
+                    cancellationToken)
+                .ConfigureAwait(false);
+            }
+            else if (OnCall != null)
+            {
+                return Call(
+                    _context,
+                    _objectId,
+                    _inputArguments,
+                    _outputArguments);
+            }
+
+            return result?.ServiceResult;
+        }
+
+        #endregion
+    }
+    #endregion
+}

@@ -1,0 +1,23 @@
+#nullable enable
+#pragma warning disable CS8625, CS8619, CS8524
+namespace Opc.Ua.Gds
+{
+    using System.Xml.Serialization;
+    using Opc.Ua;
+
+    /// <summary>
+    /// A typed proxy for a CertificateRequestedAuditEventType.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.0+03d99f3e0df6c04ee6d4a51fed961af59a289e52")]
+    public class CertificateRequestedAuditEventTypeClient : AuditUpdateMethodEventTypeClient
+    {
+        #region Constructors
+        public CertificateRequestedAuditEventTypeClient(Opc.Ua.Client.ISessionClient session, Opc.Ua.NodeId objectId, Opc.Ua.ITelemetryContext telemetry) : 
+                base(session, objectId, telemetry)
+        {
+        }
+        #endregion
+    }
+}
+#pragma warning restore CS8625, CS8619, CS8524
+#nullable restore

@@ -1,0 +1,22 @@
+using System.CodeDom.Compiler;
+using Opc.Ua;
+
+#nullable enable
+
+namespace Opc.Ua
+{
+    /// <summary>
+    /// Strong-typed client wrapper for the AlarmSuppressionGroupType type.
+    /// </summary>
+    [GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.1+07e62f72500cc0923a2bab940653c8c1116fa286")]
+    public class AlarmSuppressionGroupTypeClient : AlarmGroupTypeClient
+    {
+        /// <summary>
+        /// Initializes a new instance from an existing session.
+        /// </summary>
+        public AlarmSuppressionGroupTypeClient(ISessionClient session, NodeId objectId, ITelemetryContext telemetry)
+            : base(session, objectId, telemetry)
+        {
+        }
+    }
+}

@@ -1,0 +1,30 @@
+#nullable enable
+
+using System.CodeDom.Compiler;
+using Opc.Ua;
+
+namespace Opc.Ua
+{
+    #region Client Class
+#if SERVERONLY_NAMING
+    /// <summary>
+    /// The AuditCancelEventType
+    /// Used to report an audit change associated with calls to the Server.Cancel Service.
+    /// </summary>
+#endif
+    [GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.1+07e62f72500cc0923a2bab940653c8c1116fa286")]
+    public class AuditCancelEventTypeClient : Opc.Ua.AuditSessionEventTypeClient
+    {
+        #region Constructors
+        public AuditCancelEventTypeClient(
+            ISessionClient session,
+            NodeId objectId,
+            ITelemetryContext telemetry)
+            : base(session, objectId, telemetry)
+        {
+        }
+        #endregion
+    }
+    #endregion
+}
+#nullable restore

@@ -1,0 +1,30 @@
+#nullable enable
+
+using System.CodeDom.Compiler;
+using Opc.Ua;
+
+namespace Opc.Ua
+{
+    #region Client Class
+#if SERVERONLY_NAMING
+    /// <summary>
+    /// The AuditChannelEventType
+    /// Used to report problems with a SecureChannel (e.g. errors discovered when opening or renewing the SecureChannel).
+    /// </summary>
+#endif
+    [GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.1+07e62f72500cc0923a2bab940653c8c1116fa286")]
+    public class AuditChannelEventTypeClient : Opc.Ua.AuditSecurityEventTypeClient
+    {
+        #region Constructors
+        public AuditChannelEventTypeClient(
+            ISessionClient session,
+            NodeId objectId,
+            ITelemetryContext telemetry)
+            : base(session, objectId, telemetry)
+        {
+        }
+        #endregion
+    }
+    #endregion
+}
+#nullable restore

@@ -1,0 +1,116 @@
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using Opc.Ua;
+
+namespace Opc.Ua
+{
+    /// <summary>
+    /// Typed event field record for AuditConditionShelvingEventType
+    /// (namespace http://opcfoundation.org/UA/).
+    /// </summary>
+    [GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.1+07e62f72500cc0923a2bab940653c8c1116fa286")]
+    public record AuditConditionShelvingEventTypeRecord : AuditConditionEventTypeRecord
+    {
+        /// <summary>
+        /// The ShelvingTime.
+        /// </summary>
+        public double? ShelvingTime
+        {
+            get => m_shelvingTime;
+            init => m_shelvingTime = value;
+        }
+        private readonly double? m_shelvingTime;
+
+        /// <summary>
+        /// Decoder methods and standard field definitions for AuditConditionShelvingEventTypeRecord.
+        /// </summary>
+        public static class Decoder
+        {
+            /// <summary>
+            /// Decodes a flat field list into a AuditConditionShelvingEventTypeRecord.
+            /// </summary>
+            public static AuditConditionShelvingEventTypeRecord Decode(IReadOnlyList<Variant> fields)
+            {
+                if (fields == null || fields.Count == 0)
+                {
+                    return null;
+                }
+
+                return new AuditConditionShelvingEventTypeRecord
+                {
+                    EventId = EventRecordFieldReaders.GetByteString(fields, 0),
+                    EventType = EventRecordFieldReaders.GetNodeId(fields, 1),
+                    SourceNode = EventRecordFieldReaders.GetNodeId(fields, 2),
+                    SourceName = EventRecordFieldReaders.GetString(fields, 3),
+                    Time = EventRecordFieldReaders.GetNullableDateTime(fields, 4),
+                    ReceiveTime = EventRecordFieldReaders.GetNullableDateTime(fields, 5),
+                    LocalTime = EventRecordFieldReaders.GetVariant(fields, 6),
+                    Message = EventRecordFieldReaders.GetLocalizedText(fields, 7),
+                    Severity = EventRecordFieldReaders.GetNullableUInt16(fields, 8),
+                    ConditionClassId = EventRecordFieldReaders.GetNodeId(fields, 9),
+                    ConditionClassName = EventRecordFieldReaders.GetLocalizedText(fields, 10),
+                    ConditionSubClassId = EventRecordFieldReaders.GetNodeIdArray(fields, 11),
+                    ConditionSubClassName = EventRecordFieldReaders.GetLocalizedTextArray(fields, 12),
+                    ActionTimeStamp = EventRecordFieldReaders.GetNullableDateTime(fields, 13),
+                    Status = EventRecordFieldReaders.GetNullableBool(fields, 14),
+                    ServerId = EventRecordFieldReaders.GetString(fields, 15),
+                    ClientAuditEntryId = EventRecordFieldReaders.GetString(fields, 16),
+                    ClientUserId = EventRecordFieldReaders.GetString(fields, 17),
+                    ClientApplicationUri = EventRecordFieldReaders.GetString(fields, 18),
+                    MethodId = EventRecordFieldReaders.GetNodeId(fields, 19),
+                    StatusCodeId = EventRecordFieldReaders.GetStatusCode(fields, 20),
+                    InputArguments = EventRecordFieldReaders.GetVariantArray(fields, 21),
+                    OutputArguments = EventRecordFieldReaders.GetVariantArray(fields, 22),
+                    ShelvingTime = EventRecordFieldReaders.GetNullableDouble(fields, 23),
+                };
+            }
+
+            /// <summary>
+            /// Standard body fields for AuditConditionShelvingEventType in declaration order.
+            /// </summary>
+            public static readonly QualifiedName[][] StandardFields =
+            [
+                [QualifiedName.From("EventId")],
+                [QualifiedName.From("EventType")],
+                [QualifiedName.From("SourceNode")],
+                [QualifiedName.From("SourceName")],
+                [QualifiedName.From("Time")],
+                [QualifiedName.From("ReceiveTime")],
+                [QualifiedName.From("LocalTime")],
+                [QualifiedName.From("Message")],
+                [QualifiedName.From("Severity")],
+                [QualifiedName.From("ConditionClassId")],
+                [QualifiedName.From("ConditionClassName")],
+                [QualifiedName.From("ConditionSubClassId")],
+                [QualifiedName.From("ConditionSubClassName")],
+                [QualifiedName.From("ActionTimeStamp")],
+                [QualifiedName.From("Status")],
+                [QualifiedName.From("ServerId")],
+                [QualifiedName.From("ClientAuditEntryId")],
+                [QualifiedName.From("ClientUserId")],
+                [QualifiedName.From("ClientApplicationUri")],
+                [QualifiedName.From("MethodId")],
+                [QualifiedName.From("StatusCodeId")],
+                [QualifiedName.From("InputArguments")],
+                [QualifiedName.From("OutputArguments")],
+                [QualifiedName.From("ShelvingTime")],
+            ];
+        }
+
+        /// <summary>
+        /// Static factory helpers for event filters using the standard field list.
+        /// </summary>
+        public static class EventFilters
+        {
+            /// <summary>
+            /// Builds an <see cref="EventFilter"/> selecting all standard fields for AuditConditionShelvingEventType.
+            /// </summary>
+            public static EventFilter Build(EventRecordDecoderRegistry registry = null)
+            {
+                return EventFilterFactory.Create(
+                    ObjectTypeIds.AuditConditionShelvingEventType,
+                    registry);
+            }
+        }
+    }
+}

@@ -1,0 +1,86 @@
+#nullable enable
+
+#pragma warning disable CS1591 // missing XML comment for publicly visible type or member
+
+using System;
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+
+namespace Opc.Ua
+{
+    /// <summary>
+    /// Strongly-typed record for the AuditSecurityEventType event.
+    /// </summary>
+    [GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3+de5e8b6acf5fba0bedfaa92769ad19ee956ca973")]
+    public record AuditSecurityEventTypeRecord : AuditEventTypeRecord, IEquatable<AuditSecurityEventTypeRecord>
+    {
+        public StatusCode StatusCodeId { get; init; }
+
+        public static class Decoder
+        {
+
+            public static AuditSecurityEventTypeRecord? Decode(IReadOnlyList<Variant> fields)
+            {
+                if (fields is null || fields.Count == 0)
+                {
+                    return null;
+                }
+                return new AuditSecurityEventTypeRecord
+                {
+                    EventId = EventRecordFieldReaders.GetByteString(fields, 0),
+                    EventType = EventRecordFieldReaders.GetNodeId(fields, 1),
+                    SourceNode = EventRecordFieldReaders.GetNodeId(fields, 2),
+                    SourceName = EventRecordFieldReaders.GetString(fields, 3),
+                    Time = EventRecordFieldReaders.GetNullableDateTime(fields, 4),
+                    ReceiveTime = EventRecordFieldReaders.GetNullableDateTime(fields, 5),
+                    LocalTime = EventRecordFieldReaders.GetVariant(fields, 6),
+                    Message = EventRecordFieldReaders.GetLocalizedText(fields, 7),
+                    Severity = EventRecordFieldReaders.GetNullableUInt16(fields, 8),
+                    ConditionClassId = EventRecordFieldReaders.GetNodeId(fields, 9),
+                    ConditionClassName = EventRecordFieldReaders.GetLocalizedText(fields, 10),
+                    ConditionSubClassId = EventRecordFieldReaders.GetNodeIdArray(fields, 11),
+                    ConditionSubClassName = EventRecordFieldReaders.GetLocalizedTextArray(fields, 12),
+                    ActionTimeStamp = EventRecordFieldReaders.GetNullableDateTime(fields, 13),
+                    Status = EventRecordFieldReaders.GetNullableBool(fields, 14),
+                    ServerId = EventRecordFieldReaders.GetString(fields, 15),
+                    ClientAuditEntryId = EventRecordFieldReaders.GetString(fields, 16),
+                    ClientUserId = EventRecordFieldReaders.GetString(fields, 17),
+                    ClientApplicationUri = EventRecordFieldReaders.GetString(fields, 18),
+                    StatusCodeId = EventRecordFieldReaders.GetStatusCode(fields, 19),
+                };
+            }
+
+            public static readonly QualifiedName[][] StandardFields =
+            [
+                [QualifiedName.From("EventId")],
+                [QualifiedName.From("EventType")],
+                [QualifiedName.From("SourceNode")],
+                [QualifiedName.From("SourceName")],
+                [QualifiedName.From("Time")],
+                [QualifiedName.From("ReceiveTime")],
+                [QualifiedName.From("LocalTime")],
+                [QualifiedName.From("Message")],
+                [QualifiedName.From("Severity")],
+                [QualifiedName.From("ConditionClassId")],
+                [QualifiedName.From("ConditionClassName")],
+                [QualifiedName.From("ConditionSubClassId")],
+                [QualifiedName.From("ConditionSubClassName")],
+                [QualifiedName.From("ActionTimeStamp")],
+                [QualifiedName.From("Status")],
+                [QualifiedName.From("ServerId")],
+                [QualifiedName.From("ClientAuditEntryId")],
+                [QualifiedName.From("ClientUserId")],
+                [QualifiedName.From("ClientApplicationUri")],
+                [QualifiedName.From("StatusCodeId")]
+            ];
+        }
+
+        public static class EventFilters
+        {
+            public static EventFilter Build(EventRecordDecoderRegistry? registry = null)
+            {
+                return EventFilterFactory.Create(ObjectTypeIds.AuditSecurityEventType, registry);
+            }
+        }
+    }
+}

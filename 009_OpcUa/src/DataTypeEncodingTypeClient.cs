@@ -1,0 +1,20 @@
+#pragma warning disable CS1591
+using Opc.Ua;
+
+#nullable enable
+
+namespace Opc.Ua
+{
+    /// <summary>
+    /// Client proxy for a DataTypeEncodingType object; adds nothing to the base object client.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Opc.Ua.SourceGeneration.Core", "2.0.3+de5e8b6acf5fba0bedfaa92769ad19ee956ca973")]
+    public class DataTypeEncodingTypeClient : BaseObjectTypeClient
+    {
+        public DataTypeEncodingTypeClient(ISessionClient session, NodeId objectId, ITelemetryContext telemetry)
+        :
+            base(session, objectId, telemetry)
+        {
+        }
+    }
+}

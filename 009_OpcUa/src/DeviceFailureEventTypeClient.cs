@@ -1,0 +1,22 @@
+#pragma warning disable CS1591
+using Opc.Ua;
+
+#nullable enable
+
+namespace Opc.Ua
+{
+    /// <summary>
+    /// Client proxy for a DeviceFailureEventType object. It adds no members to the system event
+    /// client.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Opc.Ua.SourceGeneration.Core", "2.0.3+de5e8b6acf5fba0bedfaa92769ad19ee956ca973")]
+    public class DeviceFailureEventTypeClient : SystemEventTypeClient
+    {
+        public DeviceFailureEventTypeClient(ISessionClient session, NodeId objectId, ITelemetryContext telemetry)
+        :
+            base(session, objectId, telemetry)
+        {
+        }
+        
+    }
+}

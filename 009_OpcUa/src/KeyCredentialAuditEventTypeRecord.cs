@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Generic;
+using Opc.Ua;
+
+namespace Opc.Ua
+{
+	#region KeyCredentialAuditEventTypeRecord Class
+	/// <summary>
+	/// A typed in-memory representation of built-in event KeyCredentialAuditEventType.
+	/// </summary>
+	[System.CodeDom.Compiler.GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3+de5e8b6acf5fba0bedfaa92769ad19ee956ca973")]
+	public record KeyCredentialAuditEventTypeRecord : AuditUpdateMethodEventTypeRecord, IEquatable<KeyCredentialAuditEventTypeRecord>
+	{
+		/// <summary>
+		/// Decodes KeyCredentialAuditEventTypeRecord from event filter select-clause fields.
+		/// </summary>
+		public static class Decoder
+		{
+			public static KeyCredentialAuditEventTypeRecord Decode(IReadOnlyList<Variant> fields)
+			{
+				if (fields == null || fields.Count == 0)
+				{
+					return null;
+				}
+
+				return new KeyCredentialAuditEventTypeRecord
+				{
+					EventId = EventRecordFieldReaders.GetByteString(fields, 0),
+					EventType = EventRecordFieldReaders.GetNodeId(fields, 1),
+					SourceNode = EventRecordFieldReaders.GetNodeId(fields, 2),
+					SourceName = EventRecordFieldReaders.GetString(fields, 3),
+					Time = EventRecordFieldReaders.GetNullableDateTime(fields, 4),
+					ReceiveTime = EventRecordFieldReaders.GetNullableDateTime(fields, 5),
+					LocalTime = EventRecordFieldReaders.GetVariant(fields, 6),
+					Message = EventRecordFieldReaders.GetLocalizedText(fields, 7),
+					Severity = EventRecordFieldReaders.GetNullableUInt16(fields, 8),
+					ConditionClassId = EventRecordFieldReaders.GetNodeId(fields, 9),
+					ConditionClassName = EventRecordFieldReaders.GetLocalizedText(fields, 10),
+					ConditionSubClassId = EventRecordFieldReaders.GetNodeIdArray(fields, 11),
+					ConditionSubClassName = EventRecordFieldReaders.GetLocalizedTextArray(fields, 12),
+					ActionTimeStamp = EventRecordFieldReaders.GetNullableDateTime(fields, 13),
+					Status = EventRecordFieldReaders.GetNullableBool(fields, 14),
+					ServerId = EventRecordFieldReaders.GetString(fields, 15),
+					ClientAuditEntryId = EventRecordFieldReaders.GetString(fields, 16),
+					ClientUserId = EventRecordFieldReaders.GetString(fields, 17),
+					ClientApplicationUri = EventRecordFieldReaders.GetString(fields, 18),
+					MethodId = EventRecordFieldReaders.GetNodeId(fields, 19),
+					StatusCodeId = EventRecordFieldReaders.GetStatusCode(fields, 20),
+					InputArguments = EventRecordFieldReaders.GetVariantArray(fields, 21),
+					OutputArguments = EventRecordFieldReaders.GetVariantArray(fields, 22),
+					ResourceUri = EventRecordFieldReaders.GetString(fields, 23)
+				};
+			}
+
+			/// <summary>
+			/// Standard OPC UA event filter fields for KeyCredentialAuditEventType.
+			/// </summary>
+			public static readonly QualifiedName[][] StandardFields =
+			[
+				new[] { QualifiedName.From("EventId") },
+				new[] { QualifiedName.From("EventType") },
+				new[] { QualifiedName.From("SourceNode") },
+				new[] { QualifiedName.From("SourceName") },
+				new[] { QualifiedName.From("Time") },
+				new[] { QualifiedName.From("ReceiveTime") },
+				new[] { QualifiedName.From("LocalTime") },
+				new[] { QualifiedName.From("Message") },
+				new[] { QualifiedName.From("Severity") },
+				new[] { QualifiedName.From("ConditionClassId") },
+				new[] { QualifiedName.From("ConditionClassName") },
+				new[] { QualifiedName.From("ConditionSubClassId") },
+				new[] { QualifiedName.From("ConditionSubClassName") },
+				new[] { QualifiedName.From("ActionTimeStamp") },
+				new[] { QualifiedName.From("Status") },
+				new[] { QualifiedName.From("ServerId") },
+				new[] { QualifiedName.From("ClientAuditEntryId") },
+				new[] { QualifiedName.From("ClientUserId") },
+				new[] { QualifiedName.From("ClientApplicationUri") },
+				new[] { QualifiedName.From("MethodId") },
+				new[] { QualifiedName.From("StatusCodeId") },
+				new[] { QualifiedName.From("InputArguments") },
+				new[] { QualifiedName.From("OutputArguments") },
+				new[] { QualifiedName.From("ResourceUri") }
+			];
+		}
+
+		/// <summary>
+		/// Builds EventFilter for KeyCredentialAuditEventType.
+		/// </summary>
+		public static class EventFilters
+		{
+			public static EventFilter Build(EventRecordDecoderRegistry registry = null)
+			{
+				return EventFilterFactory.Create(ObjectTypeIds.KeyCredentialAuditEventType, registry);
+			}
+		}
+
+		private readonly string m_resourceUri;
+		protected override Type EqualityContract => typeof(KeyCredentialAuditEventTypeRecord);
+		public string ResourceUri
+		{
+			get
+			{
+				return m_resourceUri;
+			}
+			init
+			{
+				m_resourceUri = value;
+			}
+		}
+
+		#region ToString Function
+		/// <inheritdoc/>
+		public override string ToString()
+		{
+			var builder = new System.Text.StringBuilder();
+			builder.Append(nameof(KeyCredentialAuditEventTypeRecord));
+			builder.Append(" { ");
+			if (PrintMembers(builder))
+			{
+				builder.Append(' ');
+			}
+
+			builder.Append('}');
+			return builder.ToString();
+		}
+
+		/// <inheritdoc/>
+		protected override bool PrintMembers(System.Text.StringBuilder builder)
+		{
+			if (base.PrintMembers(builder))
+			{
+				builder.Append(", ");
+			}
+
+			builder.Append("ResourceUri = ");
+			builder.Append(ResourceUri);
+			return true;
+		}
+		#endregion
+
+		#region Equality Function
+		/// <inheritdoc/>
+		public override int GetHashCode()
+		{
+			return base.GetHashCode() * -1521134295 + EqualityComparer<string>.Default.GetHashCode(m_resourceUri);
+		}
+
+		/// <inheritdoc/>
+		public virtual bool Equals(KeyCredentialAuditEventTypeRecord other)
+		{
+			return ((object)this == other) || base.Equals(other) && EqualityComparer<string>.Default.Equals(m_resourceUri, other.m_resourceUri);
+		}
+		#endregion
+
+		#region Constructors
+		/// <summary>
+		/// The copy constructor.
+		/// </summary>
+		protected KeyCredentialAuditEventTypeRecord(KeyCredentialAuditEventTypeRecord original) : base(original)
+		{
+			m_resourceUri = original.m_resourceUri;
+		}
+
+		/// <summary>
+		/// The default constructor.
+		/// </summary>
+		public KeyCredentialAuditEventTypeRecord()
+		{
+			m_resourceUri = default;
+		}
+		#endregion
+	}
+	#endregion
+}

@@ -1,0 +1,16 @@
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+using Microsoft.Extensions.Logging;
+using Opc.Ua;
+
+namespace Opc.Ua
+{
+    [GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.1+07e62f72500cc0923a2bab940653c8c1116fa286")]
+    public class LogOverflowEventTypeClient : BaseEventTypeClient
+    {
+        public LogOverflowEventTypeClient(ISessionClient session, NodeId objectId, ITelemetryContext telemetry)
+            : base(session, objectId, telemetry)
+        {
+        }
+    }
+}

@@ -1,0 +1,228 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+
+namespace Opc.Ua
+{
+    /// <summary>
+    /// Typed record view of a <c>NonExclusiveDeviationAlarmType</c> event.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.1+07e62f72500cc0923a2bab940653c8c1116fa286")]
+    public record NonExclusiveDeviationAlarmTypeRecord : NonExclusiveLimitAlarmTypeRecord, IEquatable<NonExclusiveDeviationAlarmTypeRecord>
+    {
+        /// <summary>
+        /// Decodes an event payload from a fields vector into this record type.
+        /// </summary>
+        public static class Decoder
+        {
+            /// <summary>
+            /// Decode the supplied event fields into a typed record.
+            /// </summary>
+            public static NonExclusiveDeviationAlarmTypeRecord Decode(IReadOnlyList<Variant> fields)
+            {
+                if (fields == null || fields.Count == 0) {
+                    return null;
+                }
+
+                return new NonExclusiveDeviationAlarmTypeRecord {
+                    EventId = EventRecordFieldReaders.GetByteString(fields, 0),
+                    EventType = EventRecordFieldReaders.GetNodeId(fields, 1),
+                    SourceNode = EventRecordFieldReaders.GetNodeId(fields, 2),
+                    SourceName = EventRecordFieldReaders.GetString(fields, 3),
+                    Time = EventRecordFieldReaders.GetNullableDateTime(fields, 4),
+                    ReceiveTime = EventRecordFieldReaders.GetNullableDateTime(fields, 5),
+                    LocalTime = EventRecordFieldReaders.GetVariant(fields, 6),
+                    Message = EventRecordFieldReaders.GetLocalizedText(fields, 7),
+                    Severity = EventRecordFieldReaders.GetNullableUInt16(fields, 8),
+                    ConditionClassId = EventRecordFieldReaders.GetNodeId(fields, 9),
+                    ConditionClassName = EventRecordFieldReaders.GetLocalizedText(fields, 10),
+                    ConditionSubClassId = EventRecordFieldReaders.GetNodeIdArray(fields, 11),
+                    ConditionSubClassName = EventRecordFieldReaders.GetLocalizedTextArray(fields, 12),
+                    ConditionName = EventRecordFieldReaders.GetString(fields, 13),
+                    BranchId = EventRecordFieldReaders.GetNodeId(fields, 14),
+                    Retain = EventRecordFieldReaders.GetNullableBool(fields, 15),
+                    SupportsFilteredRetain = EventRecordFieldReaders.GetNullableBool(fields, 16),
+                    EnabledStateId = EventRecordFieldReaders.GetNullableBool(fields, 17),
+                    Quality = EventRecordFieldReaders.GetStatusCode(fields, 18),
+                    LastSeverity = EventRecordFieldReaders.GetNullableUInt16(fields, 19),
+                    Comment = EventRecordFieldReaders.GetLocalizedText(fields, 20),
+                    ClientUserId = EventRecordFieldReaders.GetString(fields, 21),
+                    AckedStateId = EventRecordFieldReaders.GetNullableBool(fields, 22),
+                    ConfirmedStateId = EventRecordFieldReaders.GetNullableBool(fields, 23),
+                    ActiveStateId = EventRecordFieldReaders.GetNullableBool(fields, 24),
+                    InputNode = EventRecordFieldReaders.GetNodeId(fields, 25),
+                    SuppressedStateId = EventRecordFieldReaders.GetNullableBool(fields, 26),
+                    OutOfServiceStateId = EventRecordFieldReaders.GetNullableBool(fields, 27),
+                    SuppressedOrShelved = EventRecordFieldReaders.GetNullableBool(fields, 28),
+                    MaxTimeShelved = EventRecordFieldReaders.GetNullableDouble(fields, 29),
+                    AudibleEnabled = EventRecordFieldReaders.GetNullableBool(fields, 30),
+                    AudibleSound = EventRecordFieldReaders.GetVariant(fields, 31),
+                    SilenceStateId = EventRecordFieldReaders.GetNullableBool(fields, 32),
+                    OnDelay = EventRecordFieldReaders.GetNullableDouble(fields, 33),
+                    OffDelay = EventRecordFieldReaders.GetNullableDouble(fields, 34),
+                    FirstInGroupFlag = EventRecordFieldReaders.GetNullableBool(fields, 35),
+                    LatchedStateId = EventRecordFieldReaders.GetNullableBool(fields, 36),
+                    ReAlarmTime = EventRecordFieldReaders.GetNullableDouble(fields, 37),
+                    ReAlarmRepeatCount = EventRecordFieldReaders.GetNullableInt16(fields, 38),
+                    HighHighLimit = EventRecordFieldReaders.GetNullableDouble(fields, 39),
+                    HighLimit = EventRecordFieldReaders.GetNullableDouble(fields, 40),
+                    LowLimit = EventRecordFieldReaders.GetNullableDouble(fields, 41),
+                    LowLowLimit = EventRecordFieldReaders.GetNullableDouble(fields, 42),
+                    BaseHighHighLimit = EventRecordFieldReaders.GetNullableDouble(fields, 43),
+                    BaseHighLimit = EventRecordFieldReaders.GetNullableDouble(fields, 44),
+                    BaseLowLimit = EventRecordFieldReaders.GetNullableDouble(fields, 45),
+                    BaseLowLowLimit = EventRecordFieldReaders.GetNullableDouble(fields, 46),
+                    SeverityHighHigh = EventRecordFieldReaders.GetNullableUInt16(fields, 47),
+                    SeverityHigh = EventRecordFieldReaders.GetNullableUInt16(fields, 48),
+                    SeverityLow = EventRecordFieldReaders.GetNullableUInt16(fields, 49),
+                    SeverityLowLow = EventRecordFieldReaders.GetNullableUInt16(fields, 50),
+                    HighHighDeadband = EventRecordFieldReaders.GetNullableDouble(fields, 51),
+                    HighDeadband = EventRecordFieldReaders.GetNullableDouble(fields, 52),
+                    LowDeadband = EventRecordFieldReaders.GetNullableDouble(fields, 53),
+                    LowLowDeadband = EventRecordFieldReaders.GetNullableDouble(fields, 54),
+                    HighHighStateId = EventRecordFieldReaders.GetNullableBool(fields, 55),
+                    HighStateId = EventRecordFieldReaders.GetNullableBool(fields, 56),
+                    LowStateId = EventRecordFieldReaders.GetNullableBool(fields, 57),
+                    LowLowStateId = EventRecordFieldReaders.GetNullableBool(fields, 58),
+                    SetpointNode = EventRecordFieldReaders.GetNodeId(fields, 59),
+                    BaseSetpointNode = EventRecordFieldReaders.GetNodeId(fields, 60),
+                    ConditionId = EventRecordFieldReaders.GetNodeId(fields, 61)
+                };
+            }
+
+            /// <summary>
+            /// The SelectClause for this record: one path per field, in field order.
+            /// </summary>
+            public static readonly QualifiedName[][] StandardFields = [
+                [QualifiedName.From("EventId")],
+                [QualifiedName.From("EventType")],
+                [QualifiedName.From("SourceNode")],
+                [QualifiedName.From("SourceName")],
+                [QualifiedName.From("Time")],
+                [QualifiedName.From("ReceiveTime")],
+                [QualifiedName.From("LocalTime")],
+                [QualifiedName.From("Message")],
+                [QualifiedName.From("Severity")],
+                [QualifiedName.From("ConditionClassId")],
+                [QualifiedName.From("ConditionClassName")],
+                [QualifiedName.From("ConditionSubClassId")],
+                [QualifiedName.From("ConditionSubClassName")],
+                [QualifiedName.From("ConditionName")],
+                [QualifiedName.From("BranchId")],
+                [QualifiedName.From("Retain")],
+                [QualifiedName.From("SupportsFilteredRetain")],
+                [QualifiedName.From("EnabledState"), QualifiedName.From("Id")],
+                [QualifiedName.From("Quality")],
+                [QualifiedName.From("LastSeverity")],
+                [QualifiedName.From("Comment")],
+                [QualifiedName.From("ClientUserId")],
+                [QualifiedName.From("AckedState"), QualifiedName.From("Id")],
+                [QualifiedName.From("ConfirmedState"), QualifiedName.From("Id")],
+                [QualifiedName.From("ActiveState"), QualifiedName.From("Id")],
+                [QualifiedName.From("InputNode")],
+                [QualifiedName.From("SuppressedState"), QualifiedName.From("Id")],
+                [QualifiedName.From("OutOfServiceState"), QualifiedName.From("Id")],
+                [QualifiedName.From("SuppressedOrShelved")],
+                [QualifiedName.From("MaxTimeShelved")],
+                [QualifiedName.From("AudibleEnabled")],
+                [QualifiedName.From("AudibleSound")],
+                [QualifiedName.From("SilenceState"), QualifiedName.From("Id")],
+                [QualifiedName.From("OnDelay")],
+                [QualifiedName.From("OffDelay")],
+                [QualifiedName.From("FirstInGroupFlag")],
+                [QualifiedName.From("LatchedState"), QualifiedName.From("Id")],
+                [QualifiedName.From("ReAlarmTime")],
+                [QualifiedName.From("ReAlarmRepeatCount")],
+                [QualifiedName.From("HighHighLimit")],
+                [QualifiedName.From("HighLimit")],
+                [QualifiedName.From("LowLimit")],
+                [QualifiedName.From("LowLowLimit")],
+                [QualifiedName.From("BaseHighHighLimit")],
+                [QualifiedName.From("BaseHighLimit")],
+                [QualifiedName.From("BaseLowLimit")],
+                [QualifiedName.From("BaseLowLowLimit")],
+                [QualifiedName.From("SeverityHighHigh")],
+                [QualifiedName.From("SeverityHigh")],
+                [QualifiedName.From("SeverityLow")],
+                [QualifiedName.From("SeverityLowLow")],
+                [QualifiedName.From("HighHighDeadband")],
+                [QualifiedName.From("HighDeadband")],
+                [QualifiedName.From("LowDeadband")],
+                [QualifiedName.From("LowLowDeadband")],
+                [QualifiedName.From("HighHighState"), QualifiedName.From("Id")],
+                [QualifiedName.From("HighState"), QualifiedName.From("Id")],
+                [QualifiedName.From("LowState"), QualifiedName.From("Id")],
+                [QualifiedName.From("LowLowState"), QualifiedName.From("Id")],
+                [QualifiedName.From("SetpointNode")],
+                [QualifiedName.From("BaseSetpointNode")],
+                []
+            ];
+        }
+
+        /// <summary>
+        /// Builds event filters for this event type.
+        /// </summary>
+        public static class EventFilters
+        {
+            /// <summary>
+            /// Build the event filter with the SelectClause for this type.
+            /// </summary>
+            public static EventFilter Build(EventRecordDecoderRegistry registry = null)
+                => EventFilterFactory.Create(ObjectTypeIds.NonExclusiveDeviationAlarmType, registry);
+        }
+
+        protected override Type EqualityContract => typeof(NonExclusiveDeviationAlarmTypeRecord);
+
+        /// <summary>
+        /// The SetpointNode value.
+        /// </summary>
+        public NodeId SetpointNode { get; init; }
+
+        /// <summary>
+        /// The BaseSetpointNode value.
+        /// </summary>
+        public NodeId BaseSetpointNode { get; init; }
+
+        public override string ToString()
+        {
+            StringBuilder builder = new StringBuilder();
+            builder.Append(nameof(NonExclusiveDeviationAlarmTypeRecord));
+            builder.Append(" { ");
+            if (PrintMembers(builder)) {
+                builder.Append(' ');
+            }
+            builder.Append('}');
+
+            return builder.ToString();
+        }
+
+        protected override bool PrintMembers(StringBuilder builder)
+        {
+            if (base.PrintMembers(builder)) {
+                builder.Append(", ");
+            }
+            builder.Append("SetpointNode = ");
+            builder.Append(SetpointNode);
+            builder.Append(", BaseSetpointNode = ");
+            builder.Append(BaseSetpointNode);
+
+            return true;
+        }
+
+        public override int GetHashCode()
+            => (base.GetHashCode() * -1521134295 + EqualityComparer<NodeId>.Default.GetHashCode(this.SetpointNode)) * -1521134295 + EqualityComparer<NodeId>.Default.GetHashCode(this.BaseSetpointNode);
+
+        public virtual bool Equals(NonExclusiveDeviationAlarmTypeRecord other)
+            => this == (object)other || base.Equals(other) && EqualityComparer<NodeId>.Default.Equals(this.SetpointNode, other.SetpointNode) && EqualityComparer<NodeId>.Default.Equals(this.BaseSetpointNode, other.BaseSetpointNode);
+
+        protected NonExclusiveDeviationAlarmTypeRecord(NonExclusiveDeviationAlarmTypeRecord original) : base(original)
+        {
+            this.SetpointNode = original.SetpointNode;
+            this.BaseSetpointNode = original.BaseSetpointNode;
+        }
+
+        public NonExclusiveDeviationAlarmTypeRecord()
+        {
+        }
+    }
+}

@@ -1,0 +1,23 @@
+#nullable enable
+using System.CodeDom.Compiler;
+
+namespace Opc.Ua
+{
+    /// <summary>
+    /// Typed client proxy for <see cref="ObjectTypeIds.ProgressEventType"/>.
+    /// </summary>
+    [GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.1+07e62f72500cc0923a2bab940653c8c1116fa286")]
+    public class ProgressEventTypeClient : BaseEventTypeClient
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ProgressEventTypeClient"/> class.
+        /// </summary>
+        /// <param name="session">The OPC UA session.</param>
+        /// <param name="objectId">The NodeId of the instance on the server.</param>
+        /// <param name="telemetry">The telemetry context.</param>
+        public ProgressEventTypeClient(ISessionClient session, NodeId objectId, ITelemetryContext telemetry)
+            : base(session, objectId, telemetry)
+        {
+        }
+    }
+}

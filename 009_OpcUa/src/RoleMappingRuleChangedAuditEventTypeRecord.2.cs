@@ -1,0 +1,130 @@
+#nullable enable
+
+using System;
+using System.Collections.Generic;
+using System.CodeDom.Compiler;
+using System.Text;
+
+namespace Opc.Ua
+{
+    [GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.1+07e62f72500cc0923a2bab940653c8c1116fa286")]
+    public record RoleMappingRuleChangedAuditEventTypeRecord : AuditUpdateMethodEventTypeRecord,
+        IEquatable<RoleMappingRuleChangedAuditEventTypeRecord>
+    {
+        public static class Decoder
+        {
+
+            public static readonly QualifiedName[][] StandardFields =
+            [
+                [QualifiedName.From("EventId")],
+                [QualifiedName.From("EventType")],
+                [QualifiedName.From("SourceNode")],
+                [QualifiedName.From("SourceName")],
+                [QualifiedName.From("Time")],
+                [QualifiedName.From("ReceiveTime")],
+                [QualifiedName.From("LocalTime")],
+                [QualifiedName.From("Message")],
+                [QualifiedName.From("Severity")],
+                [QualifiedName.From("ConditionClassId")],
+                [QualifiedName.From("ConditionClassName")],
+                [QualifiedName.From("ConditionSubClassId")],
+                [QualifiedName.From("ConditionSubClassName")],
+                [QualifiedName.From("ActionTimeStamp")],
+                [QualifiedName.From("Status")],
+                [QualifiedName.From("ServerId")],
+                [QualifiedName.From("ClientAuditEntryId")],
+                [QualifiedName.From("ClientUserId")],
+                [QualifiedName.From("ClientApplicationUri")],
+                [QualifiedName.From("MethodId")],
+                [QualifiedName.From("StatusCodeId")],
+                [QualifiedName.From("InputArguments")],
+                [QualifiedName.From("OutputArguments")],
+            ];
+
+            public static RoleMappingRuleChangedAuditEventTypeRecord? Decode(IReadOnlyList<Variant> fields)
+            {
+                if (fields == null || fields.Count == 0)
+                {
+                    return null;
+                }
+
+                return new RoleMappingRuleChangedAuditEventTypeRecord()
+                {
+                    EventId = EventRecordFieldReaders.GetByteString(fields, 0),
+                    EventType = EventRecordFieldReaders.GetNodeId(fields, 1),
+                    SourceNode = EventRecordFieldReaders.GetNodeId(fields, 2),
+                    SourceName = EventRecordFieldReaders.GetString(fields, 3),
+                    Time = EventRecordFieldReaders.GetNullableDateTime(fields, 4),
+                    ReceiveTime = EventRecordFieldReaders.GetNullableDateTime(fields, 5),
+                    LocalTime = EventRecordFieldReaders.GetVariant(fields, 6),
+                    Message = EventRecordFieldReaders.GetLocalizedText(fields, 7),
+                    Severity = EventRecordFieldReaders.GetNullableUInt16(fields, 8),
+                    ConditionClassId = EventRecordFieldReaders.GetNodeId(fields, 9),
+                    ConditionClassName = EventRecordFieldReaders.GetLocalizedText(fields, 10),
+                    ConditionSubClassId = EventRecordFieldReaders.GetNodeIdArray(fields, 11),
+                    ConditionSubClassName = EventRecordFieldReaders.GetLocalizedTextArray(fields, 12),
+                    ActionTimeStamp = EventRecordFieldReaders.GetNullableDateTime(fields, 13),
+                    Status = EventRecordFieldReaders.GetNullableBool(fields, 14),
+                    ServerId = EventRecordFieldReaders.GetString(fields, 15),
+                    ClientAuditEntryId = EventRecordFieldReaders.GetString(fields, 16),
+                    ClientUserId = EventRecordFieldReaders.GetString(fields, 17),
+                    ClientApplicationUri = EventRecordFieldReaders.GetString(fields, 18),
+                    MethodId = EventRecordFieldReaders.GetNodeId(fields, 19),
+                    StatusCodeId = EventRecordFieldReaders.GetStatusCode(fields, 20),
+                    InputArguments = EventRecordFieldReaders.GetVariantArray(fields, 21),
+                    OutputArguments = EventRecordFieldReaders.GetVariantArray(fields, 22),
+                };
+
+
+
+
+            }
+
+        }
+        public static class EventFilters
+        {
+            public static EventFilter Build(EventRecordDecoderRegistry? registry = null)
+            {
+                return EventFilterFactory.Create(ObjectTypeIds.RoleMappingRuleChangedAuditEventType, registry);
+            }
+        }
+
+        protected override Type EqualityContract => typeof(RoleMappingRuleChangedAuditEventTypeRecord);
+
+        public override string ToString()
+        {
+            var builder = new StringBuilder();
+            builder.Append("RoleMappingRuleChangedAuditEventTypeRecord");
+            builder.Append(" { ");
+            if (PrintMembers(builder))
+            {
+                builder.Append(' ');
+            }
+            builder.Append('}');
+            return builder.ToString();
+        }
+
+        protected override bool PrintMembers(StringBuilder builder)
+        {
+            return base.PrintMembers(builder);
+        }
+
+        public override int GetHashCode()
+        {
+            return base.GetHashCode();
+        }
+
+        public virtual bool Equals(RoleMappingRuleChangedAuditEventTypeRecord? other)
+        {
+            return this == other || base.Equals(other);
+        }
+
+        protected RoleMappingRuleChangedAuditEventTypeRecord(RoleMappingRuleChangedAuditEventTypeRecord original) : base(original)
+        {
+        }
+
+        public RoleMappingRuleChangedAuditEventTypeRecord()
+        {
+        }
+    }
+}

@@ -1,0 +1,24 @@
+#pragma warning disable 1591
+
+namespace Opc.Ua
+{
+    using Opc.Ua;
+
+    /// <summary>
+    /// <summary>
+    /// Initial Ethernet capabilities.
+    /// </summary>
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Opc.Ua.SourceGeneration.Core", "2.0.1+07e62f72500cc0923a2bab940653c8c1116fa286")]
+    public class IBaseEthernetCapabilitiesTypeClient : BaseInterfaceTypeClient
+    {
+        /// <summary>
+        /// This interface-type client adds no members. It passes the session and object id to
+        /// BaseInterfaceTypeClient unchanged.
+        /// </summary>
+        public IBaseEthernetCapabilitiesTypeClient(ISessionClient session, NodeId objectId, ITelemetryContext telemetry) : base(session, objectId, telemetry)
+        {
+        }
+    }
+}
+#pragma warning restore 1591

@@ -1,0 +1,24 @@
+#pragma warning disable 1591
+
+namespace Opc.Ua
+{
+    using Opc.Ua;
+
+    /// <summary>
+    /// <summary>
+    /// Ethernet TSN stream traffic specification data.
+    /// </summary>
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Opc.Ua.SourceGeneration.Core", "2.0.1+07e62f72500cc0923a2bab940653c8c1116fa286")]
+    public class IIeeeBaseTsnTrafficSpecificationTypeClient : BaseInterfaceTypeClient
+    {
+        /// <summary>
+        /// This interface-type client adds no members. It only forwards its arguments to the base
+        /// interface client.
+        /// </summary>
+        public IIeeeBaseTsnTrafficSpecificationTypeClient(ISessionClient session, NodeId objectId, ITelemetryContext telemetry) : base(session, objectId, telemetry)
+        {
+        }
+    }
+}
+#pragma warning restore 1591

@@ -1,0 +1,36 @@
+namespace OPC.NewF.WebForms
+{
+	using System;
+	using System.Web;
+	using System.Web.UI.WebControls;
+	using System.Web.UI.HtmlControls;
+    public class pc_pro_well_hot_washing_index : System.Web.UI.Page
+	{
+		#region 定义控件
+        protected System.Web.UI.WebControls.Label title;
+		#endregion
+
+		#region 启动类
+		private void Page_Load(object sender, System.EventArgs e)
+		{
+		}
+		protected override void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: 该调用是 ASP.NET Web 窗体设计器所必需的。
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		/// 设计器支持所需的方法 - 不要使用代码编辑器修改
+		/// 此方法的内容。
+		/// </summary>
+		private void InitializeComponent()
+		{    
+			this.Load += new System.EventHandler(this.Page_Load);
+		}
+		#endregion
+	}
+}
