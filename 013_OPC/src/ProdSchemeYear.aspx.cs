@@ -8,7 +8,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Data.OleDb;
 using OPC.Utility;
-using OPC.BO;
 
 
 namespace OPC

@@ -14,7 +14,7 @@ namespace OPC
 	/// Yearly well-treatment and new-well plan page. Every query is scoped to org_ID, and every
 	/// write is keyed by the year selected in ddlYear.
 	/// </summary>
-	public class StimPlanYear : OPC.Utility.IPage
+	public class StimPlanYear : OPC.IPage
 	{
 		protected System.Web.UI.WebControls.DataGrid dg1;
 		protected System.Web.UI.WebControls.Button btnQuery;

@@ -8,7 +8,6 @@ using System.Web.UI.HtmlControls;
 using System.IO;
 using System.Text;
 using System.Data.OleDb;
-using OPC.Exception;
 using OPC.Utility;
 using OPC.AppCode;
 using OPC.Entity;

@@ -11,7 +11,7 @@ namespace OPC
 	/// <summary>
 	/// UnLock_Daily_Data 的摘要说明。
 	/// </summary>
-	public class UnLock_Daily_Data_aspx : Utility.IPage
+	public class UnLock_Daily_Data_aspx : IPage
 	{
 		string Org_Id="";
 		int Org_Level=-1;

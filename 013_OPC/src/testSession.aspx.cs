@@ -6,7 +6,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Web.Security;
 using OPC.AppCode;
-using OPC.Exception;
 using OPC.Entity;
 using OPC.Utility;
 

@@ -11,7 +11,7 @@ namespace OPC.DBFDataTransfer
 	/// <summary>
 	/// 机构联动
 	/// </summary>
-	public class OrgLink : OPC.Utility.IPage
+	public class OrgLink : OPC.IPage
 	{
 		protected System.Web.UI.WebControls.Label Label5;
 		protected System.Web.UI.WebControls.DataGrid PcOrgGrid;

@@ -11,7 +11,7 @@ namespace OPC.DBFDataTransfer
 	/// <summary>
 	/// 产品类型联动
 	/// </summary>
-	public class ProdTypeLink : OPC.Utility.IPage
+	public class ProdTypeLink : OPC.IPage
 	{
 		protected System.Web.UI.WebControls.Label Label5;
 		protected System.Web.UI.WebControls.DataGrid PcOrgGrid;

@@ -9,7 +9,6 @@ using OPC.Entity;
 using OPC.AppCode;
 
 using System.Data.OleDb;
-using OPC.Page.Base;
 using System.Web.
    UI;
 
@@ -18,7 +17,7 @@ namespace OPC.Forms
 	/// <summary>
 	/// ProdWellDataVeriOld 的摘要说明。
 	/// </summary>
-	public class ProdWellDataVeriOld : OPC.Page.Base.IPage
+	public class ProdWellDataVeriOld : OPC.IPage
 	{
 		protected System.Web.UI.WebControls.TextBox txtDate;
 		protected System.Web.UI.WebControls.Button btnVeri;

@@ -10,7 +10,6 @@ namespace OPC.Forms
 	using OPC.AppCode;
 	using OPC.Utility;
 	using OPC.Entity;
-	using OPC.Logic;
 	using TWSBLogic;
 	
 	/// <summary>

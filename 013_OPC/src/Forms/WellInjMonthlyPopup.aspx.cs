@@ -9,7 +9,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
 using webCtrl;
-using Components.Webcontrol.Dropdowntree;
 using OPC.Utility;
 using OPC.Entity;
 using TWSBLogic;

@@ -8,10 +8,8 @@ using System.Web.UI.HtmlControls;
 using System.Data.OleDb;
 
 using webCtrl;
-using Components.Webcontrol.Dropdowntree;
 using OPC.Utility;
 using OPC.Entity;
-using OPC.BLL;
 using TWSBLogic;
 
 namespace OPC.Forms

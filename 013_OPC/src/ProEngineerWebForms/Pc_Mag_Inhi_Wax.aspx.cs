@@ -4,7 +4,6 @@ using System.Data.OleDb;
 using System.Web.UI.WebControls;
 using OPC.Utility;
 using OPC.Entity;
-using TWISE.Design.ReportingApplication;
 
 namespace OPC.ProEngineerWebForms
 {

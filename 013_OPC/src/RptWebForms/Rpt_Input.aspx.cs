@@ -9,7 +9,7 @@ namespace OPC.RptWebForms
 	using System.Web.UI.WebControls;
 	using OPC.Utility;
 
-	public class Rpt_Input : System.Web.UI.Page, IPage
+	public class Rpt_Input : IPage
 	{
 		protected string rptID;
 

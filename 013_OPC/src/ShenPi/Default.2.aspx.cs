@@ -12,7 +12,6 @@ using OPC.Utility;
 using OPC.Entity;
 using System.Web.Script.Serialization;
 using System.Data.OracleClient;
-using TWSB;
 using OPC;
 
 namespace OPC.ShenPi

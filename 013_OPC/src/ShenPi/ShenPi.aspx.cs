@@ -8,14 +8,10 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Security.Cryptography;
-using Utility;
 using TWSBLogic;
-using DbComponent;
 using System.Data.SqlClient;
 using OPC.Utility;
 using OPC.Entity;
-using OPC.BusinessLogic;
-using PELLELIN.TWSB.Business;
 
 namespace OPC.ShenPi
 {

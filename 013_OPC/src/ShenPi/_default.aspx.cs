@@ -36,9 +36,6 @@ namespace OPC.ShenPi
 		protected System.Web.UI.WebControls.DataGrid dg1;
 		protected System.Web.UI.WebControls.Button word;
 		protected System.Web.UI.WebControls.Button check2;
-		string connStr;
-		public string PrintStr;
-		string WriteStr;
 		private void Page_Load(object sender, System.EventArgs e)
 		{
             // The config path is set on every request before the connection string is read.

@@ -8,7 +8,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using OPC.Upload;
 using OPC.Utility;
 
 namespace OPC.ShenPi

@@ -10,7 +10,6 @@ namespace OPC.WebForms
 	using System.Web.UI.HtmlControls;
 	using OPC.Entity;
 	using OPC.Utility;
-	using OPC.Web;
 
 	/// <summary>
 	///		 月验证数据

@@ -9,7 +9,7 @@ using System.Web.UI.HtmlControls;
 using OPC.Utility;
 namespace OPC.WebForms
 {
-    public class PC_PROD_PLAN_MON : OPC.WebForms.IPage
+    public class PC_PROD_PLAN_MON : OPC.IPage
     {
         protected System.Web.UI.WebControls.DataGrid dg1;
         protected System.Web.UI.WebControls.Button btnDel;

@@ -12,7 +12,7 @@ namespace OPC.WebForms
 	/// <summary>
 	///		核实产量旬录入修改页面
 	/// </summary>
-	public class PC_VERIFY_PROD_TEN_DAYS : OPC.Utility.IPage 
+	public class PC_VERIFY_PROD_TEN_DAYS : OPC.IPage 
 	{
 		static string  strSHZT="";
         static string strNoMonVer = string.Empty;

@@ -16,7 +16,6 @@ namespace OPC.WebForms
 	using System.Web.UI.HtmlControls;
 	using System.Text;
 	using OPC.Utility;
-	using Privirix;
 	using webCtrl;
 
 	public class Pc_Pro_Verify : IPage

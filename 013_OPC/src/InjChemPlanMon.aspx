@@ -1,0 +1,52 @@
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="OPC.InjChemPlanMon" %>
+<html>
+<body>
+<form id="Form1" runat="server">
+<asp:DataGrid id="dg1" runat="server">
+  <Columns><asp:TemplateColumn>
+  <ItemTemplate>
+    <asp:DropDownList id="ft_ddlEntityName" runat="server" />
+    <asp:DropDownList id="ft_ddlDrivingTypeCode" runat="server" />
+    <asp:DropDownList id="ft_ddlChemCode" runat="server" />
+    <asp:DropDownList id="ft_ddlEntityType" runat="server" />
+    <asp:TextBox id="txtInjChemVolMon" runat="server" />
+    <asp:TextBox id="txtInjChemConden" runat="server" />
+    <asp:TextBox id="txtInjChemViscosity" runat="server" />
+    <asp:TextBox id="ft_txtInjChemVolMon" runat="server" />
+    <asp:TextBox id="ft_txtInjChemConden" runat="server" />
+    <asp:TextBox id="ft_txtInjChemViscosity" runat="server" />
+  </ItemTemplate>
+  <EditItemTemplate>
+    <asp:DropDownList id="ft_ddlEntityName" runat="server" />
+    <asp:DropDownList id="ft_ddlDrivingTypeCode" runat="server" />
+    <asp:DropDownList id="ft_ddlChemCode" runat="server" />
+    <asp:DropDownList id="ft_ddlEntityType" runat="server" />
+    <asp:TextBox id="txtInjChemVolMon" runat="server" />
+    <asp:TextBox id="txtInjChemConden" runat="server" />
+    <asp:TextBox id="txtInjChemViscosity" runat="server" />
+    <asp:TextBox id="ft_txtInjChemVolMon" runat="server" />
+    <asp:TextBox id="ft_txtInjChemConden" runat="server" />
+    <asp:TextBox id="ft_txtInjChemViscosity" runat="server" />
+  </EditItemTemplate>
+  <FooterTemplate>
+    <asp:DropDownList id="ft_ddlEntityName" runat="server" />
+    <asp:DropDownList id="ft_ddlDrivingTypeCode" runat="server" />
+    <asp:DropDownList id="ft_ddlChemCode" runat="server" />
+    <asp:DropDownList id="ft_ddlEntityType" runat="server" />
+    <asp:TextBox id="txtInjChemVolMon" runat="server" />
+    <asp:TextBox id="txtInjChemConden" runat="server" />
+    <asp:TextBox id="txtInjChemViscosity" runat="server" />
+    <asp:TextBox id="ft_txtInjChemVolMon" runat="server" />
+    <asp:TextBox id="ft_txtInjChemConden" runat="server" />
+    <asp:TextBox id="ft_txtInjChemViscosity" runat="server" />
+  </FooterTemplate>
+  </asp:TemplateColumn></Columns>
+</asp:DataGrid>
+<asp:Button id="btnQuery" runat="server" />
+<asp:Label id="lblHead" runat="server" />
+<asp:DropDownList id="ddlYearMon" runat="server" />
+<asp:DropDownList id="ddlMon" runat="server" />
+<asp:DropDownList id="ddlYear" runat="server" />
+</form>
+</body>
+</html>

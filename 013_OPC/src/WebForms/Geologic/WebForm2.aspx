@@ -1,0 +1,7 @@
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="OPC.WebForms.Geologic.WebForm2" %>
+<html>
+<body>
+<form id="Form1" runat="server">
+</form>
+</body>
+</html>

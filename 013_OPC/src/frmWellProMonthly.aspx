@@ -1,0 +1,61 @@
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="OPC.frmWellProMonthly" %>
+<html>
+<body>
+<form id="Form1" runat="server">
+<asp:DataGrid id="dg1" runat="server">
+  <Columns><asp:TemplateColumn>
+  <ItemTemplate>
+    <asp:TextBox id="txtFlowpres" runat="server" />
+    <asp:TextBox id="txtStaticpressure" runat="server" />
+    <asp:TextBox id="txtDynamicliqlevel" runat="server" />
+    <asp:TextBox id="txtStaticliqlev" runat="server" />
+    <asp:TextBox id="txtRemarks" runat="server" />
+    <asp:Label id="lblOilProdDaily" runat="server" />
+    <asp:TextBox id="txtOilProdDaily" runat="server" />
+    <asp:Label id="lblWaterProdDaily" runat="server" />
+    <asp:TextBox id="txtWaterProdDaily" runat="server" />
+    <asp:Label id="lblRemarks" runat="server" />
+    <asp:Label id="lblWellCommonName" runat="server" />
+  </ItemTemplate>
+  <EditItemTemplate>
+    <asp:TextBox id="txtFlowpres" runat="server" />
+    <asp:TextBox id="txtStaticpressure" runat="server" />
+    <asp:TextBox id="txtDynamicliqlevel" runat="server" />
+    <asp:TextBox id="txtStaticliqlev" runat="server" />
+    <asp:TextBox id="txtRemarks" runat="server" />
+    <asp:Label id="lblOilProdDaily" runat="server" />
+    <asp:TextBox id="txtOilProdDaily" runat="server" />
+    <asp:Label id="lblWaterProdDaily" runat="server" />
+    <asp:TextBox id="txtWaterProdDaily" runat="server" />
+    <asp:Label id="lblRemarks" runat="server" />
+    <asp:Label id="lblWellCommonName" runat="server" />
+  </EditItemTemplate>
+  <FooterTemplate>
+    <asp:TextBox id="txtFlowpres" runat="server" />
+    <asp:TextBox id="txtStaticpressure" runat="server" />
+    <asp:TextBox id="txtDynamicliqlevel" runat="server" />
+    <asp:TextBox id="txtStaticliqlev" runat="server" />
+    <asp:TextBox id="txtRemarks" runat="server" />
+    <asp:Label id="lblOilProdDaily" runat="server" />
+    <asp:TextBox id="txtOilProdDaily" runat="server" />
+    <asp:Label id="lblWaterProdDaily" runat="server" />
+    <asp:TextBox id="txtWaterProdDaily" runat="server" />
+    <asp:Label id="lblRemarks" runat="server" />
+    <asp:Label id="lblWellCommonName" runat="server" />
+  </FooterTemplate>
+  </asp:TemplateColumn></Columns>
+</asp:DataGrid>
+<asp:Label id="lblHead" runat="server" />
+<asp:Button id="btnModify" runat="server" />
+<asp:DropDownList id="ddlOrg" runat="server" />
+<asp:DropDownList id="ddlYear" runat="server" />
+<asp:DropDownList id="ddlMon" runat="server" />
+<asp:Button id="btnQuery" runat="server" />
+<asp:Button id="btnSave" runat="server" />
+<asp:Button id="btnEdit" runat="server" />
+<asp:Button id="btnCancel" runat="server" />
+<asp:Button id="btnGenerate" runat="server" />
+<asp:TextBox id="txtConfirmResult" runat="server" />
+</form>
+</body>
+</html>
