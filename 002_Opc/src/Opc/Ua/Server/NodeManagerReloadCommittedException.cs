@@ -6,7 +6,7 @@ namespace Opc.Ua.Server
     /// Indicates that a compare-and-swap reload committed atomically, but a
     /// required outer configuration snapshot failed or was cancelled.
     /// </summary>
-    public sealed class NodeManagerReloadCommittedException : InvalidOperationException
+    public sealed class NodeManagerReloadCommittedException : InvalidOperationException, INodeManagerCommittedFailure
     {
         /// <summary>
         /// Creates an exception for a compare-and-swap reload whose replacement
@@ -31,6 +31,24 @@ namespace Opc.Ua.Server
         /// <summary>
         /// The committed runtime for coordinator-owned compensation logic.
         /// </summary>
+        /// <summary>
+        /// Carries the batch result of the committed replacement.
+        /// </summary>
+        public NodeManagerReloadCommittedException(
+            NodeManagerRegistration registration,
+            NodeManagerBatchResult result,
+            string message,
+            Exception innerException)
+            : this(registration, message, innerException)
+        {
+            Result = result ?? throw new ArgumentNullException(nameof(result));
+            CommittedResult = result.CommittedResult;
+        }
+
         public NodeManagerRegistration Registration { get; }
+
+        public NodeManagerBatchResult Result { get; }
+
+        public LifecycleResult CommittedResult { get; }
     }
 }

@@ -50,6 +50,11 @@ namespace Opc.Ua.Server
         internal bool StaleDiscovery { get; init; }
 
         /// <summary>
+        /// The prepared batch whose commit found the routing changed, when one did.
+        /// </summary>
+        internal IPreparedNodeManagerBatch Batch { get; init; }
+
+        /// <summary>
         /// Null when no snapshot was captured or it has since been collected, so callers must
         /// handle null.
         /// </summary>
