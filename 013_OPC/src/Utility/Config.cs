@@ -71,10 +71,12 @@ namespace OPC.Utility
 
 		/// <summary>
 		/// Reads one child of the current workspace's connection entry; empty when the file has
-		/// no entry for the workspace.
+		/// no entry for the workspace, or no file is set (Aspxfromasp sets "" without a workspace).
 		/// </summary>
 		private static string ReadConnection(string name)
 		{
+			if (ConfigPath == null || ConfigPath.Length == 0)
+				return "";
 			XmlDocument doc = new XmlDocument();
 			doc.XmlResolver = null;
 			doc.Load(ConfigPath);

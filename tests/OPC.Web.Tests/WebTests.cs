@@ -1,0 +1,130 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Web;
+using System.Web.SessionState;
+using OPC.Host;
+using OPC.Utility;
+using TWSBLogic.Entity;
+using Xunit;
+
+namespace OPC.Web.Tests
+{
+	public class WebTests
+	{
+		private static readonly string AppRoot = FindAppRoot();
+
+		private static string FindAppRoot()
+		{
+			DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+			while (!Directory.Exists(Path.Combine(dir.FullName, "013_OPC")))
+				dir = dir.Parent;
+			return Path.Combine(dir.FullName, "013_OPC", "src");
+		}
+
+		/// <summary>A request context with an empty session, as the pages see it.</summary>
+		private static HttpSessionState NewSession()
+		{
+			HttpContext context = new HttpContext(new HttpRequest("Test.aspx", "http://127.0.0.1/Test.aspx", ""), new HttpResponse(new StringWriter()));
+			HttpSessionStateContainer session = new HttpSessionStateContainer("test", new SessionStateItemCollection(), new HttpStaticObjectsCollection(),
+				20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false);
+			SessionStateUtility.AddHttpSessionStateToContext(context, session);
+			HttpContext.Current = context;
+			return context.Session;
+		}
+
+		private static string Get(int port, string page, out HttpStatusCode status)
+		{
+			try
+			{
+				using (WebClient client = new WebClient())
+				{
+					status = HttpStatusCode.OK;
+					return client.DownloadString("http://127.0.0.1:" + port + "/" + page);
+				}
+			}
+			catch (WebException ex) when (ex.Response is HttpWebResponse)
+			{
+				status = ((HttpWebResponse)ex.Response).StatusCode;
+				return new StreamReader(ex.Response.GetResponseStream()).ReadToEnd();
+			}
+		}
+
+		[Fact]
+		public void HostRendersPagesAndIPageStopsWithoutLogin()
+		{
+			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			WebHost host = WebHost.Start(AppRoot, port);
+			try
+			{
+				HttpStatusCode status;
+				string html = Get(port, "KeepAlive.aspx", out status);
+				Assert.Equal(HttpStatusCode.OK, status);
+				Assert.Contains("<form method=\"post\" action=\"KeepAlive.aspx\" id=\"Form1\">", html);
+
+				html = Get(port, "RightsPage.aspx", out status);
+				Assert.Equal(HttpStatusCode.InternalServerError, status);
+				Assert.Contains("用户信息不存在", html);
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
+
+		[Fact]
+		public void IPageBuildsUserFromPortalLogin()
+		{
+			HttpSessionState session = NewSession();
+			TWUser portalUser = new TWUser();
+			portalUser.UserID = 42;
+			portalUser.LoginUserName = "zhang";
+			portalUser.CurrentWorkspace.ID = "OPC";
+			session["TWUSER"] = portalUser;
+
+			// Outside a hosted application Mono cannot construct a Page, so the page's Load
+			// handler runs on an instance made without its constructor.
+			IPage page = (IPage)FormatterServices.GetUninitializedObject(typeof(IPage));
+			typeof(IPage).GetMethod("Page_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { page, EventArgs.Empty });
+
+			UserInfo user = (UserInfo)session["User"];
+			Assert.Equal("42", user.UserID);
+			Assert.Equal("zhang", user.UserName);
+			Assert.Equal("OPC", user.WksID);
+			Assert.Equal("OPC", session["SessionSpace"]);
+		}
+
+		[Fact]
+		public void ConfigReadsTheWorkspacesConnection()
+		{
+			string path = Path.GetTempFileName();
+			File.WriteAllText(path, "<ConnectionConfig>"
+				+ "<connection name=\"A\"><twsname>A</twsname><twsconnstr>tws-a</twsconnstr><edmname>E</edmname><edmconnstr>edm-a</edmconnstr><OPCID>1</OPCID></connection>"
+				+ "<connection name=\"B\"><twsname>B</twsname><twsconnstr>tws-b</twsconnstr><edmname>E</edmname><edmconnstr>edm-b</edmconnstr><OPCID>2</OPCID></connection>"
+				+ "</ConnectionConfig>");
+			string savedPath = Config.ConfigPath;
+			try
+			{
+				Config.ConfigPath = path;
+				NewSession()["SessionSpace"] = "B";
+				Assert.Equal("edm-b", Config.EDMConnStr);
+				Assert.Equal("tws-b", Config.TWSConnStr);
+				Assert.Equal("2", Config.OPCID);
+
+				HttpContext.Current.Session["SessionSpace"] = "C";
+				Assert.Equal("", Config.EDMConnStr);
+			}
+			finally
+			{
+				Config.ConfigPath = savedPath;
+				File.Delete(path);
+			}
+		}
+	}
+}
