@@ -16,38 +16,826 @@ namespace Opc.Ua
         public static readonly NodeId ObjectsFolder = new NodeId(Opc.Ua.Objects.ObjectsFolder);
         /// <summary>The id of the OPCBinarySchema_TypeSystem Object.</summary>
         public static readonly NodeId OPCBinarySchema_TypeSystem = new NodeId(Opc.Ua.Objects.OPCBinarySchema_TypeSystem);
+        /// <summary>The id of the DataTypeDefinition_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId DataTypeDefinition_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.DataTypeDefinition_Encoding_DefaultBinary);
+        /// <summary>The id of the StructureDefinition_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId StructureDefinition_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.StructureDefinition_Encoding_DefaultBinary);
+        /// <summary>The id of the EnumDefinition_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId EnumDefinition_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.EnumDefinition_Encoding_DefaultBinary);
+        /// <summary>The id of the DataSetMetaDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId DataSetMetaDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.DataSetMetaDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the DataTypeDescription_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId DataTypeDescription_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.DataTypeDescription_Encoding_DefaultBinary);
+        /// <summary>The id of the StructureDescription_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId StructureDescription_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.StructureDescription_Encoding_DefaultBinary);
+        /// <summary>The id of the EnumDescription_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId EnumDescription_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.EnumDescription_Encoding_DefaultBinary);
+        /// <summary>The id of the RolePermissionType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId RolePermissionType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.RolePermissionType_Encoding_DefaultBinary);
+        /// <summary>The id of the Argument_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId Argument_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.Argument_Encoding_DefaultXml);
+        /// <summary>The id of the Argument_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId Argument_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.Argument_Encoding_DefaultBinary);
+        /// <summary>The id of the StatusResult_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId StatusResult_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.StatusResult_Encoding_DefaultXml);
+        /// <summary>The id of the StatusResult_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId StatusResult_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.StatusResult_Encoding_DefaultBinary);
+        /// <summary>The id of the UserTokenPolicy_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId UserTokenPolicy_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.UserTokenPolicy_Encoding_DefaultXml);
+        /// <summary>The id of the UserTokenPolicy_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId UserTokenPolicy_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.UserTokenPolicy_Encoding_DefaultBinary);
+        /// <summary>The id of the ApplicationDescription_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ApplicationDescription_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ApplicationDescription_Encoding_DefaultXml);
+        /// <summary>The id of the ApplicationDescription_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ApplicationDescription_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ApplicationDescription_Encoding_DefaultBinary);
+        /// <summary>The id of the EndpointDescription_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId EndpointDescription_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.EndpointDescription_Encoding_DefaultXml);
+        /// <summary>The id of the EndpointDescription_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId EndpointDescription_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.EndpointDescription_Encoding_DefaultBinary);
+        /// <summary>The id of the UserIdentityToken_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId UserIdentityToken_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.UserIdentityToken_Encoding_DefaultXml);
+        /// <summary>The id of the UserIdentityToken_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId UserIdentityToken_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.UserIdentityToken_Encoding_DefaultBinary);
+        /// <summary>The id of the AnonymousIdentityToken_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId AnonymousIdentityToken_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.AnonymousIdentityToken_Encoding_DefaultXml);
+        /// <summary>The id of the AnonymousIdentityToken_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId AnonymousIdentityToken_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.AnonymousIdentityToken_Encoding_DefaultBinary);
+        /// <summary>The id of the UserNameIdentityToken_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId UserNameIdentityToken_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.UserNameIdentityToken_Encoding_DefaultXml);
+        /// <summary>The id of the UserNameIdentityToken_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId UserNameIdentityToken_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.UserNameIdentityToken_Encoding_DefaultBinary);
+        /// <summary>The id of the X509IdentityToken_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId X509IdentityToken_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.X509IdentityToken_Encoding_DefaultXml);
+        /// <summary>The id of the X509IdentityToken_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId X509IdentityToken_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.X509IdentityToken_Encoding_DefaultBinary);
+        /// <summary>The id of the EndpointConfiguration_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId EndpointConfiguration_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.EndpointConfiguration_Encoding_DefaultXml);
+        /// <summary>The id of the EndpointConfiguration_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId EndpointConfiguration_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.EndpointConfiguration_Encoding_DefaultBinary);
+        /// <summary>The id of the BuildInfo_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId BuildInfo_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.BuildInfo_Encoding_DefaultXml);
+        /// <summary>The id of the BuildInfo_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId BuildInfo_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.BuildInfo_Encoding_DefaultBinary);
+        /// <summary>The id of the SignedSoftwareCertificate_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId SignedSoftwareCertificate_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.SignedSoftwareCertificate_Encoding_DefaultXml);
+        /// <summary>The id of the SignedSoftwareCertificate_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId SignedSoftwareCertificate_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.SignedSoftwareCertificate_Encoding_DefaultBinary);
+        /// <summary>The id of the NodeAttributes_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId NodeAttributes_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.NodeAttributes_Encoding_DefaultXml);
+        /// <summary>The id of the NodeAttributes_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId NodeAttributes_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.NodeAttributes_Encoding_DefaultBinary);
+        /// <summary>The id of the ObjectAttributes_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ObjectAttributes_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ObjectAttributes_Encoding_DefaultXml);
+        /// <summary>The id of the ObjectAttributes_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ObjectAttributes_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ObjectAttributes_Encoding_DefaultBinary);
+        /// <summary>The id of the AddNodesItem_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId AddNodesItem_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.AddNodesItem_Encoding_DefaultXml);
+        /// <summary>The id of the AddNodesItem_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId AddNodesItem_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.AddNodesItem_Encoding_DefaultBinary);
+        /// <summary>The id of the AddReferencesItem_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId AddReferencesItem_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.AddReferencesItem_Encoding_DefaultXml);
+        /// <summary>The id of the AddReferencesItem_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId AddReferencesItem_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.AddReferencesItem_Encoding_DefaultBinary);
+        /// <summary>The id of the DeleteNodesItem_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId DeleteNodesItem_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.DeleteNodesItem_Encoding_DefaultXml);
+        /// <summary>The id of the DeleteNodesItem_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId DeleteNodesItem_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.DeleteNodesItem_Encoding_DefaultBinary);
+        /// <summary>The id of the DeleteReferencesItem_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId DeleteReferencesItem_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.DeleteReferencesItem_Encoding_DefaultXml);
+        /// <summary>The id of the DeleteReferencesItem_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId DeleteReferencesItem_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.DeleteReferencesItem_Encoding_DefaultBinary);
+        /// <summary>The id of the RequestHeader_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId RequestHeader_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.RequestHeader_Encoding_DefaultXml);
+        /// <summary>The id of the RequestHeader_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId RequestHeader_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.RequestHeader_Encoding_DefaultBinary);
+        /// <summary>The id of the ResponseHeader_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ResponseHeader_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ResponseHeader_Encoding_DefaultXml);
+        /// <summary>The id of the ResponseHeader_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ResponseHeader_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ResponseHeader_Encoding_DefaultBinary);
+        /// <summary>The id of the ServiceFault_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ServiceFault_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ServiceFault_Encoding_DefaultXml);
+        /// <summary>The id of the ServiceFault_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ServiceFault_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ServiceFault_Encoding_DefaultBinary);
+        /// <summary>The id of the FindServersRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId FindServersRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.FindServersRequest_Encoding_DefaultXml);
+        /// <summary>The id of the FindServersRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId FindServersRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.FindServersRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the FindServersResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId FindServersResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.FindServersResponse_Encoding_DefaultXml);
+        /// <summary>The id of the FindServersResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId FindServersResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.FindServersResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the GetEndpointsRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId GetEndpointsRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.GetEndpointsRequest_Encoding_DefaultXml);
+        /// <summary>The id of the GetEndpointsRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId GetEndpointsRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.GetEndpointsRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the GetEndpointsResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId GetEndpointsResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.GetEndpointsResponse_Encoding_DefaultXml);
+        /// <summary>The id of the GetEndpointsResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId GetEndpointsResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.GetEndpointsResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the RegisteredServer_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId RegisteredServer_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.RegisteredServer_Encoding_DefaultXml);
+        /// <summary>The id of the RegisteredServer_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId RegisteredServer_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.RegisteredServer_Encoding_DefaultBinary);
+        /// <summary>The id of the RegisterServerRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId RegisterServerRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.RegisterServerRequest_Encoding_DefaultXml);
+        /// <summary>The id of the RegisterServerRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId RegisterServerRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.RegisterServerRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the RegisterServerResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId RegisterServerResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.RegisterServerResponse_Encoding_DefaultXml);
+        /// <summary>The id of the RegisterServerResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId RegisterServerResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.RegisterServerResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the ChannelSecurityToken_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ChannelSecurityToken_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ChannelSecurityToken_Encoding_DefaultXml);
+        /// <summary>The id of the ChannelSecurityToken_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ChannelSecurityToken_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ChannelSecurityToken_Encoding_DefaultBinary);
+        /// <summary>The id of the OpenSecureChannelRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId OpenSecureChannelRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.OpenSecureChannelRequest_Encoding_DefaultXml);
+        /// <summary>The id of the OpenSecureChannelRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId OpenSecureChannelRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.OpenSecureChannelRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the OpenSecureChannelResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId OpenSecureChannelResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.OpenSecureChannelResponse_Encoding_DefaultXml);
+        /// <summary>The id of the OpenSecureChannelResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId OpenSecureChannelResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.OpenSecureChannelResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the CloseSecureChannelRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId CloseSecureChannelRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.CloseSecureChannelRequest_Encoding_DefaultXml);
+        /// <summary>The id of the CloseSecureChannelRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId CloseSecureChannelRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.CloseSecureChannelRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the CloseSecureChannelResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId CloseSecureChannelResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.CloseSecureChannelResponse_Encoding_DefaultXml);
+        /// <summary>The id of the CloseSecureChannelResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId CloseSecureChannelResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.CloseSecureChannelResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the SignatureData_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId SignatureData_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.SignatureData_Encoding_DefaultXml);
+        /// <summary>The id of the SignatureData_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId SignatureData_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.SignatureData_Encoding_DefaultBinary);
+        /// <summary>The id of the CreateSessionRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId CreateSessionRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.CreateSessionRequest_Encoding_DefaultXml);
+        /// <summary>The id of the CreateSessionRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId CreateSessionRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.CreateSessionRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the CreateSessionResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId CreateSessionResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.CreateSessionResponse_Encoding_DefaultXml);
+        /// <summary>The id of the CreateSessionResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId CreateSessionResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.CreateSessionResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the ActivateSessionRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ActivateSessionRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ActivateSessionRequest_Encoding_DefaultXml);
+        /// <summary>The id of the ActivateSessionRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ActivateSessionRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ActivateSessionRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the ActivateSessionResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ActivateSessionResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ActivateSessionResponse_Encoding_DefaultXml);
+        /// <summary>The id of the ActivateSessionResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ActivateSessionResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ActivateSessionResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the CloseSessionRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId CloseSessionRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.CloseSessionRequest_Encoding_DefaultXml);
+        /// <summary>The id of the CloseSessionRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId CloseSessionRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.CloseSessionRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the CloseSessionResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId CloseSessionResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.CloseSessionResponse_Encoding_DefaultXml);
+        /// <summary>The id of the CloseSessionResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId CloseSessionResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.CloseSessionResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the CancelRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId CancelRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.CancelRequest_Encoding_DefaultXml);
+        /// <summary>The id of the CancelRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId CancelRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.CancelRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the CancelResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId CancelResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.CancelResponse_Encoding_DefaultXml);
+        /// <summary>The id of the CancelResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId CancelResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.CancelResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the AddNodesResult_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId AddNodesResult_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.AddNodesResult_Encoding_DefaultXml);
+        /// <summary>The id of the AddNodesResult_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId AddNodesResult_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.AddNodesResult_Encoding_DefaultBinary);
+        /// <summary>The id of the AddNodesRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId AddNodesRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.AddNodesRequest_Encoding_DefaultXml);
+        /// <summary>The id of the AddNodesRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId AddNodesRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.AddNodesRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the AddNodesResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId AddNodesResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.AddNodesResponse_Encoding_DefaultXml);
+        /// <summary>The id of the AddNodesResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId AddNodesResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.AddNodesResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the AddReferencesRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId AddReferencesRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.AddReferencesRequest_Encoding_DefaultXml);
+        /// <summary>The id of the AddReferencesRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId AddReferencesRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.AddReferencesRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the AddReferencesResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId AddReferencesResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.AddReferencesResponse_Encoding_DefaultXml);
+        /// <summary>The id of the AddReferencesResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId AddReferencesResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.AddReferencesResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the DeleteNodesRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId DeleteNodesRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.DeleteNodesRequest_Encoding_DefaultXml);
+        /// <summary>The id of the DeleteNodesRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId DeleteNodesRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.DeleteNodesRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the DeleteNodesResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId DeleteNodesResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.DeleteNodesResponse_Encoding_DefaultXml);
+        /// <summary>The id of the DeleteNodesResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId DeleteNodesResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.DeleteNodesResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the DeleteReferencesRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId DeleteReferencesRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.DeleteReferencesRequest_Encoding_DefaultXml);
+        /// <summary>The id of the DeleteReferencesRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId DeleteReferencesRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.DeleteReferencesRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the DeleteReferencesResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId DeleteReferencesResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.DeleteReferencesResponse_Encoding_DefaultXml);
+        /// <summary>The id of the DeleteReferencesResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId DeleteReferencesResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.DeleteReferencesResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the ViewDescription_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ViewDescription_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ViewDescription_Encoding_DefaultXml);
+        /// <summary>The id of the ViewDescription_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ViewDescription_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ViewDescription_Encoding_DefaultBinary);
+        /// <summary>The id of the BrowseDescription_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId BrowseDescription_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.BrowseDescription_Encoding_DefaultXml);
+        /// <summary>The id of the BrowseDescription_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId BrowseDescription_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.BrowseDescription_Encoding_DefaultBinary);
+        /// <summary>The id of the ReferenceDescription_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ReferenceDescription_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ReferenceDescription_Encoding_DefaultXml);
+        /// <summary>The id of the ReferenceDescription_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ReferenceDescription_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ReferenceDescription_Encoding_DefaultBinary);
+        /// <summary>The id of the BrowseResult_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId BrowseResult_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.BrowseResult_Encoding_DefaultXml);
+        /// <summary>The id of the BrowseResult_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId BrowseResult_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.BrowseResult_Encoding_DefaultBinary);
+        /// <summary>The id of the BrowseRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId BrowseRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.BrowseRequest_Encoding_DefaultXml);
+        /// <summary>The id of the BrowseRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId BrowseRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.BrowseRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the BrowseResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId BrowseResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.BrowseResponse_Encoding_DefaultXml);
+        /// <summary>The id of the BrowseResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId BrowseResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.BrowseResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the BrowseNextRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId BrowseNextRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.BrowseNextRequest_Encoding_DefaultXml);
+        /// <summary>The id of the BrowseNextRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId BrowseNextRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.BrowseNextRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the BrowseNextResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId BrowseNextResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.BrowseNextResponse_Encoding_DefaultXml);
+        /// <summary>The id of the BrowseNextResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId BrowseNextResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.BrowseNextResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the RelativePathElement_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId RelativePathElement_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.RelativePathElement_Encoding_DefaultXml);
+        /// <summary>The id of the RelativePathElement_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId RelativePathElement_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.RelativePathElement_Encoding_DefaultBinary);
+        /// <summary>The id of the RelativePath_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId RelativePath_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.RelativePath_Encoding_DefaultXml);
+        /// <summary>The id of the RelativePath_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId RelativePath_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.RelativePath_Encoding_DefaultBinary);
+        /// <summary>The id of the BrowsePath_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId BrowsePath_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.BrowsePath_Encoding_DefaultXml);
+        /// <summary>The id of the BrowsePath_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId BrowsePath_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.BrowsePath_Encoding_DefaultBinary);
+        /// <summary>The id of the BrowsePathTarget_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId BrowsePathTarget_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.BrowsePathTarget_Encoding_DefaultXml);
+        /// <summary>The id of the BrowsePathTarget_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId BrowsePathTarget_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.BrowsePathTarget_Encoding_DefaultBinary);
+        /// <summary>The id of the BrowsePathResult_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId BrowsePathResult_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.BrowsePathResult_Encoding_DefaultXml);
+        /// <summary>The id of the BrowsePathResult_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId BrowsePathResult_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.BrowsePathResult_Encoding_DefaultBinary);
+        /// <summary>The id of the TranslateBrowsePathsToNodeIdsRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId TranslateBrowsePathsToNodeIdsRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.TranslateBrowsePathsToNodeIdsRequest_Encoding_DefaultXml);
+        /// <summary>The id of the TranslateBrowsePathsToNodeIdsRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId TranslateBrowsePathsToNodeIdsRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.TranslateBrowsePathsToNodeIdsRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the TranslateBrowsePathsToNodeIdsResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId TranslateBrowsePathsToNodeIdsResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.TranslateBrowsePathsToNodeIdsResponse_Encoding_DefaultXml);
+        /// <summary>The id of the TranslateBrowsePathsToNodeIdsResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId TranslateBrowsePathsToNodeIdsResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.TranslateBrowsePathsToNodeIdsResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the RegisterNodesRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId RegisterNodesRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.RegisterNodesRequest_Encoding_DefaultXml);
+        /// <summary>The id of the RegisterNodesRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId RegisterNodesRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.RegisterNodesRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the RegisterNodesResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId RegisterNodesResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.RegisterNodesResponse_Encoding_DefaultXml);
+        /// <summary>The id of the RegisterNodesResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId RegisterNodesResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.RegisterNodesResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the UnregisterNodesRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId UnregisterNodesRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.UnregisterNodesRequest_Encoding_DefaultXml);
+        /// <summary>The id of the UnregisterNodesRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId UnregisterNodesRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.UnregisterNodesRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the UnregisterNodesResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId UnregisterNodesResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.UnregisterNodesResponse_Encoding_DefaultXml);
+        /// <summary>The id of the UnregisterNodesResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId UnregisterNodesResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.UnregisterNodesResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the QueryDataDescription_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId QueryDataDescription_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.QueryDataDescription_Encoding_DefaultXml);
+        /// <summary>The id of the QueryDataDescription_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId QueryDataDescription_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.QueryDataDescription_Encoding_DefaultBinary);
+        /// <summary>The id of the NodeTypeDescription_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId NodeTypeDescription_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.NodeTypeDescription_Encoding_DefaultXml);
+        /// <summary>The id of the NodeTypeDescription_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId NodeTypeDescription_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.NodeTypeDescription_Encoding_DefaultBinary);
+        /// <summary>The id of the QueryDataSet_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId QueryDataSet_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.QueryDataSet_Encoding_DefaultXml);
+        /// <summary>The id of the QueryDataSet_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId QueryDataSet_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.QueryDataSet_Encoding_DefaultBinary);
+        /// <summary>The id of the ContentFilterElementResult_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ContentFilterElementResult_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ContentFilterElementResult_Encoding_DefaultXml);
+        /// <summary>The id of the ContentFilterElementResult_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ContentFilterElementResult_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ContentFilterElementResult_Encoding_DefaultBinary);
+        /// <summary>The id of the ContentFilterResult_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ContentFilterResult_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ContentFilterResult_Encoding_DefaultXml);
+        /// <summary>The id of the ContentFilterResult_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ContentFilterResult_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ContentFilterResult_Encoding_DefaultBinary);
+        /// <summary>The id of the ParsingResult_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ParsingResult_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ParsingResult_Encoding_DefaultXml);
+        /// <summary>The id of the ParsingResult_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ParsingResult_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ParsingResult_Encoding_DefaultBinary);
+        /// <summary>The id of the QueryFirstRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId QueryFirstRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.QueryFirstRequest_Encoding_DefaultXml);
+        /// <summary>The id of the QueryFirstRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId QueryFirstRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.QueryFirstRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the QueryFirstResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId QueryFirstResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.QueryFirstResponse_Encoding_DefaultXml);
+        /// <summary>The id of the QueryFirstResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId QueryFirstResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.QueryFirstResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the QueryNextRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId QueryNextRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.QueryNextRequest_Encoding_DefaultXml);
+        /// <summary>The id of the QueryNextRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId QueryNextRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.QueryNextRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the QueryNextResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId QueryNextResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.QueryNextResponse_Encoding_DefaultXml);
+        /// <summary>The id of the QueryNextResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId QueryNextResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.QueryNextResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the ReadValueId_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ReadValueId_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ReadValueId_Encoding_DefaultXml);
+        /// <summary>The id of the ReadValueId_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ReadValueId_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ReadValueId_Encoding_DefaultBinary);
+        /// <summary>The id of the ReadRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ReadRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ReadRequest_Encoding_DefaultXml);
+        /// <summary>The id of the ReadRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ReadRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ReadRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the ReadResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ReadResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ReadResponse_Encoding_DefaultXml);
+        /// <summary>The id of the ReadResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ReadResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ReadResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the HistoryReadValueId_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId HistoryReadValueId_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.HistoryReadValueId_Encoding_DefaultXml);
+        /// <summary>The id of the HistoryReadValueId_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId HistoryReadValueId_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.HistoryReadValueId_Encoding_DefaultBinary);
+        /// <summary>The id of the HistoryReadResult_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId HistoryReadResult_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.HistoryReadResult_Encoding_DefaultXml);
+        /// <summary>The id of the HistoryReadResult_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId HistoryReadResult_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.HistoryReadResult_Encoding_DefaultBinary);
+        /// <summary>The id of the HistoryReadDetails_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId HistoryReadDetails_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.HistoryReadDetails_Encoding_DefaultXml);
+        /// <summary>The id of the HistoryReadDetails_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId HistoryReadDetails_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.HistoryReadDetails_Encoding_DefaultBinary);
+        /// <summary>The id of the ReadEventDetails_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ReadEventDetails_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ReadEventDetails_Encoding_DefaultXml);
+        /// <summary>The id of the ReadEventDetails_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ReadEventDetails_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ReadEventDetails_Encoding_DefaultBinary);
+        /// <summary>The id of the ReadRawModifiedDetails_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ReadRawModifiedDetails_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ReadRawModifiedDetails_Encoding_DefaultXml);
+        /// <summary>The id of the ReadRawModifiedDetails_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ReadRawModifiedDetails_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ReadRawModifiedDetails_Encoding_DefaultBinary);
+        /// <summary>The id of the ReadProcessedDetails_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ReadProcessedDetails_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ReadProcessedDetails_Encoding_DefaultXml);
+        /// <summary>The id of the ReadProcessedDetails_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ReadProcessedDetails_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ReadProcessedDetails_Encoding_DefaultBinary);
+        /// <summary>The id of the HistoryData_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId HistoryData_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.HistoryData_Encoding_DefaultXml);
+        /// <summary>The id of the HistoryData_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId HistoryData_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.HistoryData_Encoding_DefaultBinary);
+        /// <summary>The id of the HistoryReadRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId HistoryReadRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.HistoryReadRequest_Encoding_DefaultXml);
+        /// <summary>The id of the HistoryReadRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId HistoryReadRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.HistoryReadRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the HistoryReadResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId HistoryReadResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.HistoryReadResponse_Encoding_DefaultXml);
+        /// <summary>The id of the HistoryReadResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId HistoryReadResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.HistoryReadResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the WriteValue_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId WriteValue_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.WriteValue_Encoding_DefaultXml);
+        /// <summary>The id of the WriteValue_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId WriteValue_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.WriteValue_Encoding_DefaultBinary);
+        /// <summary>The id of the WriteRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId WriteRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.WriteRequest_Encoding_DefaultXml);
+        /// <summary>The id of the WriteRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId WriteRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.WriteRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the WriteResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId WriteResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.WriteResponse_Encoding_DefaultXml);
+        /// <summary>The id of the WriteResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId WriteResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.WriteResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the HistoryUpdateDetails_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId HistoryUpdateDetails_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.HistoryUpdateDetails_Encoding_DefaultXml);
+        /// <summary>The id of the HistoryUpdateDetails_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId HistoryUpdateDetails_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.HistoryUpdateDetails_Encoding_DefaultBinary);
+        /// <summary>The id of the UpdateDataDetails_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId UpdateDataDetails_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.UpdateDataDetails_Encoding_DefaultXml);
+        /// <summary>The id of the UpdateDataDetails_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId UpdateDataDetails_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.UpdateDataDetails_Encoding_DefaultBinary);
+        /// <summary>The id of the HistoryUpdateResult_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId HistoryUpdateResult_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.HistoryUpdateResult_Encoding_DefaultXml);
+        /// <summary>The id of the HistoryUpdateResult_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId HistoryUpdateResult_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.HistoryUpdateResult_Encoding_DefaultBinary);
+        /// <summary>The id of the HistoryUpdateRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId HistoryUpdateRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.HistoryUpdateRequest_Encoding_DefaultXml);
+        /// <summary>The id of the HistoryUpdateRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId HistoryUpdateRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.HistoryUpdateRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the HistoryUpdateResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId HistoryUpdateResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.HistoryUpdateResponse_Encoding_DefaultXml);
+        /// <summary>The id of the HistoryUpdateResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId HistoryUpdateResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.HistoryUpdateResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the CallMethodRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId CallMethodRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.CallMethodRequest_Encoding_DefaultXml);
+        /// <summary>The id of the CallMethodRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId CallMethodRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.CallMethodRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the CallMethodResult_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId CallMethodResult_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.CallMethodResult_Encoding_DefaultXml);
+        /// <summary>The id of the CallMethodResult_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId CallMethodResult_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.CallMethodResult_Encoding_DefaultBinary);
+        /// <summary>The id of the CallRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId CallRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.CallRequest_Encoding_DefaultXml);
+        /// <summary>The id of the CallRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId CallRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.CallRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the CallResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId CallResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.CallResponse_Encoding_DefaultXml);
+        /// <summary>The id of the CallResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId CallResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.CallResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the MonitoringFilter_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId MonitoringFilter_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.MonitoringFilter_Encoding_DefaultXml);
+        /// <summary>The id of the MonitoringFilter_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId MonitoringFilter_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.MonitoringFilter_Encoding_DefaultBinary);
+        /// <summary>The id of the MonitoringFilterResult_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId MonitoringFilterResult_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.MonitoringFilterResult_Encoding_DefaultXml);
+        /// <summary>The id of the MonitoringFilterResult_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId MonitoringFilterResult_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.MonitoringFilterResult_Encoding_DefaultBinary);
+        /// <summary>The id of the MonitoringParameters_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId MonitoringParameters_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.MonitoringParameters_Encoding_DefaultXml);
+        /// <summary>The id of the MonitoringParameters_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId MonitoringParameters_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.MonitoringParameters_Encoding_DefaultBinary);
+        /// <summary>The id of the MonitoredItemCreateRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId MonitoredItemCreateRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.MonitoredItemCreateRequest_Encoding_DefaultXml);
+        /// <summary>The id of the MonitoredItemCreateRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId MonitoredItemCreateRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.MonitoredItemCreateRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the MonitoredItemCreateResult_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId MonitoredItemCreateResult_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.MonitoredItemCreateResult_Encoding_DefaultXml);
+        /// <summary>The id of the MonitoredItemCreateResult_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId MonitoredItemCreateResult_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.MonitoredItemCreateResult_Encoding_DefaultBinary);
+        /// <summary>The id of the CreateMonitoredItemsRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId CreateMonitoredItemsRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.CreateMonitoredItemsRequest_Encoding_DefaultXml);
+        /// <summary>The id of the CreateMonitoredItemsRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId CreateMonitoredItemsRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.CreateMonitoredItemsRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the CreateMonitoredItemsResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId CreateMonitoredItemsResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.CreateMonitoredItemsResponse_Encoding_DefaultXml);
+        /// <summary>The id of the CreateMonitoredItemsResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId CreateMonitoredItemsResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.CreateMonitoredItemsResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the MonitoredItemModifyRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId MonitoredItemModifyRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.MonitoredItemModifyRequest_Encoding_DefaultXml);
+        /// <summary>The id of the MonitoredItemModifyRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId MonitoredItemModifyRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.MonitoredItemModifyRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the MonitoredItemModifyResult_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId MonitoredItemModifyResult_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.MonitoredItemModifyResult_Encoding_DefaultXml);
+        /// <summary>The id of the MonitoredItemModifyResult_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId MonitoredItemModifyResult_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.MonitoredItemModifyResult_Encoding_DefaultBinary);
+        /// <summary>The id of the ModifyMonitoredItemsRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ModifyMonitoredItemsRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ModifyMonitoredItemsRequest_Encoding_DefaultXml);
+        /// <summary>The id of the ModifyMonitoredItemsRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ModifyMonitoredItemsRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ModifyMonitoredItemsRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the ModifyMonitoredItemsResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ModifyMonitoredItemsResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ModifyMonitoredItemsResponse_Encoding_DefaultXml);
+        /// <summary>The id of the ModifyMonitoredItemsResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ModifyMonitoredItemsResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ModifyMonitoredItemsResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the SetMonitoringModeRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId SetMonitoringModeRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.SetMonitoringModeRequest_Encoding_DefaultXml);
+        /// <summary>The id of the SetMonitoringModeRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId SetMonitoringModeRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.SetMonitoringModeRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the SetMonitoringModeResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId SetMonitoringModeResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.SetMonitoringModeResponse_Encoding_DefaultXml);
+        /// <summary>The id of the SetMonitoringModeResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId SetMonitoringModeResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.SetMonitoringModeResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the SetTriggeringRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId SetTriggeringRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.SetTriggeringRequest_Encoding_DefaultXml);
+        /// <summary>The id of the SetTriggeringRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId SetTriggeringRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.SetTriggeringRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the SetTriggeringResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId SetTriggeringResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.SetTriggeringResponse_Encoding_DefaultXml);
+        /// <summary>The id of the SetTriggeringResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId SetTriggeringResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.SetTriggeringResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the DeleteMonitoredItemsRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId DeleteMonitoredItemsRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.DeleteMonitoredItemsRequest_Encoding_DefaultXml);
+        /// <summary>The id of the DeleteMonitoredItemsRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId DeleteMonitoredItemsRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.DeleteMonitoredItemsRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the DeleteMonitoredItemsResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId DeleteMonitoredItemsResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.DeleteMonitoredItemsResponse_Encoding_DefaultXml);
+        /// <summary>The id of the DeleteMonitoredItemsResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId DeleteMonitoredItemsResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.DeleteMonitoredItemsResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the CreateSubscriptionRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId CreateSubscriptionRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.CreateSubscriptionRequest_Encoding_DefaultXml);
+        /// <summary>The id of the CreateSubscriptionRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId CreateSubscriptionRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.CreateSubscriptionRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the CreateSubscriptionResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId CreateSubscriptionResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.CreateSubscriptionResponse_Encoding_DefaultXml);
+        /// <summary>The id of the CreateSubscriptionResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId CreateSubscriptionResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.CreateSubscriptionResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the ModifySubscriptionRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ModifySubscriptionRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ModifySubscriptionRequest_Encoding_DefaultXml);
+        /// <summary>The id of the ModifySubscriptionRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ModifySubscriptionRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ModifySubscriptionRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the ModifySubscriptionResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ModifySubscriptionResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ModifySubscriptionResponse_Encoding_DefaultXml);
+        /// <summary>The id of the ModifySubscriptionResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ModifySubscriptionResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ModifySubscriptionResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the SetPublishingModeRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId SetPublishingModeRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.SetPublishingModeRequest_Encoding_DefaultXml);
+        /// <summary>The id of the SetPublishingModeRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId SetPublishingModeRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.SetPublishingModeRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the SetPublishingModeResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId SetPublishingModeResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.SetPublishingModeResponse_Encoding_DefaultXml);
+        /// <summary>The id of the SetPublishingModeResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId SetPublishingModeResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.SetPublishingModeResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the NotificationMessage_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId NotificationMessage_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.NotificationMessage_Encoding_DefaultXml);
+        /// <summary>The id of the NotificationMessage_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId NotificationMessage_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.NotificationMessage_Encoding_DefaultBinary);
+        /// <summary>The id of the MonitoredItemNotification_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId MonitoredItemNotification_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.MonitoredItemNotification_Encoding_DefaultXml);
+        /// <summary>The id of the MonitoredItemNotification_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId MonitoredItemNotification_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.MonitoredItemNotification_Encoding_DefaultBinary);
+        /// <summary>The id of the DataChangeNotification_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId DataChangeNotification_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.DataChangeNotification_Encoding_DefaultXml);
+        /// <summary>The id of the DataChangeNotification_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId DataChangeNotification_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.DataChangeNotification_Encoding_DefaultBinary);
+        /// <summary>The id of the StatusChangeNotification_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId StatusChangeNotification_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.StatusChangeNotification_Encoding_DefaultXml);
+        /// <summary>The id of the StatusChangeNotification_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId StatusChangeNotification_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.StatusChangeNotification_Encoding_DefaultBinary);
+        /// <summary>The id of the SubscriptionAcknowledgement_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId SubscriptionAcknowledgement_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.SubscriptionAcknowledgement_Encoding_DefaultXml);
+        /// <summary>The id of the SubscriptionAcknowledgement_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId SubscriptionAcknowledgement_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.SubscriptionAcknowledgement_Encoding_DefaultBinary);
+        /// <summary>The id of the PublishRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId PublishRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.PublishRequest_Encoding_DefaultXml);
+        /// <summary>The id of the PublishRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId PublishRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.PublishRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the PublishResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId PublishResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.PublishResponse_Encoding_DefaultXml);
+        /// <summary>The id of the PublishResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId PublishResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.PublishResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the RepublishRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId RepublishRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.RepublishRequest_Encoding_DefaultXml);
+        /// <summary>The id of the RepublishRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId RepublishRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.RepublishRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the RepublishResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId RepublishResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.RepublishResponse_Encoding_DefaultXml);
+        /// <summary>The id of the RepublishResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId RepublishResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.RepublishResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the TransferResult_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId TransferResult_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.TransferResult_Encoding_DefaultXml);
+        /// <summary>The id of the TransferResult_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId TransferResult_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.TransferResult_Encoding_DefaultBinary);
+        /// <summary>The id of the TransferSubscriptionsRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId TransferSubscriptionsRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.TransferSubscriptionsRequest_Encoding_DefaultXml);
+        /// <summary>The id of the TransferSubscriptionsRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId TransferSubscriptionsRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.TransferSubscriptionsRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the TransferSubscriptionsResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId TransferSubscriptionsResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.TransferSubscriptionsResponse_Encoding_DefaultXml);
+        /// <summary>The id of the TransferSubscriptionsResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId TransferSubscriptionsResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.TransferSubscriptionsResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the DeleteSubscriptionsRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId DeleteSubscriptionsRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.DeleteSubscriptionsRequest_Encoding_DefaultXml);
+        /// <summary>The id of the DeleteSubscriptionsRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId DeleteSubscriptionsRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.DeleteSubscriptionsRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the DeleteSubscriptionsResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId DeleteSubscriptionsResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.DeleteSubscriptionsResponse_Encoding_DefaultXml);
+        /// <summary>The id of the DeleteSubscriptionsResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId DeleteSubscriptionsResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.DeleteSubscriptionsResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the ServerDiagnosticsSummaryDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ServerDiagnosticsSummaryDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ServerDiagnosticsSummaryDataType_Encoding_DefaultXml);
+        /// <summary>The id of the ServerDiagnosticsSummaryDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ServerDiagnosticsSummaryDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ServerDiagnosticsSummaryDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the ServerStatusDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ServerStatusDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ServerStatusDataType_Encoding_DefaultXml);
+        /// <summary>The id of the ServerStatusDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ServerStatusDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ServerStatusDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the SessionDiagnosticsDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId SessionDiagnosticsDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.SessionDiagnosticsDataType_Encoding_DefaultXml);
+        /// <summary>The id of the SessionDiagnosticsDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId SessionDiagnosticsDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.SessionDiagnosticsDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the ServiceCounterDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ServiceCounterDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ServiceCounterDataType_Encoding_DefaultXml);
+        /// <summary>The id of the ServiceCounterDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ServiceCounterDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ServiceCounterDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the SubscriptionDiagnosticsDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId SubscriptionDiagnosticsDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.SubscriptionDiagnosticsDataType_Encoding_DefaultXml);
+        /// <summary>The id of the SubscriptionDiagnosticsDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId SubscriptionDiagnosticsDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.SubscriptionDiagnosticsDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the EUInformation_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId EUInformation_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.EUInformation_Encoding_DefaultXml);
+        /// <summary>The id of the EUInformation_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId EUInformation_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.EUInformation_Encoding_DefaultBinary);
+        /// <summary>The id of the ProgramDiagnosticDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ProgramDiagnosticDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ProgramDiagnosticDataType_Encoding_DefaultXml);
+        /// <summary>The id of the ProgramDiagnosticDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ProgramDiagnosticDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ProgramDiagnosticDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the EventNotificationList_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId EventNotificationList_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.EventNotificationList_Encoding_DefaultXml);
+        /// <summary>The id of the EventNotificationList_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId EventNotificationList_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.EventNotificationList_Encoding_DefaultBinary);
+        /// <summary>The id of the EventFieldList_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId EventFieldList_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.EventFieldList_Encoding_DefaultXml);
+        /// <summary>The id of the EventFieldList_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId EventFieldList_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.EventFieldList_Encoding_DefaultBinary);
+        /// <summary>The id of the IssuedIdentityToken_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId IssuedIdentityToken_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.IssuedIdentityToken_Encoding_DefaultXml);
+        /// <summary>The id of the IssuedIdentityToken_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId IssuedIdentityToken_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.IssuedIdentityToken_Encoding_DefaultBinary);
+        /// <summary>The id of the NotificationData_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId NotificationData_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.NotificationData_Encoding_DefaultXml);
+        /// <summary>The id of the NotificationData_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId NotificationData_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.NotificationData_Encoding_DefaultBinary);
+        /// <summary>The id of the AggregateConfiguration_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId AggregateConfiguration_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.AggregateConfiguration_Encoding_DefaultXml);
+        /// <summary>The id of the AggregateConfiguration_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId AggregateConfiguration_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.AggregateConfiguration_Encoding_DefaultBinary);
         /// <summary>The id of the Server Object.</summary>
         public static readonly NodeId Server = new NodeId(Opc.Ua.Objects.Server);
+        /// <summary>The id of the EnumValueType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId EnumValueType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.EnumValueType_Encoding_DefaultXml);
+        /// <summary>The id of the EnumValueType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId EnumValueType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.EnumValueType_Encoding_DefaultBinary);
+        /// <summary>The id of the TimeZoneDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId TimeZoneDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.TimeZoneDataType_Encoding_DefaultXml);
+        /// <summary>The id of the TimeZoneDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId TimeZoneDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.TimeZoneDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the ModificationInfo_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ModificationInfo_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ModificationInfo_Encoding_DefaultXml);
+        /// <summary>The id of the ModificationInfo_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ModificationInfo_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ModificationInfo_Encoding_DefaultBinary);
+        /// <summary>The id of the UpdateStructureDataDetails_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId UpdateStructureDataDetails_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.UpdateStructureDataDetails_Encoding_DefaultXml);
+        /// <summary>The id of the UpdateStructureDataDetails_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId UpdateStructureDataDetails_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.UpdateStructureDataDetails_Encoding_DefaultBinary);
         /// <summary>The id of the ModellingRule_OptionalPlaceholder Object.</summary>
         public static readonly NodeId ModellingRule_OptionalPlaceholder = new NodeId(Opc.Ua.Objects.ModellingRule_OptionalPlaceholder);
+        /// <summary>The id of the ServerOnNetwork_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ServerOnNetwork_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ServerOnNetwork_Encoding_DefaultXml);
+        /// <summary>The id of the FindServersOnNetworkRequest_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId FindServersOnNetworkRequest_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.FindServersOnNetworkRequest_Encoding_DefaultXml);
+        /// <summary>The id of the FindServersOnNetworkResponse_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId FindServersOnNetworkResponse_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.FindServersOnNetworkResponse_Encoding_DefaultXml);
+        /// <summary>The id of the RegisterServer2Request_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId RegisterServer2Request_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.RegisterServer2Request_Encoding_DefaultXml);
+        /// <summary>The id of the RegisterServer2Response_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId RegisterServer2Response_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.RegisterServer2Response_Encoding_DefaultXml);
+        /// <summary>The id of the ServerOnNetwork_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ServerOnNetwork_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ServerOnNetwork_Encoding_DefaultBinary);
+        /// <summary>The id of the FindServersOnNetworkRequest_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId FindServersOnNetworkRequest_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.FindServersOnNetworkRequest_Encoding_DefaultBinary);
+        /// <summary>The id of the FindServersOnNetworkResponse_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId FindServersOnNetworkResponse_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.FindServersOnNetworkResponse_Encoding_DefaultBinary);
+        /// <summary>The id of the RegisterServer2Request_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId RegisterServer2Request_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.RegisterServer2Request_Encoding_DefaultBinary);
+        /// <summary>The id of the RegisterServer2Response_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId RegisterServer2Response_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.RegisterServer2Response_Encoding_DefaultBinary);
+        /// <summary>The id of the TrustListDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId TrustListDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.TrustListDataType_Encoding_DefaultXml);
+        /// <summary>The id of the TrustListDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId TrustListDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.TrustListDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the DiscoveryConfiguration_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId DiscoveryConfiguration_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.DiscoveryConfiguration_Encoding_DefaultXml);
+        /// <summary>The id of the DiscoveryConfiguration_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId DiscoveryConfiguration_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.DiscoveryConfiguration_Encoding_DefaultBinary);
         /// <summary>The id of the ServerConfiguration_CertificateGroups_DefaultHttpsGroup Object.</summary>
         public static readonly NodeId ServerConfiguration_CertificateGroups_DefaultHttpsGroup = new NodeId(Opc.Ua.Objects.ServerConfiguration_CertificateGroups_DefaultHttpsGroup);
         /// <summary>The id of the ServerConfiguration_CertificateGroups_DefaultUserTokenGroup Object.</summary>
         public static readonly NodeId ServerConfiguration_CertificateGroups_DefaultUserTokenGroup = new NodeId(Opc.Ua.Objects.ServerConfiguration_CertificateGroups_DefaultUserTokenGroup);
         /// <summary>The id of the ServerConfiguration_CertificateGroups_DefaultApplicationGroup Object.</summary>
         public static readonly NodeId ServerConfiguration_CertificateGroups_DefaultApplicationGroup = new NodeId(Opc.Ua.Objects.ServerConfiguration_CertificateGroups_DefaultApplicationGroup);
+        /// <summary>The id of the PublishedVariableDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId PublishedVariableDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.PublishedVariableDataType_Encoding_DefaultXml);
+        /// <summary>The id of the PublishedVariableDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId PublishedVariableDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.PublishedVariableDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the DataSetMetaDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId DataSetMetaDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.DataSetMetaDataType_Encoding_DefaultXml);
+        /// <summary>The id of the FieldMetaData_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId FieldMetaData_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.FieldMetaData_Encoding_DefaultXml);
+        /// <summary>The id of the DataTypeDescription_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId DataTypeDescription_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.DataTypeDescription_Encoding_DefaultXml);
+        /// <summary>The id of the DataTypeDefinition_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId DataTypeDefinition_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.DataTypeDefinition_Encoding_DefaultXml);
+        /// <summary>The id of the StructureDefinition_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId StructureDefinition_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.StructureDefinition_Encoding_DefaultXml);
+        /// <summary>The id of the EnumDefinition_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId EnumDefinition_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.EnumDefinition_Encoding_DefaultXml);
+        /// <summary>The id of the StructureField_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId StructureField_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.StructureField_Encoding_DefaultXml);
+        /// <summary>The id of the EnumField_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId EnumField_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.EnumField_Encoding_DefaultXml);
+        /// <summary>The id of the KeyValuePair_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId KeyValuePair_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.KeyValuePair_Encoding_DefaultXml);
+        /// <summary>The id of the ConfigurationVersionDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ConfigurationVersionDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ConfigurationVersionDataType_Encoding_DefaultXml);
+        /// <summary>The id of the FieldTargetDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId FieldTargetDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.FieldTargetDataType_Encoding_DefaultXml);
+        /// <summary>The id of the FieldMetaData_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId FieldMetaData_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.FieldMetaData_Encoding_DefaultBinary);
+        /// <summary>The id of the StructureField_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId StructureField_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.StructureField_Encoding_DefaultBinary);
+        /// <summary>The id of the EnumField_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId EnumField_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.EnumField_Encoding_DefaultBinary);
+        /// <summary>The id of the KeyValuePair_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId KeyValuePair_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.KeyValuePair_Encoding_DefaultBinary);
+        /// <summary>The id of the ConfigurationVersionDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ConfigurationVersionDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ConfigurationVersionDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the FieldTargetDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId FieldTargetDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.FieldTargetDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the SimpleTypeDescription_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId SimpleTypeDescription_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.SimpleTypeDescription_Encoding_DefaultBinary);
+        /// <summary>The id of the SimpleTypeDescription_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId SimpleTypeDescription_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.SimpleTypeDescription_Encoding_DefaultXml);
+        /// <summary>The id of the StructureDescription_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId StructureDescription_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.StructureDescription_Encoding_DefaultXml);
+        /// <summary>The id of the EnumDescription_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId EnumDescription_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.EnumDescription_Encoding_DefaultXml);
         /// <summary>The id of the WellKnownRole_Anonymous Object.</summary>
         public static readonly NodeId WellKnownRole_Anonymous = new NodeId(Opc.Ua.Objects.WellKnownRole_Anonymous);
         /// <summary>The id of the WellKnownRole_AuthenticatedUser Object.</summary>
         public static readonly NodeId WellKnownRole_AuthenticatedUser = new NodeId(Opc.Ua.Objects.WellKnownRole_AuthenticatedUser);
         /// <summary>The id of the WellKnownRole_Observer Object.</summary>
         public static readonly NodeId WellKnownRole_Observer = new NodeId(Opc.Ua.Objects.WellKnownRole_Observer);
+        /// <summary>The id of the EndpointType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId EndpointType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.EndpointType_Encoding_DefaultBinary);
+        /// <summary>The id of the DataTypeSchemaHeader_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId DataTypeSchemaHeader_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.DataTypeSchemaHeader_Encoding_DefaultBinary);
         /// <summary>The id of the WellKnownRole_Operator Object.</summary>
         public static readonly NodeId WellKnownRole_Operator = new NodeId(Opc.Ua.Objects.WellKnownRole_Operator);
+        /// <summary>The id of the DataSetWriterDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId DataSetWriterDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.DataSetWriterDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the PubSubGroupDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId PubSubGroupDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.PubSubGroupDataType_Encoding_DefaultBinary);
         /// <summary>The id of the WellKnownRole_Supervisor Object.</summary>
         public static readonly NodeId WellKnownRole_Supervisor = new NodeId(Opc.Ua.Objects.WellKnownRole_Supervisor);
+        /// <summary>The id of the PubSubConnectionDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId PubSubConnectionDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.PubSubConnectionDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the DataSetReaderDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId DataSetReaderDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.DataSetReaderDataType_Encoding_DefaultBinary);
         /// <summary>The id of the WellKnownRole_SecurityAdmin Object.</summary>
         public static readonly NodeId WellKnownRole_SecurityAdmin = new NodeId(Opc.Ua.Objects.WellKnownRole_SecurityAdmin);
+        /// <summary>The id of the SubscribedDataSetDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId SubscribedDataSetDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.SubscribedDataSetDataType_Encoding_DefaultBinary);
         /// <summary>The id of the WellKnownRole_ConfigureAdmin Object.</summary>
         public static readonly NodeId WellKnownRole_ConfigureAdmin = new NodeId(Opc.Ua.Objects.WellKnownRole_ConfigureAdmin);
+        /// <summary>The id of the IdentityMappingRuleType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId IdentityMappingRuleType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.IdentityMappingRuleType_Encoding_DefaultXml);
+        /// <summary>The id of the IdentityMappingRuleType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId IdentityMappingRuleType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.IdentityMappingRuleType_Encoding_DefaultBinary);
         /// <summary>The id of the FileTransferStateMachineType_ReadTransfer Object.</summary>
         public static readonly NodeId FileTransferStateMachineType_ReadTransfer = new NodeId(Opc.Ua.Objects.FileTransferStateMachineType_ReadTransfer);
         /// <summary>The id of the FileTransferStateMachineType_Error Object.</summary>
         public static readonly NodeId FileTransferStateMachineType_Error = new NodeId(Opc.Ua.Objects.FileTransferStateMachineType_Error);
+        /// <summary>The id of the EndpointType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId EndpointType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.EndpointType_Encoding_DefaultXml);
+        /// <summary>The id of the DataTypeSchemaHeader_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId DataTypeSchemaHeader_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.DataTypeSchemaHeader_Encoding_DefaultXml);
+        /// <summary>The id of the DataSetWriterDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId DataSetWriterDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.DataSetWriterDataType_Encoding_DefaultXml);
+        /// <summary>The id of the PubSubGroupDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId PubSubGroupDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.PubSubGroupDataType_Encoding_DefaultXml);
+        /// <summary>The id of the PubSubConnectionDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId PubSubConnectionDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.PubSubConnectionDataType_Encoding_DefaultXml);
+        /// <summary>The id of the DataSetReaderDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId DataSetReaderDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.DataSetReaderDataType_Encoding_DefaultXml);
+        /// <summary>The id of the SubscribedDataSetDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId SubscribedDataSetDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.SubscribedDataSetDataType_Encoding_DefaultXml);
         /// <summary>The id of the WellKnownRole_Engineer Object.</summary>
         public static readonly NodeId WellKnownRole_Engineer = new NodeId(Opc.Ua.Objects.WellKnownRole_Engineer);
+        /// <summary>The id of the RolePermissionType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId RolePermissionType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.RolePermissionType_Encoding_DefaultXml);
+        /// <summary>The id of the AdditionalParametersType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId AdditionalParametersType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.AdditionalParametersType_Encoding_DefaultBinary);
+        /// <summary>The id of the AdditionalParametersType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId AdditionalParametersType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.AdditionalParametersType_Encoding_DefaultXml);
         /// <summary>The id of the LLDP Object.</summary>
         public static readonly NodeId LLDP = new NodeId(Opc.Ua.Objects.LLDP);
+        /// <summary>The id of the LldpManagementAddressTxPortType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId LldpManagementAddressTxPortType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.LldpManagementAddressTxPortType_Encoding_DefaultBinary);
+        /// <summary>The id of the LldpManagementAddressType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId LldpManagementAddressType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.LldpManagementAddressType_Encoding_DefaultBinary);
+        /// <summary>The id of the LldpTlvType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId LldpTlvType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.LldpTlvType_Encoding_DefaultBinary);
+        /// <summary>The id of the LldpManagementAddressTxPortType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId LldpManagementAddressTxPortType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.LldpManagementAddressTxPortType_Encoding_DefaultXml);
+        /// <summary>The id of the LldpManagementAddressType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId LldpManagementAddressType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.LldpManagementAddressType_Encoding_DefaultXml);
+        /// <summary>The id of the LldpTlvType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId LldpTlvType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.LldpTlvType_Encoding_DefaultXml);
+        /// <summary>The id of the WriterGroupDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId WriterGroupDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.WriterGroupDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the ReaderGroupDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ReaderGroupDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ReaderGroupDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the WriterGroupDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId WriterGroupDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.WriterGroupDataType_Encoding_DefaultXml);
+        /// <summary>The id of the ReaderGroupDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ReaderGroupDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ReaderGroupDataType_Encoding_DefaultXml);
+        /// <summary>The id of the AliasNameDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId AliasNameDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.AliasNameDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the AliasNameDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId AliasNameDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.AliasNameDataType_Encoding_DefaultXml);
+        /// <summary>The id of the StandaloneSubscribedDataSetDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId StandaloneSubscribedDataSetDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.StandaloneSubscribedDataSetDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the StandaloneSubscribedDataSetDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId StandaloneSubscribedDataSetDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.StandaloneSubscribedDataSetDataType_Encoding_DefaultXml);
+        /// <summary>The id of the ProgramDiagnostic2DataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ProgramDiagnostic2DataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ProgramDiagnostic2DataType_Encoding_DefaultBinary);
+        /// <summary>The id of the ProgramDiagnostic2DataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ProgramDiagnostic2DataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ProgramDiagnostic2DataType_Encoding_DefaultXml);
         /// <summary>The id of the MappingTables Object.</summary>
         public static readonly NodeId MappingTables = new NodeId(Opc.Ua.Objects.MappingTables);
         /// <summary>The id of the NetworkInterfaces Object.</summary>
@@ -56,6 +844,18 @@ namespace Opc.Ua
         public static readonly NodeId TalkerStreams = new NodeId(Opc.Ua.Objects.TalkerStreams);
         /// <summary>The id of the ListenerStreams Object.</summary>
         public static readonly NodeId ListenerStreams = new NodeId(Opc.Ua.Objects.ListenerStreams);
+        /// <summary>The id of the PriorityMappingEntryType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId PriorityMappingEntryType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.PriorityMappingEntryType_Encoding_DefaultBinary);
+        /// <summary>The id of the PriorityMappingEntryType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId PriorityMappingEntryType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.PriorityMappingEntryType_Encoding_DefaultXml);
+        /// <summary>The id of the PubSubConfigurationRefDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId PubSubConfigurationRefDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.PubSubConfigurationRefDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the PubSubConfigurationValueDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId PubSubConfigurationValueDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.PubSubConfigurationValueDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the PubSubConfigurationRefDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId PubSubConfigurationRefDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.PubSubConfigurationRefDataType_Encoding_DefaultXml);
+        /// <summary>The id of the PubSubConfigurationValueDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId PubSubConfigurationValueDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.PubSubConfigurationValueDataType_Encoding_DefaultXml);
     }
     #endregion
 
@@ -691,40 +1491,484 @@ namespace Opc.Ua
         public static readonly NodeId BaseDataType = new NodeId(Opc.Ua.DataTypes.BaseDataType);
         /// <summary>The id of the Enumeration DataType.</summary>
         public static readonly NodeId Enumeration = new NodeId(Opc.Ua.DataTypes.Enumeration);
+        /// <summary>The id of the PermissionType DataType.</summary>
+        public static readonly NodeId PermissionType = new NodeId(Opc.Ua.DataTypes.PermissionType);
+        /// <summary>The id of the AccessRestrictionType DataType.</summary>
+        public static readonly NodeId AccessRestrictionType = new NodeId(Opc.Ua.DataTypes.AccessRestrictionType);
+        /// <summary>The id of the RolePermissionType DataType.</summary>
+        public static readonly NodeId RolePermissionType = new NodeId(Opc.Ua.DataTypes.RolePermissionType);
+        /// <summary>The id of the DataTypeDefinition DataType.</summary>
+        public static readonly NodeId DataTypeDefinition = new NodeId(Opc.Ua.DataTypes.DataTypeDefinition);
+        /// <summary>The id of the StructureType DataType.</summary>
+        public static readonly NodeId StructureType = new NodeId(Opc.Ua.DataTypes.StructureType);
+        /// <summary>The id of the StructureDefinition DataType.</summary>
+        public static readonly NodeId StructureDefinition = new NodeId(Opc.Ua.DataTypes.StructureDefinition);
+        /// <summary>The id of the EnumDefinition DataType.</summary>
+        public static readonly NodeId EnumDefinition = new NodeId(Opc.Ua.DataTypes.EnumDefinition);
+        /// <summary>The id of the StructureField DataType.</summary>
+        public static readonly NodeId StructureField = new NodeId(Opc.Ua.DataTypes.StructureField);
+        /// <summary>The id of the EnumField DataType.</summary>
+        public static readonly NodeId EnumField = new NodeId(Opc.Ua.DataTypes.EnumField);
+        /// <summary>The id of the NodeClass DataType.</summary>
+        public static readonly NodeId NodeClass = new NodeId(Opc.Ua.DataTypes.NodeClass);
         /// <summary>The id of the UtcTime DataType.</summary>
         public static readonly NodeId UtcTime = new NodeId(Opc.Ua.DataTypes.UtcTime);
         /// <summary>The id of the Argument DataType.</summary>
         public static readonly NodeId Argument = new NodeId(Opc.Ua.DataTypes.Argument);
+        /// <summary>The id of the StatusResult DataType.</summary>
+        public static readonly NodeId StatusResult = new NodeId(Opc.Ua.DataTypes.StatusResult);
+        /// <summary>The id of the MessageSecurityMode DataType.</summary>
+        public static readonly NodeId MessageSecurityMode = new NodeId(Opc.Ua.DataTypes.MessageSecurityMode);
+        /// <summary>The id of the UserTokenType DataType.</summary>
+        public static readonly NodeId UserTokenType = new NodeId(Opc.Ua.DataTypes.UserTokenType);
         /// <summary>The id of the UserTokenPolicy DataType.</summary>
         public static readonly NodeId UserTokenPolicy = new NodeId(Opc.Ua.DataTypes.UserTokenPolicy);
         /// <summary>The id of the ApplicationType DataType.</summary>
         public static readonly NodeId ApplicationType = new NodeId(Opc.Ua.DataTypes.ApplicationType);
         /// <summary>The id of the ApplicationDescription DataType.</summary>
         public static readonly NodeId ApplicationDescription = new NodeId(Opc.Ua.DataTypes.ApplicationDescription);
+        /// <summary>The id of the EndpointDescription DataType.</summary>
+        public static readonly NodeId EndpointDescription = new NodeId(Opc.Ua.DataTypes.EndpointDescription);
+        /// <summary>The id of the SecurityTokenRequestType DataType.</summary>
+        public static readonly NodeId SecurityTokenRequestType = new NodeId(Opc.Ua.DataTypes.SecurityTokenRequestType);
         /// <summary>The id of the UserIdentityToken DataType.</summary>
         public static readonly NodeId UserIdentityToken = new NodeId(Opc.Ua.DataTypes.UserIdentityToken);
+        /// <summary>The id of the AnonymousIdentityToken DataType.</summary>
+        public static readonly NodeId AnonymousIdentityToken = new NodeId(Opc.Ua.DataTypes.AnonymousIdentityToken);
+        /// <summary>The id of the UserNameIdentityToken DataType.</summary>
+        public static readonly NodeId UserNameIdentityToken = new NodeId(Opc.Ua.DataTypes.UserNameIdentityToken);
+        /// <summary>The id of the X509IdentityToken DataType.</summary>
+        public static readonly NodeId X509IdentityToken = new NodeId(Opc.Ua.DataTypes.X509IdentityToken);
+        /// <summary>The id of the EndpointConfiguration DataType.</summary>
+        public static readonly NodeId EndpointConfiguration = new NodeId(Opc.Ua.DataTypes.EndpointConfiguration);
+        /// <summary>The id of the BuildInfo DataType.</summary>
+        public static readonly NodeId BuildInfo = new NodeId(Opc.Ua.DataTypes.BuildInfo);
+        /// <summary>The id of the SignedSoftwareCertificate DataType.</summary>
+        public static readonly NodeId SignedSoftwareCertificate = new NodeId(Opc.Ua.DataTypes.SignedSoftwareCertificate);
+        /// <summary>The id of the AttributeWriteMask DataType.</summary>
+        public static readonly NodeId AttributeWriteMask = new NodeId(Opc.Ua.DataTypes.AttributeWriteMask);
+        /// <summary>The id of the NodeAttributesMask DataType.</summary>
+        public static readonly NodeId NodeAttributesMask = new NodeId(Opc.Ua.DataTypes.NodeAttributesMask);
+        /// <summary>The id of the NodeAttributes DataType.</summary>
+        public static readonly NodeId NodeAttributes = new NodeId(Opc.Ua.DataTypes.NodeAttributes);
+        /// <summary>The id of the ObjectAttributes DataType.</summary>
+        public static readonly NodeId ObjectAttributes = new NodeId(Opc.Ua.DataTypes.ObjectAttributes);
+        /// <summary>The id of the AddNodesItem DataType.</summary>
+        public static readonly NodeId AddNodesItem = new NodeId(Opc.Ua.DataTypes.AddNodesItem);
+        /// <summary>The id of the AddReferencesItem DataType.</summary>
+        public static readonly NodeId AddReferencesItem = new NodeId(Opc.Ua.DataTypes.AddReferencesItem);
+        /// <summary>The id of the DeleteNodesItem DataType.</summary>
+        public static readonly NodeId DeleteNodesItem = new NodeId(Opc.Ua.DataTypes.DeleteNodesItem);
+        /// <summary>The id of the DeleteReferencesItem DataType.</summary>
+        public static readonly NodeId DeleteReferencesItem = new NodeId(Opc.Ua.DataTypes.DeleteReferencesItem);
+        /// <summary>The id of the RequestHeader DataType.</summary>
+        public static readonly NodeId RequestHeader = new NodeId(Opc.Ua.DataTypes.RequestHeader);
+        /// <summary>The id of the ResponseHeader DataType.</summary>
+        public static readonly NodeId ResponseHeader = new NodeId(Opc.Ua.DataTypes.ResponseHeader);
+        /// <summary>The id of the ServiceFault DataType.</summary>
+        public static readonly NodeId ServiceFault = new NodeId(Opc.Ua.DataTypes.ServiceFault);
         /// <summary>The id of the FindServersRequest DataType.</summary>
         public static readonly NodeId FindServersRequest = new NodeId(Opc.Ua.DataTypes.FindServersRequest);
+        /// <summary>The id of the FindServersResponse DataType.</summary>
+        public static readonly NodeId FindServersResponse = new NodeId(Opc.Ua.DataTypes.FindServersResponse);
         /// <summary>The id of the GetEndpointsRequest DataType.</summary>
         public static readonly NodeId GetEndpointsRequest = new NodeId(Opc.Ua.DataTypes.GetEndpointsRequest);
+        /// <summary>The id of the GetEndpointsResponse DataType.</summary>
+        public static readonly NodeId GetEndpointsResponse = new NodeId(Opc.Ua.DataTypes.GetEndpointsResponse);
+        /// <summary>The id of the RegisteredServer DataType.</summary>
+        public static readonly NodeId RegisteredServer = new NodeId(Opc.Ua.DataTypes.RegisteredServer);
         /// <summary>The id of the RegisterServerRequest DataType.</summary>
         public static readonly NodeId RegisterServerRequest = new NodeId(Opc.Ua.DataTypes.RegisterServerRequest);
+        /// <summary>The id of the RegisterServerResponse DataType.</summary>
+        public static readonly NodeId RegisterServerResponse = new NodeId(Opc.Ua.DataTypes.RegisterServerResponse);
+        /// <summary>The id of the ChannelSecurityToken DataType.</summary>
+        public static readonly NodeId ChannelSecurityToken = new NodeId(Opc.Ua.DataTypes.ChannelSecurityToken);
+        /// <summary>The id of the OpenSecureChannelRequest DataType.</summary>
+        public static readonly NodeId OpenSecureChannelRequest = new NodeId(Opc.Ua.DataTypes.OpenSecureChannelRequest);
+        /// <summary>The id of the OpenSecureChannelResponse DataType.</summary>
+        public static readonly NodeId OpenSecureChannelResponse = new NodeId(Opc.Ua.DataTypes.OpenSecureChannelResponse);
+        /// <summary>The id of the CloseSecureChannelRequest DataType.</summary>
+        public static readonly NodeId CloseSecureChannelRequest = new NodeId(Opc.Ua.DataTypes.CloseSecureChannelRequest);
+        /// <summary>The id of the CloseSecureChannelResponse DataType.</summary>
+        public static readonly NodeId CloseSecureChannelResponse = new NodeId(Opc.Ua.DataTypes.CloseSecureChannelResponse);
         /// <summary>The id of the SignatureData DataType.</summary>
         public static readonly NodeId SignatureData = new NodeId(Opc.Ua.DataTypes.SignatureData);
+        /// <summary>The id of the CreateSessionRequest DataType.</summary>
+        public static readonly NodeId CreateSessionRequest = new NodeId(Opc.Ua.DataTypes.CreateSessionRequest);
+        /// <summary>The id of the CreateSessionResponse DataType.</summary>
+        public static readonly NodeId CreateSessionResponse = new NodeId(Opc.Ua.DataTypes.CreateSessionResponse);
+        /// <summary>The id of the ActivateSessionRequest DataType.</summary>
+        public static readonly NodeId ActivateSessionRequest = new NodeId(Opc.Ua.DataTypes.ActivateSessionRequest);
+        /// <summary>The id of the ActivateSessionResponse DataType.</summary>
+        public static readonly NodeId ActivateSessionResponse = new NodeId(Opc.Ua.DataTypes.ActivateSessionResponse);
+        /// <summary>The id of the CloseSessionRequest DataType.</summary>
+        public static readonly NodeId CloseSessionRequest = new NodeId(Opc.Ua.DataTypes.CloseSessionRequest);
+        /// <summary>The id of the CloseSessionResponse DataType.</summary>
+        public static readonly NodeId CloseSessionResponse = new NodeId(Opc.Ua.DataTypes.CloseSessionResponse);
+        /// <summary>The id of the CancelRequest DataType.</summary>
+        public static readonly NodeId CancelRequest = new NodeId(Opc.Ua.DataTypes.CancelRequest);
+        /// <summary>The id of the CancelResponse DataType.</summary>
+        public static readonly NodeId CancelResponse = new NodeId(Opc.Ua.DataTypes.CancelResponse);
+        /// <summary>The id of the AddNodesResult DataType.</summary>
+        public static readonly NodeId AddNodesResult = new NodeId(Opc.Ua.DataTypes.AddNodesResult);
+        /// <summary>The id of the AddNodesRequest DataType.</summary>
+        public static readonly NodeId AddNodesRequest = new NodeId(Opc.Ua.DataTypes.AddNodesRequest);
+        /// <summary>The id of the AddNodesResponse DataType.</summary>
+        public static readonly NodeId AddNodesResponse = new NodeId(Opc.Ua.DataTypes.AddNodesResponse);
+        /// <summary>The id of the AddReferencesRequest DataType.</summary>
+        public static readonly NodeId AddReferencesRequest = new NodeId(Opc.Ua.DataTypes.AddReferencesRequest);
+        /// <summary>The id of the AddReferencesResponse DataType.</summary>
+        public static readonly NodeId AddReferencesResponse = new NodeId(Opc.Ua.DataTypes.AddReferencesResponse);
+        /// <summary>The id of the DeleteNodesRequest DataType.</summary>
+        public static readonly NodeId DeleteNodesRequest = new NodeId(Opc.Ua.DataTypes.DeleteNodesRequest);
+        /// <summary>The id of the DeleteNodesResponse DataType.</summary>
+        public static readonly NodeId DeleteNodesResponse = new NodeId(Opc.Ua.DataTypes.DeleteNodesResponse);
+        /// <summary>The id of the DeleteReferencesRequest DataType.</summary>
+        public static readonly NodeId DeleteReferencesRequest = new NodeId(Opc.Ua.DataTypes.DeleteReferencesRequest);
+        /// <summary>The id of the DeleteReferencesResponse DataType.</summary>
+        public static readonly NodeId DeleteReferencesResponse = new NodeId(Opc.Ua.DataTypes.DeleteReferencesResponse);
+        /// <summary>The id of the BrowseDirection DataType.</summary>
+        public static readonly NodeId BrowseDirection = new NodeId(Opc.Ua.DataTypes.BrowseDirection);
+        /// <summary>The id of the ViewDescription DataType.</summary>
+        public static readonly NodeId ViewDescription = new NodeId(Opc.Ua.DataTypes.ViewDescription);
+        /// <summary>The id of the BrowseDescription DataType.</summary>
+        public static readonly NodeId BrowseDescription = new NodeId(Opc.Ua.DataTypes.BrowseDescription);
+        /// <summary>The id of the BrowseResultMask DataType.</summary>
+        public static readonly NodeId BrowseResultMask = new NodeId(Opc.Ua.DataTypes.BrowseResultMask);
+        /// <summary>The id of the ReferenceDescription DataType.</summary>
+        public static readonly NodeId ReferenceDescription = new NodeId(Opc.Ua.DataTypes.ReferenceDescription);
+        /// <summary>The id of the BrowseResult DataType.</summary>
+        public static readonly NodeId BrowseResult = new NodeId(Opc.Ua.DataTypes.BrowseResult);
+        /// <summary>The id of the BrowseRequest DataType.</summary>
+        public static readonly NodeId BrowseRequest = new NodeId(Opc.Ua.DataTypes.BrowseRequest);
+        /// <summary>The id of the BrowseResponse DataType.</summary>
+        public static readonly NodeId BrowseResponse = new NodeId(Opc.Ua.DataTypes.BrowseResponse);
+        /// <summary>The id of the BrowseNextRequest DataType.</summary>
+        public static readonly NodeId BrowseNextRequest = new NodeId(Opc.Ua.DataTypes.BrowseNextRequest);
+        /// <summary>The id of the BrowseNextResponse DataType.</summary>
+        public static readonly NodeId BrowseNextResponse = new NodeId(Opc.Ua.DataTypes.BrowseNextResponse);
+        /// <summary>The id of the RelativePathElement DataType.</summary>
+        public static readonly NodeId RelativePathElement = new NodeId(Opc.Ua.DataTypes.RelativePathElement);
+        /// <summary>The id of the RelativePath DataType.</summary>
+        public static readonly NodeId RelativePath = new NodeId(Opc.Ua.DataTypes.RelativePath);
+        /// <summary>The id of the BrowsePath DataType.</summary>
+        public static readonly NodeId BrowsePath = new NodeId(Opc.Ua.DataTypes.BrowsePath);
+        /// <summary>The id of the BrowsePathTarget DataType.</summary>
+        public static readonly NodeId BrowsePathTarget = new NodeId(Opc.Ua.DataTypes.BrowsePathTarget);
+        /// <summary>The id of the BrowsePathResult DataType.</summary>
+        public static readonly NodeId BrowsePathResult = new NodeId(Opc.Ua.DataTypes.BrowsePathResult);
+        /// <summary>The id of the TranslateBrowsePathsToNodeIdsRequest DataType.</summary>
+        public static readonly NodeId TranslateBrowsePathsToNodeIdsRequest = new NodeId(Opc.Ua.DataTypes.TranslateBrowsePathsToNodeIdsRequest);
+        /// <summary>The id of the TranslateBrowsePathsToNodeIdsResponse DataType.</summary>
+        public static readonly NodeId TranslateBrowsePathsToNodeIdsResponse = new NodeId(Opc.Ua.DataTypes.TranslateBrowsePathsToNodeIdsResponse);
+        /// <summary>The id of the RegisterNodesRequest DataType.</summary>
+        public static readonly NodeId RegisterNodesRequest = new NodeId(Opc.Ua.DataTypes.RegisterNodesRequest);
+        /// <summary>The id of the RegisterNodesResponse DataType.</summary>
+        public static readonly NodeId RegisterNodesResponse = new NodeId(Opc.Ua.DataTypes.RegisterNodesResponse);
+        /// <summary>The id of the UnregisterNodesRequest DataType.</summary>
+        public static readonly NodeId UnregisterNodesRequest = new NodeId(Opc.Ua.DataTypes.UnregisterNodesRequest);
+        /// <summary>The id of the UnregisterNodesResponse DataType.</summary>
+        public static readonly NodeId UnregisterNodesResponse = new NodeId(Opc.Ua.DataTypes.UnregisterNodesResponse);
+        /// <summary>The id of the QueryDataDescription DataType.</summary>
+        public static readonly NodeId QueryDataDescription = new NodeId(Opc.Ua.DataTypes.QueryDataDescription);
+        /// <summary>The id of the NodeTypeDescription DataType.</summary>
+        public static readonly NodeId NodeTypeDescription = new NodeId(Opc.Ua.DataTypes.NodeTypeDescription);
+        /// <summary>The id of the QueryDataSet DataType.</summary>
+        public static readonly NodeId QueryDataSet = new NodeId(Opc.Ua.DataTypes.QueryDataSet);
+        /// <summary>The id of the ContentFilterElementResult DataType.</summary>
+        public static readonly NodeId ContentFilterElementResult = new NodeId(Opc.Ua.DataTypes.ContentFilterElementResult);
+        /// <summary>The id of the ContentFilterResult DataType.</summary>
+        public static readonly NodeId ContentFilterResult = new NodeId(Opc.Ua.DataTypes.ContentFilterResult);
+        /// <summary>The id of the ParsingResult DataType.</summary>
+        public static readonly NodeId ParsingResult = new NodeId(Opc.Ua.DataTypes.ParsingResult);
+        /// <summary>The id of the QueryFirstRequest DataType.</summary>
+        public static readonly NodeId QueryFirstRequest = new NodeId(Opc.Ua.DataTypes.QueryFirstRequest);
+        /// <summary>The id of the QueryFirstResponse DataType.</summary>
+        public static readonly NodeId QueryFirstResponse = new NodeId(Opc.Ua.DataTypes.QueryFirstResponse);
+        /// <summary>The id of the QueryNextRequest DataType.</summary>
+        public static readonly NodeId QueryNextRequest = new NodeId(Opc.Ua.DataTypes.QueryNextRequest);
+        /// <summary>The id of the QueryNextResponse DataType.</summary>
+        public static readonly NodeId QueryNextResponse = new NodeId(Opc.Ua.DataTypes.QueryNextResponse);
+        /// <summary>The id of the TimestampsToReturn DataType.</summary>
+        public static readonly NodeId TimestampsToReturn = new NodeId(Opc.Ua.DataTypes.TimestampsToReturn);
+        /// <summary>The id of the ReadValueId DataType.</summary>
+        public static readonly NodeId ReadValueId = new NodeId(Opc.Ua.DataTypes.ReadValueId);
+        /// <summary>The id of the ReadRequest DataType.</summary>
+        public static readonly NodeId ReadRequest = new NodeId(Opc.Ua.DataTypes.ReadRequest);
+        /// <summary>The id of the ReadResponse DataType.</summary>
+        public static readonly NodeId ReadResponse = new NodeId(Opc.Ua.DataTypes.ReadResponse);
+        /// <summary>The id of the HistoryReadValueId DataType.</summary>
+        public static readonly NodeId HistoryReadValueId = new NodeId(Opc.Ua.DataTypes.HistoryReadValueId);
+        /// <summary>The id of the HistoryReadResult DataType.</summary>
+        public static readonly NodeId HistoryReadResult = new NodeId(Opc.Ua.DataTypes.HistoryReadResult);
+        /// <summary>The id of the HistoryReadDetails DataType.</summary>
+        public static readonly NodeId HistoryReadDetails = new NodeId(Opc.Ua.DataTypes.HistoryReadDetails);
+        /// <summary>The id of the ReadEventDetails DataType.</summary>
+        public static readonly NodeId ReadEventDetails = new NodeId(Opc.Ua.DataTypes.ReadEventDetails);
+        /// <summary>The id of the ReadRawModifiedDetails DataType.</summary>
+        public static readonly NodeId ReadRawModifiedDetails = new NodeId(Opc.Ua.DataTypes.ReadRawModifiedDetails);
+        /// <summary>The id of the ReadProcessedDetails DataType.</summary>
+        public static readonly NodeId ReadProcessedDetails = new NodeId(Opc.Ua.DataTypes.ReadProcessedDetails);
+        /// <summary>The id of the HistoryData DataType.</summary>
+        public static readonly NodeId HistoryData = new NodeId(Opc.Ua.DataTypes.HistoryData);
+        /// <summary>The id of the HistoryReadRequest DataType.</summary>
+        public static readonly NodeId HistoryReadRequest = new NodeId(Opc.Ua.DataTypes.HistoryReadRequest);
+        /// <summary>The id of the HistoryReadResponse DataType.</summary>
+        public static readonly NodeId HistoryReadResponse = new NodeId(Opc.Ua.DataTypes.HistoryReadResponse);
+        /// <summary>The id of the WriteValue DataType.</summary>
+        public static readonly NodeId WriteValue = new NodeId(Opc.Ua.DataTypes.WriteValue);
+        /// <summary>The id of the WriteRequest DataType.</summary>
+        public static readonly NodeId WriteRequest = new NodeId(Opc.Ua.DataTypes.WriteRequest);
+        /// <summary>The id of the WriteResponse DataType.</summary>
+        public static readonly NodeId WriteResponse = new NodeId(Opc.Ua.DataTypes.WriteResponse);
+        /// <summary>The id of the HistoryUpdateDetails DataType.</summary>
+        public static readonly NodeId HistoryUpdateDetails = new NodeId(Opc.Ua.DataTypes.HistoryUpdateDetails);
+        /// <summary>The id of the UpdateDataDetails DataType.</summary>
+        public static readonly NodeId UpdateDataDetails = new NodeId(Opc.Ua.DataTypes.UpdateDataDetails);
+        /// <summary>The id of the HistoryUpdateResult DataType.</summary>
+        public static readonly NodeId HistoryUpdateResult = new NodeId(Opc.Ua.DataTypes.HistoryUpdateResult);
+        /// <summary>The id of the HistoryUpdateRequest DataType.</summary>
+        public static readonly NodeId HistoryUpdateRequest = new NodeId(Opc.Ua.DataTypes.HistoryUpdateRequest);
+        /// <summary>The id of the HistoryUpdateResponse DataType.</summary>
+        public static readonly NodeId HistoryUpdateResponse = new NodeId(Opc.Ua.DataTypes.HistoryUpdateResponse);
+        /// <summary>The id of the CallMethodRequest DataType.</summary>
+        public static readonly NodeId CallMethodRequest = new NodeId(Opc.Ua.DataTypes.CallMethodRequest);
+        /// <summary>The id of the CallMethodResult DataType.</summary>
+        public static readonly NodeId CallMethodResult = new NodeId(Opc.Ua.DataTypes.CallMethodResult);
+        /// <summary>The id of the CallRequest DataType.</summary>
+        public static readonly NodeId CallRequest = new NodeId(Opc.Ua.DataTypes.CallRequest);
+        /// <summary>The id of the CallResponse DataType.</summary>
+        public static readonly NodeId CallResponse = new NodeId(Opc.Ua.DataTypes.CallResponse);
+        /// <summary>The id of the MonitoringMode DataType.</summary>
+        public static readonly NodeId MonitoringMode = new NodeId(Opc.Ua.DataTypes.MonitoringMode);
+        /// <summary>The id of the MonitoringFilter DataType.</summary>
+        public static readonly NodeId MonitoringFilter = new NodeId(Opc.Ua.DataTypes.MonitoringFilter);
+        /// <summary>The id of the MonitoringFilterResult DataType.</summary>
+        public static readonly NodeId MonitoringFilterResult = new NodeId(Opc.Ua.DataTypes.MonitoringFilterResult);
+        /// <summary>The id of the MonitoringParameters DataType.</summary>
+        public static readonly NodeId MonitoringParameters = new NodeId(Opc.Ua.DataTypes.MonitoringParameters);
+        /// <summary>The id of the MonitoredItemCreateRequest DataType.</summary>
+        public static readonly NodeId MonitoredItemCreateRequest = new NodeId(Opc.Ua.DataTypes.MonitoredItemCreateRequest);
+        /// <summary>The id of the MonitoredItemCreateResult DataType.</summary>
+        public static readonly NodeId MonitoredItemCreateResult = new NodeId(Opc.Ua.DataTypes.MonitoredItemCreateResult);
+        /// <summary>The id of the CreateMonitoredItemsRequest DataType.</summary>
+        public static readonly NodeId CreateMonitoredItemsRequest = new NodeId(Opc.Ua.DataTypes.CreateMonitoredItemsRequest);
+        /// <summary>The id of the CreateMonitoredItemsResponse DataType.</summary>
+        public static readonly NodeId CreateMonitoredItemsResponse = new NodeId(Opc.Ua.DataTypes.CreateMonitoredItemsResponse);
+        /// <summary>The id of the MonitoredItemModifyRequest DataType.</summary>
+        public static readonly NodeId MonitoredItemModifyRequest = new NodeId(Opc.Ua.DataTypes.MonitoredItemModifyRequest);
+        /// <summary>The id of the MonitoredItemModifyResult DataType.</summary>
+        public static readonly NodeId MonitoredItemModifyResult = new NodeId(Opc.Ua.DataTypes.MonitoredItemModifyResult);
+        /// <summary>The id of the ModifyMonitoredItemsRequest DataType.</summary>
+        public static readonly NodeId ModifyMonitoredItemsRequest = new NodeId(Opc.Ua.DataTypes.ModifyMonitoredItemsRequest);
+        /// <summary>The id of the ModifyMonitoredItemsResponse DataType.</summary>
+        public static readonly NodeId ModifyMonitoredItemsResponse = new NodeId(Opc.Ua.DataTypes.ModifyMonitoredItemsResponse);
+        /// <summary>The id of the SetMonitoringModeRequest DataType.</summary>
+        public static readonly NodeId SetMonitoringModeRequest = new NodeId(Opc.Ua.DataTypes.SetMonitoringModeRequest);
+        /// <summary>The id of the SetMonitoringModeResponse DataType.</summary>
+        public static readonly NodeId SetMonitoringModeResponse = new NodeId(Opc.Ua.DataTypes.SetMonitoringModeResponse);
+        /// <summary>The id of the SetTriggeringRequest DataType.</summary>
+        public static readonly NodeId SetTriggeringRequest = new NodeId(Opc.Ua.DataTypes.SetTriggeringRequest);
+        /// <summary>The id of the SetTriggeringResponse DataType.</summary>
+        public static readonly NodeId SetTriggeringResponse = new NodeId(Opc.Ua.DataTypes.SetTriggeringResponse);
+        /// <summary>The id of the DeleteMonitoredItemsRequest DataType.</summary>
+        public static readonly NodeId DeleteMonitoredItemsRequest = new NodeId(Opc.Ua.DataTypes.DeleteMonitoredItemsRequest);
+        /// <summary>The id of the DeleteMonitoredItemsResponse DataType.</summary>
+        public static readonly NodeId DeleteMonitoredItemsResponse = new NodeId(Opc.Ua.DataTypes.DeleteMonitoredItemsResponse);
+        /// <summary>The id of the CreateSubscriptionRequest DataType.</summary>
+        public static readonly NodeId CreateSubscriptionRequest = new NodeId(Opc.Ua.DataTypes.CreateSubscriptionRequest);
+        /// <summary>The id of the CreateSubscriptionResponse DataType.</summary>
+        public static readonly NodeId CreateSubscriptionResponse = new NodeId(Opc.Ua.DataTypes.CreateSubscriptionResponse);
+        /// <summary>The id of the ModifySubscriptionRequest DataType.</summary>
+        public static readonly NodeId ModifySubscriptionRequest = new NodeId(Opc.Ua.DataTypes.ModifySubscriptionRequest);
+        /// <summary>The id of the ModifySubscriptionResponse DataType.</summary>
+        public static readonly NodeId ModifySubscriptionResponse = new NodeId(Opc.Ua.DataTypes.ModifySubscriptionResponse);
+        /// <summary>The id of the SetPublishingModeRequest DataType.</summary>
+        public static readonly NodeId SetPublishingModeRequest = new NodeId(Opc.Ua.DataTypes.SetPublishingModeRequest);
+        /// <summary>The id of the SetPublishingModeResponse DataType.</summary>
+        public static readonly NodeId SetPublishingModeResponse = new NodeId(Opc.Ua.DataTypes.SetPublishingModeResponse);
+        /// <summary>The id of the NotificationMessage DataType.</summary>
+        public static readonly NodeId NotificationMessage = new NodeId(Opc.Ua.DataTypes.NotificationMessage);
+        /// <summary>The id of the MonitoredItemNotification DataType.</summary>
+        public static readonly NodeId MonitoredItemNotification = new NodeId(Opc.Ua.DataTypes.MonitoredItemNotification);
+        /// <summary>The id of the DataChangeNotification DataType.</summary>
+        public static readonly NodeId DataChangeNotification = new NodeId(Opc.Ua.DataTypes.DataChangeNotification);
+        /// <summary>The id of the StatusChangeNotification DataType.</summary>
+        public static readonly NodeId StatusChangeNotification = new NodeId(Opc.Ua.DataTypes.StatusChangeNotification);
+        /// <summary>The id of the SubscriptionAcknowledgement DataType.</summary>
+        public static readonly NodeId SubscriptionAcknowledgement = new NodeId(Opc.Ua.DataTypes.SubscriptionAcknowledgement);
+        /// <summary>The id of the PublishRequest DataType.</summary>
+        public static readonly NodeId PublishRequest = new NodeId(Opc.Ua.DataTypes.PublishRequest);
+        /// <summary>The id of the PublishResponse DataType.</summary>
+        public static readonly NodeId PublishResponse = new NodeId(Opc.Ua.DataTypes.PublishResponse);
+        /// <summary>The id of the RepublishRequest DataType.</summary>
+        public static readonly NodeId RepublishRequest = new NodeId(Opc.Ua.DataTypes.RepublishRequest);
+        /// <summary>The id of the RepublishResponse DataType.</summary>
+        public static readonly NodeId RepublishResponse = new NodeId(Opc.Ua.DataTypes.RepublishResponse);
+        /// <summary>The id of the TransferResult DataType.</summary>
+        public static readonly NodeId TransferResult = new NodeId(Opc.Ua.DataTypes.TransferResult);
+        /// <summary>The id of the TransferSubscriptionsRequest DataType.</summary>
+        public static readonly NodeId TransferSubscriptionsRequest = new NodeId(Opc.Ua.DataTypes.TransferSubscriptionsRequest);
+        /// <summary>The id of the TransferSubscriptionsResponse DataType.</summary>
+        public static readonly NodeId TransferSubscriptionsResponse = new NodeId(Opc.Ua.DataTypes.TransferSubscriptionsResponse);
+        /// <summary>The id of the DeleteSubscriptionsRequest DataType.</summary>
+        public static readonly NodeId DeleteSubscriptionsRequest = new NodeId(Opc.Ua.DataTypes.DeleteSubscriptionsRequest);
+        /// <summary>The id of the DeleteSubscriptionsResponse DataType.</summary>
+        public static readonly NodeId DeleteSubscriptionsResponse = new NodeId(Opc.Ua.DataTypes.DeleteSubscriptionsResponse);
+        /// <summary>The id of the ServerState DataType.</summary>
+        public static readonly NodeId ServerState = new NodeId(Opc.Ua.DataTypes.ServerState);
+        /// <summary>The id of the ServerDiagnosticsSummaryDataType DataType.</summary>
+        public static readonly NodeId ServerDiagnosticsSummaryDataType = new NodeId(Opc.Ua.DataTypes.ServerDiagnosticsSummaryDataType);
+        /// <summary>The id of the ServerStatusDataType DataType.</summary>
+        public static readonly NodeId ServerStatusDataType = new NodeId(Opc.Ua.DataTypes.ServerStatusDataType);
+        /// <summary>The id of the SessionDiagnosticsDataType DataType.</summary>
+        public static readonly NodeId SessionDiagnosticsDataType = new NodeId(Opc.Ua.DataTypes.SessionDiagnosticsDataType);
+        /// <summary>The id of the ServiceCounterDataType DataType.</summary>
+        public static readonly NodeId ServiceCounterDataType = new NodeId(Opc.Ua.DataTypes.ServiceCounterDataType);
+        /// <summary>The id of the SubscriptionDiagnosticsDataType DataType.</summary>
+        public static readonly NodeId SubscriptionDiagnosticsDataType = new NodeId(Opc.Ua.DataTypes.SubscriptionDiagnosticsDataType);
+        /// <summary>The id of the EUInformation DataType.</summary>
+        public static readonly NodeId EUInformation = new NodeId(Opc.Ua.DataTypes.EUInformation);
+        /// <summary>The id of the ExceptionDeviationFormat DataType.</summary>
+        public static readonly NodeId ExceptionDeviationFormat = new NodeId(Opc.Ua.DataTypes.ExceptionDeviationFormat);
+        /// <summary>The id of the ProgramDiagnosticDataType DataType.</summary>
+        public static readonly NodeId ProgramDiagnosticDataType = new NodeId(Opc.Ua.DataTypes.ProgramDiagnosticDataType);
+        /// <summary>The id of the EventNotificationList DataType.</summary>
+        public static readonly NodeId EventNotificationList = new NodeId(Opc.Ua.DataTypes.EventNotificationList);
+        /// <summary>The id of the EventFieldList DataType.</summary>
+        public static readonly NodeId EventFieldList = new NodeId(Opc.Ua.DataTypes.EventFieldList);
+        /// <summary>The id of the IssuedIdentityToken DataType.</summary>
+        public static readonly NodeId IssuedIdentityToken = new NodeId(Opc.Ua.DataTypes.IssuedIdentityToken);
+        /// <summary>The id of the NotificationData DataType.</summary>
+        public static readonly NodeId NotificationData = new NodeId(Opc.Ua.DataTypes.NotificationData);
+        /// <summary>The id of the AggregateConfiguration DataType.</summary>
+        public static readonly NodeId AggregateConfiguration = new NodeId(Opc.Ua.DataTypes.AggregateConfiguration);
+        /// <summary>The id of the EnumValueType DataType.</summary>
+        public static readonly NodeId EnumValueType = new NodeId(Opc.Ua.DataTypes.EnumValueType);
+        /// <summary>The id of the TimeZoneDataType DataType.</summary>
+        public static readonly NodeId TimeZoneDataType = new NodeId(Opc.Ua.DataTypes.TimeZoneDataType);
+        /// <summary>The id of the ModificationInfo DataType.</summary>
+        public static readonly NodeId ModificationInfo = new NodeId(Opc.Ua.DataTypes.ModificationInfo);
+        /// <summary>The id of the HistoryUpdateType DataType.</summary>
+        public static readonly NodeId HistoryUpdateType = new NodeId(Opc.Ua.DataTypes.HistoryUpdateType);
+        /// <summary>The id of the PerformUpdateType DataType.</summary>
+        public static readonly NodeId PerformUpdateType = new NodeId(Opc.Ua.DataTypes.PerformUpdateType);
+        /// <summary>The id of the UpdateStructureDataDetails DataType.</summary>
+        public static readonly NodeId UpdateStructureDataDetails = new NodeId(Opc.Ua.DataTypes.UpdateStructureDataDetails);
+        /// <summary>The id of the OpenFileMode DataType.</summary>
+        public static readonly NodeId OpenFileMode = new NodeId(Opc.Ua.DataTypes.OpenFileMode);
         /// <summary>The id of the ServerOnNetwork DataType.</summary>
         public static readonly NodeId ServerOnNetwork = new NodeId(Opc.Ua.DataTypes.ServerOnNetwork);
         /// <summary>The id of the FindServersOnNetworkRequest DataType.</summary>
         public static readonly NodeId FindServersOnNetworkRequest = new NodeId(Opc.Ua.DataTypes.FindServersOnNetworkRequest);
+        /// <summary>The id of the FindServersOnNetworkResponse DataType.</summary>
+        public static readonly NodeId FindServersOnNetworkResponse = new NodeId(Opc.Ua.DataTypes.FindServersOnNetworkResponse);
         /// <summary>The id of the RegisterServer2Request DataType.</summary>
         public static readonly NodeId RegisterServer2Request = new NodeId(Opc.Ua.DataTypes.RegisterServer2Request);
+        /// <summary>The id of the RegisterServer2Response DataType.</summary>
+        public static readonly NodeId RegisterServer2Response = new NodeId(Opc.Ua.DataTypes.RegisterServer2Response);
+        /// <summary>The id of the TrustListMasks DataType.</summary>
+        public static readonly NodeId TrustListMasks = new NodeId(Opc.Ua.DataTypes.TrustListMasks);
+        /// <summary>The id of the TrustListDataType DataType.</summary>
+        public static readonly NodeId TrustListDataType = new NodeId(Opc.Ua.DataTypes.TrustListDataType);
+        /// <summary>The id of the DiscoveryConfiguration DataType.</summary>
+        public static readonly NodeId DiscoveryConfiguration = new NodeId(Opc.Ua.DataTypes.DiscoveryConfiguration);
+        /// <summary>The id of the PublishedVariableDataType DataType.</summary>
+        public static readonly NodeId PublishedVariableDataType = new NodeId(Opc.Ua.DataTypes.PublishedVariableDataType);
+        /// <summary>The id of the DataSetMetaDataType DataType.</summary>
+        public static readonly NodeId DataSetMetaDataType = new NodeId(Opc.Ua.DataTypes.DataSetMetaDataType);
+        /// <summary>The id of the FieldMetaData DataType.</summary>
+        public static readonly NodeId FieldMetaData = new NodeId(Opc.Ua.DataTypes.FieldMetaData);
+        /// <summary>The id of the DataTypeDescription DataType.</summary>
+        public static readonly NodeId DataTypeDescription = new NodeId(Opc.Ua.DataTypes.DataTypeDescription);
+        /// <summary>The id of the KeyValuePair DataType.</summary>
+        public static readonly NodeId KeyValuePair = new NodeId(Opc.Ua.DataTypes.KeyValuePair);
+        /// <summary>The id of the ConfigurationVersionDataType DataType.</summary>
+        public static readonly NodeId ConfigurationVersionDataType = new NodeId(Opc.Ua.DataTypes.ConfigurationVersionDataType);
+        /// <summary>The id of the FieldTargetDataType DataType.</summary>
+        public static readonly NodeId FieldTargetDataType = new NodeId(Opc.Ua.DataTypes.FieldTargetDataType);
+        /// <summary>The id of the SimpleTypeDescription DataType.</summary>
+        public static readonly NodeId SimpleTypeDescription = new NodeId(Opc.Ua.DataTypes.SimpleTypeDescription);
+        /// <summary>The id of the WriterGroupDataType DataType.</summary>
+        public static readonly NodeId WriterGroupDataType = new NodeId(Opc.Ua.DataTypes.WriterGroupDataType);
+        /// <summary>The id of the StructureDescription DataType.</summary>
+        public static readonly NodeId StructureDescription = new NodeId(Opc.Ua.DataTypes.StructureDescription);
+        /// <summary>The id of the EnumDescription DataType.</summary>
+        public static readonly NodeId EnumDescription = new NodeId(Opc.Ua.DataTypes.EnumDescription);
+        /// <summary>The id of the ReaderGroupDataType DataType.</summary>
+        public static readonly NodeId ReaderGroupDataType = new NodeId(Opc.Ua.DataTypes.ReaderGroupDataType);
         /// <summary>The id of the EndpointType DataType.</summary>
         public static readonly NodeId EndpointType = new NodeId(Opc.Ua.DataTypes.EndpointType);
+        /// <summary>The id of the DataTypeSchemaHeader DataType.</summary>
+        public static readonly NodeId DataTypeSchemaHeader = new NodeId(Opc.Ua.DataTypes.DataTypeSchemaHeader);
+        /// <summary>The id of the DataSetFieldContentMask DataType.</summary>
+        public static readonly NodeId DataSetFieldContentMask = new NodeId(Opc.Ua.DataTypes.DataSetFieldContentMask);
+        /// <summary>The id of the DataSetWriterDataType DataType.</summary>
+        public static readonly NodeId DataSetWriterDataType = new NodeId(Opc.Ua.DataTypes.DataSetWriterDataType);
+        /// <summary>The id of the PubSubGroupDataType DataType.</summary>
+        public static readonly NodeId PubSubGroupDataType = new NodeId(Opc.Ua.DataTypes.PubSubGroupDataType);
+        /// <summary>The id of the PubSubConnectionDataType DataType.</summary>
+        public static readonly NodeId PubSubConnectionDataType = new NodeId(Opc.Ua.DataTypes.PubSubConnectionDataType);
+        /// <summary>The id of the DataSetReaderDataType DataType.</summary>
+        public static readonly NodeId DataSetReaderDataType = new NodeId(Opc.Ua.DataTypes.DataSetReaderDataType);
+        /// <summary>The id of the SubscribedDataSetDataType DataType.</summary>
+        public static readonly NodeId SubscribedDataSetDataType = new NodeId(Opc.Ua.DataTypes.SubscribedDataSetDataType);
+        /// <summary>The id of the IdentityCriteriaType DataType.</summary>
+        public static readonly NodeId IdentityCriteriaType = new NodeId(Opc.Ua.DataTypes.IdentityCriteriaType);
         /// <summary>The id of the IdentityMappingRuleType DataType.</summary>
         public static readonly NodeId IdentityMappingRuleType = new NodeId(Opc.Ua.DataTypes.IdentityMappingRuleType);
+        /// <summary>The id of the OverrideValueHandling DataType.</summary>
+        public static readonly NodeId OverrideValueHandling = new NodeId(Opc.Ua.DataTypes.OverrideValueHandling);
+        /// <summary>The id of the DataSetFieldFlags DataType.</summary>
+        public static readonly NodeId DataSetFieldFlags = new NodeId(Opc.Ua.DataTypes.DataSetFieldFlags);
+        /// <summary>The id of the AdditionalParametersType DataType.</summary>
+        public static readonly NodeId AdditionalParametersType = new NodeId(Opc.Ua.DataTypes.AdditionalParametersType);
+        /// <summary>The id of the ChassisIdSubtype DataType.</summary>
+        public static readonly NodeId ChassisIdSubtype = new NodeId(Opc.Ua.DataTypes.ChassisIdSubtype);
+        /// <summary>The id of the PortIdSubtype DataType.</summary>
+        public static readonly NodeId PortIdSubtype = new NodeId(Opc.Ua.DataTypes.PortIdSubtype);
+        /// <summary>The id of the ManAddrIfSubtype DataType.</summary>
+        public static readonly NodeId ManAddrIfSubtype = new NodeId(Opc.Ua.DataTypes.ManAddrIfSubtype);
+        /// <summary>The id of the LldpManagementAddressTxPortType DataType.</summary>
+        public static readonly NodeId LldpManagementAddressTxPortType = new NodeId(Opc.Ua.DataTypes.LldpManagementAddressTxPortType);
+        /// <summary>The id of the LldpManagementAddressType DataType.</summary>
+        public static readonly NodeId LldpManagementAddressType = new NodeId(Opc.Ua.DataTypes.LldpManagementAddressType);
+        /// <summary>The id of the LldpTlvType DataType.</summary>
+        public static readonly NodeId LldpTlvType = new NodeId(Opc.Ua.DataTypes.LldpTlvType);
+        /// <summary>The id of the AliasNameDataType DataType.</summary>
+        public static readonly NodeId AliasNameDataType = new NodeId(Opc.Ua.DataTypes.AliasNameDataType);
+        /// <summary>The id of the StandaloneSubscribedDataSetDataType DataType.</summary>
+        public static readonly NodeId StandaloneSubscribedDataSetDataType = new NodeId(Opc.Ua.DataTypes.StandaloneSubscribedDataSetDataType);
         /// <summary>The id of the ApplicationConfigurationDataType DataType.</summary>
         public static readonly NodeId ApplicationConfigurationDataType = new NodeId(Opc.Ua.DataTypes.ApplicationConfigurationDataType);
         /// <summary>The id of the UriString DataType.</summary>
         public static readonly NodeId UriString = new NodeId(Opc.Ua.DataTypes.UriString);
+        /// <summary>The id of the ProgramDiagnostic2DataType DataType.</summary>
+        public static readonly NodeId ProgramDiagnostic2DataType = new NodeId(Opc.Ua.DataTypes.ProgramDiagnostic2DataType);
+        /// <summary>The id of the Duplex DataType.</summary>
+        public static readonly NodeId Duplex = new NodeId(Opc.Ua.DataTypes.Duplex);
+        /// <summary>The id of the InterfaceAdminStatus DataType.</summary>
+        public static readonly NodeId InterfaceAdminStatus = new NodeId(Opc.Ua.DataTypes.InterfaceAdminStatus);
+        /// <summary>The id of the InterfaceOperStatus DataType.</summary>
+        public static readonly NodeId InterfaceOperStatus = new NodeId(Opc.Ua.DataTypes.InterfaceOperStatus);
+        /// <summary>The id of the NegotiationStatus DataType.</summary>
+        public static readonly NodeId NegotiationStatus = new NodeId(Opc.Ua.DataTypes.NegotiationStatus);
+        /// <summary>The id of the TsnFailureCode DataType.</summary>
+        public static readonly NodeId TsnFailureCode = new NodeId(Opc.Ua.DataTypes.TsnFailureCode);
+        /// <summary>The id of the TsnStreamState DataType.</summary>
+        public static readonly NodeId TsnStreamState = new NodeId(Opc.Ua.DataTypes.TsnStreamState);
+        /// <summary>The id of the TsnTalkerStatus DataType.</summary>
+        public static readonly NodeId TsnTalkerStatus = new NodeId(Opc.Ua.DataTypes.TsnTalkerStatus);
+        /// <summary>The id of the TsnListenerStatus DataType.</summary>
+        public static readonly NodeId TsnListenerStatus = new NodeId(Opc.Ua.DataTypes.TsnListenerStatus);
+        /// <summary>The id of the PriorityMappingEntryType DataType.</summary>
+        public static readonly NodeId PriorityMappingEntryType = new NodeId(Opc.Ua.DataTypes.PriorityMappingEntryType);
+        /// <summary>The id of the PubSubConfigurationRefMask DataType.</summary>
+        public static readonly NodeId PubSubConfigurationRefMask = new NodeId(Opc.Ua.DataTypes.PubSubConfigurationRefMask);
+        /// <summary>The id of the PubSubConfigurationRefDataType DataType.</summary>
+        public static readonly NodeId PubSubConfigurationRefDataType = new NodeId(Opc.Ua.DataTypes.PubSubConfigurationRefDataType);
+        /// <summary>The id of the PubSubConfigurationValueDataType DataType.</summary>
+        public static readonly NodeId PubSubConfigurationValueDataType = new NodeId(Opc.Ua.DataTypes.PubSubConfigurationValueDataType);
     }
     #endregion
 

@@ -16,38 +16,826 @@ namespace Opc.Ua
         public const uint ObjectsFolder = 85;
         /// <summary>The OPCBinarySchema_TypeSystem Object.</summary>
         public const uint OPCBinarySchema_TypeSystem = 93;
+        /// <summary>The DataTypeDefinition_Encoding_DefaultBinary Object.</summary>
+        public const uint DataTypeDefinition_Encoding_DefaultBinary = 121;
+        /// <summary>The StructureDefinition_Encoding_DefaultBinary Object.</summary>
+        public const uint StructureDefinition_Encoding_DefaultBinary = 122;
+        /// <summary>The EnumDefinition_Encoding_DefaultBinary Object.</summary>
+        public const uint EnumDefinition_Encoding_DefaultBinary = 123;
+        /// <summary>The DataSetMetaDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint DataSetMetaDataType_Encoding_DefaultBinary = 124;
+        /// <summary>The DataTypeDescription_Encoding_DefaultBinary Object.</summary>
+        public const uint DataTypeDescription_Encoding_DefaultBinary = 125;
+        /// <summary>The StructureDescription_Encoding_DefaultBinary Object.</summary>
+        public const uint StructureDescription_Encoding_DefaultBinary = 126;
+        /// <summary>The EnumDescription_Encoding_DefaultBinary Object.</summary>
+        public const uint EnumDescription_Encoding_DefaultBinary = 127;
+        /// <summary>The RolePermissionType_Encoding_DefaultBinary Object.</summary>
+        public const uint RolePermissionType_Encoding_DefaultBinary = 128;
+        /// <summary>The Argument_Encoding_DefaultXml Object.</summary>
+        public const uint Argument_Encoding_DefaultXml = 297;
+        /// <summary>The Argument_Encoding_DefaultBinary Object.</summary>
+        public const uint Argument_Encoding_DefaultBinary = 298;
+        /// <summary>The StatusResult_Encoding_DefaultXml Object.</summary>
+        public const uint StatusResult_Encoding_DefaultXml = 300;
+        /// <summary>The StatusResult_Encoding_DefaultBinary Object.</summary>
+        public const uint StatusResult_Encoding_DefaultBinary = 301;
+        /// <summary>The UserTokenPolicy_Encoding_DefaultXml Object.</summary>
+        public const uint UserTokenPolicy_Encoding_DefaultXml = 305;
+        /// <summary>The UserTokenPolicy_Encoding_DefaultBinary Object.</summary>
+        public const uint UserTokenPolicy_Encoding_DefaultBinary = 306;
+        /// <summary>The ApplicationDescription_Encoding_DefaultXml Object.</summary>
+        public const uint ApplicationDescription_Encoding_DefaultXml = 309;
+        /// <summary>The ApplicationDescription_Encoding_DefaultBinary Object.</summary>
+        public const uint ApplicationDescription_Encoding_DefaultBinary = 310;
+        /// <summary>The EndpointDescription_Encoding_DefaultXml Object.</summary>
+        public const uint EndpointDescription_Encoding_DefaultXml = 313;
+        /// <summary>The EndpointDescription_Encoding_DefaultBinary Object.</summary>
+        public const uint EndpointDescription_Encoding_DefaultBinary = 314;
+        /// <summary>The UserIdentityToken_Encoding_DefaultXml Object.</summary>
+        public const uint UserIdentityToken_Encoding_DefaultXml = 317;
+        /// <summary>The UserIdentityToken_Encoding_DefaultBinary Object.</summary>
+        public const uint UserIdentityToken_Encoding_DefaultBinary = 318;
+        /// <summary>The AnonymousIdentityToken_Encoding_DefaultXml Object.</summary>
+        public const uint AnonymousIdentityToken_Encoding_DefaultXml = 320;
+        /// <summary>The AnonymousIdentityToken_Encoding_DefaultBinary Object.</summary>
+        public const uint AnonymousIdentityToken_Encoding_DefaultBinary = 321;
+        /// <summary>The UserNameIdentityToken_Encoding_DefaultXml Object.</summary>
+        public const uint UserNameIdentityToken_Encoding_DefaultXml = 323;
+        /// <summary>The UserNameIdentityToken_Encoding_DefaultBinary Object.</summary>
+        public const uint UserNameIdentityToken_Encoding_DefaultBinary = 324;
+        /// <summary>The X509IdentityToken_Encoding_DefaultXml Object.</summary>
+        public const uint X509IdentityToken_Encoding_DefaultXml = 326;
+        /// <summary>The X509IdentityToken_Encoding_DefaultBinary Object.</summary>
+        public const uint X509IdentityToken_Encoding_DefaultBinary = 327;
+        /// <summary>The EndpointConfiguration_Encoding_DefaultXml Object.</summary>
+        public const uint EndpointConfiguration_Encoding_DefaultXml = 332;
+        /// <summary>The EndpointConfiguration_Encoding_DefaultBinary Object.</summary>
+        public const uint EndpointConfiguration_Encoding_DefaultBinary = 333;
+        /// <summary>The BuildInfo_Encoding_DefaultXml Object.</summary>
+        public const uint BuildInfo_Encoding_DefaultXml = 339;
+        /// <summary>The BuildInfo_Encoding_DefaultBinary Object.</summary>
+        public const uint BuildInfo_Encoding_DefaultBinary = 340;
+        /// <summary>The SignedSoftwareCertificate_Encoding_DefaultXml Object.</summary>
+        public const uint SignedSoftwareCertificate_Encoding_DefaultXml = 345;
+        /// <summary>The SignedSoftwareCertificate_Encoding_DefaultBinary Object.</summary>
+        public const uint SignedSoftwareCertificate_Encoding_DefaultBinary = 346;
+        /// <summary>The NodeAttributes_Encoding_DefaultXml Object.</summary>
+        public const uint NodeAttributes_Encoding_DefaultXml = 350;
+        /// <summary>The NodeAttributes_Encoding_DefaultBinary Object.</summary>
+        public const uint NodeAttributes_Encoding_DefaultBinary = 351;
+        /// <summary>The ObjectAttributes_Encoding_DefaultXml Object.</summary>
+        public const uint ObjectAttributes_Encoding_DefaultXml = 353;
+        /// <summary>The ObjectAttributes_Encoding_DefaultBinary Object.</summary>
+        public const uint ObjectAttributes_Encoding_DefaultBinary = 354;
+        /// <summary>The AddNodesItem_Encoding_DefaultXml Object.</summary>
+        public const uint AddNodesItem_Encoding_DefaultXml = 377;
+        /// <summary>The AddNodesItem_Encoding_DefaultBinary Object.</summary>
+        public const uint AddNodesItem_Encoding_DefaultBinary = 378;
+        /// <summary>The AddReferencesItem_Encoding_DefaultXml Object.</summary>
+        public const uint AddReferencesItem_Encoding_DefaultXml = 380;
+        /// <summary>The AddReferencesItem_Encoding_DefaultBinary Object.</summary>
+        public const uint AddReferencesItem_Encoding_DefaultBinary = 381;
+        /// <summary>The DeleteNodesItem_Encoding_DefaultXml Object.</summary>
+        public const uint DeleteNodesItem_Encoding_DefaultXml = 383;
+        /// <summary>The DeleteNodesItem_Encoding_DefaultBinary Object.</summary>
+        public const uint DeleteNodesItem_Encoding_DefaultBinary = 384;
+        /// <summary>The DeleteReferencesItem_Encoding_DefaultXml Object.</summary>
+        public const uint DeleteReferencesItem_Encoding_DefaultXml = 386;
+        /// <summary>The DeleteReferencesItem_Encoding_DefaultBinary Object.</summary>
+        public const uint DeleteReferencesItem_Encoding_DefaultBinary = 387;
+        /// <summary>The RequestHeader_Encoding_DefaultXml Object.</summary>
+        public const uint RequestHeader_Encoding_DefaultXml = 390;
+        /// <summary>The RequestHeader_Encoding_DefaultBinary Object.</summary>
+        public const uint RequestHeader_Encoding_DefaultBinary = 391;
+        /// <summary>The ResponseHeader_Encoding_DefaultXml Object.</summary>
+        public const uint ResponseHeader_Encoding_DefaultXml = 393;
+        /// <summary>The ResponseHeader_Encoding_DefaultBinary Object.</summary>
+        public const uint ResponseHeader_Encoding_DefaultBinary = 394;
+        /// <summary>The ServiceFault_Encoding_DefaultXml Object.</summary>
+        public const uint ServiceFault_Encoding_DefaultXml = 396;
+        /// <summary>The ServiceFault_Encoding_DefaultBinary Object.</summary>
+        public const uint ServiceFault_Encoding_DefaultBinary = 397;
+        /// <summary>The FindServersRequest_Encoding_DefaultXml Object.</summary>
+        public const uint FindServersRequest_Encoding_DefaultXml = 421;
+        /// <summary>The FindServersRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint FindServersRequest_Encoding_DefaultBinary = 422;
+        /// <summary>The FindServersResponse_Encoding_DefaultXml Object.</summary>
+        public const uint FindServersResponse_Encoding_DefaultXml = 424;
+        /// <summary>The FindServersResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint FindServersResponse_Encoding_DefaultBinary = 425;
+        /// <summary>The GetEndpointsRequest_Encoding_DefaultXml Object.</summary>
+        public const uint GetEndpointsRequest_Encoding_DefaultXml = 427;
+        /// <summary>The GetEndpointsRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint GetEndpointsRequest_Encoding_DefaultBinary = 428;
+        /// <summary>The GetEndpointsResponse_Encoding_DefaultXml Object.</summary>
+        public const uint GetEndpointsResponse_Encoding_DefaultXml = 430;
+        /// <summary>The GetEndpointsResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint GetEndpointsResponse_Encoding_DefaultBinary = 431;
+        /// <summary>The RegisteredServer_Encoding_DefaultXml Object.</summary>
+        public const uint RegisteredServer_Encoding_DefaultXml = 433;
+        /// <summary>The RegisteredServer_Encoding_DefaultBinary Object.</summary>
+        public const uint RegisteredServer_Encoding_DefaultBinary = 434;
+        /// <summary>The RegisterServerRequest_Encoding_DefaultXml Object.</summary>
+        public const uint RegisterServerRequest_Encoding_DefaultXml = 436;
+        /// <summary>The RegisterServerRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint RegisterServerRequest_Encoding_DefaultBinary = 437;
+        /// <summary>The RegisterServerResponse_Encoding_DefaultXml Object.</summary>
+        public const uint RegisterServerResponse_Encoding_DefaultXml = 439;
+        /// <summary>The RegisterServerResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint RegisterServerResponse_Encoding_DefaultBinary = 440;
+        /// <summary>The ChannelSecurityToken_Encoding_DefaultXml Object.</summary>
+        public const uint ChannelSecurityToken_Encoding_DefaultXml = 442;
+        /// <summary>The ChannelSecurityToken_Encoding_DefaultBinary Object.</summary>
+        public const uint ChannelSecurityToken_Encoding_DefaultBinary = 443;
+        /// <summary>The OpenSecureChannelRequest_Encoding_DefaultXml Object.</summary>
+        public const uint OpenSecureChannelRequest_Encoding_DefaultXml = 445;
+        /// <summary>The OpenSecureChannelRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint OpenSecureChannelRequest_Encoding_DefaultBinary = 446;
+        /// <summary>The OpenSecureChannelResponse_Encoding_DefaultXml Object.</summary>
+        public const uint OpenSecureChannelResponse_Encoding_DefaultXml = 448;
+        /// <summary>The OpenSecureChannelResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint OpenSecureChannelResponse_Encoding_DefaultBinary = 449;
+        /// <summary>The CloseSecureChannelRequest_Encoding_DefaultXml Object.</summary>
+        public const uint CloseSecureChannelRequest_Encoding_DefaultXml = 451;
+        /// <summary>The CloseSecureChannelRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint CloseSecureChannelRequest_Encoding_DefaultBinary = 452;
+        /// <summary>The CloseSecureChannelResponse_Encoding_DefaultXml Object.</summary>
+        public const uint CloseSecureChannelResponse_Encoding_DefaultXml = 454;
+        /// <summary>The CloseSecureChannelResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint CloseSecureChannelResponse_Encoding_DefaultBinary = 455;
+        /// <summary>The SignatureData_Encoding_DefaultXml Object.</summary>
+        public const uint SignatureData_Encoding_DefaultXml = 457;
+        /// <summary>The SignatureData_Encoding_DefaultBinary Object.</summary>
+        public const uint SignatureData_Encoding_DefaultBinary = 458;
+        /// <summary>The CreateSessionRequest_Encoding_DefaultXml Object.</summary>
+        public const uint CreateSessionRequest_Encoding_DefaultXml = 460;
+        /// <summary>The CreateSessionRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint CreateSessionRequest_Encoding_DefaultBinary = 461;
+        /// <summary>The CreateSessionResponse_Encoding_DefaultXml Object.</summary>
+        public const uint CreateSessionResponse_Encoding_DefaultXml = 463;
+        /// <summary>The CreateSessionResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint CreateSessionResponse_Encoding_DefaultBinary = 464;
+        /// <summary>The ActivateSessionRequest_Encoding_DefaultXml Object.</summary>
+        public const uint ActivateSessionRequest_Encoding_DefaultXml = 466;
+        /// <summary>The ActivateSessionRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint ActivateSessionRequest_Encoding_DefaultBinary = 467;
+        /// <summary>The ActivateSessionResponse_Encoding_DefaultXml Object.</summary>
+        public const uint ActivateSessionResponse_Encoding_DefaultXml = 469;
+        /// <summary>The ActivateSessionResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint ActivateSessionResponse_Encoding_DefaultBinary = 470;
+        /// <summary>The CloseSessionRequest_Encoding_DefaultXml Object.</summary>
+        public const uint CloseSessionRequest_Encoding_DefaultXml = 472;
+        /// <summary>The CloseSessionRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint CloseSessionRequest_Encoding_DefaultBinary = 473;
+        /// <summary>The CloseSessionResponse_Encoding_DefaultXml Object.</summary>
+        public const uint CloseSessionResponse_Encoding_DefaultXml = 475;
+        /// <summary>The CloseSessionResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint CloseSessionResponse_Encoding_DefaultBinary = 476;
+        /// <summary>The CancelRequest_Encoding_DefaultXml Object.</summary>
+        public const uint CancelRequest_Encoding_DefaultXml = 478;
+        /// <summary>The CancelRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint CancelRequest_Encoding_DefaultBinary = 479;
+        /// <summary>The CancelResponse_Encoding_DefaultXml Object.</summary>
+        public const uint CancelResponse_Encoding_DefaultXml = 481;
+        /// <summary>The CancelResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint CancelResponse_Encoding_DefaultBinary = 482;
+        /// <summary>The AddNodesResult_Encoding_DefaultXml Object.</summary>
+        public const uint AddNodesResult_Encoding_DefaultXml = 484;
+        /// <summary>The AddNodesResult_Encoding_DefaultBinary Object.</summary>
+        public const uint AddNodesResult_Encoding_DefaultBinary = 485;
+        /// <summary>The AddNodesRequest_Encoding_DefaultXml Object.</summary>
+        public const uint AddNodesRequest_Encoding_DefaultXml = 487;
+        /// <summary>The AddNodesRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint AddNodesRequest_Encoding_DefaultBinary = 488;
+        /// <summary>The AddNodesResponse_Encoding_DefaultXml Object.</summary>
+        public const uint AddNodesResponse_Encoding_DefaultXml = 490;
+        /// <summary>The AddNodesResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint AddNodesResponse_Encoding_DefaultBinary = 491;
+        /// <summary>The AddReferencesRequest_Encoding_DefaultXml Object.</summary>
+        public const uint AddReferencesRequest_Encoding_DefaultXml = 493;
+        /// <summary>The AddReferencesRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint AddReferencesRequest_Encoding_DefaultBinary = 494;
+        /// <summary>The AddReferencesResponse_Encoding_DefaultXml Object.</summary>
+        public const uint AddReferencesResponse_Encoding_DefaultXml = 496;
+        /// <summary>The AddReferencesResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint AddReferencesResponse_Encoding_DefaultBinary = 497;
+        /// <summary>The DeleteNodesRequest_Encoding_DefaultXml Object.</summary>
+        public const uint DeleteNodesRequest_Encoding_DefaultXml = 499;
+        /// <summary>The DeleteNodesRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint DeleteNodesRequest_Encoding_DefaultBinary = 500;
+        /// <summary>The DeleteNodesResponse_Encoding_DefaultXml Object.</summary>
+        public const uint DeleteNodesResponse_Encoding_DefaultXml = 502;
+        /// <summary>The DeleteNodesResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint DeleteNodesResponse_Encoding_DefaultBinary = 503;
+        /// <summary>The DeleteReferencesRequest_Encoding_DefaultXml Object.</summary>
+        public const uint DeleteReferencesRequest_Encoding_DefaultXml = 505;
+        /// <summary>The DeleteReferencesRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint DeleteReferencesRequest_Encoding_DefaultBinary = 506;
+        /// <summary>The DeleteReferencesResponse_Encoding_DefaultXml Object.</summary>
+        public const uint DeleteReferencesResponse_Encoding_DefaultXml = 508;
+        /// <summary>The DeleteReferencesResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint DeleteReferencesResponse_Encoding_DefaultBinary = 509;
+        /// <summary>The ViewDescription_Encoding_DefaultXml Object.</summary>
+        public const uint ViewDescription_Encoding_DefaultXml = 512;
+        /// <summary>The ViewDescription_Encoding_DefaultBinary Object.</summary>
+        public const uint ViewDescription_Encoding_DefaultBinary = 513;
+        /// <summary>The BrowseDescription_Encoding_DefaultXml Object.</summary>
+        public const uint BrowseDescription_Encoding_DefaultXml = 515;
+        /// <summary>The BrowseDescription_Encoding_DefaultBinary Object.</summary>
+        public const uint BrowseDescription_Encoding_DefaultBinary = 516;
+        /// <summary>The ReferenceDescription_Encoding_DefaultXml Object.</summary>
+        public const uint ReferenceDescription_Encoding_DefaultXml = 519;
+        /// <summary>The ReferenceDescription_Encoding_DefaultBinary Object.</summary>
+        public const uint ReferenceDescription_Encoding_DefaultBinary = 520;
+        /// <summary>The BrowseResult_Encoding_DefaultXml Object.</summary>
+        public const uint BrowseResult_Encoding_DefaultXml = 523;
+        /// <summary>The BrowseResult_Encoding_DefaultBinary Object.</summary>
+        public const uint BrowseResult_Encoding_DefaultBinary = 524;
+        /// <summary>The BrowseRequest_Encoding_DefaultXml Object.</summary>
+        public const uint BrowseRequest_Encoding_DefaultXml = 526;
+        /// <summary>The BrowseRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint BrowseRequest_Encoding_DefaultBinary = 527;
+        /// <summary>The BrowseResponse_Encoding_DefaultXml Object.</summary>
+        public const uint BrowseResponse_Encoding_DefaultXml = 529;
+        /// <summary>The BrowseResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint BrowseResponse_Encoding_DefaultBinary = 530;
+        /// <summary>The BrowseNextRequest_Encoding_DefaultXml Object.</summary>
+        public const uint BrowseNextRequest_Encoding_DefaultXml = 532;
+        /// <summary>The BrowseNextRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint BrowseNextRequest_Encoding_DefaultBinary = 533;
+        /// <summary>The BrowseNextResponse_Encoding_DefaultXml Object.</summary>
+        public const uint BrowseNextResponse_Encoding_DefaultXml = 535;
+        /// <summary>The BrowseNextResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint BrowseNextResponse_Encoding_DefaultBinary = 536;
+        /// <summary>The RelativePathElement_Encoding_DefaultXml Object.</summary>
+        public const uint RelativePathElement_Encoding_DefaultXml = 538;
+        /// <summary>The RelativePathElement_Encoding_DefaultBinary Object.</summary>
+        public const uint RelativePathElement_Encoding_DefaultBinary = 539;
+        /// <summary>The RelativePath_Encoding_DefaultXml Object.</summary>
+        public const uint RelativePath_Encoding_DefaultXml = 541;
+        /// <summary>The RelativePath_Encoding_DefaultBinary Object.</summary>
+        public const uint RelativePath_Encoding_DefaultBinary = 542;
+        /// <summary>The BrowsePath_Encoding_DefaultXml Object.</summary>
+        public const uint BrowsePath_Encoding_DefaultXml = 544;
+        /// <summary>The BrowsePath_Encoding_DefaultBinary Object.</summary>
+        public const uint BrowsePath_Encoding_DefaultBinary = 545;
+        /// <summary>The BrowsePathTarget_Encoding_DefaultXml Object.</summary>
+        public const uint BrowsePathTarget_Encoding_DefaultXml = 547;
+        /// <summary>The BrowsePathTarget_Encoding_DefaultBinary Object.</summary>
+        public const uint BrowsePathTarget_Encoding_DefaultBinary = 548;
+        /// <summary>The BrowsePathResult_Encoding_DefaultXml Object.</summary>
+        public const uint BrowsePathResult_Encoding_DefaultXml = 550;
+        /// <summary>The BrowsePathResult_Encoding_DefaultBinary Object.</summary>
+        public const uint BrowsePathResult_Encoding_DefaultBinary = 551;
+        /// <summary>The TranslateBrowsePathsToNodeIdsRequest_Encoding_DefaultXml Object.</summary>
+        public const uint TranslateBrowsePathsToNodeIdsRequest_Encoding_DefaultXml = 553;
+        /// <summary>The TranslateBrowsePathsToNodeIdsRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint TranslateBrowsePathsToNodeIdsRequest_Encoding_DefaultBinary = 554;
+        /// <summary>The TranslateBrowsePathsToNodeIdsResponse_Encoding_DefaultXml Object.</summary>
+        public const uint TranslateBrowsePathsToNodeIdsResponse_Encoding_DefaultXml = 556;
+        /// <summary>The TranslateBrowsePathsToNodeIdsResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint TranslateBrowsePathsToNodeIdsResponse_Encoding_DefaultBinary = 557;
+        /// <summary>The RegisterNodesRequest_Encoding_DefaultXml Object.</summary>
+        public const uint RegisterNodesRequest_Encoding_DefaultXml = 559;
+        /// <summary>The RegisterNodesRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint RegisterNodesRequest_Encoding_DefaultBinary = 560;
+        /// <summary>The RegisterNodesResponse_Encoding_DefaultXml Object.</summary>
+        public const uint RegisterNodesResponse_Encoding_DefaultXml = 562;
+        /// <summary>The RegisterNodesResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint RegisterNodesResponse_Encoding_DefaultBinary = 563;
+        /// <summary>The UnregisterNodesRequest_Encoding_DefaultXml Object.</summary>
+        public const uint UnregisterNodesRequest_Encoding_DefaultXml = 565;
+        /// <summary>The UnregisterNodesRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint UnregisterNodesRequest_Encoding_DefaultBinary = 566;
+        /// <summary>The UnregisterNodesResponse_Encoding_DefaultXml Object.</summary>
+        public const uint UnregisterNodesResponse_Encoding_DefaultXml = 568;
+        /// <summary>The UnregisterNodesResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint UnregisterNodesResponse_Encoding_DefaultBinary = 569;
+        /// <summary>The QueryDataDescription_Encoding_DefaultXml Object.</summary>
+        public const uint QueryDataDescription_Encoding_DefaultXml = 571;
+        /// <summary>The QueryDataDescription_Encoding_DefaultBinary Object.</summary>
+        public const uint QueryDataDescription_Encoding_DefaultBinary = 572;
+        /// <summary>The NodeTypeDescription_Encoding_DefaultXml Object.</summary>
+        public const uint NodeTypeDescription_Encoding_DefaultXml = 574;
+        /// <summary>The NodeTypeDescription_Encoding_DefaultBinary Object.</summary>
+        public const uint NodeTypeDescription_Encoding_DefaultBinary = 575;
+        /// <summary>The QueryDataSet_Encoding_DefaultXml Object.</summary>
+        public const uint QueryDataSet_Encoding_DefaultXml = 578;
+        /// <summary>The QueryDataSet_Encoding_DefaultBinary Object.</summary>
+        public const uint QueryDataSet_Encoding_DefaultBinary = 579;
+        /// <summary>The ContentFilterElementResult_Encoding_DefaultXml Object.</summary>
+        public const uint ContentFilterElementResult_Encoding_DefaultXml = 605;
+        /// <summary>The ContentFilterElementResult_Encoding_DefaultBinary Object.</summary>
+        public const uint ContentFilterElementResult_Encoding_DefaultBinary = 606;
+        /// <summary>The ContentFilterResult_Encoding_DefaultXml Object.</summary>
+        public const uint ContentFilterResult_Encoding_DefaultXml = 608;
+        /// <summary>The ContentFilterResult_Encoding_DefaultBinary Object.</summary>
+        public const uint ContentFilterResult_Encoding_DefaultBinary = 609;
+        /// <summary>The ParsingResult_Encoding_DefaultXml Object.</summary>
+        public const uint ParsingResult_Encoding_DefaultXml = 611;
+        /// <summary>The ParsingResult_Encoding_DefaultBinary Object.</summary>
+        public const uint ParsingResult_Encoding_DefaultBinary = 612;
+        /// <summary>The QueryFirstRequest_Encoding_DefaultXml Object.</summary>
+        public const uint QueryFirstRequest_Encoding_DefaultXml = 614;
+        /// <summary>The QueryFirstRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint QueryFirstRequest_Encoding_DefaultBinary = 615;
+        /// <summary>The QueryFirstResponse_Encoding_DefaultXml Object.</summary>
+        public const uint QueryFirstResponse_Encoding_DefaultXml = 617;
+        /// <summary>The QueryFirstResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint QueryFirstResponse_Encoding_DefaultBinary = 618;
+        /// <summary>The QueryNextRequest_Encoding_DefaultXml Object.</summary>
+        public const uint QueryNextRequest_Encoding_DefaultXml = 620;
+        /// <summary>The QueryNextRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint QueryNextRequest_Encoding_DefaultBinary = 621;
+        /// <summary>The QueryNextResponse_Encoding_DefaultXml Object.</summary>
+        public const uint QueryNextResponse_Encoding_DefaultXml = 623;
+        /// <summary>The QueryNextResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint QueryNextResponse_Encoding_DefaultBinary = 624;
+        /// <summary>The ReadValueId_Encoding_DefaultXml Object.</summary>
+        public const uint ReadValueId_Encoding_DefaultXml = 627;
+        /// <summary>The ReadValueId_Encoding_DefaultBinary Object.</summary>
+        public const uint ReadValueId_Encoding_DefaultBinary = 628;
+        /// <summary>The ReadRequest_Encoding_DefaultXml Object.</summary>
+        public const uint ReadRequest_Encoding_DefaultXml = 630;
+        /// <summary>The ReadRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint ReadRequest_Encoding_DefaultBinary = 631;
+        /// <summary>The ReadResponse_Encoding_DefaultXml Object.</summary>
+        public const uint ReadResponse_Encoding_DefaultXml = 633;
+        /// <summary>The ReadResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint ReadResponse_Encoding_DefaultBinary = 634;
+        /// <summary>The HistoryReadValueId_Encoding_DefaultXml Object.</summary>
+        public const uint HistoryReadValueId_Encoding_DefaultXml = 636;
+        /// <summary>The HistoryReadValueId_Encoding_DefaultBinary Object.</summary>
+        public const uint HistoryReadValueId_Encoding_DefaultBinary = 637;
+        /// <summary>The HistoryReadResult_Encoding_DefaultXml Object.</summary>
+        public const uint HistoryReadResult_Encoding_DefaultXml = 639;
+        /// <summary>The HistoryReadResult_Encoding_DefaultBinary Object.</summary>
+        public const uint HistoryReadResult_Encoding_DefaultBinary = 640;
+        /// <summary>The HistoryReadDetails_Encoding_DefaultXml Object.</summary>
+        public const uint HistoryReadDetails_Encoding_DefaultXml = 642;
+        /// <summary>The HistoryReadDetails_Encoding_DefaultBinary Object.</summary>
+        public const uint HistoryReadDetails_Encoding_DefaultBinary = 643;
+        /// <summary>The ReadEventDetails_Encoding_DefaultXml Object.</summary>
+        public const uint ReadEventDetails_Encoding_DefaultXml = 645;
+        /// <summary>The ReadEventDetails_Encoding_DefaultBinary Object.</summary>
+        public const uint ReadEventDetails_Encoding_DefaultBinary = 646;
+        /// <summary>The ReadRawModifiedDetails_Encoding_DefaultXml Object.</summary>
+        public const uint ReadRawModifiedDetails_Encoding_DefaultXml = 648;
+        /// <summary>The ReadRawModifiedDetails_Encoding_DefaultBinary Object.</summary>
+        public const uint ReadRawModifiedDetails_Encoding_DefaultBinary = 649;
+        /// <summary>The ReadProcessedDetails_Encoding_DefaultXml Object.</summary>
+        public const uint ReadProcessedDetails_Encoding_DefaultXml = 651;
+        /// <summary>The ReadProcessedDetails_Encoding_DefaultBinary Object.</summary>
+        public const uint ReadProcessedDetails_Encoding_DefaultBinary = 652;
+        /// <summary>The HistoryData_Encoding_DefaultXml Object.</summary>
+        public const uint HistoryData_Encoding_DefaultXml = 657;
+        /// <summary>The HistoryData_Encoding_DefaultBinary Object.</summary>
+        public const uint HistoryData_Encoding_DefaultBinary = 658;
+        /// <summary>The HistoryReadRequest_Encoding_DefaultXml Object.</summary>
+        public const uint HistoryReadRequest_Encoding_DefaultXml = 663;
+        /// <summary>The HistoryReadRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint HistoryReadRequest_Encoding_DefaultBinary = 664;
+        /// <summary>The HistoryReadResponse_Encoding_DefaultXml Object.</summary>
+        public const uint HistoryReadResponse_Encoding_DefaultXml = 666;
+        /// <summary>The HistoryReadResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint HistoryReadResponse_Encoding_DefaultBinary = 667;
+        /// <summary>The WriteValue_Encoding_DefaultXml Object.</summary>
+        public const uint WriteValue_Encoding_DefaultXml = 669;
+        /// <summary>The WriteValue_Encoding_DefaultBinary Object.</summary>
+        public const uint WriteValue_Encoding_DefaultBinary = 670;
+        /// <summary>The WriteRequest_Encoding_DefaultXml Object.</summary>
+        public const uint WriteRequest_Encoding_DefaultXml = 672;
+        /// <summary>The WriteRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint WriteRequest_Encoding_DefaultBinary = 673;
+        /// <summary>The WriteResponse_Encoding_DefaultXml Object.</summary>
+        public const uint WriteResponse_Encoding_DefaultXml = 675;
+        /// <summary>The WriteResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint WriteResponse_Encoding_DefaultBinary = 676;
+        /// <summary>The HistoryUpdateDetails_Encoding_DefaultXml Object.</summary>
+        public const uint HistoryUpdateDetails_Encoding_DefaultXml = 678;
+        /// <summary>The HistoryUpdateDetails_Encoding_DefaultBinary Object.</summary>
+        public const uint HistoryUpdateDetails_Encoding_DefaultBinary = 679;
+        /// <summary>The UpdateDataDetails_Encoding_DefaultXml Object.</summary>
+        public const uint UpdateDataDetails_Encoding_DefaultXml = 681;
+        /// <summary>The UpdateDataDetails_Encoding_DefaultBinary Object.</summary>
+        public const uint UpdateDataDetails_Encoding_DefaultBinary = 682;
+        /// <summary>The HistoryUpdateResult_Encoding_DefaultXml Object.</summary>
+        public const uint HistoryUpdateResult_Encoding_DefaultXml = 696;
+        /// <summary>The HistoryUpdateResult_Encoding_DefaultBinary Object.</summary>
+        public const uint HistoryUpdateResult_Encoding_DefaultBinary = 697;
+        /// <summary>The HistoryUpdateRequest_Encoding_DefaultXml Object.</summary>
+        public const uint HistoryUpdateRequest_Encoding_DefaultXml = 699;
+        /// <summary>The HistoryUpdateRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint HistoryUpdateRequest_Encoding_DefaultBinary = 700;
+        /// <summary>The HistoryUpdateResponse_Encoding_DefaultXml Object.</summary>
+        public const uint HistoryUpdateResponse_Encoding_DefaultXml = 702;
+        /// <summary>The HistoryUpdateResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint HistoryUpdateResponse_Encoding_DefaultBinary = 703;
+        /// <summary>The CallMethodRequest_Encoding_DefaultXml Object.</summary>
+        public const uint CallMethodRequest_Encoding_DefaultXml = 705;
+        /// <summary>The CallMethodRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint CallMethodRequest_Encoding_DefaultBinary = 706;
+        /// <summary>The CallMethodResult_Encoding_DefaultXml Object.</summary>
+        public const uint CallMethodResult_Encoding_DefaultXml = 708;
+        /// <summary>The CallMethodResult_Encoding_DefaultBinary Object.</summary>
+        public const uint CallMethodResult_Encoding_DefaultBinary = 709;
+        /// <summary>The CallRequest_Encoding_DefaultXml Object.</summary>
+        public const uint CallRequest_Encoding_DefaultXml = 711;
+        /// <summary>The CallRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint CallRequest_Encoding_DefaultBinary = 712;
+        /// <summary>The CallResponse_Encoding_DefaultXml Object.</summary>
+        public const uint CallResponse_Encoding_DefaultXml = 714;
+        /// <summary>The CallResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint CallResponse_Encoding_DefaultBinary = 715;
+        /// <summary>The MonitoringFilter_Encoding_DefaultXml Object.</summary>
+        public const uint MonitoringFilter_Encoding_DefaultXml = 720;
+        /// <summary>The MonitoringFilter_Encoding_DefaultBinary Object.</summary>
+        public const uint MonitoringFilter_Encoding_DefaultBinary = 721;
+        /// <summary>The MonitoringFilterResult_Encoding_DefaultXml Object.</summary>
+        public const uint MonitoringFilterResult_Encoding_DefaultXml = 732;
+        /// <summary>The MonitoringFilterResult_Encoding_DefaultBinary Object.</summary>
+        public const uint MonitoringFilterResult_Encoding_DefaultBinary = 733;
+        /// <summary>The MonitoringParameters_Encoding_DefaultXml Object.</summary>
+        public const uint MonitoringParameters_Encoding_DefaultXml = 741;
+        /// <summary>The MonitoringParameters_Encoding_DefaultBinary Object.</summary>
+        public const uint MonitoringParameters_Encoding_DefaultBinary = 742;
+        /// <summary>The MonitoredItemCreateRequest_Encoding_DefaultXml Object.</summary>
+        public const uint MonitoredItemCreateRequest_Encoding_DefaultXml = 744;
+        /// <summary>The MonitoredItemCreateRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint MonitoredItemCreateRequest_Encoding_DefaultBinary = 745;
+        /// <summary>The MonitoredItemCreateResult_Encoding_DefaultXml Object.</summary>
+        public const uint MonitoredItemCreateResult_Encoding_DefaultXml = 747;
+        /// <summary>The MonitoredItemCreateResult_Encoding_DefaultBinary Object.</summary>
+        public const uint MonitoredItemCreateResult_Encoding_DefaultBinary = 748;
+        /// <summary>The CreateMonitoredItemsRequest_Encoding_DefaultXml Object.</summary>
+        public const uint CreateMonitoredItemsRequest_Encoding_DefaultXml = 750;
+        /// <summary>The CreateMonitoredItemsRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint CreateMonitoredItemsRequest_Encoding_DefaultBinary = 751;
+        /// <summary>The CreateMonitoredItemsResponse_Encoding_DefaultXml Object.</summary>
+        public const uint CreateMonitoredItemsResponse_Encoding_DefaultXml = 753;
+        /// <summary>The CreateMonitoredItemsResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint CreateMonitoredItemsResponse_Encoding_DefaultBinary = 754;
+        /// <summary>The MonitoredItemModifyRequest_Encoding_DefaultXml Object.</summary>
+        public const uint MonitoredItemModifyRequest_Encoding_DefaultXml = 756;
+        /// <summary>The MonitoredItemModifyRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint MonitoredItemModifyRequest_Encoding_DefaultBinary = 757;
+        /// <summary>The MonitoredItemModifyResult_Encoding_DefaultXml Object.</summary>
+        public const uint MonitoredItemModifyResult_Encoding_DefaultXml = 759;
+        /// <summary>The MonitoredItemModifyResult_Encoding_DefaultBinary Object.</summary>
+        public const uint MonitoredItemModifyResult_Encoding_DefaultBinary = 760;
+        /// <summary>The ModifyMonitoredItemsRequest_Encoding_DefaultXml Object.</summary>
+        public const uint ModifyMonitoredItemsRequest_Encoding_DefaultXml = 762;
+        /// <summary>The ModifyMonitoredItemsRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint ModifyMonitoredItemsRequest_Encoding_DefaultBinary = 763;
+        /// <summary>The ModifyMonitoredItemsResponse_Encoding_DefaultXml Object.</summary>
+        public const uint ModifyMonitoredItemsResponse_Encoding_DefaultXml = 765;
+        /// <summary>The ModifyMonitoredItemsResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint ModifyMonitoredItemsResponse_Encoding_DefaultBinary = 766;
+        /// <summary>The SetMonitoringModeRequest_Encoding_DefaultXml Object.</summary>
+        public const uint SetMonitoringModeRequest_Encoding_DefaultXml = 768;
+        /// <summary>The SetMonitoringModeRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint SetMonitoringModeRequest_Encoding_DefaultBinary = 769;
+        /// <summary>The SetMonitoringModeResponse_Encoding_DefaultXml Object.</summary>
+        public const uint SetMonitoringModeResponse_Encoding_DefaultXml = 771;
+        /// <summary>The SetMonitoringModeResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint SetMonitoringModeResponse_Encoding_DefaultBinary = 772;
+        /// <summary>The SetTriggeringRequest_Encoding_DefaultXml Object.</summary>
+        public const uint SetTriggeringRequest_Encoding_DefaultXml = 774;
+        /// <summary>The SetTriggeringRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint SetTriggeringRequest_Encoding_DefaultBinary = 775;
+        /// <summary>The SetTriggeringResponse_Encoding_DefaultXml Object.</summary>
+        public const uint SetTriggeringResponse_Encoding_DefaultXml = 777;
+        /// <summary>The SetTriggeringResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint SetTriggeringResponse_Encoding_DefaultBinary = 778;
+        /// <summary>The DeleteMonitoredItemsRequest_Encoding_DefaultXml Object.</summary>
+        public const uint DeleteMonitoredItemsRequest_Encoding_DefaultXml = 780;
+        /// <summary>The DeleteMonitoredItemsRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint DeleteMonitoredItemsRequest_Encoding_DefaultBinary = 781;
+        /// <summary>The DeleteMonitoredItemsResponse_Encoding_DefaultXml Object.</summary>
+        public const uint DeleteMonitoredItemsResponse_Encoding_DefaultXml = 783;
+        /// <summary>The DeleteMonitoredItemsResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint DeleteMonitoredItemsResponse_Encoding_DefaultBinary = 784;
+        /// <summary>The CreateSubscriptionRequest_Encoding_DefaultXml Object.</summary>
+        public const uint CreateSubscriptionRequest_Encoding_DefaultXml = 786;
+        /// <summary>The CreateSubscriptionRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint CreateSubscriptionRequest_Encoding_DefaultBinary = 787;
+        /// <summary>The CreateSubscriptionResponse_Encoding_DefaultXml Object.</summary>
+        public const uint CreateSubscriptionResponse_Encoding_DefaultXml = 789;
+        /// <summary>The CreateSubscriptionResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint CreateSubscriptionResponse_Encoding_DefaultBinary = 790;
+        /// <summary>The ModifySubscriptionRequest_Encoding_DefaultXml Object.</summary>
+        public const uint ModifySubscriptionRequest_Encoding_DefaultXml = 792;
+        /// <summary>The ModifySubscriptionRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint ModifySubscriptionRequest_Encoding_DefaultBinary = 793;
+        /// <summary>The ModifySubscriptionResponse_Encoding_DefaultXml Object.</summary>
+        public const uint ModifySubscriptionResponse_Encoding_DefaultXml = 795;
+        /// <summary>The ModifySubscriptionResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint ModifySubscriptionResponse_Encoding_DefaultBinary = 796;
+        /// <summary>The SetPublishingModeRequest_Encoding_DefaultXml Object.</summary>
+        public const uint SetPublishingModeRequest_Encoding_DefaultXml = 798;
+        /// <summary>The SetPublishingModeRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint SetPublishingModeRequest_Encoding_DefaultBinary = 799;
+        /// <summary>The SetPublishingModeResponse_Encoding_DefaultXml Object.</summary>
+        public const uint SetPublishingModeResponse_Encoding_DefaultXml = 801;
+        /// <summary>The SetPublishingModeResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint SetPublishingModeResponse_Encoding_DefaultBinary = 802;
+        /// <summary>The NotificationMessage_Encoding_DefaultXml Object.</summary>
+        public const uint NotificationMessage_Encoding_DefaultXml = 804;
+        /// <summary>The NotificationMessage_Encoding_DefaultBinary Object.</summary>
+        public const uint NotificationMessage_Encoding_DefaultBinary = 805;
+        /// <summary>The MonitoredItemNotification_Encoding_DefaultXml Object.</summary>
+        public const uint MonitoredItemNotification_Encoding_DefaultXml = 807;
+        /// <summary>The MonitoredItemNotification_Encoding_DefaultBinary Object.</summary>
+        public const uint MonitoredItemNotification_Encoding_DefaultBinary = 808;
+        /// <summary>The DataChangeNotification_Encoding_DefaultXml Object.</summary>
+        public const uint DataChangeNotification_Encoding_DefaultXml = 810;
+        /// <summary>The DataChangeNotification_Encoding_DefaultBinary Object.</summary>
+        public const uint DataChangeNotification_Encoding_DefaultBinary = 811;
+        /// <summary>The StatusChangeNotification_Encoding_DefaultXml Object.</summary>
+        public const uint StatusChangeNotification_Encoding_DefaultXml = 819;
+        /// <summary>The StatusChangeNotification_Encoding_DefaultBinary Object.</summary>
+        public const uint StatusChangeNotification_Encoding_DefaultBinary = 820;
+        /// <summary>The SubscriptionAcknowledgement_Encoding_DefaultXml Object.</summary>
+        public const uint SubscriptionAcknowledgement_Encoding_DefaultXml = 822;
+        /// <summary>The SubscriptionAcknowledgement_Encoding_DefaultBinary Object.</summary>
+        public const uint SubscriptionAcknowledgement_Encoding_DefaultBinary = 823;
+        /// <summary>The PublishRequest_Encoding_DefaultXml Object.</summary>
+        public const uint PublishRequest_Encoding_DefaultXml = 825;
+        /// <summary>The PublishRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint PublishRequest_Encoding_DefaultBinary = 826;
+        /// <summary>The PublishResponse_Encoding_DefaultXml Object.</summary>
+        public const uint PublishResponse_Encoding_DefaultXml = 828;
+        /// <summary>The PublishResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint PublishResponse_Encoding_DefaultBinary = 829;
+        /// <summary>The RepublishRequest_Encoding_DefaultXml Object.</summary>
+        public const uint RepublishRequest_Encoding_DefaultXml = 831;
+        /// <summary>The RepublishRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint RepublishRequest_Encoding_DefaultBinary = 832;
+        /// <summary>The RepublishResponse_Encoding_DefaultXml Object.</summary>
+        public const uint RepublishResponse_Encoding_DefaultXml = 834;
+        /// <summary>The RepublishResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint RepublishResponse_Encoding_DefaultBinary = 835;
+        /// <summary>The TransferResult_Encoding_DefaultXml Object.</summary>
+        public const uint TransferResult_Encoding_DefaultXml = 837;
+        /// <summary>The TransferResult_Encoding_DefaultBinary Object.</summary>
+        public const uint TransferResult_Encoding_DefaultBinary = 838;
+        /// <summary>The TransferSubscriptionsRequest_Encoding_DefaultXml Object.</summary>
+        public const uint TransferSubscriptionsRequest_Encoding_DefaultXml = 840;
+        /// <summary>The TransferSubscriptionsRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint TransferSubscriptionsRequest_Encoding_DefaultBinary = 841;
+        /// <summary>The TransferSubscriptionsResponse_Encoding_DefaultXml Object.</summary>
+        public const uint TransferSubscriptionsResponse_Encoding_DefaultXml = 843;
+        /// <summary>The TransferSubscriptionsResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint TransferSubscriptionsResponse_Encoding_DefaultBinary = 844;
+        /// <summary>The DeleteSubscriptionsRequest_Encoding_DefaultXml Object.</summary>
+        public const uint DeleteSubscriptionsRequest_Encoding_DefaultXml = 846;
+        /// <summary>The DeleteSubscriptionsRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint DeleteSubscriptionsRequest_Encoding_DefaultBinary = 847;
+        /// <summary>The DeleteSubscriptionsResponse_Encoding_DefaultXml Object.</summary>
+        public const uint DeleteSubscriptionsResponse_Encoding_DefaultXml = 849;
+        /// <summary>The DeleteSubscriptionsResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint DeleteSubscriptionsResponse_Encoding_DefaultBinary = 850;
+        /// <summary>The ServerDiagnosticsSummaryDataType_Encoding_DefaultXml Object.</summary>
+        public const uint ServerDiagnosticsSummaryDataType_Encoding_DefaultXml = 860;
+        /// <summary>The ServerDiagnosticsSummaryDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint ServerDiagnosticsSummaryDataType_Encoding_DefaultBinary = 861;
+        /// <summary>The ServerStatusDataType_Encoding_DefaultXml Object.</summary>
+        public const uint ServerStatusDataType_Encoding_DefaultXml = 863;
+        /// <summary>The ServerStatusDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint ServerStatusDataType_Encoding_DefaultBinary = 864;
+        /// <summary>The SessionDiagnosticsDataType_Encoding_DefaultXml Object.</summary>
+        public const uint SessionDiagnosticsDataType_Encoding_DefaultXml = 866;
+        /// <summary>The SessionDiagnosticsDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint SessionDiagnosticsDataType_Encoding_DefaultBinary = 867;
+        /// <summary>The ServiceCounterDataType_Encoding_DefaultXml Object.</summary>
+        public const uint ServiceCounterDataType_Encoding_DefaultXml = 872;
+        /// <summary>The ServiceCounterDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint ServiceCounterDataType_Encoding_DefaultBinary = 873;
+        /// <summary>The SubscriptionDiagnosticsDataType_Encoding_DefaultXml Object.</summary>
+        public const uint SubscriptionDiagnosticsDataType_Encoding_DefaultXml = 875;
+        /// <summary>The SubscriptionDiagnosticsDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint SubscriptionDiagnosticsDataType_Encoding_DefaultBinary = 876;
+        /// <summary>The EUInformation_Encoding_DefaultXml Object.</summary>
+        public const uint EUInformation_Encoding_DefaultXml = 888;
+        /// <summary>The EUInformation_Encoding_DefaultBinary Object.</summary>
+        public const uint EUInformation_Encoding_DefaultBinary = 889;
+        /// <summary>The ProgramDiagnosticDataType_Encoding_DefaultXml Object.</summary>
+        public const uint ProgramDiagnosticDataType_Encoding_DefaultXml = 895;
+        /// <summary>The ProgramDiagnosticDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint ProgramDiagnosticDataType_Encoding_DefaultBinary = 896;
+        /// <summary>The EventNotificationList_Encoding_DefaultXml Object.</summary>
+        public const uint EventNotificationList_Encoding_DefaultXml = 915;
+        /// <summary>The EventNotificationList_Encoding_DefaultBinary Object.</summary>
+        public const uint EventNotificationList_Encoding_DefaultBinary = 916;
+        /// <summary>The EventFieldList_Encoding_DefaultXml Object.</summary>
+        public const uint EventFieldList_Encoding_DefaultXml = 918;
+        /// <summary>The EventFieldList_Encoding_DefaultBinary Object.</summary>
+        public const uint EventFieldList_Encoding_DefaultBinary = 919;
+        /// <summary>The IssuedIdentityToken_Encoding_DefaultXml Object.</summary>
+        public const uint IssuedIdentityToken_Encoding_DefaultXml = 939;
+        /// <summary>The IssuedIdentityToken_Encoding_DefaultBinary Object.</summary>
+        public const uint IssuedIdentityToken_Encoding_DefaultBinary = 940;
+        /// <summary>The NotificationData_Encoding_DefaultXml Object.</summary>
+        public const uint NotificationData_Encoding_DefaultXml = 946;
+        /// <summary>The NotificationData_Encoding_DefaultBinary Object.</summary>
+        public const uint NotificationData_Encoding_DefaultBinary = 947;
+        /// <summary>The AggregateConfiguration_Encoding_DefaultXml Object.</summary>
+        public const uint AggregateConfiguration_Encoding_DefaultXml = 949;
+        /// <summary>The AggregateConfiguration_Encoding_DefaultBinary Object.</summary>
+        public const uint AggregateConfiguration_Encoding_DefaultBinary = 950;
         /// <summary>The Server Object.</summary>
         public const uint Server = 2253;
+        /// <summary>The EnumValueType_Encoding_DefaultXml Object.</summary>
+        public const uint EnumValueType_Encoding_DefaultXml = 7616;
+        /// <summary>The EnumValueType_Encoding_DefaultBinary Object.</summary>
+        public const uint EnumValueType_Encoding_DefaultBinary = 8251;
+        /// <summary>The TimeZoneDataType_Encoding_DefaultXml Object.</summary>
+        public const uint TimeZoneDataType_Encoding_DefaultXml = 8913;
+        /// <summary>The TimeZoneDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint TimeZoneDataType_Encoding_DefaultBinary = 8917;
+        /// <summary>The ModificationInfo_Encoding_DefaultXml Object.</summary>
+        public const uint ModificationInfo_Encoding_DefaultXml = 11218;
+        /// <summary>The ModificationInfo_Encoding_DefaultBinary Object.</summary>
+        public const uint ModificationInfo_Encoding_DefaultBinary = 11226;
+        /// <summary>The UpdateStructureDataDetails_Encoding_DefaultXml Object.</summary>
+        public const uint UpdateStructureDataDetails_Encoding_DefaultXml = 11296;
+        /// <summary>The UpdateStructureDataDetails_Encoding_DefaultBinary Object.</summary>
+        public const uint UpdateStructureDataDetails_Encoding_DefaultBinary = 11300;
         /// <summary>The ModellingRule_OptionalPlaceholder Object.</summary>
         public const uint ModellingRule_OptionalPlaceholder = 11508;
+        /// <summary>The ServerOnNetwork_Encoding_DefaultXml Object.</summary>
+        public const uint ServerOnNetwork_Encoding_DefaultXml = 12195;
+        /// <summary>The FindServersOnNetworkRequest_Encoding_DefaultXml Object.</summary>
+        public const uint FindServersOnNetworkRequest_Encoding_DefaultXml = 12196;
+        /// <summary>The FindServersOnNetworkResponse_Encoding_DefaultXml Object.</summary>
+        public const uint FindServersOnNetworkResponse_Encoding_DefaultXml = 12197;
+        /// <summary>The RegisterServer2Request_Encoding_DefaultXml Object.</summary>
+        public const uint RegisterServer2Request_Encoding_DefaultXml = 12199;
+        /// <summary>The RegisterServer2Response_Encoding_DefaultXml Object.</summary>
+        public const uint RegisterServer2Response_Encoding_DefaultXml = 12200;
+        /// <summary>The ServerOnNetwork_Encoding_DefaultBinary Object.</summary>
+        public const uint ServerOnNetwork_Encoding_DefaultBinary = 12207;
+        /// <summary>The FindServersOnNetworkRequest_Encoding_DefaultBinary Object.</summary>
+        public const uint FindServersOnNetworkRequest_Encoding_DefaultBinary = 12208;
+        /// <summary>The FindServersOnNetworkResponse_Encoding_DefaultBinary Object.</summary>
+        public const uint FindServersOnNetworkResponse_Encoding_DefaultBinary = 12209;
+        /// <summary>The RegisterServer2Request_Encoding_DefaultBinary Object.</summary>
+        public const uint RegisterServer2Request_Encoding_DefaultBinary = 12211;
+        /// <summary>The RegisterServer2Response_Encoding_DefaultBinary Object.</summary>
+        public const uint RegisterServer2Response_Encoding_DefaultBinary = 12212;
+        /// <summary>The TrustListDataType_Encoding_DefaultXml Object.</summary>
+        public const uint TrustListDataType_Encoding_DefaultXml = 12676;
+        /// <summary>The TrustListDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint TrustListDataType_Encoding_DefaultBinary = 12680;
+        /// <summary>The DiscoveryConfiguration_Encoding_DefaultXml Object.</summary>
+        public const uint DiscoveryConfiguration_Encoding_DefaultXml = 12892;
+        /// <summary>The DiscoveryConfiguration_Encoding_DefaultBinary Object.</summary>
+        public const uint DiscoveryConfiguration_Encoding_DefaultBinary = 12900;
         /// <summary>The ServerConfiguration_CertificateGroups_DefaultHttpsGroup Object.</summary>
         public const uint ServerConfiguration_CertificateGroups_DefaultHttpsGroup = 14088;
         /// <summary>The ServerConfiguration_CertificateGroups_DefaultUserTokenGroup Object.</summary>
         public const uint ServerConfiguration_CertificateGroups_DefaultUserTokenGroup = 14122;
         /// <summary>The ServerConfiguration_CertificateGroups_DefaultApplicationGroup Object.</summary>
         public const uint ServerConfiguration_CertificateGroups_DefaultApplicationGroup = 14156;
+        /// <summary>The PublishedVariableDataType_Encoding_DefaultXml Object.</summary>
+        public const uint PublishedVariableDataType_Encoding_DefaultXml = 14319;
+        /// <summary>The PublishedVariableDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint PublishedVariableDataType_Encoding_DefaultBinary = 14323;
+        /// <summary>The DataSetMetaDataType_Encoding_DefaultXml Object.</summary>
+        public const uint DataSetMetaDataType_Encoding_DefaultXml = 14794;
+        /// <summary>The FieldMetaData_Encoding_DefaultXml Object.</summary>
+        public const uint FieldMetaData_Encoding_DefaultXml = 14795;
+        /// <summary>The DataTypeDescription_Encoding_DefaultXml Object.</summary>
+        public const uint DataTypeDescription_Encoding_DefaultXml = 14796;
+        /// <summary>The DataTypeDefinition_Encoding_DefaultXml Object.</summary>
+        public const uint DataTypeDefinition_Encoding_DefaultXml = 14797;
+        /// <summary>The StructureDefinition_Encoding_DefaultXml Object.</summary>
+        public const uint StructureDefinition_Encoding_DefaultXml = 14798;
+        /// <summary>The EnumDefinition_Encoding_DefaultXml Object.</summary>
+        public const uint EnumDefinition_Encoding_DefaultXml = 14799;
+        /// <summary>The StructureField_Encoding_DefaultXml Object.</summary>
+        public const uint StructureField_Encoding_DefaultXml = 14800;
+        /// <summary>The EnumField_Encoding_DefaultXml Object.</summary>
+        public const uint EnumField_Encoding_DefaultXml = 14801;
+        /// <summary>The KeyValuePair_Encoding_DefaultXml Object.</summary>
+        public const uint KeyValuePair_Encoding_DefaultXml = 14802;
+        /// <summary>The ConfigurationVersionDataType_Encoding_DefaultXml Object.</summary>
+        public const uint ConfigurationVersionDataType_Encoding_DefaultXml = 14803;
+        /// <summary>The FieldTargetDataType_Encoding_DefaultXml Object.</summary>
+        public const uint FieldTargetDataType_Encoding_DefaultXml = 14804;
+        /// <summary>The FieldMetaData_Encoding_DefaultBinary Object.</summary>
+        public const uint FieldMetaData_Encoding_DefaultBinary = 14839;
+        /// <summary>The StructureField_Encoding_DefaultBinary Object.</summary>
+        public const uint StructureField_Encoding_DefaultBinary = 14844;
+        /// <summary>The EnumField_Encoding_DefaultBinary Object.</summary>
+        public const uint EnumField_Encoding_DefaultBinary = 14845;
+        /// <summary>The KeyValuePair_Encoding_DefaultBinary Object.</summary>
+        public const uint KeyValuePair_Encoding_DefaultBinary = 14846;
+        /// <summary>The ConfigurationVersionDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint ConfigurationVersionDataType_Encoding_DefaultBinary = 14847;
+        /// <summary>The FieldTargetDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint FieldTargetDataType_Encoding_DefaultBinary = 14848;
+        /// <summary>The SimpleTypeDescription_Encoding_DefaultBinary Object.</summary>
+        public const uint SimpleTypeDescription_Encoding_DefaultBinary = 15421;
+        /// <summary>The SimpleTypeDescription_Encoding_DefaultXml Object.</summary>
+        public const uint SimpleTypeDescription_Encoding_DefaultXml = 15529;
+        /// <summary>The StructureDescription_Encoding_DefaultXml Object.</summary>
+        public const uint StructureDescription_Encoding_DefaultXml = 15589;
+        /// <summary>The EnumDescription_Encoding_DefaultXml Object.</summary>
+        public const uint EnumDescription_Encoding_DefaultXml = 15590;
         /// <summary>The WellKnownRole_Anonymous Object.</summary>
         public const uint WellKnownRole_Anonymous = 15644;
         /// <summary>The WellKnownRole_AuthenticatedUser Object.</summary>
         public const uint WellKnownRole_AuthenticatedUser = 15656;
         /// <summary>The WellKnownRole_Observer Object.</summary>
         public const uint WellKnownRole_Observer = 15668;
+        /// <summary>The EndpointType_Encoding_DefaultBinary Object.</summary>
+        public const uint EndpointType_Encoding_DefaultBinary = 15671;
+        /// <summary>The DataTypeSchemaHeader_Encoding_DefaultBinary Object.</summary>
+        public const uint DataTypeSchemaHeader_Encoding_DefaultBinary = 15676;
         /// <summary>The WellKnownRole_Operator Object.</summary>
         public const uint WellKnownRole_Operator = 15680;
+        /// <summary>The DataSetWriterDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint DataSetWriterDataType_Encoding_DefaultBinary = 15682;
+        /// <summary>The PubSubGroupDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint PubSubGroupDataType_Encoding_DefaultBinary = 15689;
         /// <summary>The WellKnownRole_Supervisor Object.</summary>
         public const uint WellKnownRole_Supervisor = 15692;
+        /// <summary>The PubSubConnectionDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint PubSubConnectionDataType_Encoding_DefaultBinary = 15694;
+        /// <summary>The DataSetReaderDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint DataSetReaderDataType_Encoding_DefaultBinary = 15703;
         /// <summary>The WellKnownRole_SecurityAdmin Object.</summary>
         public const uint WellKnownRole_SecurityAdmin = 15704;
+        /// <summary>The SubscribedDataSetDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint SubscribedDataSetDataType_Encoding_DefaultBinary = 15707;
         /// <summary>The WellKnownRole_ConfigureAdmin Object.</summary>
         public const uint WellKnownRole_ConfigureAdmin = 15716;
+        /// <summary>The IdentityMappingRuleType_Encoding_DefaultXml Object.</summary>
+        public const uint IdentityMappingRuleType_Encoding_DefaultXml = 15728;
+        /// <summary>The IdentityMappingRuleType_Encoding_DefaultBinary Object.</summary>
+        public const uint IdentityMappingRuleType_Encoding_DefaultBinary = 15736;
         /// <summary>The FileTransferStateMachineType_ReadTransfer Object.</summary>
         public const uint FileTransferStateMachineType_ReadTransfer = 15819;
         /// <summary>The FileTransferStateMachineType_Error Object.</summary>
         public const uint FileTransferStateMachineType_Error = 15823;
+        /// <summary>The EndpointType_Encoding_DefaultXml Object.</summary>
+        public const uint EndpointType_Encoding_DefaultXml = 15949;
+        /// <summary>The DataTypeSchemaHeader_Encoding_DefaultXml Object.</summary>
+        public const uint DataTypeSchemaHeader_Encoding_DefaultXml = 15950;
+        /// <summary>The DataSetWriterDataType_Encoding_DefaultXml Object.</summary>
+        public const uint DataSetWriterDataType_Encoding_DefaultXml = 15955;
+        /// <summary>The PubSubGroupDataType_Encoding_DefaultXml Object.</summary>
+        public const uint PubSubGroupDataType_Encoding_DefaultXml = 15988;
+        /// <summary>The PubSubConnectionDataType_Encoding_DefaultXml Object.</summary>
+        public const uint PubSubConnectionDataType_Encoding_DefaultXml = 15992;
+        /// <summary>The DataSetReaderDataType_Encoding_DefaultXml Object.</summary>
+        public const uint DataSetReaderDataType_Encoding_DefaultXml = 16007;
+        /// <summary>The SubscribedDataSetDataType_Encoding_DefaultXml Object.</summary>
+        public const uint SubscribedDataSetDataType_Encoding_DefaultXml = 16010;
         /// <summary>The WellKnownRole_Engineer Object.</summary>
         public const uint WellKnownRole_Engineer = 16036;
+        /// <summary>The RolePermissionType_Encoding_DefaultXml Object.</summary>
+        public const uint RolePermissionType_Encoding_DefaultXml = 16126;
+        /// <summary>The AdditionalParametersType_Encoding_DefaultBinary Object.</summary>
+        public const uint AdditionalParametersType_Encoding_DefaultBinary = 17537;
+        /// <summary>The AdditionalParametersType_Encoding_DefaultXml Object.</summary>
+        public const uint AdditionalParametersType_Encoding_DefaultXml = 17541;
         /// <summary>The LLDP Object.</summary>
         public const uint LLDP = 18958;
+        /// <summary>The LldpManagementAddressTxPortType_Encoding_DefaultBinary Object.</summary>
+        public const uint LldpManagementAddressTxPortType_Encoding_DefaultBinary = 19079;
+        /// <summary>The LldpManagementAddressType_Encoding_DefaultBinary Object.</summary>
+        public const uint LldpManagementAddressType_Encoding_DefaultBinary = 19080;
+        /// <summary>The LldpTlvType_Encoding_DefaultBinary Object.</summary>
+        public const uint LldpTlvType_Encoding_DefaultBinary = 19081;
+        /// <summary>The LldpManagementAddressTxPortType_Encoding_DefaultXml Object.</summary>
+        public const uint LldpManagementAddressTxPortType_Encoding_DefaultXml = 19100;
+        /// <summary>The LldpManagementAddressType_Encoding_DefaultXml Object.</summary>
+        public const uint LldpManagementAddressType_Encoding_DefaultXml = 19101;
+        /// <summary>The LldpTlvType_Encoding_DefaultXml Object.</summary>
+        public const uint LldpTlvType_Encoding_DefaultXml = 19102;
+        /// <summary>The WriterGroupDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint WriterGroupDataType_Encoding_DefaultBinary = 21150;
+        /// <summary>The ReaderGroupDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint ReaderGroupDataType_Encoding_DefaultBinary = 21153;
+        /// <summary>The WriterGroupDataType_Encoding_DefaultXml Object.</summary>
+        public const uint WriterGroupDataType_Encoding_DefaultXml = 21174;
+        /// <summary>The ReaderGroupDataType_Encoding_DefaultXml Object.</summary>
+        public const uint ReaderGroupDataType_Encoding_DefaultXml = 21177;
+        /// <summary>The AliasNameDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint AliasNameDataType_Encoding_DefaultBinary = 23499;
+        /// <summary>The AliasNameDataType_Encoding_DefaultXml Object.</summary>
+        public const uint AliasNameDataType_Encoding_DefaultXml = 23505;
+        /// <summary>The StandaloneSubscribedDataSetDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint StandaloneSubscribedDataSetDataType_Encoding_DefaultBinary = 23852;
+        /// <summary>The StandaloneSubscribedDataSetDataType_Encoding_DefaultXml Object.</summary>
+        public const uint StandaloneSubscribedDataSetDataType_Encoding_DefaultXml = 23920;
+        /// <summary>The ProgramDiagnostic2DataType_Encoding_DefaultBinary Object.</summary>
+        public const uint ProgramDiagnostic2DataType_Encoding_DefaultBinary = 24034;
+        /// <summary>The ProgramDiagnostic2DataType_Encoding_DefaultXml Object.</summary>
+        public const uint ProgramDiagnostic2DataType_Encoding_DefaultXml = 24038;
         /// <summary>The MappingTables Object.</summary>
         public const uint MappingTables = 24228;
         /// <summary>The NetworkInterfaces Object.</summary>
@@ -56,6 +844,18 @@ namespace Opc.Ua
         public const uint TalkerStreams = 24231;
         /// <summary>The ListenerStreams Object.</summary>
         public const uint ListenerStreams = 24232;
+        /// <summary>The PriorityMappingEntryType_Encoding_DefaultBinary Object.</summary>
+        public const uint PriorityMappingEntryType_Encoding_DefaultBinary = 25239;
+        /// <summary>The PriorityMappingEntryType_Encoding_DefaultXml Object.</summary>
+        public const uint PriorityMappingEntryType_Encoding_DefaultXml = 25243;
+        /// <summary>The PubSubConfigurationRefDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint PubSubConfigurationRefDataType_Encoding_DefaultBinary = 25531;
+        /// <summary>The PubSubConfigurationValueDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint PubSubConfigurationValueDataType_Encoding_DefaultBinary = 25532;
+        /// <summary>The PubSubConfigurationRefDataType_Encoding_DefaultXml Object.</summary>
+        public const uint PubSubConfigurationRefDataType_Encoding_DefaultXml = 25547;
+        /// <summary>The PubSubConfigurationValueDataType_Encoding_DefaultXml Object.</summary>
+        public const uint PubSubConfigurationValueDataType_Encoding_DefaultXml = 25548;
     }
     #endregion
 
@@ -691,40 +1491,484 @@ namespace Opc.Ua
         public const uint BaseDataType = 24;
         /// <summary>The Enumeration DataType.</summary>
         public const uint Enumeration = 29;
+        /// <summary>The PermissionType DataType.</summary>
+        public const uint PermissionType = 94;
+        /// <summary>The AccessRestrictionType DataType.</summary>
+        public const uint AccessRestrictionType = 95;
+        /// <summary>The RolePermissionType DataType.</summary>
+        public const uint RolePermissionType = 96;
+        /// <summary>The DataTypeDefinition DataType.</summary>
+        public const uint DataTypeDefinition = 97;
+        /// <summary>The StructureType DataType.</summary>
+        public const uint StructureType = 98;
+        /// <summary>The StructureDefinition DataType.</summary>
+        public const uint StructureDefinition = 99;
+        /// <summary>The EnumDefinition DataType.</summary>
+        public const uint EnumDefinition = 100;
+        /// <summary>The StructureField DataType.</summary>
+        public const uint StructureField = 101;
+        /// <summary>The EnumField DataType.</summary>
+        public const uint EnumField = 102;
+        /// <summary>The NodeClass DataType.</summary>
+        public const uint NodeClass = 257;
         /// <summary>The UtcTime DataType.</summary>
         public const uint UtcTime = 294;
         /// <summary>The Argument DataType.</summary>
         public const uint Argument = 296;
+        /// <summary>The StatusResult DataType.</summary>
+        public const uint StatusResult = 299;
+        /// <summary>The MessageSecurityMode DataType.</summary>
+        public const uint MessageSecurityMode = 302;
+        /// <summary>The UserTokenType DataType.</summary>
+        public const uint UserTokenType = 303;
         /// <summary>The UserTokenPolicy DataType.</summary>
         public const uint UserTokenPolicy = 304;
         /// <summary>The ApplicationType DataType.</summary>
         public const uint ApplicationType = 307;
         /// <summary>The ApplicationDescription DataType.</summary>
         public const uint ApplicationDescription = 308;
+        /// <summary>The EndpointDescription DataType.</summary>
+        public const uint EndpointDescription = 312;
+        /// <summary>The SecurityTokenRequestType DataType.</summary>
+        public const uint SecurityTokenRequestType = 315;
         /// <summary>The UserIdentityToken DataType.</summary>
         public const uint UserIdentityToken = 316;
+        /// <summary>The AnonymousIdentityToken DataType.</summary>
+        public const uint AnonymousIdentityToken = 319;
+        /// <summary>The UserNameIdentityToken DataType.</summary>
+        public const uint UserNameIdentityToken = 322;
+        /// <summary>The X509IdentityToken DataType.</summary>
+        public const uint X509IdentityToken = 325;
+        /// <summary>The EndpointConfiguration DataType.</summary>
+        public const uint EndpointConfiguration = 331;
+        /// <summary>The BuildInfo DataType.</summary>
+        public const uint BuildInfo = 338;
+        /// <summary>The SignedSoftwareCertificate DataType.</summary>
+        public const uint SignedSoftwareCertificate = 344;
+        /// <summary>The AttributeWriteMask DataType.</summary>
+        public const uint AttributeWriteMask = 347;
+        /// <summary>The NodeAttributesMask DataType.</summary>
+        public const uint NodeAttributesMask = 348;
+        /// <summary>The NodeAttributes DataType.</summary>
+        public const uint NodeAttributes = 349;
+        /// <summary>The ObjectAttributes DataType.</summary>
+        public const uint ObjectAttributes = 352;
+        /// <summary>The AddNodesItem DataType.</summary>
+        public const uint AddNodesItem = 376;
+        /// <summary>The AddReferencesItem DataType.</summary>
+        public const uint AddReferencesItem = 379;
+        /// <summary>The DeleteNodesItem DataType.</summary>
+        public const uint DeleteNodesItem = 382;
+        /// <summary>The DeleteReferencesItem DataType.</summary>
+        public const uint DeleteReferencesItem = 385;
+        /// <summary>The RequestHeader DataType.</summary>
+        public const uint RequestHeader = 389;
+        /// <summary>The ResponseHeader DataType.</summary>
+        public const uint ResponseHeader = 392;
+        /// <summary>The ServiceFault DataType.</summary>
+        public const uint ServiceFault = 395;
         /// <summary>The FindServersRequest DataType.</summary>
         public const uint FindServersRequest = 420;
+        /// <summary>The FindServersResponse DataType.</summary>
+        public const uint FindServersResponse = 423;
         /// <summary>The GetEndpointsRequest DataType.</summary>
         public const uint GetEndpointsRequest = 426;
+        /// <summary>The GetEndpointsResponse DataType.</summary>
+        public const uint GetEndpointsResponse = 429;
+        /// <summary>The RegisteredServer DataType.</summary>
+        public const uint RegisteredServer = 432;
         /// <summary>The RegisterServerRequest DataType.</summary>
         public const uint RegisterServerRequest = 435;
+        /// <summary>The RegisterServerResponse DataType.</summary>
+        public const uint RegisterServerResponse = 438;
+        /// <summary>The ChannelSecurityToken DataType.</summary>
+        public const uint ChannelSecurityToken = 441;
+        /// <summary>The OpenSecureChannelRequest DataType.</summary>
+        public const uint OpenSecureChannelRequest = 444;
+        /// <summary>The OpenSecureChannelResponse DataType.</summary>
+        public const uint OpenSecureChannelResponse = 447;
+        /// <summary>The CloseSecureChannelRequest DataType.</summary>
+        public const uint CloseSecureChannelRequest = 450;
+        /// <summary>The CloseSecureChannelResponse DataType.</summary>
+        public const uint CloseSecureChannelResponse = 453;
         /// <summary>The SignatureData DataType.</summary>
         public const uint SignatureData = 456;
+        /// <summary>The CreateSessionRequest DataType.</summary>
+        public const uint CreateSessionRequest = 459;
+        /// <summary>The CreateSessionResponse DataType.</summary>
+        public const uint CreateSessionResponse = 462;
+        /// <summary>The ActivateSessionRequest DataType.</summary>
+        public const uint ActivateSessionRequest = 465;
+        /// <summary>The ActivateSessionResponse DataType.</summary>
+        public const uint ActivateSessionResponse = 468;
+        /// <summary>The CloseSessionRequest DataType.</summary>
+        public const uint CloseSessionRequest = 471;
+        /// <summary>The CloseSessionResponse DataType.</summary>
+        public const uint CloseSessionResponse = 474;
+        /// <summary>The CancelRequest DataType.</summary>
+        public const uint CancelRequest = 477;
+        /// <summary>The CancelResponse DataType.</summary>
+        public const uint CancelResponse = 480;
+        /// <summary>The AddNodesResult DataType.</summary>
+        public const uint AddNodesResult = 483;
+        /// <summary>The AddNodesRequest DataType.</summary>
+        public const uint AddNodesRequest = 486;
+        /// <summary>The AddNodesResponse DataType.</summary>
+        public const uint AddNodesResponse = 489;
+        /// <summary>The AddReferencesRequest DataType.</summary>
+        public const uint AddReferencesRequest = 492;
+        /// <summary>The AddReferencesResponse DataType.</summary>
+        public const uint AddReferencesResponse = 495;
+        /// <summary>The DeleteNodesRequest DataType.</summary>
+        public const uint DeleteNodesRequest = 498;
+        /// <summary>The DeleteNodesResponse DataType.</summary>
+        public const uint DeleteNodesResponse = 501;
+        /// <summary>The DeleteReferencesRequest DataType.</summary>
+        public const uint DeleteReferencesRequest = 504;
+        /// <summary>The DeleteReferencesResponse DataType.</summary>
+        public const uint DeleteReferencesResponse = 507;
+        /// <summary>The BrowseDirection DataType.</summary>
+        public const uint BrowseDirection = 510;
+        /// <summary>The ViewDescription DataType.</summary>
+        public const uint ViewDescription = 511;
+        /// <summary>The BrowseDescription DataType.</summary>
+        public const uint BrowseDescription = 514;
+        /// <summary>The BrowseResultMask DataType.</summary>
+        public const uint BrowseResultMask = 517;
+        /// <summary>The ReferenceDescription DataType.</summary>
+        public const uint ReferenceDescription = 518;
+        /// <summary>The BrowseResult DataType.</summary>
+        public const uint BrowseResult = 522;
+        /// <summary>The BrowseRequest DataType.</summary>
+        public const uint BrowseRequest = 525;
+        /// <summary>The BrowseResponse DataType.</summary>
+        public const uint BrowseResponse = 528;
+        /// <summary>The BrowseNextRequest DataType.</summary>
+        public const uint BrowseNextRequest = 531;
+        /// <summary>The BrowseNextResponse DataType.</summary>
+        public const uint BrowseNextResponse = 534;
+        /// <summary>The RelativePathElement DataType.</summary>
+        public const uint RelativePathElement = 537;
+        /// <summary>The RelativePath DataType.</summary>
+        public const uint RelativePath = 540;
+        /// <summary>The BrowsePath DataType.</summary>
+        public const uint BrowsePath = 543;
+        /// <summary>The BrowsePathTarget DataType.</summary>
+        public const uint BrowsePathTarget = 546;
+        /// <summary>The BrowsePathResult DataType.</summary>
+        public const uint BrowsePathResult = 549;
+        /// <summary>The TranslateBrowsePathsToNodeIdsRequest DataType.</summary>
+        public const uint TranslateBrowsePathsToNodeIdsRequest = 552;
+        /// <summary>The TranslateBrowsePathsToNodeIdsResponse DataType.</summary>
+        public const uint TranslateBrowsePathsToNodeIdsResponse = 555;
+        /// <summary>The RegisterNodesRequest DataType.</summary>
+        public const uint RegisterNodesRequest = 558;
+        /// <summary>The RegisterNodesResponse DataType.</summary>
+        public const uint RegisterNodesResponse = 561;
+        /// <summary>The UnregisterNodesRequest DataType.</summary>
+        public const uint UnregisterNodesRequest = 564;
+        /// <summary>The UnregisterNodesResponse DataType.</summary>
+        public const uint UnregisterNodesResponse = 567;
+        /// <summary>The QueryDataDescription DataType.</summary>
+        public const uint QueryDataDescription = 570;
+        /// <summary>The NodeTypeDescription DataType.</summary>
+        public const uint NodeTypeDescription = 573;
+        /// <summary>The QueryDataSet DataType.</summary>
+        public const uint QueryDataSet = 577;
+        /// <summary>The ContentFilterElementResult DataType.</summary>
+        public const uint ContentFilterElementResult = 604;
+        /// <summary>The ContentFilterResult DataType.</summary>
+        public const uint ContentFilterResult = 607;
+        /// <summary>The ParsingResult DataType.</summary>
+        public const uint ParsingResult = 610;
+        /// <summary>The QueryFirstRequest DataType.</summary>
+        public const uint QueryFirstRequest = 613;
+        /// <summary>The QueryFirstResponse DataType.</summary>
+        public const uint QueryFirstResponse = 616;
+        /// <summary>The QueryNextRequest DataType.</summary>
+        public const uint QueryNextRequest = 619;
+        /// <summary>The QueryNextResponse DataType.</summary>
+        public const uint QueryNextResponse = 622;
+        /// <summary>The TimestampsToReturn DataType.</summary>
+        public const uint TimestampsToReturn = 625;
+        /// <summary>The ReadValueId DataType.</summary>
+        public const uint ReadValueId = 626;
+        /// <summary>The ReadRequest DataType.</summary>
+        public const uint ReadRequest = 629;
+        /// <summary>The ReadResponse DataType.</summary>
+        public const uint ReadResponse = 632;
+        /// <summary>The HistoryReadValueId DataType.</summary>
+        public const uint HistoryReadValueId = 635;
+        /// <summary>The HistoryReadResult DataType.</summary>
+        public const uint HistoryReadResult = 638;
+        /// <summary>The HistoryReadDetails DataType.</summary>
+        public const uint HistoryReadDetails = 641;
+        /// <summary>The ReadEventDetails DataType.</summary>
+        public const uint ReadEventDetails = 644;
+        /// <summary>The ReadRawModifiedDetails DataType.</summary>
+        public const uint ReadRawModifiedDetails = 647;
+        /// <summary>The ReadProcessedDetails DataType.</summary>
+        public const uint ReadProcessedDetails = 650;
+        /// <summary>The HistoryData DataType.</summary>
+        public const uint HistoryData = 656;
+        /// <summary>The HistoryReadRequest DataType.</summary>
+        public const uint HistoryReadRequest = 662;
+        /// <summary>The HistoryReadResponse DataType.</summary>
+        public const uint HistoryReadResponse = 665;
+        /// <summary>The WriteValue DataType.</summary>
+        public const uint WriteValue = 668;
+        /// <summary>The WriteRequest DataType.</summary>
+        public const uint WriteRequest = 671;
+        /// <summary>The WriteResponse DataType.</summary>
+        public const uint WriteResponse = 674;
+        /// <summary>The HistoryUpdateDetails DataType.</summary>
+        public const uint HistoryUpdateDetails = 677;
+        /// <summary>The UpdateDataDetails DataType.</summary>
+        public const uint UpdateDataDetails = 680;
+        /// <summary>The HistoryUpdateResult DataType.</summary>
+        public const uint HistoryUpdateResult = 695;
+        /// <summary>The HistoryUpdateRequest DataType.</summary>
+        public const uint HistoryUpdateRequest = 698;
+        /// <summary>The HistoryUpdateResponse DataType.</summary>
+        public const uint HistoryUpdateResponse = 701;
+        /// <summary>The CallMethodRequest DataType.</summary>
+        public const uint CallMethodRequest = 704;
+        /// <summary>The CallMethodResult DataType.</summary>
+        public const uint CallMethodResult = 707;
+        /// <summary>The CallRequest DataType.</summary>
+        public const uint CallRequest = 710;
+        /// <summary>The CallResponse DataType.</summary>
+        public const uint CallResponse = 713;
+        /// <summary>The MonitoringMode DataType.</summary>
+        public const uint MonitoringMode = 716;
+        /// <summary>The MonitoringFilter DataType.</summary>
+        public const uint MonitoringFilter = 719;
+        /// <summary>The MonitoringFilterResult DataType.</summary>
+        public const uint MonitoringFilterResult = 731;
+        /// <summary>The MonitoringParameters DataType.</summary>
+        public const uint MonitoringParameters = 740;
+        /// <summary>The MonitoredItemCreateRequest DataType.</summary>
+        public const uint MonitoredItemCreateRequest = 743;
+        /// <summary>The MonitoredItemCreateResult DataType.</summary>
+        public const uint MonitoredItemCreateResult = 746;
+        /// <summary>The CreateMonitoredItemsRequest DataType.</summary>
+        public const uint CreateMonitoredItemsRequest = 749;
+        /// <summary>The CreateMonitoredItemsResponse DataType.</summary>
+        public const uint CreateMonitoredItemsResponse = 752;
+        /// <summary>The MonitoredItemModifyRequest DataType.</summary>
+        public const uint MonitoredItemModifyRequest = 755;
+        /// <summary>The MonitoredItemModifyResult DataType.</summary>
+        public const uint MonitoredItemModifyResult = 758;
+        /// <summary>The ModifyMonitoredItemsRequest DataType.</summary>
+        public const uint ModifyMonitoredItemsRequest = 761;
+        /// <summary>The ModifyMonitoredItemsResponse DataType.</summary>
+        public const uint ModifyMonitoredItemsResponse = 764;
+        /// <summary>The SetMonitoringModeRequest DataType.</summary>
+        public const uint SetMonitoringModeRequest = 767;
+        /// <summary>The SetMonitoringModeResponse DataType.</summary>
+        public const uint SetMonitoringModeResponse = 770;
+        /// <summary>The SetTriggeringRequest DataType.</summary>
+        public const uint SetTriggeringRequest = 773;
+        /// <summary>The SetTriggeringResponse DataType.</summary>
+        public const uint SetTriggeringResponse = 776;
+        /// <summary>The DeleteMonitoredItemsRequest DataType.</summary>
+        public const uint DeleteMonitoredItemsRequest = 779;
+        /// <summary>The DeleteMonitoredItemsResponse DataType.</summary>
+        public const uint DeleteMonitoredItemsResponse = 782;
+        /// <summary>The CreateSubscriptionRequest DataType.</summary>
+        public const uint CreateSubscriptionRequest = 785;
+        /// <summary>The CreateSubscriptionResponse DataType.</summary>
+        public const uint CreateSubscriptionResponse = 788;
+        /// <summary>The ModifySubscriptionRequest DataType.</summary>
+        public const uint ModifySubscriptionRequest = 791;
+        /// <summary>The ModifySubscriptionResponse DataType.</summary>
+        public const uint ModifySubscriptionResponse = 794;
+        /// <summary>The SetPublishingModeRequest DataType.</summary>
+        public const uint SetPublishingModeRequest = 797;
+        /// <summary>The SetPublishingModeResponse DataType.</summary>
+        public const uint SetPublishingModeResponse = 800;
+        /// <summary>The NotificationMessage DataType.</summary>
+        public const uint NotificationMessage = 803;
+        /// <summary>The MonitoredItemNotification DataType.</summary>
+        public const uint MonitoredItemNotification = 806;
+        /// <summary>The DataChangeNotification DataType.</summary>
+        public const uint DataChangeNotification = 809;
+        /// <summary>The StatusChangeNotification DataType.</summary>
+        public const uint StatusChangeNotification = 818;
+        /// <summary>The SubscriptionAcknowledgement DataType.</summary>
+        public const uint SubscriptionAcknowledgement = 821;
+        /// <summary>The PublishRequest DataType.</summary>
+        public const uint PublishRequest = 824;
+        /// <summary>The PublishResponse DataType.</summary>
+        public const uint PublishResponse = 827;
+        /// <summary>The RepublishRequest DataType.</summary>
+        public const uint RepublishRequest = 830;
+        /// <summary>The RepublishResponse DataType.</summary>
+        public const uint RepublishResponse = 833;
+        /// <summary>The TransferResult DataType.</summary>
+        public const uint TransferResult = 836;
+        /// <summary>The TransferSubscriptionsRequest DataType.</summary>
+        public const uint TransferSubscriptionsRequest = 839;
+        /// <summary>The TransferSubscriptionsResponse DataType.</summary>
+        public const uint TransferSubscriptionsResponse = 842;
+        /// <summary>The DeleteSubscriptionsRequest DataType.</summary>
+        public const uint DeleteSubscriptionsRequest = 845;
+        /// <summary>The DeleteSubscriptionsResponse DataType.</summary>
+        public const uint DeleteSubscriptionsResponse = 848;
+        /// <summary>The ServerState DataType.</summary>
+        public const uint ServerState = 852;
+        /// <summary>The ServerDiagnosticsSummaryDataType DataType.</summary>
+        public const uint ServerDiagnosticsSummaryDataType = 859;
+        /// <summary>The ServerStatusDataType DataType.</summary>
+        public const uint ServerStatusDataType = 862;
+        /// <summary>The SessionDiagnosticsDataType DataType.</summary>
+        public const uint SessionDiagnosticsDataType = 865;
+        /// <summary>The ServiceCounterDataType DataType.</summary>
+        public const uint ServiceCounterDataType = 871;
+        /// <summary>The SubscriptionDiagnosticsDataType DataType.</summary>
+        public const uint SubscriptionDiagnosticsDataType = 874;
+        /// <summary>The EUInformation DataType.</summary>
+        public const uint EUInformation = 887;
+        /// <summary>The ExceptionDeviationFormat DataType.</summary>
+        public const uint ExceptionDeviationFormat = 890;
+        /// <summary>The ProgramDiagnosticDataType DataType.</summary>
+        public const uint ProgramDiagnosticDataType = 894;
+        /// <summary>The EventNotificationList DataType.</summary>
+        public const uint EventNotificationList = 914;
+        /// <summary>The EventFieldList DataType.</summary>
+        public const uint EventFieldList = 917;
+        /// <summary>The IssuedIdentityToken DataType.</summary>
+        public const uint IssuedIdentityToken = 938;
+        /// <summary>The NotificationData DataType.</summary>
+        public const uint NotificationData = 945;
+        /// <summary>The AggregateConfiguration DataType.</summary>
+        public const uint AggregateConfiguration = 948;
+        /// <summary>The EnumValueType DataType.</summary>
+        public const uint EnumValueType = 7594;
+        /// <summary>The TimeZoneDataType DataType.</summary>
+        public const uint TimeZoneDataType = 8912;
+        /// <summary>The ModificationInfo DataType.</summary>
+        public const uint ModificationInfo = 11216;
+        /// <summary>The HistoryUpdateType DataType.</summary>
+        public const uint HistoryUpdateType = 11234;
+        /// <summary>The PerformUpdateType DataType.</summary>
+        public const uint PerformUpdateType = 11293;
+        /// <summary>The UpdateStructureDataDetails DataType.</summary>
+        public const uint UpdateStructureDataDetails = 11295;
+        /// <summary>The OpenFileMode DataType.</summary>
+        public const uint OpenFileMode = 11939;
         /// <summary>The ServerOnNetwork DataType.</summary>
         public const uint ServerOnNetwork = 12189;
         /// <summary>The FindServersOnNetworkRequest DataType.</summary>
         public const uint FindServersOnNetworkRequest = 12190;
+        /// <summary>The FindServersOnNetworkResponse DataType.</summary>
+        public const uint FindServersOnNetworkResponse = 12191;
         /// <summary>The RegisterServer2Request DataType.</summary>
         public const uint RegisterServer2Request = 12193;
+        /// <summary>The RegisterServer2Response DataType.</summary>
+        public const uint RegisterServer2Response = 12194;
+        /// <summary>The TrustListMasks DataType.</summary>
+        public const uint TrustListMasks = 12552;
+        /// <summary>The TrustListDataType DataType.</summary>
+        public const uint TrustListDataType = 12554;
+        /// <summary>The DiscoveryConfiguration DataType.</summary>
+        public const uint DiscoveryConfiguration = 12890;
+        /// <summary>The PublishedVariableDataType DataType.</summary>
+        public const uint PublishedVariableDataType = 14273;
+        /// <summary>The DataSetMetaDataType DataType.</summary>
+        public const uint DataSetMetaDataType = 14523;
+        /// <summary>The FieldMetaData DataType.</summary>
+        public const uint FieldMetaData = 14524;
+        /// <summary>The DataTypeDescription DataType.</summary>
+        public const uint DataTypeDescription = 14525;
+        /// <summary>The KeyValuePair DataType.</summary>
+        public const uint KeyValuePair = 14533;
+        /// <summary>The ConfigurationVersionDataType DataType.</summary>
+        public const uint ConfigurationVersionDataType = 14593;
+        /// <summary>The FieldTargetDataType DataType.</summary>
+        public const uint FieldTargetDataType = 14744;
+        /// <summary>The SimpleTypeDescription DataType.</summary>
+        public const uint SimpleTypeDescription = 15005;
+        /// <summary>The WriterGroupDataType DataType.</summary>
+        public const uint WriterGroupDataType = 15480;
+        /// <summary>The StructureDescription DataType.</summary>
+        public const uint StructureDescription = 15487;
+        /// <summary>The EnumDescription DataType.</summary>
+        public const uint EnumDescription = 15488;
+        /// <summary>The ReaderGroupDataType DataType.</summary>
+        public const uint ReaderGroupDataType = 15520;
         /// <summary>The EndpointType DataType.</summary>
         public const uint EndpointType = 15528;
+        /// <summary>The DataTypeSchemaHeader DataType.</summary>
+        public const uint DataTypeSchemaHeader = 15534;
+        /// <summary>The DataSetFieldContentMask DataType.</summary>
+        public const uint DataSetFieldContentMask = 15583;
+        /// <summary>The DataSetWriterDataType DataType.</summary>
+        public const uint DataSetWriterDataType = 15597;
+        /// <summary>The PubSubGroupDataType DataType.</summary>
+        public const uint PubSubGroupDataType = 15609;
+        /// <summary>The PubSubConnectionDataType DataType.</summary>
+        public const uint PubSubConnectionDataType = 15617;
+        /// <summary>The DataSetReaderDataType DataType.</summary>
+        public const uint DataSetReaderDataType = 15623;
+        /// <summary>The SubscribedDataSetDataType DataType.</summary>
+        public const uint SubscribedDataSetDataType = 15630;
+        /// <summary>The IdentityCriteriaType DataType.</summary>
+        public const uint IdentityCriteriaType = 15632;
         /// <summary>The IdentityMappingRuleType DataType.</summary>
         public const uint IdentityMappingRuleType = 15634;
+        /// <summary>The OverrideValueHandling DataType.</summary>
+        public const uint OverrideValueHandling = 15874;
+        /// <summary>The DataSetFieldFlags DataType.</summary>
+        public const uint DataSetFieldFlags = 15904;
+        /// <summary>The AdditionalParametersType DataType.</summary>
+        public const uint AdditionalParametersType = 16313;
+        /// <summary>The ChassisIdSubtype DataType.</summary>
+        public const uint ChassisIdSubtype = 18947;
+        /// <summary>The PortIdSubtype DataType.</summary>
+        public const uint PortIdSubtype = 18949;
+        /// <summary>The ManAddrIfSubtype DataType.</summary>
+        public const uint ManAddrIfSubtype = 18951;
+        /// <summary>The LldpManagementAddressTxPortType DataType.</summary>
+        public const uint LldpManagementAddressTxPortType = 18953;
+        /// <summary>The LldpManagementAddressType DataType.</summary>
+        public const uint LldpManagementAddressType = 18954;
+        /// <summary>The LldpTlvType DataType.</summary>
+        public const uint LldpTlvType = 18955;
+        /// <summary>The AliasNameDataType DataType.</summary>
+        public const uint AliasNameDataType = 23468;
+        /// <summary>The StandaloneSubscribedDataSetDataType DataType.</summary>
+        public const uint StandaloneSubscribedDataSetDataType = 23600;
         /// <summary>The ApplicationConfigurationDataType DataType.</summary>
         public const uint ApplicationConfigurationDataType = 23743;
         /// <summary>The UriString DataType.</summary>
         public const uint UriString = 23751;
+        /// <summary>The ProgramDiagnostic2DataType DataType.</summary>
+        public const uint ProgramDiagnostic2DataType = 24033;
+        /// <summary>The Duplex DataType.</summary>
+        public const uint Duplex = 24210;
+        /// <summary>The InterfaceAdminStatus DataType.</summary>
+        public const uint InterfaceAdminStatus = 24212;
+        /// <summary>The InterfaceOperStatus DataType.</summary>
+        public const uint InterfaceOperStatus = 24214;
+        /// <summary>The NegotiationStatus DataType.</summary>
+        public const uint NegotiationStatus = 24216;
+        /// <summary>The TsnFailureCode DataType.</summary>
+        public const uint TsnFailureCode = 24218;
+        /// <summary>The TsnStreamState DataType.</summary>
+        public const uint TsnStreamState = 24220;
+        /// <summary>The TsnTalkerStatus DataType.</summary>
+        public const uint TsnTalkerStatus = 24222;
+        /// <summary>The TsnListenerStatus DataType.</summary>
+        public const uint TsnListenerStatus = 24224;
+        /// <summary>The PriorityMappingEntryType DataType.</summary>
+        public const uint PriorityMappingEntryType = 25220;
+        /// <summary>The PubSubConfigurationRefMask DataType.</summary>
+        public const uint PubSubConfigurationRefMask = 25517;
+        /// <summary>The PubSubConfigurationRefDataType DataType.</summary>
+        public const uint PubSubConfigurationRefDataType = 25519;
+        /// <summary>The PubSubConfigurationValueDataType DataType.</summary>
+        public const uint PubSubConfigurationValueDataType = 25520;
     }
     #endregion
 

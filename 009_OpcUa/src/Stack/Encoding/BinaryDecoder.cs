@@ -567,7 +567,8 @@ namespace Opc.Ua
                 switch (encoding)
                 {
                     case 0:
-                        return new ExtensionObject(expandedTypeId, ByteString.Null);
+                        // A null type id with no body is the null extension object.
+                        return expandedTypeId.IsNull ? default : new ExtensionObject(expandedTypeId, ByteString.Null);
                     case 1:
                         ByteString body = ReadByteString(null);
                         if (Context.Factory.TryGetEncodeableType(expandedTypeId, out IEncodeableType? type) && type != null)
