@@ -5,7 +5,7 @@ namespace Opc.Ua.Gds
     /// <summary>
     /// Extension methods for generated code in the Opc.Ua.Gds namespace.
     /// </summary>
-    public static class OpcUaGdsExtensions
+    public static partial class OpcUaGdsExtensions
     {
         /// <summary>
         /// Builds the InputArguments property for AddCertificate on the HTTPS group's trust list.

@@ -4,7 +4,7 @@ using Opc.Ua.Gds;
 using Opc.Ua;
 namespace Opc.Ua.Gds
 {
-    public static class OpcUaGdsExtensions
+    public static partial class OpcUaGdsExtensions
     {
         #region Private Static Methods
         internal static DataTypeEncodingState CreateApplicationRecordDataType_Encoding_DefaultXml(this ISystemContext context,bool forInstance = true)

@@ -4,7 +4,7 @@ namespace Opc.Ua.Gds;
 /// <summary>
 /// Extension methods that create the property nodes of the Global Discovery Server information model.
 /// </summary>
-public static class OpcUaGdsExtensions
+public static partial class OpcUaGdsExtensions
 {
     /// <summary>
     /// Builds the Severity field for the type declaration. Every factory in this class follows the

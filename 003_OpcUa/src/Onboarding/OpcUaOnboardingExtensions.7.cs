@@ -5,7 +5,7 @@ namespace Opc.Ua.Onboarding
     /// Onboarding namespace. Node ids depend on whether a node belongs to the type or to one of two
     /// known instance parents.
     /// </summary>
-    public static class OpcUaOnboardingExtensions
+    public static partial class OpcUaOnboardingExtensions
     {
 
         #region DeviceRegistrarAdminType_DeviceIdentityAuthorities Variable Access
