@@ -220,6 +220,7 @@ namespace Opc.Ua
                 ByteString bytes => new NodeId(bytes, index),
                 byte[] bytes => new NodeId(bytes, index),
                 NodeId nodeId => nodeId.WithNamespaceIndex(index),
+                ExpandedNodeId expanded => expanded.InnerNodeId.WithNamespaceIndex(index),
                 _ => throw ServiceResultException.Create(StatusCodes.BadNodeIdInvalid, "Unsupported identifier type {0}.", identifier?.GetType())
             };
         }
