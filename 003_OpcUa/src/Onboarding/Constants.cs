@@ -26,6 +26,11 @@ namespace Opc.Ua.Onboarding
         /// </summary>
         public const string Onboarding = OpcUaOnboarding;
 
+        /// <summary>
+        /// The URI of the Onboarding XML schema.
+        /// </summary>
+        public const string OpcUaOnboardingXsd = "http://opcfoundation.org/UA/Onboarding/Types.xsd";
+
     }
     #endregion
 
@@ -295,6 +300,11 @@ namespace Opc.Ua.Onboarding
     [ExcludeFromCodeCoverage]
     public static partial class DataTypes
     {
+        /// <summary>
+        /// The identifier for the BaseTicketType DataType.
+        /// </summary>
+        public const uint BaseTicketType = 1165u;
+
         /// <summary>
         /// The identifier of the Boolean DataType of namespace 0.
         /// </summary>
@@ -589,6 +599,11 @@ namespace Opc.Ua.Onboarding
         /// The identifier of the Argument DataType of namespace 0.
         /// </summary>
         public static readonly NodeId Argument = Opc.Ua.DataTypeIds.Argument;
+
+        /// <summary>
+        /// The identifier for the BaseTicketType DataType.
+        /// </summary>
+        public static readonly ExpandedNodeId BaseTicketType = new ExpandedNodeId(DataTypes.BaseTicketType, Namespaces.OpcUaOnboarding);
 
         /// <summary>
         /// The identifier of the Boolean DataType of namespace 0.
