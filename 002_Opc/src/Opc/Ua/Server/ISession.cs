@@ -38,14 +38,20 @@ namespace Opc.Ua.Server
         ArrayOf<string> PreferredLocales { get; }
 
         /// <summary>The continuation points the session holds.</summary>
-        object? ContinuationPoints { get; }
+        ISessionContinuationPoints ContinuationPoints { get; }
     }
 
     /// <summary>
-    /// The continuation points of a session that history reads keep.
+    /// The browse and history continuation points a session keeps.
     /// </summary>
     public interface ISessionContinuationPoints
     {
+        /// <summary>Saves a browse continuation point under its id.</summary>
+        void SaveBrowse(ContinuationPoint continuationPoint);
+
+        /// <summary>Takes the browse continuation point with the given id, or null.</summary>
+        ContinuationPoint? RestoreBrowse(ByteString continuationPoint);
+
         /// <summary>Releases the history continuation point with the given token.</summary>
         void ReleaseHistory(ByteString continuationPoint);
     }
