@@ -1,0 +1,14 @@
+namespace Opc.Ua
+{
+    /// <summary>
+    /// Conversions of byte arrays to byte strings.
+    /// </summary>
+    public static class ByteStringServerExtensions
+    {
+        /// <summary>A byte string over the bytes; null gives the null byte string.</summary>
+        public static ByteString ToByteString(this byte[]? bytes)
+        {
+            return bytes;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Opc.Ua
+{
+    public partial class MonitoredItemModifyRequest
+    {
+        /// <summary>
+        /// Set by the server once a node manager handled the item, so later node managers of
+        /// the same request skip it. Not encoded.
+        /// </summary>
+        public bool Processed { get; set; }
+    }
+}
