@@ -408,8 +408,8 @@ namespace Opc.Ua.Server
 
                 if (item.DataEncoding.NamespaceIndex != 0 ||
                     (item.DataEncoding.Name != BrowseNames.DefaultBinary &&
-                     item.DataEncoding.Name != BrowseNames.DefaultXml &&
-                     item.DataEncoding.Name != BrowseNames.DefaultJson))
+                     item.DataEncoding.Name != "Default XML" &&
+                     item.DataEncoding.Name != "Default JSON"))
                 {
                     return new ValueTask<ServiceResult>(StatusCodes.BadDataEncodingUnsupported);
                 }
@@ -1152,6 +1152,241 @@ namespace Opc.Ua.Server
         }
 
         /// <summary>
+        /// Browses the nodes of a Browse request.
+        /// </summary>
+        internal ValueTask<(ArrayOf<BrowseResult> Results, ArrayOf<DiagnosticInfo> DiagnosticInfos)> BrowseAsync(
+            OperationContext context,
+            ViewDescription view,
+            uint maxReferencesPerNode,
+            ArrayOf<BrowseDescription> nodesToBrowse,
+            CancellationToken cancellationToken = default)
+        {
+            return BrowseOverNodeManagersAsync(
+                context,
+                view,
+                maxReferencesPerNode,
+                nodesToBrowse,
+                cancellationToken);
+        }
+
+        /// <summary>
+        /// Writes the items of a Write request through the node managers that own them.
+        /// </summary>
+        internal async ValueTask<(ArrayOf<StatusCode> Results, ArrayOf<DiagnosticInfo> DiagnosticInfos)> WriteAsync(
+            OperationContext context,
+            ArrayOf<WriteValue> nodesToWrite,
+            CancellationToken cancellationToken = default)
+        {
+            using OperationContext.RoutingScope routingScope = CaptureRouting(context);
+            var errors = new ServiceResult[nodesToWrite.Count];
+            bool validItems = false;
+            for (int ii = 0; ii < nodesToWrite.Count; ii++)
+            {
+                WriteValue item = nodesToWrite[ii];
+                errors[ii] = ValidateWriteRequest(item);
+                item.Processed = ServiceResult.IsBad(errors[ii]);
+                validItems |= !item.Processed;
+            }
+
+            if (validItems)
+            {
+                NodeManagerRoutingTable.RoutingSnapshot routing = GetRouting(context);
+                if (routing.NodeOverrides.Count != 0)
+                {
+                    await DispatchOverridesAsync(
+                        routing,
+                        nodesToWrite,
+                        static item => item.NodeId,
+                        static item => item.Processed,
+                        static (item, value) => item.Processed = value,
+                        owner => WriteAsync(owner, context, nodesToWrite, errors, cancellationToken),
+                        context.Readiness).ConfigureAwait(false);
+                }
+
+                foreach (IAsyncNodeManager nodeManager in routing.VisibleNodeManagers)
+                {
+                    if (!CanDispatchTo(routing, nodeManager, context.Readiness))
+                    {
+                        continue;
+                    }
+
+                    await DispatchWithoutOverridesAsync(
+                        routing,
+                        nodesToWrite,
+                        static item => item.NodeId,
+                        static item => item.Processed,
+                        static (item, value) => item.Processed = value,
+                        () => WriteAsync(nodeManager, context, nodesToWrite, errors, cancellationToken)).ConfigureAwait(false);
+                }
+            }
+
+            var results = new StatusCode[nodesToWrite.Count];
+            DiagnosticInfo[]? diagnosticInfos = null;
+            bool diagnosticsExist = false;
+            for (int ii = 0; ii < nodesToWrite.Count; ii++)
+            {
+                if (!nodesToWrite[ii].Processed)
+                {
+                    errors[ii] = StatusCodes.BadNodeIdUnknown;
+                }
+
+                results[ii] = errors[ii]?.StatusCode ?? StatusCodes.Good;
+                if (ServiceResult.IsBad(errors[ii]) &&
+                    (context.DiagnosticsMask & DiagnosticsMasks.OperationAll) != 0)
+                {
+                    diagnosticInfos ??= new DiagnosticInfo[nodesToWrite.Count];
+                    diagnosticInfos[ii] = ServerUtils.CreateDiagnosticInfo(Server, context, errors[ii], m_logger);
+                    diagnosticsExist = true;
+                }
+            }
+
+            UpdateDiagnostics(context, diagnosticsExist, ref diagnosticInfos);
+            return (results, diagnosticInfos);
+        }
+
+        /// <summary>
+        /// Checks one item of a Write request.
+        /// </summary>
+        private static ServiceResult ValidateWriteRequest(WriteValue item)
+        {
+            if (item == null || item.NodeId.IsNull)
+            {
+                return StatusCodes.BadNodeIdInvalid;
+            }
+
+            if (!Attributes.IsValid(item.AttributeId))
+            {
+                return StatusCodes.BadAttributeIdInvalid;
+            }
+
+            if (item.Value == null)
+            {
+                return StatusCodes.BadTypeMismatch;
+            }
+
+            if (!string.IsNullOrEmpty(item.IndexRange) &&
+                ServiceResult.IsBad(NumericRange.Validate(item.IndexRange, out NumericRange _)))
+            {
+                return StatusCodes.BadIndexRangeInvalid;
+            }
+
+            return ServiceResult.Good;
+        }
+
+        /// <summary>
+        /// Follows one browse path from its starting node through the node managers that own
+        /// the nodes on the way, collecting the targets of the last element.
+        /// </summary>
+        private async ValueTask<ServiceResult> TranslateBrowsePathAsync(
+            OperationContext context,
+            BrowsePath browsePath,
+            BrowsePathResult result,
+            TranslateBrowsePathBudget budget,
+            CancellationToken cancellationToken)
+        {
+            if (browsePath == null || browsePath.StartingNode.IsNull)
+            {
+                return StatusCodes.BadNodeIdInvalid;
+            }
+
+            ArrayOf<RelativePathElement> elements = browsePath.RelativePath?.Elements ?? default;
+            if (elements.Count == 0)
+            {
+                return StatusCodes.BadNothingToDo;
+            }
+
+            foreach (RelativePathElement element in elements)
+            {
+                if (element == null || element.TargetName.IsNull)
+                {
+                    return StatusCodes.BadBrowseNameInvalid;
+                }
+
+                if (!element.ReferenceTypeId.IsNull && !Server.TypeTree.IsKnown(element.ReferenceTypeId))
+                {
+                    return StatusCodes.BadNoMatch;
+                }
+            }
+
+            var sources = new List<NodeId> { browsePath.StartingNode };
+            var targets = new List<BrowsePathTarget>();
+            for (int level = 0; level < elements.Count; level++)
+            {
+                bool last = level == elements.Count - 1;
+                var next = new List<NodeId>();
+                foreach (NodeId source in sources)
+                {
+                    cancellationToken.ThrowIfCancellationRequested();
+                    if (!budget.TryCharge())
+                    {
+                        return StatusCodes.BadResponseTooLarge;
+                    }
+
+                    (object handle, IAsyncNodeManager nodeManager) = await GetManagerHandleAsync(
+                        context,
+                        source,
+                        cancellationToken).ConfigureAwait(false);
+                    if (handle == null)
+                    {
+                        if (level == 0)
+                        {
+                            return StatusCodes.BadNodeIdUnknown;
+                        }
+
+                        continue;
+                    }
+
+                    var found = new List<ExpandedNodeId>();
+                    var unresolved = new List<NodeId>();
+                    await nodeManager.TranslateBrowsePathAsync(
+                        context,
+                        handle,
+                        elements[level],
+                        found,
+                        unresolved,
+                        cancellationToken).ConfigureAwait(false);
+
+                    foreach (ExpandedNodeId target in found)
+                    {
+                        if (last)
+                        {
+                            targets.Add(new BrowsePathTarget { TargetId = target, RemainingPathIndex = uint.MaxValue });
+                        }
+                        else if (!target.IsAbsolute)
+                        {
+                            next.Add((NodeId)target);
+                        }
+                        else
+                        {
+                            targets.Add(new BrowsePathTarget { TargetId = target, RemainingPathIndex = (uint)(level + 1) });
+                        }
+                    }
+
+                    if (last)
+                    {
+                        foreach (NodeId target in unresolved)
+                        {
+                            targets.Add(new BrowsePathTarget { TargetId = target, RemainingPathIndex = uint.MaxValue });
+                        }
+                    }
+                    else
+                    {
+                        next.AddRange(unresolved);
+                    }
+                }
+
+                sources = next;
+                if (sources.Count == 0 && !last)
+                {
+                    break;
+                }
+            }
+
+            result.Targets = targets.ToArray();
+            return ServiceResult.Good;
+        }
+
+        /// <summary>
         /// The node managers that serve the namespaces of the nodes of one request.
         /// </summary>
         internal struct NamespaceRoutes
@@ -1242,7 +1477,7 @@ namespace Opc.Ua.Server
 
         private static long EstimateVariant(Variant value)
         {
-            object? content = value.AsBoxedObject();
+            object? content = value.Value;
             return content switch
             {
                 null => 1,
