@@ -382,34 +382,4 @@ namespace Opc.Ua.Server
             }
         }
     }
-
-    /// <summary>
-    /// The caller's context of an operation.
-    /// </summary>
-    public interface IOperationContext
-    {
-        /// <summary>The id of the session, or null.</summary>
-        NodeId SessionId { get; }
-
-        /// <summary>The identity the operation runs with.</summary>
-        IUserIdentity? UserIdentity { get; }
-
-        /// <summary>The locales the client prefers.</summary>
-        ArrayOf<string> PreferredLocales { get; }
-
-        /// <summary>The diagnostics the client asked for.</summary>
-        DiagnosticsMasks DiagnosticsMask { get; }
-
-        /// <summary>The strings referenced by the diagnostics.</summary>
-        StringTable StringTable { get; }
-
-        /// <summary>The time after which the operation is timed out.</summary>
-        DateTime OperationDeadline { get; }
-
-        /// <summary>Whether the operation may continue.</summary>
-        StatusCode OperationStatus { get; }
-
-        /// <summary>The audit entry id.</summary>
-        string? AuditEntryId { get; }
-    }
 }
