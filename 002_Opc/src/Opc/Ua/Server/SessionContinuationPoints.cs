@@ -97,7 +97,7 @@ namespace Opc.Ua.Server
         /// Starts a node manager dispatch of a history request; points saved through it belong
         /// to the generation.
         /// </summary>
-        public IDisposable BeginHistoryDispatch(IDisposable request, NodeManagerGeneration generation)
+        internal IDisposable BeginHistoryDispatch(IDisposable request, NodeManagerGeneration generation)
         {
             ArgumentNullException.ThrowIfNull(request);
             ArgumentNullException.ThrowIfNull(generation);
@@ -108,7 +108,7 @@ namespace Opc.Ua.Server
         /// Confirms a continuation point a node manager returned: it must have been saved in
         /// the dispatch, and it is bound to the generation.
         /// </summary>
-        public bool TryBindHistoryResult(
+        internal bool TryBindHistoryResult(
             IDisposable request,
             IDisposable dispatch,
             ByteString continuationPoint,
@@ -150,7 +150,7 @@ namespace Opc.Ua.Server
         /// <summary>
         /// The generation a restored history point belongs to, or null.
         /// </summary>
-        public NodeManagerGenerationReference? GetHistoryGeneration(object point)
+        internal NodeManagerGenerationReference? GetHistoryGeneration(object point)
         {
             using (m_lock.EnterScope())
             {
@@ -222,7 +222,7 @@ namespace Opc.Ua.Server
         /// <summary>
         /// Drops the continuation points of a retired generation.
         /// </summary>
-        public void RemoveForGeneration(NodeManagerGeneration generation)
+        internal void RemoveForGeneration(NodeManagerGeneration generation)
         {
             var released = new List<IDisposable>();
             using (m_lock.EnterScope())
@@ -318,12 +318,12 @@ namespace Opc.Ua.Server
             public object? Point { get; }
 
             /// <summary>The generation that owns the point, or null.</summary>
-            public NodeManagerGeneration? Generation => m_generation;
+            internal NodeManagerGeneration? Generation => m_generation;
 
             /// <summary>
             /// Accepts the generation when the scope has none yet and the generation is live.
             /// </summary>
-            public bool TryAdmitGeneration(NodeManagerGeneration generation)
+            internal bool TryAdmitGeneration(NodeManagerGeneration generation)
             {
                 if (generation == null || generation.Gate.State != NodeManagerGenerationState.Live)
                 {
