@@ -1,0 +1,61 @@
+using System;
+using System.Threading.Tasks;
+
+namespace Opc.Ua.Server
+{
+    /// <summary>
+    /// The endpoint of a <see cref="StandardServer"/>: it dispatches the session, attribute,
+    /// view, method and subscription requests that arrive on the server's listeners to the
+    /// server's service methods.
+    /// </summary>
+    public class SessionEndpoint : EndpointBase
+    {
+        /// <summary>
+        /// Creates the endpoint of a host of the server.
+        /// </summary>
+        public SessionEndpoint(IServiceHostBase host, StandardServer server)
+            : base(host)
+        {
+            ArgumentNullException.ThrowIfNull(server);
+            Register<CreateSessionRequest>(
+                async (r, channel, lifetime) => (IServiceResponse)(await server.CreateSessionAsync(channel, r.RequestHeader, r.ClientDescription, r.ServerUri, r.EndpointUrl, r.SessionName, r.ClientNonce, r.ClientCertificate, r.RequestedSessionTimeout, r.MaxResponseMessageSize, lifetime).ConfigureAwait(false)));
+            Register<ActivateSessionRequest>(
+                async (r, channel, lifetime) => (IServiceResponse)(await server.ActivateSessionAsync(channel, r.RequestHeader, r.ClientSignature, r.ClientSoftwareCertificates, r.LocaleIds, r.UserIdentityToken, r.UserTokenSignature, lifetime).ConfigureAwait(false)));
+            Register<CloseSessionRequest>(
+                async (r, channel, lifetime) => (IServiceResponse)(await server.CloseSessionAsync(channel, r.RequestHeader, r.DeleteSubscriptions, lifetime).ConfigureAwait(false)));
+            Register<ReadRequest>(
+                async (r, channel, lifetime) => (IServiceResponse)(await server.ReadAsync(channel, r.RequestHeader, r.MaxAge, r.TimestampsToReturn, r.NodesToRead, lifetime).ConfigureAwait(false)));
+            Register<WriteRequest>(
+                async (r, channel, lifetime) => (IServiceResponse)(await server.WriteAsync(channel, r.RequestHeader, r.NodesToWrite, lifetime).ConfigureAwait(false)));
+            Register<BrowseRequest>(
+                async (r, channel, lifetime) => (IServiceResponse)(await server.BrowseAsync(channel, r.RequestHeader, r.View, r.RequestedMaxReferencesPerNode, r.NodesToBrowse, lifetime).ConfigureAwait(false)));
+            Register<BrowseNextRequest>(
+                async (r, channel, lifetime) => (IServiceResponse)(await server.BrowseNextAsync(channel, r.RequestHeader, r.ReleaseContinuationPoints, r.ContinuationPoints, lifetime).ConfigureAwait(false)));
+            Register<TranslateBrowsePathsToNodeIdsRequest>(
+                async (r, channel, lifetime) => (IServiceResponse)(await server.TranslateBrowsePathsToNodeIdsAsync(channel, r.RequestHeader, r.BrowsePaths, lifetime).ConfigureAwait(false)));
+            Register<CallRequest>(
+                async (r, channel, lifetime) => (IServiceResponse)(await server.CallAsync(channel, r.RequestHeader, r.MethodsToCall, lifetime).ConfigureAwait(false)));
+            Register<CreateSubscriptionRequest>(
+                async (r, channel, lifetime) => (IServiceResponse)(await server.CreateSubscriptionAsync(channel, r.RequestHeader, r.RequestedPublishingInterval, r.RequestedLifetimeCount, r.RequestedMaxKeepAliveCount, r.MaxNotificationsPerPublish, r.PublishingEnabled, r.Priority, lifetime).ConfigureAwait(false)));
+            Register<CreateMonitoredItemsRequest>(
+                async (r, channel, lifetime) => (IServiceResponse)(await server.CreateMonitoredItemsAsync(channel, r.RequestHeader, r.SubscriptionId, r.TimestampsToReturn, r.ItemsToCreate, lifetime).ConfigureAwait(false)));
+            Register<DeleteMonitoredItemsRequest>(
+                async (r, channel, lifetime) => (IServiceResponse)(await server.DeleteMonitoredItemsAsync(channel, r.RequestHeader, r.SubscriptionId, r.MonitoredItemIds, lifetime).ConfigureAwait(false)));
+            Register<PublishRequest>(
+                async (r, channel, lifetime) => (IServiceResponse)(await server.PublishAsync(channel, r.RequestHeader, r.SubscriptionAcknowledgements, lifetime).ConfigureAwait(false)));
+            Register<DeleteSubscriptionsRequest>(
+                async (r, channel, lifetime) => (IServiceResponse)(await server.DeleteSubscriptionsAsync(channel, r.RequestHeader, r.SubscriptionIds, lifetime).ConfigureAwait(false)));
+            Register<GetEndpointsRequest>(
+                async (r, channel, lifetime) => (IServiceResponse)(await server.GetEndpointsAsync(channel, r.RequestHeader, r.EndpointUrl, r.LocaleIds, r.ProfileUris, lifetime).ConfigureAwait(false)));
+        }
+
+        private void Register<TRequest>(
+            Func<TRequest, SecureChannelContext, RequestLifetime, ValueTask<IServiceResponse>> invoke)
+            where TRequest : IServiceRequest, new()
+        {
+            SupportedServices[new TRequest().TypeId] = new ServiceDefinition(
+                typeof(TRequest),
+                (request, channel, lifetime) => invoke((TRequest)request, channel, lifetime));
+        }
+    }
+}
