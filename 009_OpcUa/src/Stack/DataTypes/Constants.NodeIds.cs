@@ -736,6 +736,20 @@ namespace Opc.Ua
         public static readonly NodeId ConfigurationVersionDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ConfigurationVersionDataType_Encoding_DefaultBinary);
         /// <summary>The id of the FieldTargetDataType_Encoding_DefaultBinary Object.</summary>
         public static readonly NodeId FieldTargetDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.FieldTargetDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the UserTokenPolicy_Encoding_DefaultJson Object.</summary>
+        public static readonly NodeId UserTokenPolicy_Encoding_DefaultJson = new NodeId(Opc.Ua.Objects.UserTokenPolicy_Encoding_DefaultJson);
+        /// <summary>The id of the UserIdentityToken_Encoding_DefaultJson Object.</summary>
+        public static readonly NodeId UserIdentityToken_Encoding_DefaultJson = new NodeId(Opc.Ua.Objects.UserIdentityToken_Encoding_DefaultJson);
+        /// <summary>The id of the AnonymousIdentityToken_Encoding_DefaultJson Object.</summary>
+        public static readonly NodeId AnonymousIdentityToken_Encoding_DefaultJson = new NodeId(Opc.Ua.Objects.AnonymousIdentityToken_Encoding_DefaultJson);
+        /// <summary>The id of the UserNameIdentityToken_Encoding_DefaultJson Object.</summary>
+        public static readonly NodeId UserNameIdentityToken_Encoding_DefaultJson = new NodeId(Opc.Ua.Objects.UserNameIdentityToken_Encoding_DefaultJson);
+        /// <summary>The id of the X509IdentityToken_Encoding_DefaultJson Object.</summary>
+        public static readonly NodeId X509IdentityToken_Encoding_DefaultJson = new NodeId(Opc.Ua.Objects.X509IdentityToken_Encoding_DefaultJson);
+        /// <summary>The id of the IssuedIdentityToken_Encoding_DefaultJson Object.</summary>
+        public static readonly NodeId IssuedIdentityToken_Encoding_DefaultJson = new NodeId(Opc.Ua.Objects.IssuedIdentityToken_Encoding_DefaultJson);
+        /// <summary>The id of the MonitoringFilter_Encoding_DefaultJson Object.</summary>
+        public static readonly NodeId MonitoringFilter_Encoding_DefaultJson = new NodeId(Opc.Ua.Objects.MonitoringFilter_Encoding_DefaultJson);
         /// <summary>The id of the SimpleTypeDescription_Encoding_DefaultBinary Object.</summary>
         public static readonly NodeId SimpleTypeDescription_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.SimpleTypeDescription_Encoding_DefaultBinary);
         /// <summary>The id of the SimpleTypeDescription_Encoding_DefaultXml Object.</summary>
@@ -798,6 +812,10 @@ namespace Opc.Ua
         public static readonly NodeId WellKnownRole_Engineer = new NodeId(Opc.Ua.Objects.WellKnownRole_Engineer);
         /// <summary>The id of the RolePermissionType_Encoding_DefaultXml Object.</summary>
         public static readonly NodeId RolePermissionType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.RolePermissionType_Encoding_DefaultXml);
+        /// <summary>The id of the ConfigurationUpdateTargetType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ConfigurationUpdateTargetType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ConfigurationUpdateTargetType_Encoding_DefaultBinary);
+        /// <summary>The id of the ConfigurationUpdateTargetType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ConfigurationUpdateTargetType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ConfigurationUpdateTargetType_Encoding_DefaultXml);
         /// <summary>The id of the AdditionalParametersType_Encoding_DefaultBinary Object.</summary>
         public static readonly NodeId AdditionalParametersType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.AdditionalParametersType_Encoding_DefaultBinary);
         /// <summary>The id of the AdditionalParametersType_Encoding_DefaultXml Object.</summary>
@@ -816,6 +834,26 @@ namespace Opc.Ua
         public static readonly NodeId LldpManagementAddressType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.LldpManagementAddressType_Encoding_DefaultXml);
         /// <summary>The id of the LldpTlvType_Encoding_DefaultXml Object.</summary>
         public static readonly NodeId LldpTlvType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.LldpTlvType_Encoding_DefaultXml);
+        /// <summary>The id of the LogRecord_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId LogRecord_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.LogRecord_Encoding_DefaultBinary);
+        /// <summary>The id of the LogRecord_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId LogRecord_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.LogRecord_Encoding_DefaultXml);
+        /// <summary>The id of the LogRecordsDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId LogRecordsDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.LogRecordsDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the SpanContextDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId SpanContextDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.SpanContextDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the TraceContextDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId TraceContextDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.TraceContextDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the NameValuePair_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId NameValuePair_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.NameValuePair_Encoding_DefaultBinary);
+        /// <summary>The id of the LogRecordsDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId LogRecordsDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.LogRecordsDataType_Encoding_DefaultXml);
+        /// <summary>The id of the SpanContextDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId SpanContextDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.SpanContextDataType_Encoding_DefaultXml);
+        /// <summary>The id of the TraceContextDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId TraceContextDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.TraceContextDataType_Encoding_DefaultXml);
+        /// <summary>The id of the NameValuePair_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId NameValuePair_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.NameValuePair_Encoding_DefaultXml);
         /// <summary>The id of the WriterGroupDataType_Encoding_DefaultBinary Object.</summary>
         public static readonly NodeId WriterGroupDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.WriterGroupDataType_Encoding_DefaultBinary);
         /// <summary>The id of the ReaderGroupDataType_Encoding_DefaultBinary Object.</summary>
@@ -836,6 +874,8 @@ namespace Opc.Ua
         public static readonly NodeId ProgramDiagnostic2DataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ProgramDiagnostic2DataType_Encoding_DefaultBinary);
         /// <summary>The id of the ProgramDiagnostic2DataType_Encoding_DefaultXml Object.</summary>
         public static readonly NodeId ProgramDiagnostic2DataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ProgramDiagnostic2DataType_Encoding_DefaultXml);
+        /// <summary>The id of the Resources Object.</summary>
+        public static readonly NodeId Resources = new NodeId(Opc.Ua.Objects.Resources);
         /// <summary>The id of the MappingTables Object.</summary>
         public static readonly NodeId MappingTables = new NodeId(Opc.Ua.Objects.MappingTables);
         /// <summary>The id of the NetworkInterfaces Object.</summary>
@@ -844,6 +884,10 @@ namespace Opc.Ua
         public static readonly NodeId TalkerStreams = new NodeId(Opc.Ua.Objects.TalkerStreams);
         /// <summary>The id of the ListenerStreams Object.</summary>
         public static readonly NodeId ListenerStreams = new NodeId(Opc.Ua.Objects.ListenerStreams);
+        /// <summary>The id of the AliasNameVerboseDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId AliasNameVerboseDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.AliasNameVerboseDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the AliasNameVerboseDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId AliasNameVerboseDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.AliasNameVerboseDataType_Encoding_DefaultXml);
         /// <summary>The id of the PriorityMappingEntryType_Encoding_DefaultBinary Object.</summary>
         public static readonly NodeId PriorityMappingEntryType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.PriorityMappingEntryType_Encoding_DefaultBinary);
         /// <summary>The id of the PriorityMappingEntryType_Encoding_DefaultXml Object.</summary>
@@ -1123,6 +1167,8 @@ namespace Opc.Ua
         public static readonly NodeId PriorityMappingTableType = new NodeId(Opc.Ua.ObjectTypes.PriorityMappingTableType);
         /// <summary>The id of the PubSubConfigurationType ObjectType.</summary>
         public static readonly NodeId PubSubConfigurationType = new NodeId(Opc.Ua.ObjectTypes.PubSubConfigurationType);
+        /// <summary>The id of the ApplicationConfigurationType ObjectType.</summary>
+        public static readonly NodeId ApplicationConfigurationType = new NodeId(Opc.Ua.ObjectTypes.ApplicationConfigurationType);
         /// <summary>The id of the ProvisionableDeviceType ObjectType.</summary>
         public static readonly NodeId ProvisionableDeviceType = new NodeId(Opc.Ua.ObjectTypes.ProvisionableDeviceType);
         /// <summary>The id of the TrustListUpdateRequestedAuditEventType ObjectType.</summary>
@@ -1509,8 +1555,12 @@ namespace Opc.Ua
         public static readonly NodeId StructureField = new NodeId(Opc.Ua.DataTypes.StructureField);
         /// <summary>The id of the EnumField DataType.</summary>
         public static readonly NodeId EnumField = new NodeId(Opc.Ua.DataTypes.EnumField);
+        /// <summary>The id of the IdType DataType.</summary>
+        public static readonly NodeId IdType = new NodeId(Opc.Ua.DataTypes.IdType);
         /// <summary>The id of the NodeClass DataType.</summary>
         public static readonly NodeId NodeClass = new NodeId(Opc.Ua.DataTypes.NodeClass);
+        /// <summary>The id of the NumericRange DataType.</summary>
+        public static readonly NodeId NumericRange = new NodeId(Opc.Ua.DataTypes.NumericRange);
         /// <summary>The id of the UtcTime DataType.</summary>
         public static readonly NodeId UtcTime = new NodeId(Opc.Ua.DataTypes.UtcTime);
         /// <summary>The id of the Argument DataType.</summary>
@@ -1901,6 +1951,10 @@ namespace Opc.Ua
         public static readonly NodeId EndpointType = new NodeId(Opc.Ua.DataTypes.EndpointType);
         /// <summary>The id of the DataTypeSchemaHeader DataType.</summary>
         public static readonly NodeId DataTypeSchemaHeader = new NodeId(Opc.Ua.DataTypes.DataTypeSchemaHeader);
+        /// <summary>The id of the ConfigurationUpdateTargetType DataType.</summary>
+        public static readonly NodeId ConfigurationUpdateTargetType = new NodeId(Opc.Ua.DataTypes.ConfigurationUpdateTargetType);
+        /// <summary>The id of the ConfigurationUpdateType DataType.</summary>
+        public static readonly NodeId ConfigurationUpdateType = new NodeId(Opc.Ua.DataTypes.ConfigurationUpdateType);
         /// <summary>The id of the DataSetFieldContentMask DataType.</summary>
         public static readonly NodeId DataSetFieldContentMask = new NodeId(Opc.Ua.DataTypes.DataSetFieldContentMask);
         /// <summary>The id of the DataSetWriterDataType DataType.</summary>
@@ -1935,6 +1989,16 @@ namespace Opc.Ua
         public static readonly NodeId LldpManagementAddressType = new NodeId(Opc.Ua.DataTypes.LldpManagementAddressType);
         /// <summary>The id of the LldpTlvType DataType.</summary>
         public static readonly NodeId LldpTlvType = new NodeId(Opc.Ua.DataTypes.LldpTlvType);
+        /// <summary>The id of the LogRecord DataType.</summary>
+        public static readonly NodeId LogRecord = new NodeId(Opc.Ua.DataTypes.LogRecord);
+        /// <summary>The id of the LogRecordsDataType DataType.</summary>
+        public static readonly NodeId LogRecordsDataType = new NodeId(Opc.Ua.DataTypes.LogRecordsDataType);
+        /// <summary>The id of the SpanContextDataType DataType.</summary>
+        public static readonly NodeId SpanContextDataType = new NodeId(Opc.Ua.DataTypes.SpanContextDataType);
+        /// <summary>The id of the TraceContextDataType DataType.</summary>
+        public static readonly NodeId TraceContextDataType = new NodeId(Opc.Ua.DataTypes.TraceContextDataType);
+        /// <summary>The id of the NameValuePair DataType.</summary>
+        public static readonly NodeId NameValuePair = new NodeId(Opc.Ua.DataTypes.NameValuePair);
         /// <summary>The id of the AliasNameDataType DataType.</summary>
         public static readonly NodeId AliasNameDataType = new NodeId(Opc.Ua.DataTypes.AliasNameDataType);
         /// <summary>The id of the StandaloneSubscribedDataSetDataType DataType.</summary>
@@ -1945,6 +2009,8 @@ namespace Opc.Ua
         public static readonly NodeId UriString = new NodeId(Opc.Ua.DataTypes.UriString);
         /// <summary>The id of the ProgramDiagnostic2DataType DataType.</summary>
         public static readonly NodeId ProgramDiagnostic2DataType = new NodeId(Opc.Ua.DataTypes.ProgramDiagnostic2DataType);
+        /// <summary>The id of the AliasNameVerboseDataType DataType.</summary>
+        public static readonly NodeId AliasNameVerboseDataType = new NodeId(Opc.Ua.DataTypes.AliasNameVerboseDataType);
         /// <summary>The id of the Duplex DataType.</summary>
         public static readonly NodeId Duplex = new NodeId(Opc.Ua.DataTypes.Duplex);
         /// <summary>The id of the InterfaceAdminStatus DataType.</summary>

@@ -736,6 +736,20 @@ namespace Opc.Ua
         public const uint ConfigurationVersionDataType_Encoding_DefaultBinary = 14847;
         /// <summary>The FieldTargetDataType_Encoding_DefaultBinary Object.</summary>
         public const uint FieldTargetDataType_Encoding_DefaultBinary = 14848;
+        /// <summary>The UserTokenPolicy_Encoding_DefaultJson Object.</summary>
+        public const uint UserTokenPolicy_Encoding_DefaultJson = 15098;
+        /// <summary>The UserIdentityToken_Encoding_DefaultJson Object.</summary>
+        public const uint UserIdentityToken_Encoding_DefaultJson = 15140;
+        /// <summary>The AnonymousIdentityToken_Encoding_DefaultJson Object.</summary>
+        public const uint AnonymousIdentityToken_Encoding_DefaultJson = 15141;
+        /// <summary>The UserNameIdentityToken_Encoding_DefaultJson Object.</summary>
+        public const uint UserNameIdentityToken_Encoding_DefaultJson = 15142;
+        /// <summary>The X509IdentityToken_Encoding_DefaultJson Object.</summary>
+        public const uint X509IdentityToken_Encoding_DefaultJson = 15143;
+        /// <summary>The IssuedIdentityToken_Encoding_DefaultJson Object.</summary>
+        public const uint IssuedIdentityToken_Encoding_DefaultJson = 15144;
+        /// <summary>The MonitoringFilter_Encoding_DefaultJson Object.</summary>
+        public const uint MonitoringFilter_Encoding_DefaultJson = 15293;
         /// <summary>The SimpleTypeDescription_Encoding_DefaultBinary Object.</summary>
         public const uint SimpleTypeDescription_Encoding_DefaultBinary = 15421;
         /// <summary>The SimpleTypeDescription_Encoding_DefaultXml Object.</summary>
@@ -798,6 +812,10 @@ namespace Opc.Ua
         public const uint WellKnownRole_Engineer = 16036;
         /// <summary>The RolePermissionType_Encoding_DefaultXml Object.</summary>
         public const uint RolePermissionType_Encoding_DefaultXml = 16126;
+        /// <summary>The ConfigurationUpdateTargetType_Encoding_DefaultBinary Object.</summary>
+        public const uint ConfigurationUpdateTargetType_Encoding_DefaultBinary = 16541;
+        /// <summary>The ConfigurationUpdateTargetType_Encoding_DefaultXml Object.</summary>
+        public const uint ConfigurationUpdateTargetType_Encoding_DefaultXml = 16590;
         /// <summary>The AdditionalParametersType_Encoding_DefaultBinary Object.</summary>
         public const uint AdditionalParametersType_Encoding_DefaultBinary = 17537;
         /// <summary>The AdditionalParametersType_Encoding_DefaultXml Object.</summary>
@@ -816,6 +834,26 @@ namespace Opc.Ua
         public const uint LldpManagementAddressType_Encoding_DefaultXml = 19101;
         /// <summary>The LldpTlvType_Encoding_DefaultXml Object.</summary>
         public const uint LldpTlvType_Encoding_DefaultXml = 19102;
+        /// <summary>The LogRecord_Encoding_DefaultBinary Object.</summary>
+        public const uint LogRecord_Encoding_DefaultBinary = 19379;
+        /// <summary>The LogRecord_Encoding_DefaultXml Object.</summary>
+        public const uint LogRecord_Encoding_DefaultXml = 19383;
+        /// <summary>The LogRecordsDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint LogRecordsDataType_Encoding_DefaultBinary = 19753;
+        /// <summary>The SpanContextDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint SpanContextDataType_Encoding_DefaultBinary = 19754;
+        /// <summary>The TraceContextDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint TraceContextDataType_Encoding_DefaultBinary = 19755;
+        /// <summary>The NameValuePair_Encoding_DefaultBinary Object.</summary>
+        public const uint NameValuePair_Encoding_DefaultBinary = 19756;
+        /// <summary>The LogRecordsDataType_Encoding_DefaultXml Object.</summary>
+        public const uint LogRecordsDataType_Encoding_DefaultXml = 19773;
+        /// <summary>The SpanContextDataType_Encoding_DefaultXml Object.</summary>
+        public const uint SpanContextDataType_Encoding_DefaultXml = 19774;
+        /// <summary>The TraceContextDataType_Encoding_DefaultXml Object.</summary>
+        public const uint TraceContextDataType_Encoding_DefaultXml = 19775;
+        /// <summary>The NameValuePair_Encoding_DefaultXml Object.</summary>
+        public const uint NameValuePair_Encoding_DefaultXml = 19776;
         /// <summary>The WriterGroupDataType_Encoding_DefaultBinary Object.</summary>
         public const uint WriterGroupDataType_Encoding_DefaultBinary = 21150;
         /// <summary>The ReaderGroupDataType_Encoding_DefaultBinary Object.</summary>
@@ -836,6 +874,8 @@ namespace Opc.Ua
         public const uint ProgramDiagnostic2DataType_Encoding_DefaultBinary = 24034;
         /// <summary>The ProgramDiagnostic2DataType_Encoding_DefaultXml Object.</summary>
         public const uint ProgramDiagnostic2DataType_Encoding_DefaultXml = 24038;
+        /// <summary>The Resources Object.</summary>
+        public const uint Resources = 24226;
         /// <summary>The MappingTables Object.</summary>
         public const uint MappingTables = 24228;
         /// <summary>The NetworkInterfaces Object.</summary>
@@ -844,6 +884,10 @@ namespace Opc.Ua
         public const uint TalkerStreams = 24231;
         /// <summary>The ListenerStreams Object.</summary>
         public const uint ListenerStreams = 24232;
+        /// <summary>The AliasNameVerboseDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint AliasNameVerboseDataType_Encoding_DefaultBinary = 24262;
+        /// <summary>The AliasNameVerboseDataType_Encoding_DefaultXml Object.</summary>
+        public const uint AliasNameVerboseDataType_Encoding_DefaultXml = 24353;
         /// <summary>The PriorityMappingEntryType_Encoding_DefaultBinary Object.</summary>
         public const uint PriorityMappingEntryType_Encoding_DefaultBinary = 25239;
         /// <summary>The PriorityMappingEntryType_Encoding_DefaultXml Object.</summary>
@@ -1123,6 +1167,8 @@ namespace Opc.Ua
         public const uint PriorityMappingTableType = 25227;
         /// <summary>The PubSubConfigurationType ObjectType.</summary>
         public const uint PubSubConfigurationType = 25482;
+        /// <summary>The ApplicationConfigurationType ObjectType.</summary>
+        public const uint ApplicationConfigurationType = 25731;
         /// <summary>The ProvisionableDeviceType ObjectType.</summary>
         public const uint ProvisionableDeviceType = 26871;
         /// <summary>The TrustListUpdateRequestedAuditEventType ObjectType.</summary>
@@ -1509,8 +1555,12 @@ namespace Opc.Ua
         public const uint StructureField = 101;
         /// <summary>The EnumField DataType.</summary>
         public const uint EnumField = 102;
+        /// <summary>The IdType DataType.</summary>
+        public const uint IdType = 256;
         /// <summary>The NodeClass DataType.</summary>
         public const uint NodeClass = 257;
+        /// <summary>The NumericRange DataType.</summary>
+        public const uint NumericRange = 291;
         /// <summary>The UtcTime DataType.</summary>
         public const uint UtcTime = 294;
         /// <summary>The Argument DataType.</summary>
@@ -1901,6 +1951,10 @@ namespace Opc.Ua
         public const uint EndpointType = 15528;
         /// <summary>The DataTypeSchemaHeader DataType.</summary>
         public const uint DataTypeSchemaHeader = 15534;
+        /// <summary>The ConfigurationUpdateTargetType DataType.</summary>
+        public const uint ConfigurationUpdateTargetType = 15538;
+        /// <summary>The ConfigurationUpdateType DataType.</summary>
+        public const uint ConfigurationUpdateType = 15539;
         /// <summary>The DataSetFieldContentMask DataType.</summary>
         public const uint DataSetFieldContentMask = 15583;
         /// <summary>The DataSetWriterDataType DataType.</summary>
@@ -1935,6 +1989,16 @@ namespace Opc.Ua
         public const uint LldpManagementAddressType = 18954;
         /// <summary>The LldpTlvType DataType.</summary>
         public const uint LldpTlvType = 18955;
+        /// <summary>The LogRecord DataType.</summary>
+        public const uint LogRecord = 19361;
+        /// <summary>The LogRecordsDataType DataType.</summary>
+        public const uint LogRecordsDataType = 19745;
+        /// <summary>The SpanContextDataType DataType.</summary>
+        public const uint SpanContextDataType = 19746;
+        /// <summary>The TraceContextDataType DataType.</summary>
+        public const uint TraceContextDataType = 19747;
+        /// <summary>The NameValuePair DataType.</summary>
+        public const uint NameValuePair = 19748;
         /// <summary>The AliasNameDataType DataType.</summary>
         public const uint AliasNameDataType = 23468;
         /// <summary>The StandaloneSubscribedDataSetDataType DataType.</summary>
@@ -1945,6 +2009,8 @@ namespace Opc.Ua
         public const uint UriString = 23751;
         /// <summary>The ProgramDiagnostic2DataType DataType.</summary>
         public const uint ProgramDiagnostic2DataType = 24033;
+        /// <summary>The AliasNameVerboseDataType DataType.</summary>
+        public const uint AliasNameVerboseDataType = 24051;
         /// <summary>The Duplex DataType.</summary>
         public const uint Duplex = 24210;
         /// <summary>The InterfaceAdminStatus DataType.</summary>

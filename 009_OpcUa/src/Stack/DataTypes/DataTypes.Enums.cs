@@ -230,6 +230,27 @@ namespace Opc.Ua
     }
     #endregion
 
+    #region ConfigurationUpdateType Enumeration
+    /// <summary>
+    /// The ConfigurationUpdateType enumeration.
+    /// </summary>
+    [DataType(Namespace = Namespaces.OpcUaXsd)]
+    public enum ConfigurationUpdateType
+    {
+        /// <summary>The Insert value.</summary>
+        Insert = 1,
+
+        /// <summary>The Replace value.</summary>
+        Replace = 2,
+
+        /// <summary>The InsertOrReplace value.</summary>
+        InsertOrReplace = 3,
+
+        /// <summary>The Delete value.</summary>
+        Delete = 4
+    }
+    #endregion
+
     #region DataSetFieldContentMask Enumeration
     /// <summary>
     /// The DataSetFieldContentMask enumeration.

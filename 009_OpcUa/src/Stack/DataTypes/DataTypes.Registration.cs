@@ -26,6 +26,7 @@ namespace Opc.Ua
             Add<AdditionalParametersType>(types);
             Add<AggregateConfiguration>(types);
             Add<AliasNameDataType>(types);
+            Add<AliasNameVerboseDataType>(types);
             Add<AnonymousIdentityToken>(types);
             Add<ApplicationDescription>(types);
             Add<Argument>(types);
@@ -50,6 +51,7 @@ namespace Opc.Ua
             Add<CloseSecureChannelResponse>(types);
             Add<CloseSessionRequest>(types);
             Add<CloseSessionResponse>(types);
+            Add<ConfigurationUpdateTargetType>(types);
             Add<ConfigurationVersionDataType>(types);
             Add<ContentFilterElementResult>(types);
             Add<ContentFilterResult>(types);
@@ -111,6 +113,8 @@ namespace Opc.Ua
             Add<LldpManagementAddressTxPortType>(types);
             Add<LldpManagementAddressType>(types);
             Add<LldpTlvType>(types);
+            Add<LogRecord>(types);
+            Add<LogRecordsDataType>(types);
             Add<ModificationInfo>(types);
             Add<ModifyMonitoredItemsRequest>(types);
             Add<ModifyMonitoredItemsResponse>(types);
@@ -124,6 +128,7 @@ namespace Opc.Ua
             Add<MonitoringFilter>(types);
             Add<MonitoringFilterResult>(types);
             Add<MonitoringParameters>(types);
+            Add<NameValuePair>(types);
             Add<NodeAttributes>(types);
             Add<NodeTypeDescription>(types);
             Add<NotificationData>(types);
@@ -183,6 +188,7 @@ namespace Opc.Ua
             Add<SignatureData>(types);
             Add<SignedSoftwareCertificate>(types);
             Add<SimpleTypeDescription>(types);
+            Add<SpanContextDataType>(types);
             Add<StandaloneSubscribedDataSetDataType>(types);
             Add<StatusChangeNotification>(types);
             Add<StatusResult>(types);
@@ -193,6 +199,7 @@ namespace Opc.Ua
             Add<SubscriptionAcknowledgement>(types);
             Add<SubscriptionDiagnosticsDataType>(types);
             Add<TimeZoneDataType>(types);
+            Add<TraceContextDataType>(types);
             Add<TransferResult>(types);
             Add<TransferSubscriptionsRequest>(types);
             Add<TransferSubscriptionsResponse>(types);

@@ -579,6 +579,103 @@ namespace Opc.Ua
     }
     #endregion
 
+    #region AliasNameVerboseDataType Class
+    /// <summary>
+    /// The AliasNameVerboseDataType structure.
+    /// </summary>
+    [DataType(Namespace = Namespaces.OpcUaXsd)]
+    public partial class AliasNameVerboseDataType : IEncodeable, ICloneable
+    {
+        #region Constructors
+        /// <summary>
+        /// Initializes the object with default values.
+        /// </summary>
+        public AliasNameVerboseDataType()
+        {
+        }
+        #endregion
+
+        #region Public Properties
+        /// <summary>The AliasName field.</summary>
+        [DataTypeField(Order = 0)]
+        public QualifiedName AliasName { get; set; }
+
+        /// <summary>The ReferencedNodes field.</summary>
+        [DataTypeField(Order = 1)]
+        public ArrayOf<ExpandedNodeId> ReferencedNodes { get; set; }
+
+        /// <summary>The ServerUris field.</summary>
+        [DataTypeField(Order = 2)]
+        public ArrayOf<string> ServerUris { get; set; }
+
+        /// <summary>The AliasNameCategoryId field.</summary>
+        [DataTypeField(Order = 3)]
+        public NodeId AliasNameCategoryId { get; set; }
+        #endregion
+
+        #region IEncodeable Members
+        /// <inheritdoc/>
+        public virtual ExpandedNodeId TypeId => DataTypeIds.AliasNameVerboseDataType;
+
+        /// <inheritdoc/>
+        public virtual ExpandedNodeId BinaryEncodingId => ObjectIds.AliasNameVerboseDataType_Encoding_DefaultBinary;
+
+        /// <inheritdoc/>
+        public virtual ExpandedNodeId XmlEncodingId => ObjectIds.AliasNameVerboseDataType_Encoding_DefaultXml;
+
+        /// <inheritdoc/>
+        public virtual void Encode(IEncoder encoder)
+        {
+            encoder.PushNamespace(Namespaces.OpcUaXsd);
+            encoder.WriteQualifiedName("AliasName", AliasName);
+            encoder.WriteExpandedNodeIdArray("ReferencedNodes", ReferencedNodes);
+            encoder.WriteStringArray("ServerUris", ServerUris);
+            encoder.WriteNodeId("AliasNameCategoryId", AliasNameCategoryId);
+            encoder.PopNamespace();
+        }
+
+        /// <inheritdoc/>
+        public virtual void Decode(IDecoder decoder)
+        {
+            decoder.PushNamespace(Namespaces.OpcUaXsd);
+            AliasName = decoder.ReadQualifiedName("AliasName");
+            ReferencedNodes = decoder.ReadExpandedNodeIdArray("ReferencedNodes");
+            ServerUris = decoder.ReadStringArray("ServerUris");
+            AliasNameCategoryId = decoder.ReadNodeId("AliasNameCategoryId");
+            decoder.PopNamespace();
+        }
+
+        /// <inheritdoc/>
+        public virtual bool IsEqual(IEncodeable? encodeable)
+        {
+            if (ReferenceEquals(this, encodeable))
+            {
+                return true;
+            }
+
+            if (encodeable is not AliasNameVerboseDataType value)
+            {
+                return false;
+            }
+
+            if (AliasName != value.AliasName) return false;
+            if (ReferencedNodes != value.ReferencedNodes) return false;
+            if (ServerUris != value.ServerUris) return false;
+            if (AliasNameCategoryId != value.AliasNameCategoryId) return false;
+
+            return true;
+        }
+
+        /// <inheritdoc/>
+        public virtual object Clone()
+        {
+            var clone = (AliasNameVerboseDataType)MemberwiseClone();
+            return clone;
+        }
+        #endregion
+    }
+    #endregion
+
     #region AnonymousIdentityToken Class
     /// <summary>
     /// The AnonymousIdentityToken structure.
@@ -604,6 +701,9 @@ namespace Opc.Ua
 
         /// <inheritdoc/>
         public override ExpandedNodeId XmlEncodingId => ObjectIds.AnonymousIdentityToken_Encoding_DefaultXml;
+
+        /// <summary>The id of the JSON encoding.</summary>
+        public override ExpandedNodeId JsonEncodingId => ObjectIds.AnonymousIdentityToken_Encoding_DefaultJson;
 
         /// <inheritdoc/>
         public override void Encode(IEncoder encoder)
@@ -1712,6 +1812,89 @@ namespace Opc.Ua
         public virtual object Clone()
         {
             var clone = (ChannelSecurityToken)MemberwiseClone();
+            return clone;
+        }
+        #endregion
+    }
+    #endregion
+
+    #region ConfigurationUpdateTargetType Class
+    /// <summary>
+    /// The ConfigurationUpdateTargetType structure.
+    /// </summary>
+    [DataType(Namespace = Namespaces.OpcUaXsd)]
+    public partial class ConfigurationUpdateTargetType : IEncodeable, ICloneable
+    {
+        #region Constructors
+        /// <summary>
+        /// Initializes the object with default values.
+        /// </summary>
+        public ConfigurationUpdateTargetType()
+        {
+        }
+        #endregion
+
+        #region Public Properties
+        /// <summary>The Path field.</summary>
+        [DataTypeField(Order = 0)]
+        public string Path { get; set; }
+
+        /// <summary>The UpdateType field.</summary>
+        [DataTypeField(Order = 1)]
+        public ConfigurationUpdateType UpdateType { get; set; }
+        #endregion
+
+        #region IEncodeable Members
+        /// <inheritdoc/>
+        public virtual ExpandedNodeId TypeId => DataTypeIds.ConfigurationUpdateTargetType;
+
+        /// <inheritdoc/>
+        public virtual ExpandedNodeId BinaryEncodingId => ObjectIds.ConfigurationUpdateTargetType_Encoding_DefaultBinary;
+
+        /// <inheritdoc/>
+        public virtual ExpandedNodeId XmlEncodingId => ObjectIds.ConfigurationUpdateTargetType_Encoding_DefaultXml;
+
+        /// <inheritdoc/>
+        public virtual void Encode(IEncoder encoder)
+        {
+            encoder.PushNamespace(Namespaces.OpcUaXsd);
+            encoder.WriteString("Path", Path);
+            encoder.WriteEnumerated("UpdateType", UpdateType);
+            encoder.PopNamespace();
+        }
+
+        /// <inheritdoc/>
+        public virtual void Decode(IDecoder decoder)
+        {
+            decoder.PushNamespace(Namespaces.OpcUaXsd);
+            Path = decoder.ReadString("Path");
+            UpdateType = decoder.ReadEnumerated<ConfigurationUpdateType>("UpdateType");
+            decoder.PopNamespace();
+        }
+
+        /// <inheritdoc/>
+        public virtual bool IsEqual(IEncodeable? encodeable)
+        {
+            if (ReferenceEquals(this, encodeable))
+            {
+                return true;
+            }
+
+            if (encodeable is not ConfigurationUpdateTargetType value)
+            {
+                return false;
+            }
+
+            if (Path != value.Path) return false;
+            if (UpdateType != value.UpdateType) return false;
+
+            return true;
+        }
+
+        /// <inheritdoc/>
+        public virtual object Clone()
+        {
+            var clone = (ConfigurationUpdateTargetType)MemberwiseClone();
             return clone;
         }
         #endregion
@@ -4551,6 +4734,12 @@ namespace Opc.Ua
         }
         #endregion
 
+        #region Public Properties
+        /// <summary>The NodeId field.</summary>
+        [DataTypeField(Order = 0)]
+        public NodeId NodeId { get; set; }
+        #endregion
+
         #region IEncodeable Members
         /// <inheritdoc/>
         public virtual ExpandedNodeId TypeId => DataTypeIds.HistoryUpdateDetails;
@@ -4565,6 +4754,7 @@ namespace Opc.Ua
         public virtual void Encode(IEncoder encoder)
         {
             encoder.PushNamespace(Namespaces.OpcUaXsd);
+            encoder.WriteNodeId("NodeId", NodeId);
             encoder.PopNamespace();
         }
 
@@ -4572,6 +4762,7 @@ namespace Opc.Ua
         public virtual void Decode(IDecoder decoder)
         {
             decoder.PushNamespace(Namespaces.OpcUaXsd);
+            NodeId = decoder.ReadNodeId("NodeId");
             decoder.PopNamespace();
         }
 
@@ -4587,6 +4778,8 @@ namespace Opc.Ua
             {
                 return false;
             }
+
+            if (NodeId != value.NodeId) return false;
 
             return true;
         }
@@ -4809,6 +5002,9 @@ namespace Opc.Ua
 
         /// <inheritdoc/>
         public override ExpandedNodeId XmlEncodingId => ObjectIds.IssuedIdentityToken_Encoding_DefaultXml;
+
+        /// <summary>The id of the JSON encoding.</summary>
+        public override ExpandedNodeId JsonEncodingId => ObjectIds.IssuedIdentityToken_Encoding_DefaultJson;
 
         /// <inheritdoc/>
         public override void Encode(IEncoder encoder)
@@ -5227,6 +5423,227 @@ namespace Opc.Ua
         public virtual object Clone()
         {
             var clone = (LldpTlvType)MemberwiseClone();
+            return clone;
+        }
+        #endregion
+    }
+    #endregion
+
+    #region LogRecord Class
+    /// <summary>
+    /// The LogRecord structure.
+    /// </summary>
+    [DataType(Namespace = Namespaces.OpcUaXsd)]
+    public partial class LogRecord : IEncodeable, ICloneable
+    {
+        #region Constructors
+        /// <summary>
+        /// Initializes the object with default values.
+        /// </summary>
+        public LogRecord()
+        {
+            TraceContext = new TraceContextDataType();
+        }
+        #endregion
+
+        #region Public Properties
+        /// <summary>The bits that tell which optional fields are present.</summary>
+        public uint EncodingMask { get; set; }
+
+        /// <summary>The Time field.</summary>
+        [DataTypeField(Order = 0)]
+        public DateTimeUtc Time { get; set; }
+
+        /// <summary>The Severity field.</summary>
+        [DataTypeField(Order = 1)]
+        public ushort Severity { get; set; }
+
+        /// <summary>The EventType field.</summary>
+        [DataTypeField(Order = 2)]
+        public NodeId EventType { get; set; }
+
+        /// <summary>The SourceNode field.</summary>
+        [DataTypeField(Order = 3)]
+        public NodeId SourceNode { get; set; }
+
+        /// <summary>The SourceName field.</summary>
+        [DataTypeField(Order = 4)]
+        public string SourceName { get; set; }
+
+        /// <summary>The Message field.</summary>
+        [DataTypeField(Order = 5)]
+        public LocalizedText Message { get; set; }
+
+        /// <summary>The TraceContext field.</summary>
+        [DataTypeField(Order = 6)]
+        public TraceContextDataType TraceContext { get; set; }
+
+        /// <summary>The AdditionalData field.</summary>
+        [DataTypeField(Order = 7)]
+        public ArrayOf<NameValuePair> AdditionalData { get; set; }
+        #endregion
+
+        #region IEncodeable Members
+        /// <inheritdoc/>
+        public virtual ExpandedNodeId TypeId => DataTypeIds.LogRecord;
+
+        /// <inheritdoc/>
+        public virtual ExpandedNodeId BinaryEncodingId => ObjectIds.LogRecord_Encoding_DefaultBinary;
+
+        /// <inheritdoc/>
+        public virtual ExpandedNodeId XmlEncodingId => ObjectIds.LogRecord_Encoding_DefaultXml;
+
+        /// <inheritdoc/>
+        public virtual void Encode(IEncoder encoder)
+        {
+            encoder.PushNamespace(Namespaces.OpcUaXsd);
+            encoder.WriteUInt32("EncodingMask", EncodingMask);
+            encoder.WriteDateTime("Time", Time);
+            encoder.WriteUInt16("Severity", Severity);
+            if ((EncodingMask & 1u) != 0)
+                encoder.WriteNodeId("EventType", EventType);
+            if ((EncodingMask & 2u) != 0)
+                encoder.WriteNodeId("SourceNode", SourceNode);
+            if ((EncodingMask & 4u) != 0)
+                encoder.WriteString("SourceName", SourceName);
+            encoder.WriteLocalizedText("Message", Message);
+            if ((EncodingMask & 8u) != 0)
+                encoder.WriteEncodeable("TraceContext", TraceContext);
+            if ((EncodingMask & 16u) != 0)
+                encoder.WriteEncodeableArray("AdditionalData", AdditionalData);
+            encoder.PopNamespace();
+        }
+
+        /// <inheritdoc/>
+        public virtual void Decode(IDecoder decoder)
+        {
+            decoder.PushNamespace(Namespaces.OpcUaXsd);
+            EncodingMask = decoder.ReadUInt32("EncodingMask");
+            Time = decoder.ReadDateTime("Time");
+            Severity = decoder.ReadUInt16("Severity");
+            if ((EncodingMask & 1u) != 0)
+                EventType = decoder.ReadNodeId("EventType");
+            if ((EncodingMask & 2u) != 0)
+                SourceNode = decoder.ReadNodeId("SourceNode");
+            if ((EncodingMask & 4u) != 0)
+                SourceName = decoder.ReadString("SourceName");
+            Message = decoder.ReadLocalizedText("Message");
+            if ((EncodingMask & 8u) != 0)
+                TraceContext = decoder.ReadEncodeable<TraceContextDataType>("TraceContext");
+            if ((EncodingMask & 16u) != 0)
+                AdditionalData = decoder.ReadEncodeableArray<NameValuePair>("AdditionalData");
+            decoder.PopNamespace();
+        }
+
+        /// <inheritdoc/>
+        public virtual bool IsEqual(IEncodeable? encodeable)
+        {
+            if (ReferenceEquals(this, encodeable))
+            {
+                return true;
+            }
+
+            if (encodeable is not LogRecord value)
+            {
+                return false;
+            }
+
+            if (EncodingMask != value.EncodingMask) return false;
+            if (Time != value.Time) return false;
+            if (Severity != value.Severity) return false;
+            if (EventType != value.EventType) return false;
+            if (SourceNode != value.SourceNode) return false;
+            if (SourceName != value.SourceName) return false;
+            if (Message != value.Message) return false;
+            if (!DataTypeUtils.IsEqual(TraceContext, value.TraceContext)) return false;
+            if (!DataTypeUtils.IsEqual(AdditionalData, value.AdditionalData)) return false;
+
+            return true;
+        }
+
+        /// <inheritdoc/>
+        public virtual object Clone()
+        {
+            var clone = (LogRecord)MemberwiseClone();
+            clone.TraceContext = DataTypeUtils.Clone(TraceContext);
+            clone.AdditionalData = DataTypeUtils.Clone(AdditionalData);
+            return clone;
+        }
+        #endregion
+    }
+    #endregion
+
+    #region LogRecordsDataType Class
+    /// <summary>
+    /// The LogRecordsDataType structure.
+    /// </summary>
+    [DataType(Namespace = Namespaces.OpcUaXsd)]
+    public partial class LogRecordsDataType : IEncodeable, ICloneable
+    {
+        #region Constructors
+        /// <summary>
+        /// Initializes the object with default values.
+        /// </summary>
+        public LogRecordsDataType()
+        {
+        }
+        #endregion
+
+        #region Public Properties
+        /// <summary>The LogRecordArray field.</summary>
+        [DataTypeField(Order = 0)]
+        public ArrayOf<LogRecord> LogRecordArray { get; set; }
+        #endregion
+
+        #region IEncodeable Members
+        /// <inheritdoc/>
+        public virtual ExpandedNodeId TypeId => DataTypeIds.LogRecordsDataType;
+
+        /// <inheritdoc/>
+        public virtual ExpandedNodeId BinaryEncodingId => ObjectIds.LogRecordsDataType_Encoding_DefaultBinary;
+
+        /// <inheritdoc/>
+        public virtual ExpandedNodeId XmlEncodingId => ObjectIds.LogRecordsDataType_Encoding_DefaultXml;
+
+        /// <inheritdoc/>
+        public virtual void Encode(IEncoder encoder)
+        {
+            encoder.PushNamespace(Namespaces.OpcUaXsd);
+            encoder.WriteEncodeableArray("LogRecordArray", LogRecordArray);
+            encoder.PopNamespace();
+        }
+
+        /// <inheritdoc/>
+        public virtual void Decode(IDecoder decoder)
+        {
+            decoder.PushNamespace(Namespaces.OpcUaXsd);
+            LogRecordArray = decoder.ReadEncodeableArray<LogRecord>("LogRecordArray");
+            decoder.PopNamespace();
+        }
+
+        /// <inheritdoc/>
+        public virtual bool IsEqual(IEncodeable? encodeable)
+        {
+            if (ReferenceEquals(this, encodeable))
+            {
+                return true;
+            }
+
+            if (encodeable is not LogRecordsDataType value)
+            {
+                return false;
+            }
+
+            if (!DataTypeUtils.IsEqual(LogRecordArray, value.LogRecordArray)) return false;
+
+            return true;
+        }
+
+        /// <inheritdoc/>
+        public virtual object Clone()
+        {
+            var clone = (LogRecordsDataType)MemberwiseClone();
+            clone.LogRecordArray = DataTypeUtils.Clone(LogRecordArray);
             return clone;
         }
         #endregion
@@ -5813,6 +6230,9 @@ namespace Opc.Ua
         /// <inheritdoc/>
         public virtual ExpandedNodeId XmlEncodingId => ObjectIds.MonitoringFilter_Encoding_DefaultXml;
 
+        /// <summary>The id of the JSON encoding.</summary>
+        public virtual ExpandedNodeId JsonEncodingId => ObjectIds.MonitoringFilter_Encoding_DefaultJson;
+
         /// <inheritdoc/>
         public virtual void Encode(IEncoder encoder)
         {
@@ -6017,6 +6437,89 @@ namespace Opc.Ua
         public virtual object Clone()
         {
             var clone = (MonitoringParameters)MemberwiseClone();
+            return clone;
+        }
+        #endregion
+    }
+    #endregion
+
+    #region NameValuePair Class
+    /// <summary>
+    /// The NameValuePair structure.
+    /// </summary>
+    [DataType(Namespace = Namespaces.OpcUaXsd)]
+    public partial class NameValuePair : IEncodeable, ICloneable
+    {
+        #region Constructors
+        /// <summary>
+        /// Initializes the object with default values.
+        /// </summary>
+        public NameValuePair()
+        {
+        }
+        #endregion
+
+        #region Public Properties
+        /// <summary>The Name field.</summary>
+        [DataTypeField(Order = 0)]
+        public string Name { get; set; }
+
+        /// <summary>The Value field.</summary>
+        [DataTypeField(Order = 1)]
+        public Variant Value { get; set; }
+        #endregion
+
+        #region IEncodeable Members
+        /// <inheritdoc/>
+        public virtual ExpandedNodeId TypeId => DataTypeIds.NameValuePair;
+
+        /// <inheritdoc/>
+        public virtual ExpandedNodeId BinaryEncodingId => ObjectIds.NameValuePair_Encoding_DefaultBinary;
+
+        /// <inheritdoc/>
+        public virtual ExpandedNodeId XmlEncodingId => ObjectIds.NameValuePair_Encoding_DefaultXml;
+
+        /// <inheritdoc/>
+        public virtual void Encode(IEncoder encoder)
+        {
+            encoder.PushNamespace(Namespaces.OpcUaXsd);
+            encoder.WriteString("Name", Name);
+            encoder.WriteVariant("Value", Value);
+            encoder.PopNamespace();
+        }
+
+        /// <inheritdoc/>
+        public virtual void Decode(IDecoder decoder)
+        {
+            decoder.PushNamespace(Namespaces.OpcUaXsd);
+            Name = decoder.ReadString("Name");
+            Value = decoder.ReadVariant("Value");
+            decoder.PopNamespace();
+        }
+
+        /// <inheritdoc/>
+        public virtual bool IsEqual(IEncodeable? encodeable)
+        {
+            if (ReferenceEquals(this, encodeable))
+            {
+                return true;
+            }
+
+            if (encodeable is not NameValuePair value)
+            {
+                return false;
+            }
+
+            if (Name != value.Name) return false;
+            if (Value != value.Value) return false;
+
+            return true;
+        }
+
+        /// <inheritdoc/>
+        public virtual object Clone()
+        {
+            var clone = (NameValuePair)MemberwiseClone();
             return clone;
         }
         #endregion
@@ -9948,6 +10451,89 @@ namespace Opc.Ua
     }
     #endregion
 
+    #region SpanContextDataType Class
+    /// <summary>
+    /// The SpanContextDataType structure.
+    /// </summary>
+    [DataType(Namespace = Namespaces.OpcUaXsd)]
+    public partial class SpanContextDataType : IEncodeable, ICloneable
+    {
+        #region Constructors
+        /// <summary>
+        /// Initializes the object with default values.
+        /// </summary>
+        public SpanContextDataType()
+        {
+        }
+        #endregion
+
+        #region Public Properties
+        /// <summary>The TraceId field.</summary>
+        [DataTypeField(Order = 0)]
+        public Uuid TraceId { get; set; }
+
+        /// <summary>The SpanId field.</summary>
+        [DataTypeField(Order = 1)]
+        public ulong SpanId { get; set; }
+        #endregion
+
+        #region IEncodeable Members
+        /// <inheritdoc/>
+        public virtual ExpandedNodeId TypeId => DataTypeIds.SpanContextDataType;
+
+        /// <inheritdoc/>
+        public virtual ExpandedNodeId BinaryEncodingId => ObjectIds.SpanContextDataType_Encoding_DefaultBinary;
+
+        /// <inheritdoc/>
+        public virtual ExpandedNodeId XmlEncodingId => ObjectIds.SpanContextDataType_Encoding_DefaultXml;
+
+        /// <inheritdoc/>
+        public virtual void Encode(IEncoder encoder)
+        {
+            encoder.PushNamespace(Namespaces.OpcUaXsd);
+            encoder.WriteGuid("TraceId", TraceId);
+            encoder.WriteUInt64("SpanId", SpanId);
+            encoder.PopNamespace();
+        }
+
+        /// <inheritdoc/>
+        public virtual void Decode(IDecoder decoder)
+        {
+            decoder.PushNamespace(Namespaces.OpcUaXsd);
+            TraceId = decoder.ReadGuid("TraceId");
+            SpanId = decoder.ReadUInt64("SpanId");
+            decoder.PopNamespace();
+        }
+
+        /// <inheritdoc/>
+        public virtual bool IsEqual(IEncodeable? encodeable)
+        {
+            if (ReferenceEquals(this, encodeable))
+            {
+                return true;
+            }
+
+            if (encodeable is not SpanContextDataType value)
+            {
+                return false;
+            }
+
+            if (TraceId != value.TraceId) return false;
+            if (SpanId != value.SpanId) return false;
+
+            return true;
+        }
+
+        /// <inheritdoc/>
+        public virtual object Clone()
+        {
+            var clone = (SpanContextDataType)MemberwiseClone();
+            return clone;
+        }
+        #endregion
+    }
+    #endregion
+
     #region StandaloneSubscribedDataSetDataType Class
     /// <summary>
     /// The StandaloneSubscribedDataSetDataType structure.
@@ -11033,6 +11619,91 @@ namespace Opc.Ua
     }
     #endregion
 
+    #region TraceContextDataType Class
+    /// <summary>
+    /// The TraceContextDataType structure.
+    /// </summary>
+    [DataType(Namespace = Namespaces.OpcUaXsd)]
+    public partial class TraceContextDataType : SpanContextDataType
+    {
+        #region Constructors
+        /// <summary>
+        /// Initializes the object with default values.
+        /// </summary>
+        public TraceContextDataType()
+        {
+        }
+        #endregion
+
+        #region Public Properties
+        /// <summary>The ParentSpanId field.</summary>
+        [DataTypeField(Order = 0)]
+        public ulong ParentSpanId { get; set; }
+
+        /// <summary>The ParentIdentifier field.</summary>
+        [DataTypeField(Order = 1)]
+        public string ParentIdentifier { get; set; }
+        #endregion
+
+        #region IEncodeable Members
+        /// <inheritdoc/>
+        public override ExpandedNodeId TypeId => DataTypeIds.TraceContextDataType;
+
+        /// <inheritdoc/>
+        public override ExpandedNodeId BinaryEncodingId => ObjectIds.TraceContextDataType_Encoding_DefaultBinary;
+
+        /// <inheritdoc/>
+        public override ExpandedNodeId XmlEncodingId => ObjectIds.TraceContextDataType_Encoding_DefaultXml;
+
+        /// <inheritdoc/>
+        public override void Encode(IEncoder encoder)
+        {
+            base.Encode(encoder);
+            encoder.PushNamespace(Namespaces.OpcUaXsd);
+            encoder.WriteUInt64("ParentSpanId", ParentSpanId);
+            encoder.WriteString("ParentIdentifier", ParentIdentifier);
+            encoder.PopNamespace();
+        }
+
+        /// <inheritdoc/>
+        public override void Decode(IDecoder decoder)
+        {
+            base.Decode(decoder);
+            decoder.PushNamespace(Namespaces.OpcUaXsd);
+            ParentSpanId = decoder.ReadUInt64("ParentSpanId");
+            ParentIdentifier = decoder.ReadString("ParentIdentifier");
+            decoder.PopNamespace();
+        }
+
+        /// <inheritdoc/>
+        public override bool IsEqual(IEncodeable? encodeable)
+        {
+            if (!base.IsEqual(encodeable))
+            {
+                return false;
+            }
+
+            if (encodeable is not TraceContextDataType value)
+            {
+                return false;
+            }
+
+            if (ParentSpanId != value.ParentSpanId) return false;
+            if (ParentIdentifier != value.ParentIdentifier) return false;
+
+            return true;
+        }
+
+        /// <inheritdoc/>
+        public override object Clone()
+        {
+            var clone = (TraceContextDataType)base.Clone();
+            return clone;
+        }
+        #endregion
+    }
+    #endregion
+
     #region TransferResult Class
     /// <summary>
     /// The TransferResult structure.
@@ -11237,16 +11908,12 @@ namespace Opc.Ua
         #endregion
 
         #region Public Properties
-        /// <summary>The NodeId field.</summary>
-        [DataTypeField(Order = 0)]
-        public NodeId NodeId { get; set; }
-
         /// <summary>The PerformInsertReplace field.</summary>
-        [DataTypeField(Order = 1)]
+        [DataTypeField(Order = 0)]
         public PerformUpdateType PerformInsertReplace { get; set; }
 
         /// <summary>The UpdateValues field.</summary>
-        [DataTypeField(Order = 2)]
+        [DataTypeField(Order = 1)]
         public ArrayOf<DataValue> UpdateValues { get; set; }
         #endregion
 
@@ -11265,7 +11932,6 @@ namespace Opc.Ua
         {
             base.Encode(encoder);
             encoder.PushNamespace(Namespaces.OpcUaXsd);
-            encoder.WriteNodeId("NodeId", NodeId);
             encoder.WriteEnumerated("PerformInsertReplace", PerformInsertReplace);
             encoder.WriteDataValueArray("UpdateValues", UpdateValues);
             encoder.PopNamespace();
@@ -11276,7 +11942,6 @@ namespace Opc.Ua
         {
             base.Decode(decoder);
             decoder.PushNamespace(Namespaces.OpcUaXsd);
-            NodeId = decoder.ReadNodeId("NodeId");
             PerformInsertReplace = decoder.ReadEnumerated<PerformUpdateType>("PerformInsertReplace");
             UpdateValues = decoder.ReadDataValueArray("UpdateValues");
             decoder.PopNamespace();
@@ -11295,7 +11960,6 @@ namespace Opc.Ua
                 return false;
             }
 
-            if (NodeId != value.NodeId) return false;
             if (PerformInsertReplace != value.PerformInsertReplace) return false;
             if (UpdateValues != value.UpdateValues) return false;
 
@@ -11330,16 +11994,12 @@ namespace Opc.Ua
         #endregion
 
         #region Public Properties
-        /// <summary>The NodeId field.</summary>
-        [DataTypeField(Order = 0)]
-        public NodeId NodeId { get; set; }
-
         /// <summary>The PerformInsertReplace field.</summary>
-        [DataTypeField(Order = 1)]
+        [DataTypeField(Order = 0)]
         public PerformUpdateType PerformInsertReplace { get; set; }
 
         /// <summary>The UpdateValues field.</summary>
-        [DataTypeField(Order = 2)]
+        [DataTypeField(Order = 1)]
         public ArrayOf<DataValue> UpdateValues { get; set; }
         #endregion
 
@@ -11358,7 +12018,6 @@ namespace Opc.Ua
         {
             base.Encode(encoder);
             encoder.PushNamespace(Namespaces.OpcUaXsd);
-            encoder.WriteNodeId("NodeId", NodeId);
             encoder.WriteEnumerated("PerformInsertReplace", PerformInsertReplace);
             encoder.WriteDataValueArray("UpdateValues", UpdateValues);
             encoder.PopNamespace();
@@ -11369,7 +12028,6 @@ namespace Opc.Ua
         {
             base.Decode(decoder);
             decoder.PushNamespace(Namespaces.OpcUaXsd);
-            NodeId = decoder.ReadNodeId("NodeId");
             PerformInsertReplace = decoder.ReadEnumerated<PerformUpdateType>("PerformInsertReplace");
             UpdateValues = decoder.ReadDataValueArray("UpdateValues");
             decoder.PopNamespace();
@@ -11388,7 +12046,6 @@ namespace Opc.Ua
                 return false;
             }
 
-            if (NodeId != value.NodeId) return false;
             if (PerformInsertReplace != value.PerformInsertReplace) return false;
             if (UpdateValues != value.UpdateValues) return false;
 
@@ -11437,6 +12094,9 @@ namespace Opc.Ua
 
         /// <inheritdoc/>
         public virtual ExpandedNodeId XmlEncodingId => ObjectIds.UserIdentityToken_Encoding_DefaultXml;
+
+        /// <summary>The id of the JSON encoding.</summary>
+        public virtual ExpandedNodeId JsonEncodingId => ObjectIds.UserIdentityToken_Encoding_DefaultJson;
 
         /// <inheritdoc/>
         public virtual void Encode(IEncoder encoder)
@@ -11521,6 +12181,9 @@ namespace Opc.Ua
 
         /// <inheritdoc/>
         public override ExpandedNodeId XmlEncodingId => ObjectIds.UserNameIdentityToken_Encoding_DefaultXml;
+
+        /// <summary>The id of the JSON encoding.</summary>
+        public override ExpandedNodeId JsonEncodingId => ObjectIds.UserNameIdentityToken_Encoding_DefaultJson;
 
         /// <inheritdoc/>
         public override void Encode(IEncoder encoder)
@@ -11621,6 +12284,9 @@ namespace Opc.Ua
 
         /// <inheritdoc/>
         public virtual ExpandedNodeId XmlEncodingId => ObjectIds.UserTokenPolicy_Encoding_DefaultXml;
+
+        /// <summary>The id of the JSON encoding.</summary>
+        public virtual ExpandedNodeId JsonEncodingId => ObjectIds.UserTokenPolicy_Encoding_DefaultJson;
 
         /// <inheritdoc/>
         public virtual void Encode(IEncoder encoder)
@@ -12032,6 +12698,9 @@ namespace Opc.Ua
 
         /// <inheritdoc/>
         public override ExpandedNodeId XmlEncodingId => ObjectIds.X509IdentityToken_Encoding_DefaultXml;
+
+        /// <summary>The id of the JSON encoding.</summary>
+        public override ExpandedNodeId JsonEncodingId => ObjectIds.X509IdentityToken_Encoding_DefaultJson;
 
         /// <inheritdoc/>
         public override void Encode(IEncoder encoder)
