@@ -1,0 +1,18 @@
+namespace Opc.Ua
+{
+    /// <summary>
+    /// Whether an endpoint of the configuration uses the binary encoding.
+    /// </summary>
+    [DataType(Namespace = Namespaces.OpcUaConfig)]
+    public enum BinaryEncodingSupport
+    {
+        /// <summary>The binary encoding is used where the server offers it.</summary>
+        Optional = 0,
+
+        /// <summary>The binary encoding must be used.</summary>
+        Required = 1,
+
+        /// <summary>The binary encoding is not used.</summary>
+        None = 2
+    }
+}
