@@ -1,72 +1,6 @@
 namespace Opc.Ua
 {
     /// <summary>
-    /// Server-side state of a node to read; not encoded.
-    /// </summary>
-    public partial class ReadValueId
-    {
-        /// <summary>
-        /// Whether a node manager has handled the operation.
-        /// </summary>
-        public bool Processed { get; set; }
-    }
-
-    /// <summary>
-    /// Server-side state of a node to read history of; not encoded.
-    /// </summary>
-    public partial class HistoryReadValueId
-    {
-        /// <summary>
-        /// Whether a node manager has handled the operation.
-        /// </summary>
-        public bool Processed { get; set; }
-    }
-
-    /// <summary>
-    /// Server-side state of a history update; not encoded.
-    /// </summary>
-    public partial class HistoryUpdateDetails
-    {
-        /// <summary>
-        /// Whether a node manager has handled the operation.
-        /// </summary>
-        public bool Processed { get; set; }
-    }
-
-    /// <summary>
-    /// Server-side state of a method call; not encoded.
-    /// </summary>
-    public partial class CallMethodRequest
-    {
-        /// <summary>
-        /// Whether a node manager has handled the operation.
-        /// </summary>
-        public bool Processed { get; set; }
-    }
-
-    /// <summary>
-    /// Server-side state of a monitored item to create; not encoded.
-    /// </summary>
-    public partial class MonitoredItemCreateRequest
-    {
-        /// <summary>
-        /// Whether a node manager has handled the operation.
-        /// </summary>
-        public bool Processed { get; set; }
-    }
-
-    /// <summary>
-    /// Server-side state of a monitored item to modify; not encoded.
-    /// </summary>
-    public partial class MonitoredItemModifyRequest
-    {
-        /// <summary>
-        /// Whether a node manager has handled the operation.
-        /// </summary>
-        public bool Processed { get; set; }
-    }
-
-    /// <summary>
     /// Server-side state of a view; not encoded.
     /// </summary>
     public partial class ViewDescription
@@ -75,33 +9,6 @@ namespace Opc.Ua
         /// The handle the node manager that owns the view gave it.
         /// </summary>
         public object? Handle { get; set; }
-    }
-
-    /// <summary>
-    /// Setting the target attributes a browse result mask asks for.
-    /// </summary>
-    public partial class ReferenceDescription
-    {
-        /// <summary>
-        /// True until the reference has been checked against the browse filters; not encoded.
-        /// </summary>
-        public bool Unfiltered { get; set; }
-
-        /// <summary>
-        /// Sets the attributes of the target that the mask asks for and clears the others.
-        /// </summary>
-        public void SetTargetAttributes(
-            BrowseResultMask resultMask,
-            NodeClass nodeClass,
-            QualifiedName browseName,
-            LocalizedText displayName,
-            ExpandedNodeId typeDefinition)
-        {
-            NodeClass = (resultMask & BrowseResultMask.NodeClass) != 0 ? nodeClass : NodeClass.Unspecified;
-            BrowseName = (resultMask & BrowseResultMask.BrowseName) != 0 ? browseName : QualifiedName.Null;
-            DisplayName = (resultMask & BrowseResultMask.DisplayName) != 0 ? displayName : LocalizedText.Null;
-            TypeDefinition = (resultMask & BrowseResultMask.TypeDefinition) != 0 ? typeDefinition : ExpandedNodeId.Null;
-        }
     }
 
     /// <summary>

@@ -4734,12 +4734,6 @@ namespace Opc.Ua
         }
         #endregion
 
-        #region Public Properties
-        /// <summary>The NodeId field.</summary>
-        [DataTypeField(Order = 0)]
-        public NodeId NodeId { get; set; }
-        #endregion
-
         #region IEncodeable Members
         /// <inheritdoc/>
         public virtual ExpandedNodeId TypeId => DataTypeIds.HistoryUpdateDetails;
@@ -4754,7 +4748,6 @@ namespace Opc.Ua
         public virtual void Encode(IEncoder encoder)
         {
             encoder.PushNamespace(Namespaces.OpcUaXsd);
-            encoder.WriteNodeId("NodeId", NodeId);
             encoder.PopNamespace();
         }
 
@@ -4762,7 +4755,6 @@ namespace Opc.Ua
         public virtual void Decode(IDecoder decoder)
         {
             decoder.PushNamespace(Namespaces.OpcUaXsd);
-            NodeId = decoder.ReadNodeId("NodeId");
             decoder.PopNamespace();
         }
 
@@ -4778,8 +4770,6 @@ namespace Opc.Ua
             {
                 return false;
             }
-
-            if (NodeId != value.NodeId) return false;
 
             return true;
         }
@@ -11908,12 +11898,16 @@ namespace Opc.Ua
         #endregion
 
         #region Public Properties
-        /// <summary>The PerformInsertReplace field.</summary>
+        /// <summary>The NodeId field.</summary>
         [DataTypeField(Order = 0)]
+        public NodeId NodeId { get; set; }
+
+        /// <summary>The PerformInsertReplace field.</summary>
+        [DataTypeField(Order = 1)]
         public PerformUpdateType PerformInsertReplace { get; set; }
 
         /// <summary>The UpdateValues field.</summary>
-        [DataTypeField(Order = 1)]
+        [DataTypeField(Order = 2)]
         public ArrayOf<DataValue> UpdateValues { get; set; }
         #endregion
 
@@ -11932,6 +11926,7 @@ namespace Opc.Ua
         {
             base.Encode(encoder);
             encoder.PushNamespace(Namespaces.OpcUaXsd);
+            encoder.WriteNodeId("NodeId", NodeId);
             encoder.WriteEnumerated("PerformInsertReplace", PerformInsertReplace);
             encoder.WriteDataValueArray("UpdateValues", UpdateValues);
             encoder.PopNamespace();
@@ -11942,6 +11937,7 @@ namespace Opc.Ua
         {
             base.Decode(decoder);
             decoder.PushNamespace(Namespaces.OpcUaXsd);
+            NodeId = decoder.ReadNodeId("NodeId");
             PerformInsertReplace = decoder.ReadEnumerated<PerformUpdateType>("PerformInsertReplace");
             UpdateValues = decoder.ReadDataValueArray("UpdateValues");
             decoder.PopNamespace();
@@ -11960,6 +11956,7 @@ namespace Opc.Ua
                 return false;
             }
 
+            if (NodeId != value.NodeId) return false;
             if (PerformInsertReplace != value.PerformInsertReplace) return false;
             if (UpdateValues != value.UpdateValues) return false;
 
@@ -11994,12 +11991,16 @@ namespace Opc.Ua
         #endregion
 
         #region Public Properties
-        /// <summary>The PerformInsertReplace field.</summary>
+        /// <summary>The NodeId field.</summary>
         [DataTypeField(Order = 0)]
+        public NodeId NodeId { get; set; }
+
+        /// <summary>The PerformInsertReplace field.</summary>
+        [DataTypeField(Order = 1)]
         public PerformUpdateType PerformInsertReplace { get; set; }
 
         /// <summary>The UpdateValues field.</summary>
-        [DataTypeField(Order = 1)]
+        [DataTypeField(Order = 2)]
         public ArrayOf<DataValue> UpdateValues { get; set; }
         #endregion
 
@@ -12018,6 +12019,7 @@ namespace Opc.Ua
         {
             base.Encode(encoder);
             encoder.PushNamespace(Namespaces.OpcUaXsd);
+            encoder.WriteNodeId("NodeId", NodeId);
             encoder.WriteEnumerated("PerformInsertReplace", PerformInsertReplace);
             encoder.WriteDataValueArray("UpdateValues", UpdateValues);
             encoder.PopNamespace();
@@ -12028,6 +12030,7 @@ namespace Opc.Ua
         {
             base.Decode(decoder);
             decoder.PushNamespace(Namespaces.OpcUaXsd);
+            NodeId = decoder.ReadNodeId("NodeId");
             PerformInsertReplace = decoder.ReadEnumerated<PerformUpdateType>("PerformInsertReplace");
             UpdateValues = decoder.ReadDataValueArray("UpdateValues");
             decoder.PopNamespace();
@@ -12046,6 +12049,7 @@ namespace Opc.Ua
                 return false;
             }
 
+            if (NodeId != value.NodeId) return false;
             if (PerformInsertReplace != value.PerformInsertReplace) return false;
             if (UpdateValues != value.UpdateValues) return false;
 
