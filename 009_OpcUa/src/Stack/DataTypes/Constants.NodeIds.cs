@@ -324,6 +324,34 @@ namespace Opc.Ua
         public static readonly NodeId QueryDataSet_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.QueryDataSet_Encoding_DefaultXml);
         /// <summary>The id of the QueryDataSet_Encoding_DefaultBinary Object.</summary>
         public static readonly NodeId QueryDataSet_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.QueryDataSet_Encoding_DefaultBinary);
+        /// <summary>The id of the ContentFilterElement_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ContentFilterElement_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ContentFilterElement_Encoding_DefaultXml);
+        /// <summary>The id of the ContentFilterElement_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ContentFilterElement_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ContentFilterElement_Encoding_DefaultBinary);
+        /// <summary>The id of the ContentFilter_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ContentFilter_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ContentFilter_Encoding_DefaultXml);
+        /// <summary>The id of the ContentFilter_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ContentFilter_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ContentFilter_Encoding_DefaultBinary);
+        /// <summary>The id of the FilterOperand_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId FilterOperand_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.FilterOperand_Encoding_DefaultXml);
+        /// <summary>The id of the FilterOperand_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId FilterOperand_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.FilterOperand_Encoding_DefaultBinary);
+        /// <summary>The id of the ElementOperand_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ElementOperand_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ElementOperand_Encoding_DefaultXml);
+        /// <summary>The id of the ElementOperand_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ElementOperand_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ElementOperand_Encoding_DefaultBinary);
+        /// <summary>The id of the LiteralOperand_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId LiteralOperand_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.LiteralOperand_Encoding_DefaultXml);
+        /// <summary>The id of the LiteralOperand_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId LiteralOperand_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.LiteralOperand_Encoding_DefaultBinary);
+        /// <summary>The id of the AttributeOperand_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId AttributeOperand_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.AttributeOperand_Encoding_DefaultXml);
+        /// <summary>The id of the AttributeOperand_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId AttributeOperand_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.AttributeOperand_Encoding_DefaultBinary);
+        /// <summary>The id of the SimpleAttributeOperand_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId SimpleAttributeOperand_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.SimpleAttributeOperand_Encoding_DefaultXml);
+        /// <summary>The id of the SimpleAttributeOperand_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId SimpleAttributeOperand_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.SimpleAttributeOperand_Encoding_DefaultBinary);
         /// <summary>The id of the ContentFilterElementResult_Encoding_DefaultXml Object.</summary>
         public static readonly NodeId ContentFilterElementResult_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ContentFilterElementResult_Encoding_DefaultXml);
         /// <summary>The id of the ContentFilterElementResult_Encoding_DefaultBinary Object.</summary>
@@ -452,6 +480,10 @@ namespace Opc.Ua
         public static readonly NodeId MonitoringFilter_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.MonitoringFilter_Encoding_DefaultXml);
         /// <summary>The id of the MonitoringFilter_Encoding_DefaultBinary Object.</summary>
         public static readonly NodeId MonitoringFilter_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.MonitoringFilter_Encoding_DefaultBinary);
+        /// <summary>The id of the EventFilter_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId EventFilter_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.EventFilter_Encoding_DefaultXml);
+        /// <summary>The id of the EventFilter_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId EventFilter_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.EventFilter_Encoding_DefaultBinary);
         /// <summary>The id of the MonitoringFilterResult_Encoding_DefaultXml Object.</summary>
         public static readonly NodeId MonitoringFilterResult_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.MonitoringFilterResult_Encoding_DefaultXml);
         /// <summary>The id of the MonitoringFilterResult_Encoding_DefaultBinary Object.</summary>
@@ -1081,8 +1113,14 @@ namespace Opc.Ua
         public static readonly NodeId TrustListType = new NodeId(Opc.Ua.ObjectTypes.TrustListType);
         /// <summary>The id of the CertificateGroupType ObjectType.</summary>
         public static readonly NodeId CertificateGroupType = new NodeId(Opc.Ua.ObjectTypes.CertificateGroupType);
+        /// <summary>The id of the ApplicationCertificateType ObjectType.</summary>
+        public static readonly NodeId ApplicationCertificateType = new NodeId(Opc.Ua.ObjectTypes.ApplicationCertificateType);
         /// <summary>The id of the HttpsCertificateType ObjectType.</summary>
         public static readonly NodeId HttpsCertificateType = new NodeId(Opc.Ua.ObjectTypes.HttpsCertificateType);
+        /// <summary>The id of the RsaMinApplicationCertificateType ObjectType.</summary>
+        public static readonly NodeId RsaMinApplicationCertificateType = new NodeId(Opc.Ua.ObjectTypes.RsaMinApplicationCertificateType);
+        /// <summary>The id of the RsaSha256ApplicationCertificateType ObjectType.</summary>
+        public static readonly NodeId RsaSha256ApplicationCertificateType = new NodeId(Opc.Ua.ObjectTypes.RsaSha256ApplicationCertificateType);
         /// <summary>The id of the TrustListUpdatedAuditEventType ObjectType.</summary>
         public static readonly NodeId TrustListUpdatedAuditEventType = new NodeId(Opc.Ua.ObjectTypes.TrustListUpdatedAuditEventType);
         /// <summary>The id of the CertificateUpdatedAuditEventType ObjectType.</summary>
@@ -1151,6 +1189,16 @@ namespace Opc.Ua
         public static readonly NodeId NetworkAddressUrlType = new NodeId(Opc.Ua.ObjectTypes.NetworkAddressUrlType);
         /// <summary>The id of the OrderedListType ObjectType.</summary>
         public static readonly NodeId OrderedListType = new NodeId(Opc.Ua.ObjectTypes.OrderedListType);
+        /// <summary>The id of the EccApplicationCertificateType ObjectType.</summary>
+        public static readonly NodeId EccApplicationCertificateType = new NodeId(Opc.Ua.ObjectTypes.EccApplicationCertificateType);
+        /// <summary>The id of the EccNistP256ApplicationCertificateType ObjectType.</summary>
+        public static readonly NodeId EccNistP256ApplicationCertificateType = new NodeId(Opc.Ua.ObjectTypes.EccNistP256ApplicationCertificateType);
+        /// <summary>The id of the EccNistP384ApplicationCertificateType ObjectType.</summary>
+        public static readonly NodeId EccNistP384ApplicationCertificateType = new NodeId(Opc.Ua.ObjectTypes.EccNistP384ApplicationCertificateType);
+        /// <summary>The id of the EccBrainpoolP256r1ApplicationCertificateType ObjectType.</summary>
+        public static readonly NodeId EccBrainpoolP256r1ApplicationCertificateType = new NodeId(Opc.Ua.ObjectTypes.EccBrainpoolP256r1ApplicationCertificateType);
+        /// <summary>The id of the EccBrainpoolP384r1ApplicationCertificateType ObjectType.</summary>
+        public static readonly NodeId EccBrainpoolP384r1ApplicationCertificateType = new NodeId(Opc.Ua.ObjectTypes.EccBrainpoolP384r1ApplicationCertificateType);
         /// <summary>The id of the AuditClientEventType ObjectType.</summary>
         public static readonly NodeId AuditClientEventType = new NodeId(Opc.Ua.ObjectTypes.AuditClientEventType);
         /// <summary>The id of the PubSubCapabilitiesType ObjectType.</summary>
@@ -1294,6 +1342,12 @@ namespace Opc.Ua
         public static readonly NodeId RoleType_AddIdentity = new NodeId(Opc.Ua.Methods.RoleType_AddIdentity);
         /// <summary>The id of the RoleType_RemoveIdentity Method.</summary>
         public static readonly NodeId RoleType_RemoveIdentity = new NodeId(Opc.Ua.Methods.RoleType_RemoveIdentity);
+        /// <summary>The id of the TemporaryFileTransferType_GenerateFileForRead Method.</summary>
+        public static readonly NodeId TemporaryFileTransferType_GenerateFileForRead = new NodeId(Opc.Ua.Methods.TemporaryFileTransferType_GenerateFileForRead);
+        /// <summary>The id of the TemporaryFileTransferType_GenerateFileForWrite Method.</summary>
+        public static readonly NodeId TemporaryFileTransferType_GenerateFileForWrite = new NodeId(Opc.Ua.Methods.TemporaryFileTransferType_GenerateFileForWrite);
+        /// <summary>The id of the TemporaryFileTransferType_CloseAndCommit Method.</summary>
+        public static readonly NodeId TemporaryFileTransferType_CloseAndCommit = new NodeId(Opc.Ua.Methods.TemporaryFileTransferType_CloseAndCommit);
         /// <summary>The id of the FileTransferStateMachineType_Reset Method.</summary>
         public static readonly NodeId FileTransferStateMachineType_Reset = new NodeId(Opc.Ua.Methods.FileTransferStateMachineType_Reset);
         /// <summary>The id of the PubSubKeyServiceType_GetSecurityKeys Method.</summary>
@@ -1725,6 +1779,20 @@ namespace Opc.Ua
         public static readonly NodeId NodeTypeDescription = new NodeId(Opc.Ua.DataTypes.NodeTypeDescription);
         /// <summary>The id of the QueryDataSet DataType.</summary>
         public static readonly NodeId QueryDataSet = new NodeId(Opc.Ua.DataTypes.QueryDataSet);
+        /// <summary>The id of the ContentFilterElement DataType.</summary>
+        public static readonly NodeId ContentFilterElement = new NodeId(Opc.Ua.DataTypes.ContentFilterElement);
+        /// <summary>The id of the ContentFilter DataType.</summary>
+        public static readonly NodeId ContentFilter = new NodeId(Opc.Ua.DataTypes.ContentFilter);
+        /// <summary>The id of the FilterOperand DataType.</summary>
+        public static readonly NodeId FilterOperand = new NodeId(Opc.Ua.DataTypes.FilterOperand);
+        /// <summary>The id of the ElementOperand DataType.</summary>
+        public static readonly NodeId ElementOperand = new NodeId(Opc.Ua.DataTypes.ElementOperand);
+        /// <summary>The id of the LiteralOperand DataType.</summary>
+        public static readonly NodeId LiteralOperand = new NodeId(Opc.Ua.DataTypes.LiteralOperand);
+        /// <summary>The id of the AttributeOperand DataType.</summary>
+        public static readonly NodeId AttributeOperand = new NodeId(Opc.Ua.DataTypes.AttributeOperand);
+        /// <summary>The id of the SimpleAttributeOperand DataType.</summary>
+        public static readonly NodeId SimpleAttributeOperand = new NodeId(Opc.Ua.DataTypes.SimpleAttributeOperand);
         /// <summary>The id of the ContentFilterElementResult DataType.</summary>
         public static readonly NodeId ContentFilterElementResult = new NodeId(Opc.Ua.DataTypes.ContentFilterElementResult);
         /// <summary>The id of the ContentFilterResult DataType.</summary>
@@ -1793,6 +1861,8 @@ namespace Opc.Ua
         public static readonly NodeId MonitoringMode = new NodeId(Opc.Ua.DataTypes.MonitoringMode);
         /// <summary>The id of the MonitoringFilter DataType.</summary>
         public static readonly NodeId MonitoringFilter = new NodeId(Opc.Ua.DataTypes.MonitoringFilter);
+        /// <summary>The id of the EventFilter DataType.</summary>
+        public static readonly NodeId EventFilter = new NodeId(Opc.Ua.DataTypes.EventFilter);
         /// <summary>The id of the MonitoringFilterResult DataType.</summary>
         public static readonly NodeId MonitoringFilterResult = new NodeId(Opc.Ua.DataTypes.MonitoringFilterResult);
         /// <summary>The id of the MonitoringParameters DataType.</summary>

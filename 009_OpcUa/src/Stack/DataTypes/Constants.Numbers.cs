@@ -324,6 +324,34 @@ namespace Opc.Ua
         public const uint QueryDataSet_Encoding_DefaultXml = 578;
         /// <summary>The QueryDataSet_Encoding_DefaultBinary Object.</summary>
         public const uint QueryDataSet_Encoding_DefaultBinary = 579;
+        /// <summary>The ContentFilterElement_Encoding_DefaultXml Object.</summary>
+        public const uint ContentFilterElement_Encoding_DefaultXml = 584;
+        /// <summary>The ContentFilterElement_Encoding_DefaultBinary Object.</summary>
+        public const uint ContentFilterElement_Encoding_DefaultBinary = 585;
+        /// <summary>The ContentFilter_Encoding_DefaultXml Object.</summary>
+        public const uint ContentFilter_Encoding_DefaultXml = 587;
+        /// <summary>The ContentFilter_Encoding_DefaultBinary Object.</summary>
+        public const uint ContentFilter_Encoding_DefaultBinary = 588;
+        /// <summary>The FilterOperand_Encoding_DefaultXml Object.</summary>
+        public const uint FilterOperand_Encoding_DefaultXml = 590;
+        /// <summary>The FilterOperand_Encoding_DefaultBinary Object.</summary>
+        public const uint FilterOperand_Encoding_DefaultBinary = 591;
+        /// <summary>The ElementOperand_Encoding_DefaultXml Object.</summary>
+        public const uint ElementOperand_Encoding_DefaultXml = 593;
+        /// <summary>The ElementOperand_Encoding_DefaultBinary Object.</summary>
+        public const uint ElementOperand_Encoding_DefaultBinary = 594;
+        /// <summary>The LiteralOperand_Encoding_DefaultXml Object.</summary>
+        public const uint LiteralOperand_Encoding_DefaultXml = 596;
+        /// <summary>The LiteralOperand_Encoding_DefaultBinary Object.</summary>
+        public const uint LiteralOperand_Encoding_DefaultBinary = 597;
+        /// <summary>The AttributeOperand_Encoding_DefaultXml Object.</summary>
+        public const uint AttributeOperand_Encoding_DefaultXml = 599;
+        /// <summary>The AttributeOperand_Encoding_DefaultBinary Object.</summary>
+        public const uint AttributeOperand_Encoding_DefaultBinary = 600;
+        /// <summary>The SimpleAttributeOperand_Encoding_DefaultXml Object.</summary>
+        public const uint SimpleAttributeOperand_Encoding_DefaultXml = 602;
+        /// <summary>The SimpleAttributeOperand_Encoding_DefaultBinary Object.</summary>
+        public const uint SimpleAttributeOperand_Encoding_DefaultBinary = 603;
         /// <summary>The ContentFilterElementResult_Encoding_DefaultXml Object.</summary>
         public const uint ContentFilterElementResult_Encoding_DefaultXml = 605;
         /// <summary>The ContentFilterElementResult_Encoding_DefaultBinary Object.</summary>
@@ -452,6 +480,10 @@ namespace Opc.Ua
         public const uint MonitoringFilter_Encoding_DefaultXml = 720;
         /// <summary>The MonitoringFilter_Encoding_DefaultBinary Object.</summary>
         public const uint MonitoringFilter_Encoding_DefaultBinary = 721;
+        /// <summary>The EventFilter_Encoding_DefaultXml Object.</summary>
+        public const uint EventFilter_Encoding_DefaultXml = 726;
+        /// <summary>The EventFilter_Encoding_DefaultBinary Object.</summary>
+        public const uint EventFilter_Encoding_DefaultBinary = 727;
         /// <summary>The MonitoringFilterResult_Encoding_DefaultXml Object.</summary>
         public const uint MonitoringFilterResult_Encoding_DefaultXml = 732;
         /// <summary>The MonitoringFilterResult_Encoding_DefaultBinary Object.</summary>
@@ -1081,8 +1113,14 @@ namespace Opc.Ua
         public const uint TrustListType = 12522;
         /// <summary>The CertificateGroupType ObjectType.</summary>
         public const uint CertificateGroupType = 12555;
+        /// <summary>The ApplicationCertificateType ObjectType.</summary>
+        public const uint ApplicationCertificateType = 12557;
         /// <summary>The HttpsCertificateType ObjectType.</summary>
         public const uint HttpsCertificateType = 12558;
+        /// <summary>The RsaMinApplicationCertificateType ObjectType.</summary>
+        public const uint RsaMinApplicationCertificateType = 12559;
+        /// <summary>The RsaSha256ApplicationCertificateType ObjectType.</summary>
+        public const uint RsaSha256ApplicationCertificateType = 12560;
         /// <summary>The TrustListUpdatedAuditEventType ObjectType.</summary>
         public const uint TrustListUpdatedAuditEventType = 12561;
         /// <summary>The CertificateUpdatedAuditEventType ObjectType.</summary>
@@ -1151,6 +1189,16 @@ namespace Opc.Ua
         public const uint NetworkAddressUrlType = 21147;
         /// <summary>The OrderedListType ObjectType.</summary>
         public const uint OrderedListType = 23518;
+        /// <summary>The EccApplicationCertificateType ObjectType.</summary>
+        public const uint EccApplicationCertificateType = 23537;
+        /// <summary>The EccNistP256ApplicationCertificateType ObjectType.</summary>
+        public const uint EccNistP256ApplicationCertificateType = 23538;
+        /// <summary>The EccNistP384ApplicationCertificateType ObjectType.</summary>
+        public const uint EccNistP384ApplicationCertificateType = 23539;
+        /// <summary>The EccBrainpoolP256r1ApplicationCertificateType ObjectType.</summary>
+        public const uint EccBrainpoolP256r1ApplicationCertificateType = 23540;
+        /// <summary>The EccBrainpoolP384r1ApplicationCertificateType ObjectType.</summary>
+        public const uint EccBrainpoolP384r1ApplicationCertificateType = 23541;
         /// <summary>The AuditClientEventType ObjectType.</summary>
         public const uint AuditClientEventType = 23606;
         /// <summary>The PubSubCapabilitiesType ObjectType.</summary>
@@ -1294,6 +1342,12 @@ namespace Opc.Ua
         public const uint RoleType_AddIdentity = 15624;
         /// <summary>The RoleType_RemoveIdentity Method.</summary>
         public const uint RoleType_RemoveIdentity = 15626;
+        /// <summary>The TemporaryFileTransferType_GenerateFileForRead Method.</summary>
+        public const uint TemporaryFileTransferType_GenerateFileForRead = 15746;
+        /// <summary>The TemporaryFileTransferType_GenerateFileForWrite Method.</summary>
+        public const uint TemporaryFileTransferType_GenerateFileForWrite = 15749;
+        /// <summary>The TemporaryFileTransferType_CloseAndCommit Method.</summary>
+        public const uint TemporaryFileTransferType_CloseAndCommit = 15751;
         /// <summary>The FileTransferStateMachineType_Reset Method.</summary>
         public const uint FileTransferStateMachineType_Reset = 15843;
         /// <summary>The PubSubKeyServiceType_GetSecurityKeys Method.</summary>
@@ -1725,6 +1779,20 @@ namespace Opc.Ua
         public const uint NodeTypeDescription = 573;
         /// <summary>The QueryDataSet DataType.</summary>
         public const uint QueryDataSet = 577;
+        /// <summary>The ContentFilterElement DataType.</summary>
+        public const uint ContentFilterElement = 583;
+        /// <summary>The ContentFilter DataType.</summary>
+        public const uint ContentFilter = 586;
+        /// <summary>The FilterOperand DataType.</summary>
+        public const uint FilterOperand = 589;
+        /// <summary>The ElementOperand DataType.</summary>
+        public const uint ElementOperand = 592;
+        /// <summary>The LiteralOperand DataType.</summary>
+        public const uint LiteralOperand = 595;
+        /// <summary>The AttributeOperand DataType.</summary>
+        public const uint AttributeOperand = 598;
+        /// <summary>The SimpleAttributeOperand DataType.</summary>
+        public const uint SimpleAttributeOperand = 601;
         /// <summary>The ContentFilterElementResult DataType.</summary>
         public const uint ContentFilterElementResult = 604;
         /// <summary>The ContentFilterResult DataType.</summary>
@@ -1793,6 +1861,8 @@ namespace Opc.Ua
         public const uint MonitoringMode = 716;
         /// <summary>The MonitoringFilter DataType.</summary>
         public const uint MonitoringFilter = 719;
+        /// <summary>The EventFilter DataType.</summary>
+        public const uint EventFilter = 725;
         /// <summary>The MonitoringFilterResult DataType.</summary>
         public const uint MonitoringFilterResult = 731;
         /// <summary>The MonitoringParameters DataType.</summary>
