@@ -224,7 +224,7 @@ namespace Opc.Ua
     #endregion
 
     /// <summary>
-    /// The structure types of namespace 0 that carry event filters.
+    /// The structure types of namespace 0 that are or carry event filters and their operands.
     /// </summary>
     public partial class EncodeableFactory
     {
@@ -232,6 +232,11 @@ namespace Opc.Ua
         {
             Add<QueryFirstRequest>(types);
             Add<ReadEventDetails>(types);
+            Add<EventFilter>(types);
+            Add<AttributeOperand>(types);
+            Add<ElementOperand>(types);
+            Add<LiteralOperand>(types);
+            Add<SimpleAttributeOperand>(types);
         }
     }
 }
