@@ -1433,4 +1433,52 @@ namespace Opc.Ua.Programs
         }
     }
     #endregion
+
+    #region ManagedProgramTransitionEventStateActivator Class
+    /// <summary>
+    /// An class for constructing nodes of specific types.
+    /// </summary>
+    /// <exclude />
+    [GeneratedCodeAttribute("Opc.Ua.SourceGeneration.Core", "2.0.3+de5e8b6acf5fba0bedfaa92769ad19ee956ca973")]
+    [ExcludeFromCodeCoverage]
+    public sealed class ManagedProgramTransitionEventStateActivator : NodeStateActivator
+    {
+        /// <summary>
+        /// A singleton used to activate instances.
+        /// </summary>
+        public static readonly ManagedProgramTransitionEventStateActivator Instance = new ManagedProgramTransitionEventStateActivator();
+
+        /// <summary>
+        /// Activates an instance.
+        /// </summary>
+        protected override NodeState CreateInstance(ISystemContext context, NodeState parent)
+        {
+            return OpcUaProgramsExtensions.CreateInstanceOfManagedProgramTransitionEventType(context, parent, default);
+        }
+    }
+    #endregion
+
+    #region ManagedProgramAuditEventStateActivator Class
+    /// <summary>
+    /// An class for constructing nodes of specific types.
+    /// </summary>
+    /// <exclude />
+    [GeneratedCodeAttribute("Opc.Ua.SourceGeneration.Core", "2.0.3+de5e8b6acf5fba0bedfaa92769ad19ee956ca973")]
+    [ExcludeFromCodeCoverage]
+    public sealed class ManagedProgramAuditEventStateActivator : NodeStateActivator
+    {
+        /// <summary>
+        /// A singleton used to activate instances.
+        /// </summary>
+        public static readonly ManagedProgramAuditEventStateActivator Instance = new ManagedProgramAuditEventStateActivator();
+
+        /// <summary>
+        /// Activates an instance.
+        /// </summary>
+        protected override NodeState CreateInstance(ISystemContext context, NodeState parent)
+        {
+            return OpcUaProgramsExtensions.CreateInstanceOfManagedProgramAuditEventType(context, parent, default);
+        }
+    }
+    #endregion
 }
