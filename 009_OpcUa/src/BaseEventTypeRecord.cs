@@ -272,10 +272,10 @@ public record BaseEventTypeRecord : EventRecord, IEquatable<BaseEventTypeRecord>
     private readonly DateTime? m_time;
     private readonly DateTime? m_receiveTime;
     private readonly Variant m_localTime;
-    private readonly LocalizedText? m_message;
+    private readonly LocalizedText m_message;
     private readonly ushort? m_severity;
     private readonly NodeId m_conditionClassId;
-    private readonly LocalizedText? m_conditionClassName;
+    private readonly LocalizedText m_conditionClassName;
     private readonly NodeId[]? m_conditionSubClassId;
     private readonly LocalizedText[]? m_conditionSubClassName;
 
