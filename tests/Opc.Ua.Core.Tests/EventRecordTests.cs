@@ -1,0 +1,66 @@
+using System;
+using System.Linq;
+
+namespace Opc.Ua.Core.Tests
+{
+    public class EventRecordTests
+    {
+        [Fact]
+        public void GeneratedDecoderReadsTheFieldListIntoTheRecord()
+        {
+            var time = new DateTime(2024, 5, 1, 12, 0, 0, DateTimeKind.Utc);
+            Variant[] fields = new Variant[AuditEventTypeRecord.Decoder.StandardFields.Length];
+            fields[0] = Variant.From(new ByteString(new byte[] { 1, 2, 3 }));
+            fields[1] = Variant.From(ObjectTypeIds.AuditEventType);
+            fields[3] = Variant.From("Server");
+            fields[4] = Variant.From(new DateTimeUtc(time));
+            fields[7] = Variant.From(new LocalizedText("en", "Session activated"));
+            fields[8] = Variant.From((ushort)500);
+            fields[14] = Variant.From(true);
+            fields[17] = Variant.From("operator");
+
+            AuditEventTypeRecord record = AuditEventTypeRecord.Decoder.Decode(fields)!;
+
+            Assert.Equal(new ByteString(new byte[] { 1, 2, 3 }), record.EventId);
+            Assert.Equal(ObjectTypeIds.AuditEventType, record.EventType);
+            Assert.Equal("Server", record.SourceName);
+            Assert.Equal(time, record.Time);
+            Assert.Equal("Session activated", record.Message.Text);
+            Assert.Equal((ushort)500, record.Severity);
+            Assert.True(record.Status);
+            Assert.Equal("operator", record.ClientUserId);
+            Assert.Null(record.ReceiveTime);
+            Assert.Null(AuditEventTypeRecord.Decoder.Decode([]));
+        }
+
+        [Fact]
+        public void RegistryFilterSelectsSubtypeFieldsAndDecodesEventsAsTheirSubtype()
+        {
+            var registry = new EventRecordDecoderRegistry();
+            registry.TryRegister(ObjectTypeIds.ConditionType, ConditionTypeRecord.Decoder.StandardFields, ConditionTypeRecord.Decoder.Decode);
+            registry.TryRegister(ObjectTypeIds.AcknowledgeableConditionType, AcknowledgeableConditionTypeRecord.Decoder.StandardFields, AcknowledgeableConditionTypeRecord.Decoder.Decode);
+
+            EventFilter filter = ConditionTypeRecord.EventFilters.Build(registry);
+
+            string[] paths = filter.SelectClauses.Select(x => string.Join("/", x.BrowsePath.Select(n => n.Name))).ToArray();
+            Assert.Equal(ConditionTypeRecord.Decoder.StandardFields.Length + 2, paths.Length);
+            Assert.Contains("AckedState/Id", paths);
+            ContentFilterElement where = Assert.Single(filter.WhereClause.Elements);
+            Assert.Equal(FilterOperator.OfType, where.FilterOperator);
+
+            var conditionId = new NodeId("Boiler/Overheat", 2);
+            Variant[] values = new Variant[paths.Length];
+            values[Array.IndexOf(paths, "EventType")] = Variant.From(ObjectTypeIds.AcknowledgeableConditionType);
+            values[Array.IndexOf(paths, "AckedState/Id")] = Variant.From(true);
+            values[Array.IndexOf(paths, "")] = Variant.From(conditionId);
+
+            Assert.True(registry.TryDecode(filter, values, out EventRecord? record));
+            AcknowledgeableConditionTypeRecord acknowledgeable = Assert.IsType<AcknowledgeableConditionTypeRecord>(record);
+            Assert.True(acknowledgeable.AckedStateId);
+            Assert.Equal(conditionId, acknowledgeable.ConditionId);
+
+            values[Array.IndexOf(paths, "EventType")] = Variant.From(ObjectTypeIds.DialogConditionType);
+            Assert.False(registry.TryDecode(filter, values, out _));
+        }
+    }
+}
