@@ -63,7 +63,7 @@ namespace Opc.Ua.Client
             {
                 // Without a queue, LastValue is returned but not cleared, so repeated calls return
                 // the same value until a new notification replaces it.
-                if (LastValue.IsNull)
+                if (LastValue is null)
                 {
                     values = [];
                 }
