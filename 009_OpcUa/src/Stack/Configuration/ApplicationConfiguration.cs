@@ -355,7 +355,7 @@ namespace Opc.Ua
         /// </summary>
         public void Save(Stream stream, ITelemetryContext telemetry)
         {
-            XmlEncoder.EncodeDocument(stream, ApplicationConfigurationActivator.Instance.XmlName, this, telemetry.Create());
+            XmlEncoder.EncodeDocument(stream, new XmlQualifiedName(nameof(ApplicationConfiguration), Namespaces.OpcUaConfig), this, telemetry.Create());
         }
 
         /// <summary>
