@@ -13,7 +13,7 @@ namespace Opc.Ua.Configuration
     /// <summary>
     /// An OPC UA application instance: its configuration and its application certificates.
     /// </summary>
-    public interface IApplicationInstance
+    public partial interface IApplicationInstance
     {
         /// <summary>
         /// The name of the application.
@@ -51,7 +51,7 @@ namespace Opc.Ua.Configuration
     /// Loads or creates the configuration of an application and checks or creates its
     /// application certificates.
     /// </summary>
-    public class ApplicationInstance : IApplicationInstance
+    public partial class ApplicationInstance : IApplicationInstance
     {
         private readonly ITelemetryContext m_telemetry;
         private readonly ILogger m_logger;
