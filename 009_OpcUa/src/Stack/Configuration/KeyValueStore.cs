@@ -279,5 +279,13 @@ namespace Opc.Ua
         {
             return System.Security.Cryptography.CryptographicOperations.FixedTimeEquals(left, right);
         }
+
+        /// <summary>
+        /// Overwrites a buffer that held key material with zeros.
+        /// </summary>
+        public static void ZeroMemory(Span<byte> buffer)
+        {
+            System.Security.Cryptography.CryptographicOperations.ZeroMemory(buffer);
+        }
     }
 }
