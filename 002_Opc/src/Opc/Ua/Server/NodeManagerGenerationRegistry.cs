@@ -12,7 +12,7 @@ namespace Opc.Ua.Server
     /// Process-local registry of node-manager generations and the physical resource lifetimes
     /// shared by the managers that wrap the same implementation.
     /// </summary>
-    internal sealed class NodeManagerGenerationRegistry
+    internal sealed partial class NodeManagerGenerationRegistry
     {
         public NodeManagerGenerationRegistry() { }
         readonly Lock m_lock = new();
