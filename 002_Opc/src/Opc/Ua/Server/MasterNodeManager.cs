@@ -45,7 +45,7 @@ namespace Opc.Ua.Server
 
         /// <summary>Removes references the node managers hold to nodes of others.</summary>
         ValueTask RemoveReferencesAsync(
-            IDictionary<NodeId, IList<IReference>> references,
+            List<LocalReference> references,
             CancellationToken cancellationToken = default);
     }
 
@@ -287,9 +287,30 @@ namespace Opc.Ua.Server
         }
 
         /// <inheritdoc/>
-        public async ValueTask RemoveReferencesAsync(
-            IDictionary<NodeId, IList<IReference>> references,
+        public ValueTask RemoveReferencesAsync(
+            List<LocalReference> references,
             CancellationToken cancellationToken = default)
+        {
+            var grouped = new Dictionary<NodeId, IList<IReference>>();
+            foreach (LocalReference reference in references ?? [])
+            {
+                if (!grouped.TryGetValue(reference.SourceId, out IList<IReference>? list))
+                {
+                    grouped.Add(reference.SourceId, list = new List<IReference>());
+                }
+
+                list.Add(new NodeStateReference(reference.ReferenceTypeId, reference.IsInverse, reference.TargetId));
+            }
+
+            return RemoveReferencesAsync(grouped, cancellationToken);
+        }
+
+        /// <summary>
+        /// Removes references from the node managers that own their source nodes.
+        /// </summary>
+        internal async ValueTask RemoveReferencesAsync(
+            IDictionary<NodeId, IList<IReference>> references,
+            CancellationToken cancellationToken)
         {
             foreach (IGrouping<IAsyncNodeManager, KeyValuePair<NodeId, IList<IReference>>> group in
                 await GroupBySourceOwnerAsync(references, cancellationToken).ConfigureAwait(false))

@@ -22,7 +22,7 @@ namespace Opc.Ua.Server
             NodeManagerGenerationState state,
             NodeManagerGenerationRegistry.ResourceLifetime? resourceOwnership = null,
             NodeManagerGenerationRegistry? registry = null)
-            : this(slot, number, nodeManager, state, resourceOwnership, null)
+            : this(slot, number, nodeManager, state, resourceOwnership, (NodeManagerGeneration?)null)
         {
             // The private constructor sets Registry to null when there is no facade, so it is
             // assigned here after chaining.
@@ -48,7 +48,7 @@ namespace Opc.Ua.Server
             // shared, and the state argument is not used.
             Gate = facade?.Gate ?? new GenerationGate(
                 state,
-                onStateChanged: ResourceOwnership.NotifyStateChanged);
+                stateChanged: ResourceOwnership.NotifyStateChanged);
             CleanupRecoveryGate = facade?.CleanupRecoveryGate ?? new GenerationGate(
                 NodeManagerGenerationState.Live);
             ForwardingFacade = facade?.Reference;

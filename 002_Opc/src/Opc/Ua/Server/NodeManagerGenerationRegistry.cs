@@ -926,7 +926,7 @@ namespace Opc.Ua.Server
                         foreach (var claim in claims)
                         {
                             claim.Generation.FinishCleanupConfirmationClaim(
-                                claim.Handle, restore: false,
+                                claim.Handle, allowRetry: false,
                                 completed: completed || ConfirmationPending);
                         }
                     }

@@ -436,7 +436,7 @@ namespace Opc.Ua.Server
                         remove,
                         binding,
                         ct),
-                    revalidate: true,
+                    unsubscribe: true,
                     cancellationToken,
                     refreshExisting: true);
             }
@@ -483,7 +483,7 @@ namespace Opc.Ua.Server
                             remove,
                             binding,
                             ct),
-                        revalidate: false,
+                        unsubscribe: false,
                         cancellationToken,
                         refreshExisting)
                     .ConfigureAwait(false);

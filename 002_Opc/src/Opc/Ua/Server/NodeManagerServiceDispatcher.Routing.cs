@@ -468,7 +468,7 @@ namespace Opc.Ua.Server
         /// <summary>
         /// Sets the diagnostics of the response; without any, the array stays null.
         /// </summary>
-        private static void UpdateDiagnostics(
+        private void UpdateDiagnostics(
             OperationContext context,
             bool diagnosticsExist,
             ref DiagnosticInfo[]? diagnosticInfos)
@@ -488,7 +488,7 @@ namespace Opc.Ua.Server
         /// <summary>
         /// Overload for diagnostics held in a list.
         /// </summary>
-        private static void UpdateDiagnostics(
+        private void UpdateDiagnostics(
             OperationContext context,
             bool diagnosticsExist,
             ref List<DiagnosticInfo>? diagnosticInfos)
@@ -1089,40 +1089,42 @@ namespace Opc.Ua.Server
         }
 
         /// <summary>
-        /// Subscribes or unsubscribes an event item through the given call, tracking the
-        /// binding on the generation of the node manager.
+        /// Subscribes an event item again through the given call. An all-events item is bound
+        /// on the current generation of the node manager; revalidate first checks that the event
+        /// manager still holds the item.
         /// </summary>
         private async ValueTask<ServiceResult> DispatchEventSubscriptionAsync(
             IAsyncNodeManager nodeManager,
             IEventMonitoredItem monitoredItem,
             Func<bool, AllEventsBinding, CancellationToken, ValueTask<ServiceResult>> subscribe,
             bool revalidate,
-            bool unsubscribe,
+            bool refreshExisting,
             CancellationToken cancellationToken)
         {
             if (nodeManager == null)
             {
-                return unsubscribe ? ServiceResult.Good : StatusCodes.BadNodeIdUnknown;
+                return StatusCodes.BadNodeIdUnknown;
             }
 
-            if (m_owner.TryGetCurrentGeneration(nodeManager, out NodeManagerGeneration? generation) &&
-                generation != null &&
-                monitoredItem.MonitoringAllEvents)
+            if (revalidate && !Server.EventManager.Contains(monitoredItem))
+            {
+                return StatusCodes.BadMonitoredItemIdInvalid;
+            }
+
+            if (monitoredItem.MonitoringAllEvents &&
+                m_owner.TryGetCurrentGeneration(nodeManager, out NodeManagerGeneration? generation) &&
+                generation != null)
             {
                 return await m_owner.GenerationReconciler.ChangeAllEventsSubscriptionAsync(
                     generation,
                     monitoredItem,
                     subscribe,
-                    unsubscribe,
-                    cancellationToken).ConfigureAwait(false);
+                    unsubscribe: false,
+                    cancellationToken,
+                    refreshExisting).ConfigureAwait(false);
             }
 
-            if (revalidate && !unsubscribe && !Server.EventManager.Contains(monitoredItem))
-            {
-                return StatusCodes.BadMonitoredItemIdInvalid;
-            }
-
-            return await subscribe(unsubscribe, null, cancellationToken).ConfigureAwait(false);
+            return await subscribe(false, null, cancellationToken).ConfigureAwait(false);
         }
 
         /// <summary>
