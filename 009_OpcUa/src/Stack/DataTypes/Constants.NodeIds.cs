@@ -1113,8 +1113,14 @@ namespace Opc.Ua
         public static readonly NodeId TrustListType = new NodeId(Opc.Ua.ObjectTypes.TrustListType);
         /// <summary>The id of the CertificateGroupType ObjectType.</summary>
         public static readonly NodeId CertificateGroupType = new NodeId(Opc.Ua.ObjectTypes.CertificateGroupType);
+        /// <summary>The id of the ApplicationCertificateType ObjectType.</summary>
+        public static readonly NodeId ApplicationCertificateType = new NodeId(Opc.Ua.ObjectTypes.ApplicationCertificateType);
         /// <summary>The id of the HttpsCertificateType ObjectType.</summary>
         public static readonly NodeId HttpsCertificateType = new NodeId(Opc.Ua.ObjectTypes.HttpsCertificateType);
+        /// <summary>The id of the RsaMinApplicationCertificateType ObjectType.</summary>
+        public static readonly NodeId RsaMinApplicationCertificateType = new NodeId(Opc.Ua.ObjectTypes.RsaMinApplicationCertificateType);
+        /// <summary>The id of the RsaSha256ApplicationCertificateType ObjectType.</summary>
+        public static readonly NodeId RsaSha256ApplicationCertificateType = new NodeId(Opc.Ua.ObjectTypes.RsaSha256ApplicationCertificateType);
         /// <summary>The id of the TrustListUpdatedAuditEventType ObjectType.</summary>
         public static readonly NodeId TrustListUpdatedAuditEventType = new NodeId(Opc.Ua.ObjectTypes.TrustListUpdatedAuditEventType);
         /// <summary>The id of the CertificateUpdatedAuditEventType ObjectType.</summary>
@@ -1127,6 +1133,8 @@ namespace Opc.Ua
         public static readonly NodeId PubSubConnectionType = new NodeId(Opc.Ua.ObjectTypes.PubSubConnectionType);
         /// <summary>The id of the AuditConditionResetEventType ObjectType.</summary>
         public static readonly NodeId AuditConditionResetEventType = new NodeId(Opc.Ua.ObjectTypes.AuditConditionResetEventType);
+        /// <summary>The id of the UserCredentialCertificateType ObjectType.</summary>
+        public static readonly NodeId UserCredentialCertificateType = new NodeId(Opc.Ua.ObjectTypes.UserCredentialCertificateType);
         /// <summary>The id of the PubSubStatusEventType ObjectType.</summary>
         public static readonly NodeId PubSubStatusEventType = new NodeId(Opc.Ua.ObjectTypes.PubSubStatusEventType);
         /// <summary>The id of the ConfigurationUpdatedAuditEventType ObjectType.</summary>
@@ -1183,6 +1191,16 @@ namespace Opc.Ua
         public static readonly NodeId NetworkAddressUrlType = new NodeId(Opc.Ua.ObjectTypes.NetworkAddressUrlType);
         /// <summary>The id of the OrderedListType ObjectType.</summary>
         public static readonly NodeId OrderedListType = new NodeId(Opc.Ua.ObjectTypes.OrderedListType);
+        /// <summary>The id of the EccApplicationCertificateType ObjectType.</summary>
+        public static readonly NodeId EccApplicationCertificateType = new NodeId(Opc.Ua.ObjectTypes.EccApplicationCertificateType);
+        /// <summary>The id of the EccNistP256ApplicationCertificateType ObjectType.</summary>
+        public static readonly NodeId EccNistP256ApplicationCertificateType = new NodeId(Opc.Ua.ObjectTypes.EccNistP256ApplicationCertificateType);
+        /// <summary>The id of the EccNistP384ApplicationCertificateType ObjectType.</summary>
+        public static readonly NodeId EccNistP384ApplicationCertificateType = new NodeId(Opc.Ua.ObjectTypes.EccNistP384ApplicationCertificateType);
+        /// <summary>The id of the EccBrainpoolP256r1ApplicationCertificateType ObjectType.</summary>
+        public static readonly NodeId EccBrainpoolP256r1ApplicationCertificateType = new NodeId(Opc.Ua.ObjectTypes.EccBrainpoolP256r1ApplicationCertificateType);
+        /// <summary>The id of the EccBrainpoolP384r1ApplicationCertificateType ObjectType.</summary>
+        public static readonly NodeId EccBrainpoolP384r1ApplicationCertificateType = new NodeId(Opc.Ua.ObjectTypes.EccBrainpoolP384r1ApplicationCertificateType);
         /// <summary>The id of the AuditClientEventType ObjectType.</summary>
         public static readonly NodeId AuditClientEventType = new NodeId(Opc.Ua.ObjectTypes.AuditClientEventType);
         /// <summary>The id of the PubSubCapabilitiesType ObjectType.</summary>

@@ -1113,8 +1113,14 @@ namespace Opc.Ua
         public const uint TrustListType = 12522;
         /// <summary>The CertificateGroupType ObjectType.</summary>
         public const uint CertificateGroupType = 12555;
+        /// <summary>The ApplicationCertificateType ObjectType.</summary>
+        public const uint ApplicationCertificateType = 12557;
         /// <summary>The HttpsCertificateType ObjectType.</summary>
         public const uint HttpsCertificateType = 12558;
+        /// <summary>The RsaMinApplicationCertificateType ObjectType.</summary>
+        public const uint RsaMinApplicationCertificateType = 12559;
+        /// <summary>The RsaSha256ApplicationCertificateType ObjectType.</summary>
+        public const uint RsaSha256ApplicationCertificateType = 12560;
         /// <summary>The TrustListUpdatedAuditEventType ObjectType.</summary>
         public const uint TrustListUpdatedAuditEventType = 12561;
         /// <summary>The CertificateUpdatedAuditEventType ObjectType.</summary>
@@ -1127,6 +1133,8 @@ namespace Opc.Ua
         public const uint PubSubConnectionType = 14209;
         /// <summary>The AuditConditionResetEventType ObjectType.</summary>
         public const uint AuditConditionResetEventType = 15013;
+        /// <summary>The UserCredentialCertificateType ObjectType.</summary>
+        public const uint UserCredentialCertificateType = 15181;
         /// <summary>The PubSubStatusEventType ObjectType.</summary>
         public const uint PubSubStatusEventType = 15535;
         /// <summary>The ConfigurationUpdatedAuditEventType ObjectType.</summary>
@@ -1183,6 +1191,16 @@ namespace Opc.Ua
         public const uint NetworkAddressUrlType = 21147;
         /// <summary>The OrderedListType ObjectType.</summary>
         public const uint OrderedListType = 23518;
+        /// <summary>The EccApplicationCertificateType ObjectType.</summary>
+        public const uint EccApplicationCertificateType = 23537;
+        /// <summary>The EccNistP256ApplicationCertificateType ObjectType.</summary>
+        public const uint EccNistP256ApplicationCertificateType = 23538;
+        /// <summary>The EccNistP384ApplicationCertificateType ObjectType.</summary>
+        public const uint EccNistP384ApplicationCertificateType = 23539;
+        /// <summary>The EccBrainpoolP256r1ApplicationCertificateType ObjectType.</summary>
+        public const uint EccBrainpoolP256r1ApplicationCertificateType = 23540;
+        /// <summary>The EccBrainpoolP384r1ApplicationCertificateType ObjectType.</summary>
+        public const uint EccBrainpoolP384r1ApplicationCertificateType = 23541;
         /// <summary>The AuditClientEventType ObjectType.</summary>
         public const uint AuditClientEventType = 23606;
         /// <summary>The PubSubCapabilitiesType ObjectType.</summary>
