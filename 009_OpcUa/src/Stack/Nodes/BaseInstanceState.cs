@@ -10,7 +10,6 @@ namespace Opc.Ua
     public abstract partial class BaseInstanceState : NodeState
     {
         private NodeId m_typeDefinitionId;
-        private NodeId m_modellingRuleId;
         private NodeId m_referenceTypeId;
 
         /// <summary>
@@ -40,22 +39,6 @@ namespace Opc.Ua
                     ChangeMasks |= NodeStateChangeMasks.References;
                 }
                 m_typeDefinitionId = value;
-            }
-        }
-
-        /// <summary>
-        /// The modelling rule, set on the declarations of a type.
-        /// </summary>
-        public NodeId ModellingRuleId
-        {
-            get => m_modellingRuleId;
-            set
-            {
-                if (m_modellingRuleId != value)
-                {
-                    ChangeMasks |= NodeStateChangeMasks.References;
-                }
-                m_modellingRuleId = value;
             }
         }
 
@@ -127,9 +110,9 @@ namespace Opc.Ua
                 {
                     ReferenceTypeId = instance.m_referenceTypeId;
                 }
-                if (m_modellingRuleId.IsNull && Parent != null && Parent.IsPartOfTypeHierarchy)
+                if (ModellingRuleId.IsNull && Parent != null && Parent.IsPartOfTypeHierarchy)
                 {
-                    ModellingRuleId = instance.m_modellingRuleId;
+                    ModellingRuleId = instance.ModellingRuleId;
                 }
             }
             base.Initialize(context, source);
@@ -143,9 +126,9 @@ namespace Opc.Ua
             {
                 references.Add(new NodeStateReference(ReferenceTypeIds.HasTypeDefinition, false, m_typeDefinitionId));
             }
-            if (!m_modellingRuleId.IsNull)
+            if (!ModellingRuleId.IsNull)
             {
-                references.Add(new NodeStateReference(ReferenceTypeIds.HasModellingRule, false, m_modellingRuleId));
+                references.Add(new NodeStateReference(ReferenceTypeIds.HasModellingRule, false, ModellingRuleId));
             }
             if (Parent != null)
             {
@@ -159,7 +142,6 @@ namespace Opc.Ua
             if (target is BaseInstanceState instance)
             {
                 instance.m_typeDefinitionId = m_typeDefinitionId;
-                instance.m_modellingRuleId = m_modellingRuleId;
                 instance.m_referenceTypeId = m_referenceTypeId;
                 instance.Parent ??= Parent;
             }
@@ -171,7 +153,6 @@ namespace Opc.Ua
         {
             return node is BaseInstanceState instance &&
                 instance.m_typeDefinitionId == m_typeDefinitionId &&
-                instance.m_modellingRuleId == m_modellingRuleId &&
                 instance.m_referenceTypeId == m_referenceTypeId &&
                 base.DeepEquals(node);
         }

@@ -71,6 +71,17 @@ namespace Opc.Ua
             set => SetChild("Severity", value);
         }
 
+        /// <summary>The time zone of the source.</summary>
+        public PropertyState<TimeZoneDataType> LocalTime
+        {
+            get => GetChild<PropertyState<TimeZoneDataType>>("LocalTime");
+            set => SetChild("LocalTime", value);
+        }
+
+        /// <summary>Creates or replaces LocalTime.</summary>
+        public PropertyState<TimeZoneDataType> CreateOrReplaceLocalTime(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+            => CreateOrReplaceChild(context, "LocalTime", replacement, assignInstanceNodeIds, () => NewProperty<TimeZoneDataType>(DataTypeIds.TimeZoneDataType));
+
         /// <summary>Creates or replaces EventId.</summary>
         public PropertyState<ByteString> CreateOrReplaceEventId(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "EventId", replacement, assignInstanceNodeIds, () => NewProperty<ByteString>((uint)BuiltInType.ByteString));

@@ -230,6 +230,36 @@ namespace Opc.Ua
             return CreateOrReplaceChild(context, BrowseNames.OutputArguments, replacement, assignInstanceNodeIds, NewArgumentsProperty);
         }
 
+        /// <summary>
+        /// Declares the arguments the method's type gives it, unless it has them.
+        /// </summary>
+        public void DeclareArguments(ISystemContext context, ArrayOf<Argument> inputArguments, ArrayOf<Argument> outputArguments)
+        {
+            if (!inputArguments.IsEmpty && InputArguments == null)
+            {
+                CreateOrReplaceInputArguments(context, null, false).Value = inputArguments;
+            }
+            if (!outputArguments.IsEmpty && OutputArguments == null)
+            {
+                CreateOrReplaceOutputArguments(context, null, false).Value = outputArguments;
+            }
+        }
+
+        /// <summary>
+        /// An argument declaration.
+        /// </summary>
+        public static Argument NewArgument(string name, NodeId dataTypeId, int valueRank = ValueRanks.Scalar)
+        {
+            return new Argument
+            {
+                Name = name,
+                DataType = dataTypeId,
+                ValueRank = valueRank,
+                ArrayDimensions = valueRank >= ValueRanks.OneDimension ? new ArrayOf<uint>(new uint[valueRank]) : default,
+                Description = LocalizedText.Null
+            };
+        }
+
         private PropertyState<ArrayOf<Argument>> NewArgumentsProperty()
         {
             PropertyState<ArrayOf<Argument>> property = PropertyState<ArrayOf<Argument>>.With<StructureBuilder<Argument>>(this);

@@ -57,6 +57,7 @@ namespace Opc.Ua
         private ArrayOf<RolePermissionType> m_userRolePermissions;
         private AccessRestrictionType? m_accessRestrictions;
         private long m_permissionVersion;
+        private NodeId m_modellingRuleId;
         private readonly List<BaseInstanceState> m_children = [];
         private readonly ReferenceDictionary<NodeState> m_references = new();
         private readonly ReferenceDictionary<NodeState> m_notifiers = new();
@@ -222,6 +223,22 @@ namespace Opc.Ua
         public long PermissionVersion => Interlocked.Read(ref m_permissionVersion);
 
         /// <summary>
+        /// The modelling rule, set on the declarations of a type.
+        /// </summary>
+        public NodeId ModellingRuleId
+        {
+            get => m_modellingRuleId;
+            set
+            {
+                if (m_modellingRuleId != value)
+                {
+                    ChangeMasks |= NodeStateChangeMasks.References;
+                }
+                m_modellingRuleId = value;
+            }
+        }
+
+        /// <summary>
         /// The numeric identifier the model gives the node.
         /// </summary>
         public uint NumericId { get; set; }
@@ -332,6 +349,7 @@ namespace Opc.Ua
                 DisplayName = displayName;
             }
             Initialize(context);
+            InitializeOptionalChildren(context);
             if (!nodeId.IsNull)
             {
                 NodeId = nodeId;
@@ -437,10 +455,21 @@ namespace Opc.Ua
         }
 
         /// <summary>
-        /// Builds the optional children that were added but not yet initialized.
+        /// Builds the optional children that were added but not yet initialized from their
+        /// type model.
         /// </summary>
         protected virtual void InitializeOptionalChildren(ISystemContext context)
         {
+            List<BaseInstanceState> children;
+            lock (m_children)
+            {
+                children = m_children.FindAll(NeedsOptionalInitialization);
+            }
+            foreach (BaseInstanceState child in children)
+            {
+                child.m_initialized = true;
+                child.Initialize(context);
+            }
         }
 
         /// <summary>
@@ -750,6 +779,8 @@ namespace Opc.Ua
                     child = create();
                     child.Parent ??= this;
                     SetChild(name, child);
+                    child.Initialize(context);
+                    child.m_initialized = true;
                 }
                 if (replacement != null)
                 {
@@ -767,7 +798,7 @@ namespace Opc.Ua
         /// <summary>
         /// A new property of a child the type declares, holding values of T.
         /// </summary>
-        protected PropertyState<T> NewProperty<T>(uint dataTypeId, int valueRank = ValueRanks.Scalar)
+        protected PropertyState<T> NewProperty<T>(NodeId dataTypeId, int valueRank = ValueRanks.Scalar)
         {
             return DeclareVariable(PropertyState<T>.With<VariantBuilder>(this), dataTypeId, valueRank, VariableTypeIds.PropertyType, ReferenceTypeIds.HasProperty);
         }
@@ -781,19 +812,32 @@ namespace Opc.Ua
         }
 
         /// <summary>
+        /// A new method of a child the type declares, with its arguments.
+        /// </summary>
+        protected MethodState NewMethod(ArrayOf<Argument> inputArguments = default, ArrayOf<Argument> outputArguments = default)
+        {
+            var method = new MethodState(this) { ReferenceTypeId = ReferenceTypeIds.HasComponent };
+            method.DeclareArguments(null, inputArguments, outputArguments);
+            return method;
+        }
+
+        /// <summary>
         /// Gives a variable of a child the type declares its data type, rank, type definition
         /// and reference from the parent.
         /// </summary>
-        protected static T DeclareVariable<T>(T variable, uint dataTypeId, int valueRank, NodeId typeDefinitionId, NodeId referenceTypeId)
+        protected static T DeclareVariable<T>(T variable, NodeId dataTypeId, int valueRank, NodeId typeDefinitionId, NodeId referenceTypeId)
             where T : BaseVariableState
         {
-            variable.DataType = new NodeId(dataTypeId);
+            variable.DataType = dataTypeId;
             variable.ValueRank = valueRank;
             if (valueRank >= ValueRanks.OneDimension)
             {
                 variable.ArrayDimensions = new ArrayOf<uint>(new uint[valueRank]);
             }
-            variable.TypeDefinitionId = typeDefinitionId;
+            if (!typeDefinitionId.IsNull)
+            {
+                variable.TypeDefinitionId = typeDefinitionId;
+            }
             variable.ReferenceTypeId = referenceTypeId;
             return variable;
         }
@@ -805,9 +849,23 @@ namespace Opc.Ua
         protected static T DeclareInstance<T>(T instance, NodeId typeDefinitionId, NodeId referenceTypeId)
             where T : BaseInstanceState
         {
-            instance.TypeDefinitionId = typeDefinitionId;
+            if (!typeDefinitionId.IsNull)
+            {
+                instance.TypeDefinitionId = typeDefinitionId;
+            }
             instance.ReferenceTypeId = referenceTypeId;
             return instance;
+        }
+
+        /// <summary>
+        /// Gives an added optional child the node id asked for, if any.
+        /// </summary>
+        protected static void SetRequestedNodeId(NodeState child, NodeId nodeId)
+        {
+            if (!nodeId.IsNull)
+            {
+                child.NodeId = nodeId;
+            }
         }
 
         /// <summary>
@@ -1275,6 +1333,7 @@ namespace Opc.Ua
             target.m_rolePermissions = m_rolePermissions;
             target.m_userRolePermissions = m_userRolePermissions;
             target.m_accessRestrictions = m_accessRestrictions;
+            target.m_modellingRuleId = m_modellingRuleId;
             target.NumericId = NumericId;
             target.Handle = Handle;
             target.Specification = Specification;
@@ -1319,6 +1378,7 @@ namespace Opc.Ua
                 node.m_displayName != m_displayName ||
                 node.m_description != m_description ||
                 node.m_writeMask != m_writeMask ||
+                node.m_modellingRuleId != m_modellingRuleId ||
                 node.m_userWriteMask != m_userWriteMask ||
                 node.m_rolePermissions.Count != m_rolePermissions.Count ||
                 node.m_accessRestrictions != m_accessRestrictions)

@@ -67,6 +67,28 @@ namespace Opc.Ua
             set => SetChild("LastTransition", value);
         }
 
+        /// <summary>The states the machine can be in.</summary>
+        public PropertyState<ArrayOf<NodeId>> AvailableStates
+        {
+            get => GetChild<PropertyState<ArrayOf<NodeId>>>("AvailableStates");
+            set => SetChild("AvailableStates", value);
+        }
+
+        /// <summary>The transitions the machine can make.</summary>
+        public PropertyState<ArrayOf<NodeId>> AvailableTransitions
+        {
+            get => GetChild<PropertyState<ArrayOf<NodeId>>>("AvailableTransitions");
+            set => SetChild("AvailableTransitions", value);
+        }
+
+        /// <summary>Creates or replaces AvailableStates.</summary>
+        public PropertyState<ArrayOf<NodeId>> CreateOrReplaceAvailableStates(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+            => CreateOrReplaceChild(context, "AvailableStates", replacement, assignInstanceNodeIds, () => NewProperty<ArrayOf<NodeId>>((uint)BuiltInType.NodeId, ValueRanks.OneDimension));
+
+        /// <summary>Creates or replaces AvailableTransitions.</summary>
+        public PropertyState<ArrayOf<NodeId>> CreateOrReplaceAvailableTransitions(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+            => CreateOrReplaceChild(context, "AvailableTransitions", replacement, assignInstanceNodeIds, () => NewProperty<ArrayOf<NodeId>>((uint)BuiltInType.NodeId, ValueRanks.OneDimension));
+
         /// <summary>Creates or replaces CurrentState.</summary>
         public StateVariableState CreateOrReplaceCurrentState(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "CurrentState", replacement, assignInstanceNodeIds, () => StateVariables.Declare(new StateVariableState(this), 2755u));
