@@ -63,6 +63,24 @@ namespace Opc.Ua.Core.Tests
         }
 
         [Fact]
+        public void TypedMethodStateDecodesInputsAndEncodesOutputs()
+        {
+            SystemContext context = NewContext();
+            var trustList = new TrustListState(null);
+            trustList.Create(context, new NodeId("TrustList", 1), new QualifiedName("TrustList", 1), default, false);
+            uint masks = 0;
+            trustList.OpenWithMasks.OnCall = (_, _, _, m, ref uint handle) => { masks = m; handle = 42; return ServiceResult.Good; };
+
+            var outputs = new List<Variant>();
+            ServiceResult result = trustList.OpenWithMasks.Call(context, trustList.NodeId, [Variant.From(3u)], new List<ServiceResult>(), outputs);
+
+            Assert.True(ServiceResult.IsGood(result));
+            Assert.Equal(3u, masks);
+            Assert.Equal(42u, outputs[0].GetValue<uint>());
+            Assert.NotNull(trustList.Size);
+        }
+
+        [Fact]
         public void ValueWriteChecksAccessLevelAndDataType()
         {
             SystemContext context = NewContext();

@@ -967,15 +967,12 @@ namespace Opc.Ua
         /// </summary>
         public virtual void GetReferences(ISystemContext context, IList<IReference> references)
         {
-            foreach (IReference reference in GetExplicitReferences())
-            {
-                references.Add(reference);
-            }
+            var found = new List<IReference>();
             lock (m_notifiers)
             {
                 foreach (KeyValuePair<IReference, NodeState> notifier in m_notifiers)
                 {
-                    references.Add(new NodeStateReference(notifier.Key.ReferenceTypeId, notifier.Key.IsInverse, notifier.Value));
+                    found.Add(new NodeStateReference(notifier.Key.ReferenceTypeId, notifier.Key.IsInverse, notifier.Value));
                 }
             }
             var children = new List<BaseInstanceState>();
@@ -983,9 +980,19 @@ namespace Opc.Ua
             foreach (BaseInstanceState child in children)
             {
                 NodeId referenceTypeId = child.ReferenceTypeId.IsNull ? child.GetDefaultReferenceTypeId() : child.ReferenceTypeId;
-                references.Add(new NodeStateReference(referenceTypeId, false, child));
+                found.Add(new NodeStateReference(referenceTypeId, false, child));
             }
-            GetImpliedReferences(context, references);
+            GetImpliedReferences(context, found);
+            found.AddRange(GetExplicitReferences());
+            // A reference the node holds and one its attributes imply are reported once.
+            var reported = new HashSet<IReference>(ReferenceComparer.Default);
+            foreach (IReference reference in found)
+            {
+                if (reported.Add(reference))
+                {
+                    references.Add(reference);
+                }
+            }
         }
 
         /// <summary>

@@ -323,43 +323,4 @@ namespace Opc.Ua.Programs
     {
         public const string Uri = "http://opcfoundation.org/UA/SDK/Programs/";
     }
-
-    /// <summary>
-    /// The ids of the object types of the programs model.
-    /// </summary>
-    public static partial class ObjectTypeIds
-    {
-        /// <summary>The ManagedProgramType.</summary>
-        public static readonly ExpandedNodeId ManagedProgramType = new(1001u, ProgramsNamespace.Uri);
-
-        /// <summary>The ManagedProgramTransitionEventType.</summary>
-        public static readonly ExpandedNodeId ManagedProgramTransitionEventType = new(1002u, ProgramsNamespace.Uri);
-
-        /// <summary>The ManagedProgramAuditEventType.</summary>
-        public static readonly ExpandedNodeId ManagedProgramAuditEventType = new(1003u, ProgramsNamespace.Uri);
-    }
-
-    /// <summary>
-    /// The ids of the methods of the programs model.
-    /// </summary>
-    public static partial class MethodIds
-    {
-        /// <summary>ManagedProgramType Start.</summary>
-        public static readonly ExpandedNodeId ManagedProgramType_Start = new(2001u, ProgramsNamespace.Uri);
-
-        /// <summary>ManagedProgramType Suspend.</summary>
-        public static readonly ExpandedNodeId ManagedProgramType_Suspend = new(2002u, ProgramsNamespace.Uri);
-
-        /// <summary>ManagedProgramType Resume.</summary>
-        public static readonly ExpandedNodeId ManagedProgramType_Resume = new(2003u, ProgramsNamespace.Uri);
-
-        /// <summary>ManagedProgramType Halt.</summary>
-        public static readonly ExpandedNodeId ManagedProgramType_Halt = new(2004u, ProgramsNamespace.Uri);
-
-        /// <summary>ManagedProgramType Reset.</summary>
-        public static readonly ExpandedNodeId ManagedProgramType_Reset = new(2005u, ProgramsNamespace.Uri);
-
-        /// <summary>ManagedProgramType Create.</summary>
-        public static readonly ExpandedNodeId ManagedProgramType_Create = new(2006u, ProgramsNamespace.Uri);
-    }
 }
