@@ -69,7 +69,7 @@ namespace Opc.Ua.Core.Tests
             var trustList = new TrustListState(null);
             trustList.Create(context, new NodeId("TrustList", 1), new QualifiedName("TrustList", 1), default, false);
             uint masks = 0;
-            trustList.OpenWithMasks.OnCall = (_, _, _, m, ref uint handle) => { masks = m; handle = 42; return ServiceResult.Good; };
+            trustList.OpenWithMasks.OnCall = (_, _, _, m, ref handle) => { masks = m; handle = 42; return ServiceResult.Good; };
 
             var outputs = new List<Variant>();
             ServiceResult result = trustList.OpenWithMasks.Call(context, trustList.NodeId, [Variant.From(3u)], new List<ServiceResult>(), outputs);

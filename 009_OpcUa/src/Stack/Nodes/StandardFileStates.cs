@@ -162,7 +162,7 @@ namespace Opc.Ua
             => CreateOrReplaceChild(context, "SetPosition", replacement, assignInstanceNodeIds, () => DeclareInstance(new SetPositionMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <inheritdoc/>
-        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => ObjectTypeIds.FileType;
+        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => new NodeId(11575u);
 
         /// <inheritdoc/>
         protected override void Initialize(ISystemContext context)
@@ -319,7 +319,7 @@ namespace Opc.Ua
             => CreateOrReplaceChild(context, "ExportNamespace", replacement, assignInstanceNodeIds, () => NewMethod(default, default));
 
         /// <inheritdoc/>
-        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => ObjectTypeIds.AddressSpaceFileType;
+        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => new NodeId(11595u);
     }
 
     /// <summary>

@@ -627,7 +627,7 @@ namespace Opc.Ua
         }
 
         /// <inheritdoc/>
-        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => ObjectTypeIds.ServerConfigurationType;
+        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => new NodeId(12581u);
 
         /// <inheritdoc/>
         protected override void Initialize(ISystemContext context)
