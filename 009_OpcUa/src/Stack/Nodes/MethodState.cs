@@ -213,7 +213,7 @@ namespace Opc.Ua
         /// </summary>
         public PropertyState<ArrayOf<Argument>> CreateOrReplaceInputArguments(
             ISystemContext context,
-            BaseInstanceState replacement,
+            BaseInstanceState replacement = null,
             bool assignInstanceNodeIds = true)
         {
             return CreateOrReplaceChild(context, BrowseNames.InputArguments, replacement, assignInstanceNodeIds, NewArgumentsProperty);
@@ -224,7 +224,7 @@ namespace Opc.Ua
         /// </summary>
         public PropertyState<ArrayOf<Argument>> CreateOrReplaceOutputArguments(
             ISystemContext context,
-            BaseInstanceState replacement,
+            BaseInstanceState replacement = null,
             bool assignInstanceNodeIds = true)
         {
             return CreateOrReplaceChild(context, BrowseNames.OutputArguments, replacement, assignInstanceNodeIds, NewArgumentsProperty);
