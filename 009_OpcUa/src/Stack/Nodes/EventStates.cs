@@ -79,39 +79,39 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces LocalTime.</summary>
-        public PropertyState<TimeZoneDataType> CreateOrReplaceLocalTime(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<TimeZoneDataType> CreateOrReplaceLocalTime(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "LocalTime", replacement, assignInstanceNodeIds, () => NewProperty<TimeZoneDataType>(DataTypeIds.TimeZoneDataType));
 
         /// <summary>Creates or replaces EventId.</summary>
-        public PropertyState<ByteString> CreateOrReplaceEventId(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ByteString> CreateOrReplaceEventId(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "EventId", replacement, assignInstanceNodeIds, () => NewProperty<ByteString>((uint)BuiltInType.ByteString));
 
         /// <summary>Creates or replaces EventType.</summary>
-        public PropertyState<NodeId> CreateOrReplaceEventType(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<NodeId> CreateOrReplaceEventType(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "EventType", replacement, assignInstanceNodeIds, () => NewProperty<NodeId>((uint)BuiltInType.NodeId));
 
         /// <summary>Creates or replaces SourceNode.</summary>
-        public PropertyState<NodeId> CreateOrReplaceSourceNode(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<NodeId> CreateOrReplaceSourceNode(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "SourceNode", replacement, assignInstanceNodeIds, () => NewProperty<NodeId>((uint)BuiltInType.NodeId));
 
         /// <summary>Creates or replaces SourceName.</summary>
-        public PropertyState<string> CreateOrReplaceSourceName(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<string> CreateOrReplaceSourceName(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "SourceName", replacement, assignInstanceNodeIds, () => NewProperty<string>((uint)BuiltInType.String));
 
         /// <summary>Creates or replaces Time.</summary>
-        public PropertyState<DateTimeUtc> CreateOrReplaceTime(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<DateTimeUtc> CreateOrReplaceTime(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Time", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(UtcTime));
 
         /// <summary>Creates or replaces ReceiveTime.</summary>
-        public PropertyState<DateTimeUtc> CreateOrReplaceReceiveTime(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<DateTimeUtc> CreateOrReplaceReceiveTime(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ReceiveTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(UtcTime));
 
         /// <summary>Creates or replaces Message.</summary>
-        public PropertyState<LocalizedText> CreateOrReplaceMessage(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<LocalizedText> CreateOrReplaceMessage(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Message", replacement, assignInstanceNodeIds, () => NewProperty<LocalizedText>((uint)BuiltInType.LocalizedText));
 
         /// <summary>Creates or replaces Severity.</summary>
-        public PropertyState<ushort> CreateOrReplaceSeverity(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ushort> CreateOrReplaceSeverity(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Severity", replacement, assignInstanceNodeIds, () => NewProperty<ushort>((uint)BuiltInType.UInt16));
 
         /// <summary>
@@ -206,23 +206,23 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ActionTimeStamp.</summary>
-        public PropertyState<DateTimeUtc> CreateOrReplaceActionTimeStamp(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<DateTimeUtc> CreateOrReplaceActionTimeStamp(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ActionTimeStamp", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(UtcTime));
 
         /// <summary>Creates or replaces Status.</summary>
-        public PropertyState<bool> CreateOrReplaceStatus(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<bool> CreateOrReplaceStatus(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Status", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean));
 
         /// <summary>Creates or replaces ServerId.</summary>
-        public PropertyState<string> CreateOrReplaceServerId(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<string> CreateOrReplaceServerId(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ServerId", replacement, assignInstanceNodeIds, () => NewProperty<string>((uint)BuiltInType.String));
 
         /// <summary>Creates or replaces ClientAuditEntryId.</summary>
-        public PropertyState<string> CreateOrReplaceClientAuditEntryId(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<string> CreateOrReplaceClientAuditEntryId(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ClientAuditEntryId", replacement, assignInstanceNodeIds, () => NewProperty<string>((uint)BuiltInType.String));
 
         /// <summary>Creates or replaces ClientUserId.</summary>
-        public PropertyState<string> CreateOrReplaceClientUserId(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<string> CreateOrReplaceClientUserId(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ClientUserId", replacement, assignInstanceNodeIds, () => NewProperty<string>((uint)BuiltInType.String));
 
         /// <inheritdoc/>
@@ -289,11 +289,11 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces MethodId.</summary>
-        public PropertyState<NodeId> CreateOrReplaceMethodId(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<NodeId> CreateOrReplaceMethodId(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "MethodId", replacement, assignInstanceNodeIds, () => NewProperty<NodeId>((uint)BuiltInType.NodeId));
 
         /// <summary>Creates or replaces InputArguments.</summary>
-        public PropertyState<ArrayOf<Variant>> CreateOrReplaceInputArguments(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ArrayOf<Variant>> CreateOrReplaceInputArguments(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "InputArguments", replacement, assignInstanceNodeIds, () => NewProperty<ArrayOf<Variant>>((uint)BuiltInType.Variant, ValueRanks.OneDimension));
 
         /// <inheritdoc/>
@@ -336,11 +336,11 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces OldStateId.</summary>
-        public PropertyState CreateOrReplaceOldStateId(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState CreateOrReplaceOldStateId(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "OldStateId", replacement, assignInstanceNodeIds, () => NewProperty());
 
         /// <summary>Creates or replaces NewStateId.</summary>
-        public PropertyState CreateOrReplaceNewStateId(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState CreateOrReplaceNewStateId(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "NewStateId", replacement, assignInstanceNodeIds, () => NewProperty());
 
         /// <inheritdoc/>
@@ -376,7 +376,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces TransitionNumber.</summary>
-        public PropertyState<uint> CreateOrReplaceTransitionNumber(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<uint> CreateOrReplaceTransitionNumber(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "TransitionNumber", replacement, assignInstanceNodeIds, () => NewProperty<uint>((uint)BuiltInType.UInt32));
 
         /// <inheritdoc/>
@@ -425,15 +425,15 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Transition.</summary>
-        public TransitionVariableState CreateOrReplaceTransition(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public TransitionVariableState CreateOrReplaceTransition(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Transition", replacement, assignInstanceNodeIds, () => StateVariables.Declare(new TransitionVariableState(this), 2762u));
 
         /// <summary>Creates or replaces FromState.</summary>
-        public StateVariableState CreateOrReplaceFromState(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public StateVariableState CreateOrReplaceFromState(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "FromState", replacement, assignInstanceNodeIds, () => StateVariables.Declare(new StateVariableState(this), 2755u));
 
         /// <summary>Creates or replaces ToState.</summary>
-        public StateVariableState CreateOrReplaceToState(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public StateVariableState CreateOrReplaceToState(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ToState", replacement, assignInstanceNodeIds, () => StateVariables.Declare(new StateVariableState(this), 2755u));
 
         /// <inheritdoc/>
@@ -470,7 +470,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces IntermediateResult.</summary>
-        public BaseDataVariableState CreateOrReplaceIntermediateResult(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public BaseDataVariableState CreateOrReplaceIntermediateResult(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "IntermediateResult", replacement, assignInstanceNodeIds,
                 () => DeclareVariable(new BaseDataVariableState(this), (uint)BuiltInType.Variant, ValueRanks.Scalar, VariableTypeIds.BaseDataVariableType, ReferenceTypeIds.HasComponent));
 

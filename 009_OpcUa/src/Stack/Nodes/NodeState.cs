@@ -26,6 +26,11 @@ namespace Opc.Ua
     public delegate void NodeStateChangedHandler(ISystemContext context, NodeState node, NodeStateChangeMasks changes);
 
     /// <summary>
+    /// Called when a node's change masks are cleared after a change, asynchronously.
+    /// </summary>
+    public delegate ValueTask NodeStateChangedAsyncHandler(ISystemContext context, NodeState node, NodeStateChangeMasks changes, CancellationToken cancellationToken);
+
+    /// <summary>
     /// Called when an attribute is read; may change the value returned.
     /// </summary>
     public delegate ServiceResult NodeAttributeEventHandler<T>(ISystemContext context, NodeState node, ref T value);
@@ -272,6 +277,11 @@ namespace Opc.Ua
         /// Called by ClearChangeMasks when something changed.
         /// </summary>
         public NodeStateChangedHandler OnStateChanged;
+
+        /// <summary>
+        /// Called by ClearChangeMasksAsync when something changed.
+        /// </summary>
+        public NodeStateChangedAsyncHandler OnStateChangedAsync;
 
         /// <summary>
         /// Called when the RolePermissions attribute is read.
@@ -1282,6 +1292,32 @@ namespace Opc.Ua
             {
                 ChangeMasks = NodeStateChangeMasks.None;
                 OnStateChanged?.Invoke(context, this, changes);
+            }
+        }
+        /// <summary>
+        /// Tells OnStateChanged and OnStateChangedAsync what changed and clears the masks, of
+        /// the children too when asked.
+        /// </summary>
+        public async ValueTask ClearChangeMasksAsync(ISystemContext context, bool includeChildren, CancellationToken cancellationToken = default)
+        {
+            if (includeChildren)
+            {
+                var children = new List<BaseInstanceState>();
+                GetChildren(context, children);
+                foreach (BaseInstanceState child in children)
+                {
+                    await child.ClearChangeMasksAsync(context, true, cancellationToken).ConfigureAwait(false);
+                }
+            }
+            NodeStateChangeMasks changes = ChangeMasks;
+            if (changes != NodeStateChangeMasks.None)
+            {
+                ChangeMasks = NodeStateChangeMasks.None;
+                OnStateChanged?.Invoke(context, this, changes);
+                if (OnStateChangedAsync != null)
+                {
+                    await OnStateChangedAsync(context, this, changes, cancellationToken).ConfigureAwait(false);
+                }
             }
         }
         #endregion

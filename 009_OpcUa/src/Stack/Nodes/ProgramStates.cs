@@ -83,24 +83,24 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Deletable.</summary>
-        public PropertyState<bool> CreateOrReplaceDeletable(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<bool> CreateOrReplaceDeletable(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Deletable", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean));
 
         /// <summary>Creates or replaces AutoDelete.</summary>
-        public PropertyState<bool> CreateOrReplaceAutoDelete(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<bool> CreateOrReplaceAutoDelete(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "AutoDelete", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean));
 
         /// <summary>Creates or replaces RecycleCount.</summary>
-        public PropertyState<int> CreateOrReplaceRecycleCount(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<int> CreateOrReplaceRecycleCount(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "RecycleCount", replacement, assignInstanceNodeIds, () => NewProperty<int>((uint)BuiltInType.Int32));
 
         /// <summary>Creates or replaces ProgramDiagnostic.</summary>
-        public ProgramDiagnostic2State CreateOrReplaceProgramDiagnostic(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public ProgramDiagnostic2State CreateOrReplaceProgramDiagnostic(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ProgramDiagnostic", replacement, assignInstanceNodeIds,
                 () => DeclareVariable(new ProgramDiagnostic2State(this), ProgramDiagnostic2State.DataTypeId, ValueRanks.Scalar, new NodeId(ProgramDiagnostic2State.TypeId), ReferenceTypeIds.HasComponent));
 
         /// <summary>Creates or replaces FinalResultData.</summary>
-        public BaseObjectState CreateOrReplaceFinalResultData(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public BaseObjectState CreateOrReplaceFinalResultData(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "FinalResultData", replacement, assignInstanceNodeIds,
                 () => DeclareInstance(new BaseObjectState(this), ObjectTypeIds.BaseObjectType, ReferenceTypeIds.HasComponent));
 

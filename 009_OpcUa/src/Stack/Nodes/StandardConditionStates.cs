@@ -26,7 +26,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Id.</summary>
-        public new PropertyState<bool> CreateOrReplaceId(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public new PropertyState<bool> CreateOrReplaceId(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Id", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean, ValueRanks.Scalar));
 
         /// <summary>When the state last changed.</summary>
@@ -37,7 +37,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces TransitionTime.</summary>
-        public PropertyState<DateTimeUtc> CreateOrReplaceTransitionTime(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<DateTimeUtc> CreateOrReplaceTransitionTime(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "TransitionTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(new NodeId(294u), ValueRanks.Scalar));
 
         /// <summary>When the effective state last changed.</summary>
@@ -48,7 +48,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces EffectiveTransitionTime.</summary>
-        public PropertyState<DateTimeUtc> CreateOrReplaceEffectiveTransitionTime(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<DateTimeUtc> CreateOrReplaceEffectiveTransitionTime(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "EffectiveTransitionTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(new NodeId(294u), ValueRanks.Scalar));
 
         /// <summary>The name of the true state.</summary>
@@ -59,7 +59,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces TrueState.</summary>
-        public PropertyState<LocalizedText> CreateOrReplaceTrueState(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<LocalizedText> CreateOrReplaceTrueState(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "TrueState", replacement, assignInstanceNodeIds, () => NewProperty<LocalizedText>((uint)BuiltInType.LocalizedText, ValueRanks.Scalar));
 
         /// <summary>The name of the false state.</summary>
@@ -70,7 +70,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces FalseState.</summary>
-        public PropertyState<LocalizedText> CreateOrReplaceFalseState(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<LocalizedText> CreateOrReplaceFalseState(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "FalseState", replacement, assignInstanceNodeIds, () => NewProperty<LocalizedText>((uint)BuiltInType.LocalizedText, ValueRanks.Scalar));
 
         /// <inheritdoc/>
@@ -105,7 +105,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces SourceTimestamp.</summary>
-        public PropertyState<DateTimeUtc> CreateOrReplaceSourceTimestamp(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<DateTimeUtc> CreateOrReplaceSourceTimestamp(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "SourceTimestamp", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(new NodeId(294u), ValueRanks.Scalar));
 
         /// <inheritdoc/>
@@ -140,7 +140,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ConditionClassId.</summary>
-        public PropertyState<NodeId> CreateOrReplaceConditionClassId(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<NodeId> CreateOrReplaceConditionClassId(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ConditionClassId", replacement, assignInstanceNodeIds, () => NewProperty<NodeId>((uint)BuiltInType.NodeId, ValueRanks.Scalar));
 
         /// <summary>The name of the class.</summary>
@@ -151,7 +151,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ConditionClassName.</summary>
-        public PropertyState<LocalizedText> CreateOrReplaceConditionClassName(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<LocalizedText> CreateOrReplaceConditionClassName(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ConditionClassName", replacement, assignInstanceNodeIds, () => NewProperty<LocalizedText>((uint)BuiltInType.LocalizedText, ValueRanks.Scalar));
 
         /// <summary>The sub-classes of the condition.</summary>
@@ -162,7 +162,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ConditionSubClassId.</summary>
-        public PropertyState<ArrayOf<NodeId>> CreateOrReplaceConditionSubClassId(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ArrayOf<NodeId>> CreateOrReplaceConditionSubClassId(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ConditionSubClassId", replacement, assignInstanceNodeIds, () => NewProperty<ArrayOf<NodeId>>((uint)BuiltInType.NodeId, ValueRanks.OneDimension));
 
         /// <summary>The names of the sub-classes.</summary>
@@ -173,7 +173,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ConditionSubClassName.</summary>
-        public PropertyState<ArrayOf<LocalizedText>> CreateOrReplaceConditionSubClassName(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ArrayOf<LocalizedText>> CreateOrReplaceConditionSubClassName(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ConditionSubClassName", replacement, assignInstanceNodeIds, () => NewProperty<ArrayOf<LocalizedText>>((uint)BuiltInType.LocalizedText, ValueRanks.OneDimension));
 
         /// <summary>The name of the condition.</summary>
@@ -184,7 +184,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ConditionName.</summary>
-        public PropertyState<string> CreateOrReplaceConditionName(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<string> CreateOrReplaceConditionName(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ConditionName", replacement, assignInstanceNodeIds, () => NewProperty<string>((uint)BuiltInType.String, ValueRanks.Scalar));
 
         /// <summary>The branch of the condition.</summary>
@@ -195,7 +195,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces BranchId.</summary>
-        public PropertyState<NodeId> CreateOrReplaceBranchId(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<NodeId> CreateOrReplaceBranchId(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "BranchId", replacement, assignInstanceNodeIds, () => NewProperty<NodeId>((uint)BuiltInType.NodeId, ValueRanks.Scalar));
 
         /// <summary>True while the condition is of interest.</summary>
@@ -206,7 +206,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Retain.</summary>
-        public PropertyState<bool> CreateOrReplaceRetain(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<bool> CreateOrReplaceRetain(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Retain", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean, ValueRanks.Scalar));
 
         /// <summary>True when the condition supports filtered retain.</summary>
@@ -217,7 +217,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces SupportsFilteredRetain.</summary>
-        public PropertyState<bool> CreateOrReplaceSupportsFilteredRetain(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<bool> CreateOrReplaceSupportsFilteredRetain(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "SupportsFilteredRetain", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean, ValueRanks.Scalar));
 
         /// <summary>Whether the condition is enabled.</summary>
@@ -228,7 +228,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces EnabledState.</summary>
-        public TwoStateVariableState CreateOrReplaceEnabledState(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public TwoStateVariableState CreateOrReplaceEnabledState(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "EnabledState", replacement, assignInstanceNodeIds, () => DeclareVariable(new TwoStateVariableState(this), (uint)BuiltInType.LocalizedText, ValueRanks.Scalar, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>The quality of the condition source.</summary>
@@ -239,7 +239,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Quality.</summary>
-        public ConditionVariableState CreateOrReplaceQuality(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public ConditionVariableState CreateOrReplaceQuality(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Quality", replacement, assignInstanceNodeIds, () => DeclareVariable(new ConditionVariableState(this), (uint)BuiltInType.StatusCode, ValueRanks.Scalar, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>The previous severity.</summary>
@@ -250,7 +250,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces LastSeverity.</summary>
-        public ConditionVariableState CreateOrReplaceLastSeverity(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public ConditionVariableState CreateOrReplaceLastSeverity(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "LastSeverity", replacement, assignInstanceNodeIds, () => DeclareVariable(new ConditionVariableState(this), (uint)BuiltInType.UInt16, ValueRanks.Scalar, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>The last comment.</summary>
@@ -261,7 +261,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Comment.</summary>
-        public ConditionVariableState CreateOrReplaceComment(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public ConditionVariableState CreateOrReplaceComment(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Comment", replacement, assignInstanceNodeIds, () => DeclareVariable(new ConditionVariableState(this), (uint)BuiltInType.LocalizedText, ValueRanks.Scalar, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>The user of the last comment.</summary>
@@ -272,7 +272,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ClientUserId.</summary>
-        public PropertyState<string> CreateOrReplaceClientUserId(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<string> CreateOrReplaceClientUserId(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ClientUserId", replacement, assignInstanceNodeIds, () => NewProperty<string>((uint)BuiltInType.String, ValueRanks.Scalar));
 
         /// <summary>Disables the condition.</summary>
@@ -283,7 +283,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Disable.</summary>
-        public MethodState CreateOrReplaceDisable(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public MethodState CreateOrReplaceDisable(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Disable", replacement, assignInstanceNodeIds, () => NewMethod(default, default));
 
         /// <summary>Enables the condition.</summary>
@@ -294,7 +294,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Enable.</summary>
-        public MethodState CreateOrReplaceEnable(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public MethodState CreateOrReplaceEnable(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Enable", replacement, assignInstanceNodeIds, () => NewMethod(default, default));
 
         /// <summary>Adds a comment.</summary>
@@ -305,7 +305,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces AddComment.</summary>
-        public MethodState CreateOrReplaceAddComment(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public MethodState CreateOrReplaceAddComment(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "AddComment", replacement, assignInstanceNodeIds, () => NewMethod([MethodState.NewArgument("EventId", (uint)BuiltInType.ByteString, ValueRanks.Scalar), MethodState.NewArgument("Comment", (uint)BuiltInType.LocalizedText, ValueRanks.Scalar)], default));
 
         /// <inheritdoc/>
@@ -352,7 +352,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces AckedState.</summary>
-        public TwoStateVariableState CreateOrReplaceAckedState(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public TwoStateVariableState CreateOrReplaceAckedState(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "AckedState", replacement, assignInstanceNodeIds, () => DeclareVariable(new TwoStateVariableState(this), (uint)BuiltInType.LocalizedText, ValueRanks.Scalar, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Whether the condition is confirmed.</summary>
@@ -363,7 +363,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ConfirmedState.</summary>
-        public TwoStateVariableState CreateOrReplaceConfirmedState(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public TwoStateVariableState CreateOrReplaceConfirmedState(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ConfirmedState", replacement, assignInstanceNodeIds, () => DeclareVariable(new TwoStateVariableState(this), (uint)BuiltInType.LocalizedText, ValueRanks.Scalar, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Acknowledges the condition.</summary>
@@ -374,7 +374,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Acknowledge.</summary>
-        public MethodState CreateOrReplaceAcknowledge(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public MethodState CreateOrReplaceAcknowledge(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Acknowledge", replacement, assignInstanceNodeIds, () => NewMethod([MethodState.NewArgument("EventId", (uint)BuiltInType.ByteString, ValueRanks.Scalar), MethodState.NewArgument("Comment", (uint)BuiltInType.LocalizedText, ValueRanks.Scalar)], default));
 
         /// <summary>Confirms the condition.</summary>
@@ -385,7 +385,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Confirm.</summary>
-        public MethodState CreateOrReplaceConfirm(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public MethodState CreateOrReplaceConfirm(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Confirm", replacement, assignInstanceNodeIds, () => NewMethod([MethodState.NewArgument("EventId", (uint)BuiltInType.ByteString, ValueRanks.Scalar), MethodState.NewArgument("Comment", (uint)BuiltInType.LocalizedText, ValueRanks.Scalar)], default));
 
         /// <inheritdoc/>
@@ -421,7 +421,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ActiveState.</summary>
-        public TwoStateVariableState CreateOrReplaceActiveState(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public TwoStateVariableState CreateOrReplaceActiveState(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ActiveState", replacement, assignInstanceNodeIds, () => DeclareVariable(new TwoStateVariableState(this), (uint)BuiltInType.LocalizedText, ValueRanks.Scalar, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>The node the alarm watches.</summary>
@@ -432,7 +432,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces InputNode.</summary>
-        public PropertyState<NodeId> CreateOrReplaceInputNode(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<NodeId> CreateOrReplaceInputNode(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "InputNode", replacement, assignInstanceNodeIds, () => NewProperty<NodeId>((uint)BuiltInType.NodeId, ValueRanks.Scalar));
 
         /// <summary>Whether the alarm is suppressed.</summary>
@@ -443,7 +443,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces SuppressedState.</summary>
-        public TwoStateVariableState CreateOrReplaceSuppressedState(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public TwoStateVariableState CreateOrReplaceSuppressedState(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "SuppressedState", replacement, assignInstanceNodeIds, () => DeclareVariable(new TwoStateVariableState(this), (uint)BuiltInType.LocalizedText, ValueRanks.Scalar, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Whether the alarm is out of service.</summary>
@@ -454,7 +454,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces OutOfServiceState.</summary>
-        public TwoStateVariableState CreateOrReplaceOutOfServiceState(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public TwoStateVariableState CreateOrReplaceOutOfServiceState(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "OutOfServiceState", replacement, assignInstanceNodeIds, () => DeclareVariable(new TwoStateVariableState(this), (uint)BuiltInType.LocalizedText, ValueRanks.Scalar, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>The shelving state.</summary>
@@ -465,7 +465,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ShelvingState.</summary>
-        public ShelvedStateMachineState CreateOrReplaceShelvingState(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public ShelvedStateMachineState CreateOrReplaceShelvingState(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ShelvingState", replacement, assignInstanceNodeIds, () => DeclareInstance(new ShelvedStateMachineState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>True when the alarm is suppressed or shelved.</summary>
@@ -476,7 +476,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces SuppressedOrShelved.</summary>
-        public PropertyState<bool> CreateOrReplaceSuppressedOrShelved(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<bool> CreateOrReplaceSuppressedOrShelved(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "SuppressedOrShelved", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean, ValueRanks.Scalar));
 
         /// <summary>How long the alarm may stay shelved.</summary>
@@ -487,7 +487,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces MaxTimeShelved.</summary>
-        public PropertyState<double> CreateOrReplaceMaxTimeShelved(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<double> CreateOrReplaceMaxTimeShelved(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "MaxTimeShelved", replacement, assignInstanceNodeIds, () => NewProperty<double>(new NodeId(290u), ValueRanks.Scalar));
 
         /// <summary>True when the alarm sounds.</summary>
@@ -498,7 +498,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces AudibleEnabled.</summary>
-        public PropertyState<bool> CreateOrReplaceAudibleEnabled(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<bool> CreateOrReplaceAudibleEnabled(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "AudibleEnabled", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean, ValueRanks.Scalar));
 
         /// <summary>The sound of the alarm.</summary>
@@ -509,7 +509,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces AudibleSound.</summary>
-        public PropertyState<ByteString> CreateOrReplaceAudibleSound(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ByteString> CreateOrReplaceAudibleSound(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "AudibleSound", replacement, assignInstanceNodeIds, () => NewProperty<ByteString>(new NodeId(16307u), ValueRanks.Scalar));
 
         /// <summary>Whether the alarm is silenced.</summary>
@@ -520,7 +520,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces SilenceState.</summary>
-        public TwoStateVariableState CreateOrReplaceSilenceState(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public TwoStateVariableState CreateOrReplaceSilenceState(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "SilenceState", replacement, assignInstanceNodeIds, () => DeclareVariable(new TwoStateVariableState(this), (uint)BuiltInType.LocalizedText, ValueRanks.Scalar, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>How long the input must stay active.</summary>
@@ -531,7 +531,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces OnDelay.</summary>
-        public PropertyState<double> CreateOrReplaceOnDelay(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<double> CreateOrReplaceOnDelay(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "OnDelay", replacement, assignInstanceNodeIds, () => NewProperty<double>(new NodeId(290u), ValueRanks.Scalar));
 
         /// <summary>How long the input must stay inactive.</summary>
@@ -542,7 +542,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces OffDelay.</summary>
-        public PropertyState<double> CreateOrReplaceOffDelay(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<double> CreateOrReplaceOffDelay(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "OffDelay", replacement, assignInstanceNodeIds, () => NewProperty<double>(new NodeId(290u), ValueRanks.Scalar));
 
         /// <summary>True when the alarm was the first of its group.</summary>
@@ -553,7 +553,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces FirstInGroupFlag.</summary>
-        public PropertyState<bool> CreateOrReplaceFirstInGroupFlag(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<bool> CreateOrReplaceFirstInGroupFlag(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "FirstInGroupFlag", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean, ValueRanks.Scalar));
 
         /// <summary>The group of the alarm.</summary>
@@ -564,7 +564,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces FirstInGroup.</summary>
-        public AlarmGroupState CreateOrReplaceFirstInGroup(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public AlarmGroupState CreateOrReplaceFirstInGroup(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "FirstInGroup", replacement, assignInstanceNodeIds, () => DeclareInstance(new AlarmGroupState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Whether the alarm is latched.</summary>
@@ -575,7 +575,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces LatchedState.</summary>
-        public TwoStateVariableState CreateOrReplaceLatchedState(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public TwoStateVariableState CreateOrReplaceLatchedState(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "LatchedState", replacement, assignInstanceNodeIds, () => DeclareVariable(new TwoStateVariableState(this), (uint)BuiltInType.LocalizedText, ValueRanks.Scalar, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>When the alarm sounds again.</summary>
@@ -586,7 +586,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ReAlarmTime.</summary>
-        public PropertyState<double> CreateOrReplaceReAlarmTime(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<double> CreateOrReplaceReAlarmTime(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ReAlarmTime", replacement, assignInstanceNodeIds, () => NewProperty<double>(new NodeId(290u), ValueRanks.Scalar));
 
         /// <summary>How often the alarm sounded again.</summary>
@@ -597,7 +597,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ReAlarmRepeatCount.</summary>
-        public PropertyState<short> CreateOrReplaceReAlarmRepeatCount(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<short> CreateOrReplaceReAlarmRepeatCount(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ReAlarmRepeatCount", replacement, assignInstanceNodeIds, () => NewProperty<short>((uint)BuiltInType.Int16, ValueRanks.Scalar));
 
         /// <summary>Silences the alarm.</summary>
@@ -608,7 +608,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Silence.</summary>
-        public MethodState CreateOrReplaceSilence(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public MethodState CreateOrReplaceSilence(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Silence", replacement, assignInstanceNodeIds, () => NewMethod(default, default));
 
         /// <summary>Suppresses the alarm.</summary>
@@ -619,7 +619,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Suppress.</summary>
-        public MethodState CreateOrReplaceSuppress(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public MethodState CreateOrReplaceSuppress(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Suppress", replacement, assignInstanceNodeIds, () => NewMethod(default, default));
 
         /// <summary>Suppresses the alarm with a comment.</summary>
@@ -630,7 +630,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Suppress2.</summary>
-        public MethodState CreateOrReplaceSuppress2(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public MethodState CreateOrReplaceSuppress2(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Suppress2", replacement, assignInstanceNodeIds, () => NewMethod([MethodState.NewArgument("Comment", (uint)BuiltInType.LocalizedText, ValueRanks.Scalar)], default));
 
         /// <summary>Ends the suppression.</summary>
@@ -641,7 +641,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Unsuppress.</summary>
-        public MethodState CreateOrReplaceUnsuppress(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public MethodState CreateOrReplaceUnsuppress(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Unsuppress", replacement, assignInstanceNodeIds, () => NewMethod(default, default));
 
         /// <summary>Ends the suppression with a comment.</summary>
@@ -652,7 +652,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Unsuppress2.</summary>
-        public MethodState CreateOrReplaceUnsuppress2(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public MethodState CreateOrReplaceUnsuppress2(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Unsuppress2", replacement, assignInstanceNodeIds, () => NewMethod([MethodState.NewArgument("Comment", (uint)BuiltInType.LocalizedText, ValueRanks.Scalar)], default));
 
         /// <summary>Takes the alarm out of service.</summary>
@@ -663,7 +663,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces RemoveFromService.</summary>
-        public MethodState CreateOrReplaceRemoveFromService(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public MethodState CreateOrReplaceRemoveFromService(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "RemoveFromService", replacement, assignInstanceNodeIds, () => NewMethod(default, default));
 
         /// <summary>Takes the alarm out of service with a comment.</summary>
@@ -674,7 +674,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces RemoveFromService2.</summary>
-        public MethodState CreateOrReplaceRemoveFromService2(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public MethodState CreateOrReplaceRemoveFromService2(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "RemoveFromService2", replacement, assignInstanceNodeIds, () => NewMethod([MethodState.NewArgument("Comment", (uint)BuiltInType.LocalizedText, ValueRanks.Scalar)], default));
 
         /// <summary>Puts the alarm in service.</summary>
@@ -685,7 +685,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces PlaceInService.</summary>
-        public MethodState CreateOrReplacePlaceInService(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public MethodState CreateOrReplacePlaceInService(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "PlaceInService", replacement, assignInstanceNodeIds, () => NewMethod(default, default));
 
         /// <summary>Puts the alarm in service with a comment.</summary>
@@ -696,7 +696,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces PlaceInService2.</summary>
-        public MethodState CreateOrReplacePlaceInService2(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public MethodState CreateOrReplacePlaceInService2(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "PlaceInService2", replacement, assignInstanceNodeIds, () => NewMethod([MethodState.NewArgument("Comment", (uint)BuiltInType.LocalizedText, ValueRanks.Scalar)], default));
 
         /// <summary>Resets a latched alarm.</summary>
@@ -707,7 +707,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Reset.</summary>
-        public MethodState CreateOrReplaceReset(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public MethodState CreateOrReplaceReset(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Reset", replacement, assignInstanceNodeIds, () => NewMethod(default, default));
 
         /// <summary>Resets a latched alarm with a comment.</summary>
@@ -718,7 +718,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Reset2.</summary>
-        public MethodState CreateOrReplaceReset2(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public MethodState CreateOrReplaceReset2(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Reset2", replacement, assignInstanceNodeIds, () => NewMethod([MethodState.NewArgument("Comment", (uint)BuiltInType.LocalizedText, ValueRanks.Scalar)], default));
 
         /// <summary>Returns the groups of the alarm.</summary>
@@ -729,7 +729,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces GetGroupMemberships.</summary>
-        public MethodState CreateOrReplaceGetGroupMemberships(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public MethodState CreateOrReplaceGetGroupMemberships(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "GetGroupMemberships", replacement, assignInstanceNodeIds, () => NewMethod(default, [MethodState.NewArgument("Groups", (uint)BuiltInType.NodeId, ValueRanks.OneDimension)]));
 
         /// <inheritdoc/>
@@ -766,7 +766,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces UnshelveTime.</summary>
-        public PropertyState<double> CreateOrReplaceUnshelveTime(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<double> CreateOrReplaceUnshelveTime(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "UnshelveTime", replacement, assignInstanceNodeIds, () => NewProperty<double>(new NodeId(290u), ValueRanks.Scalar));
 
         /// <summary>Shelves the alarm for a time.</summary>
@@ -777,7 +777,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces TimedShelve.</summary>
-        public MethodState CreateOrReplaceTimedShelve(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public MethodState CreateOrReplaceTimedShelve(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "TimedShelve", replacement, assignInstanceNodeIds, () => NewMethod([MethodState.NewArgument("ShelvingTime", new NodeId(290u), ValueRanks.Scalar)], default));
 
         /// <summary>Shelves the alarm for a time with a comment.</summary>
@@ -788,7 +788,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces TimedShelve2.</summary>
-        public MethodState CreateOrReplaceTimedShelve2(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public MethodState CreateOrReplaceTimedShelve2(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "TimedShelve2", replacement, assignInstanceNodeIds, () => NewMethod([MethodState.NewArgument("ShelvingTime", new NodeId(290u), ValueRanks.Scalar), MethodState.NewArgument("Comment", (uint)BuiltInType.LocalizedText, ValueRanks.Scalar)], default));
 
         /// <summary>Unshelves the alarm.</summary>
@@ -799,7 +799,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Unshelve.</summary>
-        public MethodState CreateOrReplaceUnshelve(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public MethodState CreateOrReplaceUnshelve(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Unshelve", replacement, assignInstanceNodeIds, () => NewMethod(default, default));
 
         /// <summary>Unshelves the alarm with a comment.</summary>
@@ -810,7 +810,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Unshelve2.</summary>
-        public MethodState CreateOrReplaceUnshelve2(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public MethodState CreateOrReplaceUnshelve2(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Unshelve2", replacement, assignInstanceNodeIds, () => NewMethod([MethodState.NewArgument("Comment", (uint)BuiltInType.LocalizedText, ValueRanks.Scalar)], default));
 
         /// <summary>Shelves the alarm until it clears.</summary>
@@ -821,7 +821,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces OneShotShelve.</summary>
-        public MethodState CreateOrReplaceOneShotShelve(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public MethodState CreateOrReplaceOneShotShelve(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "OneShotShelve", replacement, assignInstanceNodeIds, () => NewMethod(default, default));
 
         /// <summary>Shelves the alarm until it clears with a comment.</summary>
@@ -832,7 +832,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces OneShotShelve2.</summary>
-        public MethodState CreateOrReplaceOneShotShelve2(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public MethodState CreateOrReplaceOneShotShelve2(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "OneShotShelve2", replacement, assignInstanceNodeIds, () => NewMethod([MethodState.NewArgument("Comment", (uint)BuiltInType.LocalizedText, ValueRanks.Scalar)], default));
 
         /// <inheritdoc/>
@@ -904,7 +904,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces NormalState.</summary>
-        public PropertyState<NodeId> CreateOrReplaceNormalState(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<NodeId> CreateOrReplaceNormalState(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "NormalState", replacement, assignInstanceNodeIds, () => NewProperty<NodeId>((uint)BuiltInType.NodeId, ValueRanks.Scalar));
 
         /// <inheritdoc/>
@@ -956,7 +956,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ExpirationDate.</summary>
-        public PropertyState<DateTimeUtc> CreateOrReplaceExpirationDate(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<DateTimeUtc> CreateOrReplaceExpirationDate(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ExpirationDate", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(new NodeId(13u), ValueRanks.Scalar));
 
         /// <summary>How long before expiry the alarm is raised.</summary>
@@ -967,7 +967,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ExpirationLimit.</summary>
-        public PropertyState<double> CreateOrReplaceExpirationLimit(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<double> CreateOrReplaceExpirationLimit(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ExpirationLimit", replacement, assignInstanceNodeIds, () => NewProperty<double>(new NodeId(290u), ValueRanks.Scalar));
 
         /// <summary>The type of the certificate.</summary>
@@ -978,7 +978,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces CertificateType.</summary>
-        public PropertyState<NodeId> CreateOrReplaceCertificateType(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<NodeId> CreateOrReplaceCertificateType(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "CertificateType", replacement, assignInstanceNodeIds, () => NewProperty<NodeId>((uint)BuiltInType.NodeId, ValueRanks.Scalar));
 
         /// <summary>The certificate.</summary>
@@ -989,7 +989,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Certificate.</summary>
-        public PropertyState<ByteString> CreateOrReplaceCertificate(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ByteString> CreateOrReplaceCertificate(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Certificate", replacement, assignInstanceNodeIds, () => NewProperty<ByteString>((uint)BuiltInType.ByteString, ValueRanks.Scalar));
 
         /// <inheritdoc/>
@@ -1026,7 +1026,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces TrustListId.</summary>
-        public PropertyState<NodeId> CreateOrReplaceTrustListId(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<NodeId> CreateOrReplaceTrustListId(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "TrustListId", replacement, assignInstanceNodeIds, () => NewProperty<NodeId>((uint)BuiltInType.NodeId, ValueRanks.Scalar));
 
         /// <summary>When the trust list was last updated.</summary>
@@ -1037,7 +1037,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces LastUpdateTime.</summary>
-        public PropertyState<DateTimeUtc> CreateOrReplaceLastUpdateTime(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<DateTimeUtc> CreateOrReplaceLastUpdateTime(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "LastUpdateTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(new NodeId(294u), ValueRanks.Scalar));
 
         /// <summary>How often the trust list should be updated.</summary>
@@ -1048,7 +1048,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces UpdateFrequency.</summary>
-        public PropertyState<double> CreateOrReplaceUpdateFrequency(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<double> CreateOrReplaceUpdateFrequency(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "UpdateFrequency", replacement, assignInstanceNodeIds, () => NewProperty<double>(new NodeId(290u), ValueRanks.Scalar));
 
         /// <inheritdoc/>

@@ -26,7 +26,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Size.</summary>
-        public PropertyState<ulong> CreateOrReplaceSize(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ulong> CreateOrReplaceSize(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Size", replacement, assignInstanceNodeIds, () => NewProperty<ulong>((uint)BuiltInType.UInt64, ValueRanks.Scalar));
 
         /// <summary>True when the file can be written.</summary>
@@ -37,7 +37,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Writable.</summary>
-        public PropertyState<bool> CreateOrReplaceWritable(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<bool> CreateOrReplaceWritable(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Writable", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean, ValueRanks.Scalar));
 
         /// <summary>True when the current user can write the file.</summary>
@@ -48,7 +48,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces UserWritable.</summary>
-        public PropertyState<bool> CreateOrReplaceUserWritable(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<bool> CreateOrReplaceUserWritable(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "UserWritable", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean, ValueRanks.Scalar));
 
         /// <summary>How many handles are open.</summary>
@@ -59,7 +59,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces OpenCount.</summary>
-        public PropertyState<ushort> CreateOrReplaceOpenCount(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ushort> CreateOrReplaceOpenCount(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "OpenCount", replacement, assignInstanceNodeIds, () => NewProperty<ushort>((uint)BuiltInType.UInt16, ValueRanks.Scalar));
 
         /// <summary>The media type of the file.</summary>
@@ -70,7 +70,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces MimeType.</summary>
-        public PropertyState<string> CreateOrReplaceMimeType(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<string> CreateOrReplaceMimeType(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "MimeType", replacement, assignInstanceNodeIds, () => NewProperty<string>((uint)BuiltInType.String, ValueRanks.Scalar));
 
         /// <summary>The largest byte string Read returns.</summary>
@@ -81,7 +81,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces MaxByteStringLength.</summary>
-        public PropertyState<uint> CreateOrReplaceMaxByteStringLength(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<uint> CreateOrReplaceMaxByteStringLength(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "MaxByteStringLength", replacement, assignInstanceNodeIds, () => NewProperty<uint>((uint)BuiltInType.UInt32, ValueRanks.Scalar));
 
         /// <summary>When the file was last changed.</summary>
@@ -92,7 +92,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces LastModifiedTime.</summary>
-        public PropertyState<DateTimeUtc> CreateOrReplaceLastModifiedTime(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<DateTimeUtc> CreateOrReplaceLastModifiedTime(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "LastModifiedTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(new NodeId(294u), ValueRanks.Scalar));
 
         /// <summary>Opens the file.</summary>
@@ -103,7 +103,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Open.</summary>
-        public OpenMethodState CreateOrReplaceOpen(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public OpenMethodState CreateOrReplaceOpen(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Open", replacement, assignInstanceNodeIds, () => DeclareInstance(new OpenMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Closes a handle.</summary>
@@ -114,7 +114,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Close.</summary>
-        public CloseMethodState CreateOrReplaceClose(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public CloseMethodState CreateOrReplaceClose(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Close", replacement, assignInstanceNodeIds, () => DeclareInstance(new CloseMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Reads from the file.</summary>
@@ -125,7 +125,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Read.</summary>
-        public ReadMethodState CreateOrReplaceRead(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public ReadMethodState CreateOrReplaceRead(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Read", replacement, assignInstanceNodeIds, () => DeclareInstance(new ReadMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Writes to the file.</summary>
@@ -136,7 +136,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Write.</summary>
-        public WriteMethodState CreateOrReplaceWrite(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public WriteMethodState CreateOrReplaceWrite(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Write", replacement, assignInstanceNodeIds, () => DeclareInstance(new WriteMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Returns the position of a handle.</summary>
@@ -147,7 +147,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces GetPosition.</summary>
-        public GetPositionMethodState CreateOrReplaceGetPosition(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public GetPositionMethodState CreateOrReplaceGetPosition(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "GetPosition", replacement, assignInstanceNodeIds, () => DeclareInstance(new GetPositionMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Sets the position of a handle.</summary>
@@ -158,7 +158,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces SetPosition.</summary>
-        public SetPositionMethodState CreateOrReplaceSetPosition(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public SetPositionMethodState CreateOrReplaceSetPosition(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "SetPosition", replacement, assignInstanceNodeIds, () => DeclareInstance(new SetPositionMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <inheritdoc/>
@@ -202,7 +202,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces LastUpdateTime.</summary>
-        public PropertyState<DateTimeUtc> CreateOrReplaceLastUpdateTime(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<DateTimeUtc> CreateOrReplaceLastUpdateTime(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "LastUpdateTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(new NodeId(294u), ValueRanks.Scalar));
 
         /// <summary>How often the trust list should be read.</summary>
@@ -213,7 +213,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces UpdateFrequency.</summary>
-        public PropertyState<double> CreateOrReplaceUpdateFrequency(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<double> CreateOrReplaceUpdateFrequency(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "UpdateFrequency", replacement, assignInstanceNodeIds, () => NewProperty<double>(new NodeId(290u), ValueRanks.Scalar));
 
         /// <summary>How long a handle may stay idle.</summary>
@@ -224,7 +224,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ActivityTimeout.</summary>
-        public PropertyState<double> CreateOrReplaceActivityTimeout(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<double> CreateOrReplaceActivityTimeout(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ActivityTimeout", replacement, assignInstanceNodeIds, () => NewProperty<double>(new NodeId(290u), ValueRanks.Scalar));
 
         /// <summary>The validation options applied by default.</summary>
@@ -235,7 +235,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces DefaultValidationOptions.</summary>
-        public PropertyState<uint> CreateOrReplaceDefaultValidationOptions(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<uint> CreateOrReplaceDefaultValidationOptions(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "DefaultValidationOptions", replacement, assignInstanceNodeIds, () => NewProperty<uint>(DataTypeIds.TrustListValidationOptions, ValueRanks.Scalar));
 
         /// <summary>Opens the parts of the trust list the masks select.</summary>
@@ -246,7 +246,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces OpenWithMasks.</summary>
-        public OpenWithMasksMethodState CreateOrReplaceOpenWithMasks(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public OpenWithMasksMethodState CreateOrReplaceOpenWithMasks(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "OpenWithMasks", replacement, assignInstanceNodeIds, () => DeclareInstance(new OpenWithMasksMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Closes a handle opened for writing and applies the trust list.</summary>
@@ -257,7 +257,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces CloseAndUpdate.</summary>
-        public CloseAndUpdateMethodState CreateOrReplaceCloseAndUpdate(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public CloseAndUpdateMethodState CreateOrReplaceCloseAndUpdate(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "CloseAndUpdate", replacement, assignInstanceNodeIds, () => DeclareInstance(new CloseAndUpdateMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Adds a certificate.</summary>
@@ -268,7 +268,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces AddCertificate.</summary>
-        public AddCertificateMethodState CreateOrReplaceAddCertificate(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public AddCertificateMethodState CreateOrReplaceAddCertificate(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "AddCertificate", replacement, assignInstanceNodeIds, () => DeclareInstance(new AddCertificateMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Removes a certificate.</summary>
@@ -279,7 +279,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces RemoveCertificate.</summary>
-        public RemoveCertificateMethodState CreateOrReplaceRemoveCertificate(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public RemoveCertificateMethodState CreateOrReplaceRemoveCertificate(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "RemoveCertificate", replacement, assignInstanceNodeIds, () => DeclareInstance(new RemoveCertificateMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <inheritdoc/>
@@ -315,7 +315,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ExportNamespace.</summary>
-        public MethodState CreateOrReplaceExportNamespace(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public MethodState CreateOrReplaceExportNamespace(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ExportNamespace", replacement, assignInstanceNodeIds, () => NewMethod(default, default));
 
         /// <inheritdoc/>
@@ -343,7 +343,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces LastUpdateTime.</summary>
-        public PropertyState<DateTimeUtc> CreateOrReplaceLastUpdateTime(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<DateTimeUtc> CreateOrReplaceLastUpdateTime(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "LastUpdateTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(new NodeId(294u), ValueRanks.Scalar));
 
         /// <summary>The version of the configuration.</summary>
@@ -354,7 +354,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces CurrentVersion.</summary>
-        public PropertyState<uint> CreateOrReplaceCurrentVersion(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<uint> CreateOrReplaceCurrentVersion(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "CurrentVersion", replacement, assignInstanceNodeIds, () => NewProperty<uint>(new NodeId(20998u), ValueRanks.Scalar));
 
         /// <summary>How long a handle may stay idle.</summary>
@@ -365,7 +365,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ActivityTimeout.</summary>
-        public PropertyState<double> CreateOrReplaceActivityTimeout(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<double> CreateOrReplaceActivityTimeout(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ActivityTimeout", replacement, assignInstanceNodeIds, () => NewProperty<double>(new NodeId(290u), ValueRanks.Scalar));
 
         /// <summary>The data type of the configuration.</summary>
@@ -376,7 +376,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces SupportedDataType.</summary>
-        public PropertyState<NodeId> CreateOrReplaceSupportedDataType(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<NodeId> CreateOrReplaceSupportedDataType(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "SupportedDataType", replacement, assignInstanceNodeIds, () => NewProperty<NodeId>((uint)BuiltInType.NodeId, ValueRanks.Scalar));
 
         /// <summary>Closes a handle opened for writing and applies the configuration.</summary>
@@ -387,7 +387,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces CloseAndUpdate.</summary>
-        public ConfigurationFileCloseAndUpdateMethodState CreateOrReplaceCloseAndUpdate(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public ConfigurationFileCloseAndUpdateMethodState CreateOrReplaceCloseAndUpdate(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "CloseAndUpdate", replacement, assignInstanceNodeIds, () => DeclareInstance(new ConfigurationFileCloseAndUpdateMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Confirms an applied update.</summary>
@@ -398,7 +398,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ConfirmUpdate.</summary>
-        public ConfigurationFileConfirmUpdateMethodState CreateOrReplaceConfirmUpdate(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public ConfigurationFileConfirmUpdateMethodState CreateOrReplaceConfirmUpdate(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ConfirmUpdate", replacement, assignInstanceNodeIds, () => DeclareInstance(new ConfigurationFileConfirmUpdateMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <inheritdoc/>

@@ -26,7 +26,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces StartTime.</summary>
-        public PropertyState<DateTimeUtc> CreateOrReplaceStartTime(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<DateTimeUtc> CreateOrReplaceStartTime(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "StartTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(new NodeId(294u), ValueRanks.Scalar));
 
         /// <summary>When the transaction ended.</summary>
@@ -37,7 +37,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces EndTime.</summary>
-        public PropertyState<DateTimeUtc> CreateOrReplaceEndTime(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<DateTimeUtc> CreateOrReplaceEndTime(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "EndTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(new NodeId(294u), ValueRanks.Scalar));
 
         /// <summary>The result of the transaction.</summary>
@@ -48,7 +48,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Result.</summary>
-        public PropertyState<StatusCode> CreateOrReplaceResult(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<StatusCode> CreateOrReplaceResult(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Result", replacement, assignInstanceNodeIds, () => NewProperty<StatusCode>((uint)BuiltInType.StatusCode, ValueRanks.Scalar));
 
         /// <summary>The trust lists the transaction changed.</summary>
@@ -59,7 +59,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces AffectedTrustLists.</summary>
-        public PropertyState<ArrayOf<NodeId>> CreateOrReplaceAffectedTrustLists(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ArrayOf<NodeId>> CreateOrReplaceAffectedTrustLists(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "AffectedTrustLists", replacement, assignInstanceNodeIds, () => NewProperty<ArrayOf<NodeId>>((uint)BuiltInType.NodeId, ValueRanks.OneDimension));
 
         /// <summary>The certificate groups the transaction changed.</summary>
@@ -70,7 +70,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces AffectedCertificateGroups.</summary>
-        public PropertyState<ArrayOf<NodeId>> CreateOrReplaceAffectedCertificateGroups(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ArrayOf<NodeId>> CreateOrReplaceAffectedCertificateGroups(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "AffectedCertificateGroups", replacement, assignInstanceNodeIds, () => NewProperty<ArrayOf<NodeId>>((uint)BuiltInType.NodeId, ValueRanks.OneDimension));
 
         /// <summary>The errors of the transaction.</summary>
@@ -81,7 +81,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Errors.</summary>
-        public PropertyState<ArrayOf<TransactionErrorType>> CreateOrReplaceErrors(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ArrayOf<TransactionErrorType>> CreateOrReplaceErrors(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Errors", replacement, assignInstanceNodeIds, () => NewProperty<ArrayOf<TransactionErrorType>>(DataTypeIds.TransactionErrorType, ValueRanks.OneDimension));
 
         /// <inheritdoc/>
@@ -121,7 +121,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces TrustList.</summary>
-        public TrustListState CreateOrReplaceTrustList(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public TrustListState CreateOrReplaceTrustList(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "TrustList", replacement, assignInstanceNodeIds, () => DeclareInstance(new TrustListState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>The certificate types of the group.</summary>
@@ -132,7 +132,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces CertificateTypes.</summary>
-        public PropertyState<ArrayOf<NodeId>> CreateOrReplaceCertificateTypes(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ArrayOf<NodeId>> CreateOrReplaceCertificateTypes(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "CertificateTypes", replacement, assignInstanceNodeIds, () => NewProperty<ArrayOf<NodeId>>((uint)BuiltInType.NodeId, ValueRanks.OneDimension));
 
         /// <summary>The alarm raised when a certificate expires.</summary>
@@ -143,7 +143,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces CertificateExpired.</summary>
-        public CertificateExpirationAlarmState CreateOrReplaceCertificateExpired(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public CertificateExpirationAlarmState CreateOrReplaceCertificateExpired(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "CertificateExpired", replacement, assignInstanceNodeIds, () => DeclareInstance(new CertificateExpirationAlarmState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>The alarm raised when the trust list is out of date.</summary>
@@ -154,7 +154,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces TrustListOutOfDate.</summary>
-        public TrustListOutOfDateAlarmState CreateOrReplaceTrustListOutOfDate(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public TrustListOutOfDateAlarmState CreateOrReplaceTrustListOutOfDate(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "TrustListOutOfDate", replacement, assignInstanceNodeIds, () => DeclareInstance(new TrustListOutOfDateAlarmState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>What the certificates of the group are used for.</summary>
@@ -165,7 +165,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Purpose.</summary>
-        public PropertyState<NodeId> CreateOrReplacePurpose(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<NodeId> CreateOrReplacePurpose(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Purpose", replacement, assignInstanceNodeIds, () => NewProperty<NodeId>((uint)BuiltInType.NodeId, ValueRanks.Scalar));
 
         /// <summary>Returns the certificates the group rejected.</summary>
@@ -176,7 +176,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces GetRejectedList.</summary>
-        public GetRejectedListMethodState CreateOrReplaceGetRejectedList(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public GetRejectedListMethodState CreateOrReplaceGetRejectedList(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "GetRejectedList", replacement, assignInstanceNodeIds, () => DeclareInstance(new GetRejectedListMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <inheritdoc/>
@@ -212,7 +212,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces DefaultApplicationGroup.</summary>
-        public CertificateGroupState CreateOrReplaceDefaultApplicationGroup(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public CertificateGroupState CreateOrReplaceDefaultApplicationGroup(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "DefaultApplicationGroup", replacement, assignInstanceNodeIds, () => DeclareInstance(new CertificateGroupState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>The group of the HTTPS certificates.</summary>
@@ -223,7 +223,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces DefaultHttpsGroup.</summary>
-        public CertificateGroupState CreateOrReplaceDefaultHttpsGroup(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public CertificateGroupState CreateOrReplaceDefaultHttpsGroup(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "DefaultHttpsGroup", replacement, assignInstanceNodeIds, () => DeclareInstance(new CertificateGroupState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Adds the optional DefaultHttpsGroup; a given node id replaces the one assigned.</summary>
@@ -241,7 +241,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces DefaultUserTokenGroup.</summary>
-        public CertificateGroupState CreateOrReplaceDefaultUserTokenGroup(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public CertificateGroupState CreateOrReplaceDefaultUserTokenGroup(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "DefaultUserTokenGroup", replacement, assignInstanceNodeIds, () => DeclareInstance(new CertificateGroupState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Adds the optional DefaultUserTokenGroup; a given node id replaces the one assigned.</summary>
@@ -283,7 +283,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ServerCapabilities.</summary>
-        public PropertyState<ArrayOf<string>> CreateOrReplaceServerCapabilities(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ArrayOf<string>> CreateOrReplaceServerCapabilities(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ServerCapabilities", replacement, assignInstanceNodeIds, () => NewProperty<ArrayOf<string>>((uint)BuiltInType.String, ValueRanks.OneDimension));
 
         /// <summary>The private key formats the server accepts.</summary>
@@ -294,7 +294,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces SupportedPrivateKeyFormats.</summary>
-        public PropertyState<ArrayOf<string>> CreateOrReplaceSupportedPrivateKeyFormats(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ArrayOf<string>> CreateOrReplaceSupportedPrivateKeyFormats(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "SupportedPrivateKeyFormats", replacement, assignInstanceNodeIds, () => NewProperty<ArrayOf<string>>((uint)BuiltInType.String, ValueRanks.OneDimension));
 
         /// <summary>The largest trust list the server accepts.</summary>
@@ -305,7 +305,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces MaxTrustListSize.</summary>
-        public PropertyState<uint> CreateOrReplaceMaxTrustListSize(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<uint> CreateOrReplaceMaxTrustListSize(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "MaxTrustListSize", replacement, assignInstanceNodeIds, () => NewProperty<uint>((uint)BuiltInType.UInt32, ValueRanks.Scalar));
 
         /// <summary>True when the server announces itself by multicast DNS.</summary>
@@ -316,7 +316,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces MulticastDnsEnabled.</summary>
-        public PropertyState<bool> CreateOrReplaceMulticastDnsEnabled(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<bool> CreateOrReplaceMulticastDnsEnabled(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "MulticastDnsEnabled", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean, ValueRanks.Scalar));
 
         /// <summary>The certificate groups.</summary>
@@ -327,7 +327,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces CertificateGroups.</summary>
-        public CertificateGroupFolderState CreateOrReplaceCertificateGroups(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public CertificateGroupFolderState CreateOrReplaceCertificateGroups(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "CertificateGroups", replacement, assignInstanceNodeIds, () => DeclareInstance(new CertificateGroupFolderState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Installs a new certificate.</summary>
@@ -338,7 +338,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces UpdateCertificate.</summary>
-        public UpdateCertificateMethodState CreateOrReplaceUpdateCertificate(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public UpdateCertificateMethodState CreateOrReplaceUpdateCertificate(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "UpdateCertificate", replacement, assignInstanceNodeIds, () => DeclareInstance(new UpdateCertificateMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Applies the changes made.</summary>
@@ -349,7 +349,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ApplyChanges.</summary>
-        public MethodState CreateOrReplaceApplyChanges(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public MethodState CreateOrReplaceApplyChanges(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ApplyChanges", replacement, assignInstanceNodeIds, () => NewMethod(default, default));
 
         /// <summary>Creates a signing request.</summary>
@@ -360,7 +360,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces CreateSigningRequest.</summary>
-        public CreateSigningRequestMethodState CreateOrReplaceCreateSigningRequest(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public CreateSigningRequestMethodState CreateOrReplaceCreateSigningRequest(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "CreateSigningRequest", replacement, assignInstanceNodeIds, () => DeclareInstance(new CreateSigningRequestMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Returns the rejected certificates.</summary>
@@ -371,7 +371,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces GetRejectedList.</summary>
-        public GetRejectedListMethodState CreateOrReplaceGetRejectedList(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public GetRejectedListMethodState CreateOrReplaceGetRejectedList(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "GetRejectedList", replacement, assignInstanceNodeIds, () => DeclareInstance(new GetRejectedListMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Returns the certificates of a group.</summary>
@@ -382,7 +382,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces GetCertificates.</summary>
-        public GetCertificatesMethodState CreateOrReplaceGetCertificates(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public GetCertificatesMethodState CreateOrReplaceGetCertificates(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "GetCertificates", replacement, assignInstanceNodeIds, () => DeclareInstance(new GetCertificatesMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Adds the optional GetCertificates; a given node id replaces the one assigned.</summary>
@@ -400,7 +400,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces CancelChanges.</summary>
-        public MethodState CreateOrReplaceCancelChanges(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public MethodState CreateOrReplaceCancelChanges(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "CancelChanges", replacement, assignInstanceNodeIds, () => NewMethod(default, default));
 
         /// <summary>Adds the optional CancelChanges; a given node id replaces the one assigned.</summary>
@@ -418,7 +418,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ResetToServerDefaults.</summary>
-        public MethodState CreateOrReplaceResetToServerDefaults(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public MethodState CreateOrReplaceResetToServerDefaults(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ResetToServerDefaults", replacement, assignInstanceNodeIds, () => NewMethod(default, default));
 
         /// <summary>Adds the optional ResetToServerDefaults; a given node id replaces the one assigned.</summary>
@@ -436,7 +436,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces CreateSelfSignedCertificate.</summary>
-        public CreateSelfSignedCertificateMethodState CreateOrReplaceCreateSelfSignedCertificate(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public CreateSelfSignedCertificateMethodState CreateOrReplaceCreateSelfSignedCertificate(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "CreateSelfSignedCertificate", replacement, assignInstanceNodeIds, () => DeclareInstance(new CreateSelfSignedCertificateMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Adds the optional CreateSelfSignedCertificate; a given node id replaces the one assigned.</summary>
@@ -454,7 +454,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces DeleteCertificate.</summary>
-        public DeleteCertificateMethodState CreateOrReplaceDeleteCertificate(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public DeleteCertificateMethodState CreateOrReplaceDeleteCertificate(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "DeleteCertificate", replacement, assignInstanceNodeIds, () => DeclareInstance(new DeleteCertificateMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Adds the optional DeleteCertificate; a given node id replaces the one assigned.</summary>
@@ -472,7 +472,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces HasSecureElement.</summary>
-        public PropertyState<bool> CreateOrReplaceHasSecureElement(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<bool> CreateOrReplaceHasSecureElement(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "HasSecureElement", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean, ValueRanks.Scalar));
 
         /// <summary>Adds the optional HasSecureElement; a given node id replaces the one assigned.</summary>
@@ -490,7 +490,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces SupportsTransactions.</summary>
-        public PropertyState<bool> CreateOrReplaceSupportsTransactions(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<bool> CreateOrReplaceSupportsTransactions(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "SupportsTransactions", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean, ValueRanks.Scalar));
 
         /// <summary>Adds the optional SupportsTransactions; a given node id replaces the one assigned.</summary>
@@ -508,7 +508,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces InApplicationSetup.</summary>
-        public PropertyState<bool> CreateOrReplaceInApplicationSetup(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<bool> CreateOrReplaceInApplicationSetup(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "InApplicationSetup", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean, ValueRanks.Scalar));
 
         /// <summary>Adds the optional InApplicationSetup; a given node id replaces the one assigned.</summary>
@@ -526,7 +526,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces TransactionDiagnostics.</summary>
-        public TransactionDiagnosticsState CreateOrReplaceTransactionDiagnostics(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public TransactionDiagnosticsState CreateOrReplaceTransactionDiagnostics(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "TransactionDiagnostics", replacement, assignInstanceNodeIds, () => DeclareInstance(new TransactionDiagnosticsState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Adds the optional TransactionDiagnostics; a given node id replaces the one assigned.</summary>
@@ -544,7 +544,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ApplicationUri.</summary>
-        public PropertyState<string> CreateOrReplaceApplicationUri(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<string> CreateOrReplaceApplicationUri(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ApplicationUri", replacement, assignInstanceNodeIds, () => NewProperty<string>((uint)BuiltInType.String, ValueRanks.Scalar));
 
         /// <summary>Adds the optional ApplicationUri; a given node id replaces the one assigned.</summary>
@@ -562,7 +562,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ProductUri.</summary>
-        public PropertyState<string> CreateOrReplaceProductUri(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<string> CreateOrReplaceProductUri(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ProductUri", replacement, assignInstanceNodeIds, () => NewProperty<string>((uint)BuiltInType.String, ValueRanks.Scalar));
 
         /// <summary>Adds the optional ProductUri; a given node id replaces the one assigned.</summary>
@@ -580,7 +580,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ApplicationType.</summary>
-        public PropertyState<ApplicationType> CreateOrReplaceApplicationType(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ApplicationType> CreateOrReplaceApplicationType(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ApplicationType", replacement, assignInstanceNodeIds, () => NewProperty<ApplicationType>(DataTypeIds.ApplicationType, ValueRanks.Scalar));
 
         /// <summary>Adds the optional ApplicationType; a given node id replaces the one assigned.</summary>
@@ -598,7 +598,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ApplicationNames.</summary>
-        public PropertyState<ArrayOf<LocalizedText>> CreateOrReplaceApplicationNames(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ArrayOf<LocalizedText>> CreateOrReplaceApplicationNames(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ApplicationNames", replacement, assignInstanceNodeIds, () => NewProperty<ArrayOf<LocalizedText>>((uint)BuiltInType.LocalizedText, ValueRanks.OneDimension));
 
         /// <summary>Adds the optional ApplicationNames; a given node id replaces the one assigned.</summary>
@@ -616,7 +616,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ConfigurationFile.</summary>
-        public ApplicationConfigurationFileState CreateOrReplaceConfigurationFile(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public ApplicationConfigurationFileState CreateOrReplaceConfigurationFile(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ConfigurationFile", replacement, assignInstanceNodeIds, () => DeclareInstance(new ApplicationConfigurationFileState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Adds the optional ConfigurationFile; a given node id replaces the one assigned.</summary>
@@ -667,7 +667,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Enabled.</summary>
-        public PropertyState<bool> CreateOrReplaceEnabled(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<bool> CreateOrReplaceEnabled(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Enabled", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean, ValueRanks.Scalar));
 
         /// <summary>True when the application does not speak OPC UA.</summary>
@@ -678,7 +678,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces IsNonUaApplication.</summary>
-        public PropertyState<bool> CreateOrReplaceIsNonUaApplication(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<bool> CreateOrReplaceIsNonUaApplication(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "IsNonUaApplication", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean, ValueRanks.Scalar));
 
         /// <summary>Adds the optional IsNonUaApplication; a given node id replaces the one assigned.</summary>
@@ -722,7 +722,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces IsSingleton.</summary>
-        public PropertyState<bool> CreateOrReplaceIsSingleton(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<bool> CreateOrReplaceIsSingleton(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "IsSingleton", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean, ValueRanks.Scalar));
 
         /// <summary>Returns the tickets of the device.</summary>
@@ -733,7 +733,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces RequestTickets.</summary>
-        public RequestTicketsMethodState CreateOrReplaceRequestTickets(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public RequestTicketsMethodState CreateOrReplaceRequestTickets(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "RequestTickets", replacement, assignInstanceNodeIds, () => DeclareInstance(new RequestTicketsMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Sets the registrars the device uses.</summary>
@@ -744,7 +744,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces SetRegistrarEndpoints.</summary>
-        public SetRegistrarEndpointsMethodState CreateOrReplaceSetRegistrarEndpoints(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public SetRegistrarEndpointsMethodState CreateOrReplaceSetRegistrarEndpoints(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "SetRegistrarEndpoints", replacement, assignInstanceNodeIds, () => DeclareInstance(new SetRegistrarEndpointsMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <inheritdoc/>
@@ -780,7 +780,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Identities.</summary>
-        public PropertyState<ArrayOf<IdentityMappingRuleType>> CreateOrReplaceIdentities(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ArrayOf<IdentityMappingRuleType>> CreateOrReplaceIdentities(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Identities", replacement, assignInstanceNodeIds, () => NewProperty<ArrayOf<IdentityMappingRuleType>>(DataTypeIds.IdentityMappingRuleType, ValueRanks.OneDimension));
 
         /// <summary>True when Applications lists those excluded.</summary>
@@ -791,7 +791,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ApplicationsExclude.</summary>
-        public PropertyState<bool> CreateOrReplaceApplicationsExclude(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<bool> CreateOrReplaceApplicationsExclude(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ApplicationsExclude", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean, ValueRanks.Scalar));
 
         /// <summary>The applications of the role.</summary>
@@ -802,7 +802,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Applications.</summary>
-        public PropertyState<ArrayOf<string>> CreateOrReplaceApplications(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ArrayOf<string>> CreateOrReplaceApplications(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Applications", replacement, assignInstanceNodeIds, () => NewProperty<ArrayOf<string>>((uint)BuiltInType.String, ValueRanks.OneDimension));
 
         /// <summary>True when Endpoints lists those excluded.</summary>
@@ -813,7 +813,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces EndpointsExclude.</summary>
-        public PropertyState<bool> CreateOrReplaceEndpointsExclude(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<bool> CreateOrReplaceEndpointsExclude(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "EndpointsExclude", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean, ValueRanks.Scalar));
 
         /// <summary>The endpoints of the role.</summary>
@@ -824,7 +824,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Endpoints.</summary>
-        public PropertyState<ArrayOf<EndpointType>> CreateOrReplaceEndpoints(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ArrayOf<EndpointType>> CreateOrReplaceEndpoints(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Endpoints", replacement, assignInstanceNodeIds, () => NewProperty<ArrayOf<EndpointType>>(DataTypeIds.EndpointType, ValueRanks.OneDimension));
 
         /// <summary>True when the role is configured by other means.</summary>
@@ -835,7 +835,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces CustomConfiguration.</summary>
-        public PropertyState<bool> CreateOrReplaceCustomConfiguration(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<bool> CreateOrReplaceCustomConfiguration(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "CustomConfiguration", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean, ValueRanks.Scalar));
 
         /// <summary>Adds an identity.</summary>
@@ -846,7 +846,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces AddIdentity.</summary>
-        public AddIdentityMethodState CreateOrReplaceAddIdentity(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public AddIdentityMethodState CreateOrReplaceAddIdentity(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "AddIdentity", replacement, assignInstanceNodeIds, () => DeclareInstance(new AddIdentityMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Removes an identity.</summary>
@@ -857,7 +857,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces RemoveIdentity.</summary>
-        public RemoveIdentityMethodState CreateOrReplaceRemoveIdentity(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public RemoveIdentityMethodState CreateOrReplaceRemoveIdentity(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "RemoveIdentity", replacement, assignInstanceNodeIds, () => DeclareInstance(new RemoveIdentityMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Adds an application.</summary>
@@ -868,7 +868,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces AddApplication.</summary>
-        public AddApplicationMethodState CreateOrReplaceAddApplication(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public AddApplicationMethodState CreateOrReplaceAddApplication(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "AddApplication", replacement, assignInstanceNodeIds, () => DeclareInstance(new AddApplicationMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Removes an application.</summary>
@@ -879,7 +879,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces RemoveApplication.</summary>
-        public RemoveApplicationMethodState CreateOrReplaceRemoveApplication(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public RemoveApplicationMethodState CreateOrReplaceRemoveApplication(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "RemoveApplication", replacement, assignInstanceNodeIds, () => DeclareInstance(new RemoveApplicationMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Adds an endpoint.</summary>
@@ -890,7 +890,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces AddEndpoint.</summary>
-        public AddEndpointMethodState CreateOrReplaceAddEndpoint(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public AddEndpointMethodState CreateOrReplaceAddEndpoint(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "AddEndpoint", replacement, assignInstanceNodeIds, () => DeclareInstance(new AddEndpointMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Removes an endpoint.</summary>
@@ -901,7 +901,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces RemoveEndpoint.</summary>
-        public RemoveEndpointMethodState CreateOrReplaceRemoveEndpoint(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public RemoveEndpointMethodState CreateOrReplaceRemoveEndpoint(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "RemoveEndpoint", replacement, assignInstanceNodeIds, () => DeclareInstance(new RemoveEndpointMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <inheritdoc/>
@@ -936,7 +936,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces NamespaceUri.</summary>
-        public PropertyState<string> CreateOrReplaceNamespaceUri(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<string> CreateOrReplaceNamespaceUri(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "NamespaceUri", replacement, assignInstanceNodeIds, () => NewProperty<string>((uint)BuiltInType.String, ValueRanks.Scalar));
 
         /// <summary>The version of the namespace.</summary>
@@ -947,7 +947,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces NamespaceVersion.</summary>
-        public PropertyState<string> CreateOrReplaceNamespaceVersion(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<string> CreateOrReplaceNamespaceVersion(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "NamespaceVersion", replacement, assignInstanceNodeIds, () => NewProperty<string>((uint)BuiltInType.String, ValueRanks.Scalar));
 
         /// <summary>When the namespace was published.</summary>
@@ -958,7 +958,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces NamespacePublicationDate.</summary>
-        public PropertyState<DateTimeUtc> CreateOrReplaceNamespacePublicationDate(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<DateTimeUtc> CreateOrReplaceNamespacePublicationDate(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "NamespacePublicationDate", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(new NodeId(13u), ValueRanks.Scalar));
 
         /// <summary>True when the server holds part of the namespace.</summary>
@@ -969,7 +969,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces IsNamespaceSubset.</summary>
-        public PropertyState<bool> CreateOrReplaceIsNamespaceSubset(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<bool> CreateOrReplaceIsNamespaceSubset(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "IsNamespaceSubset", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean, ValueRanks.Scalar));
 
         /// <summary>The kinds of ids of the static nodes.</summary>
@@ -980,7 +980,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces StaticNodeIdTypes.</summary>
-        public PropertyState<ArrayOf<IdType>> CreateOrReplaceStaticNodeIdTypes(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ArrayOf<IdType>> CreateOrReplaceStaticNodeIdTypes(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "StaticNodeIdTypes", replacement, assignInstanceNodeIds, () => NewProperty<ArrayOf<IdType>>(DataTypeIds.IdType, ValueRanks.OneDimension));
 
         /// <summary>The numeric ids of the static nodes.</summary>
@@ -991,7 +991,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces StaticNumericNodeIdRange.</summary>
-        public PropertyState<ArrayOf<string>> CreateOrReplaceStaticNumericNodeIdRange(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ArrayOf<string>> CreateOrReplaceStaticNumericNodeIdRange(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "StaticNumericNodeIdRange", replacement, assignInstanceNodeIds, () => NewProperty<ArrayOf<string>>(new NodeId(291u), ValueRanks.OneDimension));
 
         /// <summary>The pattern of the string ids of the static nodes.</summary>
@@ -1002,7 +1002,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces StaticStringNodeIdPattern.</summary>
-        public PropertyState<string> CreateOrReplaceStaticStringNodeIdPattern(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<string> CreateOrReplaceStaticStringNodeIdPattern(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "StaticStringNodeIdPattern", replacement, assignInstanceNodeIds, () => NewProperty<string>((uint)BuiltInType.String, ValueRanks.Scalar));
 
         /// <summary>The file that holds the namespace.</summary>
@@ -1013,7 +1013,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces NamespaceFile.</summary>
-        public AddressSpaceFileState CreateOrReplaceNamespaceFile(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public AddressSpaceFileState CreateOrReplaceNamespaceFile(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "NamespaceFile", replacement, assignInstanceNodeIds, () => DeclareInstance(new AddressSpaceFileState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>The default role permissions.</summary>
@@ -1024,7 +1024,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces DefaultRolePermissions.</summary>
-        public PropertyState<ArrayOf<RolePermissionType>> CreateOrReplaceDefaultRolePermissions(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ArrayOf<RolePermissionType>> CreateOrReplaceDefaultRolePermissions(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "DefaultRolePermissions", replacement, assignInstanceNodeIds, () => NewProperty<ArrayOf<RolePermissionType>>(DataTypeIds.RolePermissionType, ValueRanks.OneDimension));
 
         /// <summary>The default role permissions of the user.</summary>
@@ -1035,7 +1035,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces DefaultUserRolePermissions.</summary>
-        public PropertyState<ArrayOf<RolePermissionType>> CreateOrReplaceDefaultUserRolePermissions(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ArrayOf<RolePermissionType>> CreateOrReplaceDefaultUserRolePermissions(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "DefaultUserRolePermissions", replacement, assignInstanceNodeIds, () => NewProperty<ArrayOf<RolePermissionType>>(DataTypeIds.RolePermissionType, ValueRanks.OneDimension));
 
         /// <summary>The default access restrictions.</summary>
@@ -1046,7 +1046,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces DefaultAccessRestrictions.</summary>
-        public PropertyState<ushort> CreateOrReplaceDefaultAccessRestrictions(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ushort> CreateOrReplaceDefaultAccessRestrictions(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "DefaultAccessRestrictions", replacement, assignInstanceNodeIds, () => NewProperty<ushort>(new NodeId(95u), ValueRanks.Scalar));
 
         /// <summary>The version of the configuration of the namespace.</summary>
@@ -1057,7 +1057,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ConfigurationVersion.</summary>
-        public PropertyState<uint> CreateOrReplaceConfigurationVersion(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<uint> CreateOrReplaceConfigurationVersion(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ConfigurationVersion", replacement, assignInstanceNodeIds, () => NewProperty<uint>(new NodeId(20998u), ValueRanks.Scalar));
 
         /// <summary>The version of the model.</summary>
@@ -1068,7 +1068,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ModelVersion.</summary>
-        public PropertyState<string> CreateOrReplaceModelVersion(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<string> CreateOrReplaceModelVersion(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ModelVersion", replacement, assignInstanceNodeIds, () => NewProperty<string>((uint)BuiltInType.String, ValueRanks.Scalar));
 
         /// <inheritdoc/>
@@ -1109,7 +1109,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ResourceUri.</summary>
-        public PropertyState<string> CreateOrReplaceResourceUri(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<string> CreateOrReplaceResourceUri(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ResourceUri", replacement, assignInstanceNodeIds, () => NewProperty<string>((uint)BuiltInType.String, ValueRanks.Scalar));
 
         /// <inheritdoc/>
@@ -1144,7 +1144,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ServerArray.</summary>
-        public PropertyState<ArrayOf<string>> CreateOrReplaceServerArray(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ArrayOf<string>> CreateOrReplaceServerArray(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ServerArray", replacement, assignInstanceNodeIds, () => NewProperty<ArrayOf<string>>((uint)BuiltInType.String, ValueRanks.OneDimension));
 
         /// <summary>The namespace table.</summary>
@@ -1155,7 +1155,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces NamespaceArray.</summary>
-        public PropertyState<ArrayOf<string>> CreateOrReplaceNamespaceArray(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ArrayOf<string>> CreateOrReplaceNamespaceArray(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "NamespaceArray", replacement, assignInstanceNodeIds, () => NewProperty<ArrayOf<string>>((uint)BuiltInType.String, ValueRanks.OneDimension));
 
         /// <summary>The status of the server.</summary>
@@ -1166,7 +1166,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ServerStatus.</summary>
-        public BaseDataVariableState CreateOrReplaceServerStatus(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public BaseDataVariableState CreateOrReplaceServerStatus(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ServerStatus", replacement, assignInstanceNodeIds, () => DeclareVariable(new BaseDataVariableState(this), DataTypeIds.ServerStatusDataType, ValueRanks.Scalar, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>The service level.</summary>
@@ -1177,7 +1177,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces ServiceLevel.</summary>
-        public PropertyState<byte> CreateOrReplaceServiceLevel(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<byte> CreateOrReplaceServiceLevel(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ServiceLevel", replacement, assignInstanceNodeIds, () => NewProperty<byte>((uint)BuiltInType.Byte, ValueRanks.Scalar));
 
         /// <summary>True when the server raises audit events.</summary>
@@ -1188,7 +1188,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Auditing.</summary>
-        public PropertyState<bool> CreateOrReplaceAuditing(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<bool> CreateOrReplaceAuditing(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Auditing", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean, ValueRanks.Scalar));
 
         /// <inheritdoc/>
@@ -1244,7 +1244,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces DataTypeVersion.</summary>
-        public PropertyState<string> CreateOrReplaceDataTypeVersion(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<string> CreateOrReplaceDataTypeVersion(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "DataTypeVersion", replacement, assignInstanceNodeIds, () => NewProperty<string>((uint)BuiltInType.String, ValueRanks.Scalar));
 
         /// <summary>The namespace of the dictionary.</summary>
@@ -1255,7 +1255,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces NamespaceUri.</summary>
-        public PropertyState<string> CreateOrReplaceNamespaceUri(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<string> CreateOrReplaceNamespaceUri(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "NamespaceUri", replacement, assignInstanceNodeIds, () => NewProperty<string>((uint)BuiltInType.String, ValueRanks.Scalar));
 
         /// <summary>True when the dictionary is deprecated.</summary>
@@ -1266,7 +1266,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Deprecated.</summary>
-        public PropertyState<bool> CreateOrReplaceDeprecated(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<bool> CreateOrReplaceDeprecated(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Deprecated", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean, ValueRanks.Scalar));
 
         /// <inheritdoc/>
@@ -1294,7 +1294,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces DataTypeVersion.</summary>
-        public PropertyState<string> CreateOrReplaceDataTypeVersion(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<string> CreateOrReplaceDataTypeVersion(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "DataTypeVersion", replacement, assignInstanceNodeIds, () => NewProperty<string>((uint)BuiltInType.String, ValueRanks.Scalar));
 
         /// <summary>The part of the dictionary that describes the type.</summary>
@@ -1305,7 +1305,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces DictionaryFragment.</summary>
-        public PropertyState<ByteString> CreateOrReplaceDictionaryFragment(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ByteString> CreateOrReplaceDictionaryFragment(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "DictionaryFragment", replacement, assignInstanceNodeIds, () => NewProperty<ByteString>((uint)BuiltInType.ByteString, ValueRanks.Scalar));
 
         /// <inheritdoc/>

@@ -82,19 +82,19 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces AvailableStates.</summary>
-        public PropertyState<ArrayOf<NodeId>> CreateOrReplaceAvailableStates(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ArrayOf<NodeId>> CreateOrReplaceAvailableStates(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "AvailableStates", replacement, assignInstanceNodeIds, () => NewProperty<ArrayOf<NodeId>>((uint)BuiltInType.NodeId, ValueRanks.OneDimension));
 
         /// <summary>Creates or replaces AvailableTransitions.</summary>
-        public PropertyState<ArrayOf<NodeId>> CreateOrReplaceAvailableTransitions(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<ArrayOf<NodeId>> CreateOrReplaceAvailableTransitions(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "AvailableTransitions", replacement, assignInstanceNodeIds, () => NewProperty<ArrayOf<NodeId>>((uint)BuiltInType.NodeId, ValueRanks.OneDimension));
 
         /// <summary>Creates or replaces CurrentState.</summary>
-        public StateVariableState CreateOrReplaceCurrentState(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public StateVariableState CreateOrReplaceCurrentState(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "CurrentState", replacement, assignInstanceNodeIds, () => StateVariables.Declare(new StateVariableState(this), 2755u));
 
         /// <summary>Creates or replaces LastTransition.</summary>
-        public TransitionVariableState CreateOrReplaceLastTransition(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public TransitionVariableState CreateOrReplaceLastTransition(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "LastTransition", replacement, assignInstanceNodeIds, () => StateVariables.Declare(new TransitionVariableState(this), 2762u));
 
         /// <inheritdoc/>
@@ -141,11 +141,11 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces CurrentState.</summary>
-        public new FiniteStateVariableState CreateOrReplaceCurrentState(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public new FiniteStateVariableState CreateOrReplaceCurrentState(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "CurrentState", replacement, assignInstanceNodeIds, () => StateVariables.Declare(new FiniteStateVariableState(this), 2760u));
 
         /// <summary>Creates or replaces LastTransition.</summary>
-        public new FiniteTransitionVariableState CreateOrReplaceLastTransition(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public new FiniteTransitionVariableState CreateOrReplaceLastTransition(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "LastTransition", replacement, assignInstanceNodeIds, () => StateVariables.Declare(new FiniteTransitionVariableState(this), 2767u));
 
         /// <summary>

@@ -63,19 +63,19 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Id.</summary>
-        public PropertyState CreateOrReplaceId(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState CreateOrReplaceId(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Id", replacement, assignInstanceNodeIds, () => NewProperty());
 
         /// <summary>Creates or replaces Name.</summary>
-        public PropertyState<QualifiedName> CreateOrReplaceName(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<QualifiedName> CreateOrReplaceName(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Name", replacement, assignInstanceNodeIds, () => NewProperty<QualifiedName>((uint)BuiltInType.QualifiedName));
 
         /// <summary>Creates or replaces Number.</summary>
-        public PropertyState<uint> CreateOrReplaceNumber(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<uint> CreateOrReplaceNumber(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Number", replacement, assignInstanceNodeIds, () => NewProperty<uint>((uint)BuiltInType.UInt32));
 
         /// <summary>Creates or replaces EffectiveDisplayName.</summary>
-        public PropertyState<LocalizedText> CreateOrReplaceEffectiveDisplayName(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<LocalizedText> CreateOrReplaceEffectiveDisplayName(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "EffectiveDisplayName", replacement, assignInstanceNodeIds, () => NewProperty<LocalizedText>((uint)BuiltInType.LocalizedText));
 
         /// <inheritdoc/>
@@ -132,7 +132,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Id.</summary>
-        public new PropertyState<NodeId> CreateOrReplaceId(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public new PropertyState<NodeId> CreateOrReplaceId(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Id", replacement, assignInstanceNodeIds, () => NewProperty<NodeId>((uint)BuiltInType.NodeId));
 
         /// <inheritdoc/>
@@ -195,23 +195,23 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Id.</summary>
-        public PropertyState CreateOrReplaceId(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState CreateOrReplaceId(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Id", replacement, assignInstanceNodeIds, () => NewProperty());
 
         /// <summary>Creates or replaces Name.</summary>
-        public PropertyState<QualifiedName> CreateOrReplaceName(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<QualifiedName> CreateOrReplaceName(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Name", replacement, assignInstanceNodeIds, () => NewProperty<QualifiedName>((uint)BuiltInType.QualifiedName));
 
         /// <summary>Creates or replaces Number.</summary>
-        public PropertyState<uint> CreateOrReplaceNumber(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<uint> CreateOrReplaceNumber(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Number", replacement, assignInstanceNodeIds, () => NewProperty<uint>((uint)BuiltInType.UInt32));
 
         /// <summary>Creates or replaces TransitionTime.</summary>
-        public PropertyState<DateTimeUtc> CreateOrReplaceTransitionTime(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<DateTimeUtc> CreateOrReplaceTransitionTime(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "TransitionTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(294u));
 
         /// <summary>Creates or replaces EffectiveTransitionTime.</summary>
-        public PropertyState<DateTimeUtc> CreateOrReplaceEffectiveTransitionTime(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<DateTimeUtc> CreateOrReplaceEffectiveTransitionTime(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "EffectiveTransitionTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(294u));
 
         /// <inheritdoc/>
@@ -273,7 +273,7 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Id.</summary>
-        public new PropertyState<NodeId> CreateOrReplaceId(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public new PropertyState<NodeId> CreateOrReplaceId(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Id", replacement, assignInstanceNodeIds, () => NewProperty<NodeId>((uint)BuiltInType.NodeId));
 
         /// <inheritdoc/>
