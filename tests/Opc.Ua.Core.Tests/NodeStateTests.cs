@@ -97,6 +97,21 @@ namespace Opc.Ua.Core.Tests
         }
 
         [Fact]
+        public void TypeTablePublishesAPreparedForkOnlyOverItsCapturedRevision()
+        {
+            var live = new TypeTable(new NamespaceTable());
+            live.AddSubtype(new NodeId(58u), NodeId.Null);
+            TypeTable fork = live.CaptureSnapshot(out TypeTable original, out long revision, new NamespaceTable());
+            fork.AddSubtype(new NodeId(1000u, 1), new NodeId(58u));
+            Assert.False(live.IsKnown(new NodeId(1000u, 1)));
+
+            live.BeginPublication(revision).Complete(fork);
+            Assert.True(live.IsTypeOf(new NodeId(1000u, 1), new NodeId(58u)));
+            Assert.False(live.IsCurrentSnapshot(original, revision));
+            Assert.Throws<InvalidOperationException>(() => live.BeginPublication(revision));
+        }
+
+        [Fact]
         public void ProgramTransitionMustStartInTheCurrentState()
         {
             SystemContext context = NewContext();

@@ -36,19 +36,16 @@ namespace Opc.Ua
     }
 
     /// <summary>
-    /// A type tree a server fills from its type nodes. Snapshots let a change be prepared on a
-    /// fork and published later; a table can be bound to another and then reads and writes it.
+    /// A type tree a server fills from its type nodes. A change can be prepared on a fork of a
+    /// captured tree and published later; a table bound to another reads and writes it.
     /// </summary>
     public partial class TypeTable : ITypeTable
     {
         private readonly Lock m_lock = new();
-        private readonly TypeTable m_owner;
         private Dictionary<NodeId, NodeId> m_superTypes;
         private long m_revision;
-        private TypeTable m_snapshot;
-        private TypeTable m_boundTo;
+        private TypeTable m_target;
         private bool m_rejectConflicts;
-        private bool m_detached;
 
         /// <summary>
         /// Creates an empty tree over a namespace table.
@@ -59,33 +56,24 @@ namespace Opc.Ua
             m_superTypes = [];
         }
 
-        private TypeTable(TypeTable owner, Dictionary<NodeId, NodeId> superTypes)
-        {
-            NamespaceUris = owner.NamespaceUris;
-            m_owner = owner;
-            m_superTypes = superTypes;
-        }
-
         /// <summary>
         /// The namespace table that resolves the URIs of expanded ids.
         /// </summary>
         public NamespaceTable NamespaceUris { get; }
 
         /// <summary>
-        /// True for a snapshot, which cannot change.
+        /// The table that holds the types: the end of the binding chain.
         /// </summary>
-        public bool IsSnapshot => m_owner != null;
-
-        private TypeTable Target
+        private TypeTable Owner
         {
             get
             {
-                TypeTable target = this;
-                for (int depth = 0; depth < 16 && target.m_boundTo != null; depth++)
+                TypeTable table = this;
+                for (TypeTable next = Volatile.Read(ref table.m_target); next != null; next = Volatile.Read(ref table.m_target))
                 {
-                    target = target.m_boundTo;
+                    table = next;
                 }
-                return target;
+                return table;
             }
         }
 
@@ -98,29 +86,17 @@ namespace Opc.Ua
             {
                 throw new ArgumentNullException(nameof(subTypeId));
             }
-            ThrowIfDetached();
-            TypeTable target = Target;
-            if (!ReferenceEquals(target, this))
+            TypeTable owner = Owner;
+            lock (owner.m_lock)
             {
-                if (m_rejectConflicts && target.IsKnown(subTypeId) && target.FindSuperType(subTypeId) != superTypeId)
+                if ((m_rejectConflicts || owner.m_rejectConflicts) &&
+                    owner.m_superTypes.TryGetValue(subTypeId, out NodeId existing) &&
+                    existing != superTypeId)
                 {
                     throw ServiceResultException.Create(StatusCodes.BadNodeIdExists, "The type {0} is known with another super type.", subTypeId);
                 }
-                target.AddSubtype(subTypeId, superTypeId);
-                return;
-            }
-            if (IsSnapshot)
-            {
-                throw new InvalidOperationException("A type table snapshot cannot change.");
-            }
-            lock (m_lock)
-            {
-                if (m_rejectConflicts && m_superTypes.TryGetValue(subTypeId, out NodeId existing) && existing != superTypeId)
-                {
-                    throw ServiceResultException.Create(StatusCodes.BadNodeIdExists, "The type {0} is known with another super type.", subTypeId);
-                }
-                m_superTypes[subTypeId] = superTypeId;
-                Changed();
+                owner.m_superTypes[subTypeId] = superTypeId;
+                owner.m_revision++;
             }
         }
 
@@ -129,40 +105,25 @@ namespace Opc.Ua
         /// </summary>
         public bool Remove(NodeId typeId)
         {
-            ThrowIfDetached();
-            TypeTable target = Target;
-            if (!ReferenceEquals(target, this))
+            TypeTable owner = Owner;
+            lock (owner.m_lock)
             {
-                return target.Remove(typeId);
-            }
-            if (IsSnapshot)
-            {
-                throw new InvalidOperationException("A type table snapshot cannot change.");
-            }
-            lock (m_lock)
-            {
-                if (!m_superTypes.Remove(typeId))
+                if (!owner.m_superTypes.Remove(typeId))
                 {
                     return false;
                 }
-                Changed();
+                owner.m_revision++;
                 return true;
             }
-        }
-
-        private void Changed()
-        {
-            m_revision++;
-            m_snapshot = null;
         }
 
         /// <inheritdoc/>
         public bool IsKnown(NodeId typeId)
         {
-            TypeTable target = Target;
-            lock (target.m_lock)
+            TypeTable owner = Owner;
+            lock (owner.m_lock)
             {
-                return !typeId.IsNull && target.m_superTypes.ContainsKey(typeId);
+                return !typeId.IsNull && owner.m_superTypes.ContainsKey(typeId);
             }
         }
 
@@ -175,10 +136,10 @@ namespace Opc.Ua
         /// <inheritdoc/>
         public NodeId FindSuperType(NodeId typeId)
         {
-            TypeTable target = Target;
-            lock (target.m_lock)
+            TypeTable owner = Owner;
+            lock (owner.m_lock)
             {
-                return target.m_superTypes.TryGetValue(typeId, out NodeId superTypeId) ? superTypeId : NodeId.Null;
+                return owner.m_superTypes.TryGetValue(typeId, out NodeId superTypeId) ? superTypeId : NodeId.Null;
             }
         }
 
@@ -189,17 +150,17 @@ namespace Opc.Ua
             {
                 return false;
             }
-            TypeTable target = Target;
-            lock (target.m_lock)
+            TypeTable owner = Owner;
+            lock (owner.m_lock)
             {
                 NodeId current = subTypeId;
-                for (int depth = 0; depth <= target.m_superTypes.Count && !current.IsNull; depth++)
+                for (int depth = 0; depth <= owner.m_superTypes.Count && !current.IsNull; depth++)
                 {
                     if (current == superTypeId)
                     {
                         return true;
                     }
-                    if (!target.m_superTypes.TryGetValue(current, out current))
+                    if (!owner.m_superTypes.TryGetValue(current, out current))
                     {
                         return false;
                     }
@@ -226,10 +187,10 @@ namespace Opc.Ua
         public List<NodeId> FindSubTypes(NodeId typeId)
         {
             var subTypes = new List<NodeId>();
-            TypeTable target = Target;
-            lock (target.m_lock)
+            TypeTable owner = Owner;
+            lock (owner.m_lock)
             {
-                foreach (KeyValuePair<NodeId, NodeId> entry in target.m_superTypes)
+                foreach (KeyValuePair<NodeId, NodeId> entry in owner.m_superTypes)
                 {
                     if (entry.Value == typeId)
                     {
@@ -241,53 +202,44 @@ namespace Opc.Ua
         }
 
         /// <summary>
-        /// Captures the current state: the snapshot object stays the same until the tree
-        /// changes, and the revision counts the changes.
+        /// Captures the table that holds the types and the count of its changes.
         /// </summary>
-        public void CaptureSnapshot(out TypeTable snapshot, out long revision)
+        public void CaptureSnapshot(out TypeTable original, out long revision)
         {
-            TypeTable target = Target;
-            if (target.IsSnapshot)
+            TypeTable owner = Owner;
+            lock (owner.m_lock)
             {
-                snapshot = target;
-                revision = target.m_owner.m_revision;
-                return;
-            }
-            lock (target.m_lock)
-            {
-                target.m_snapshot ??= new TypeTable(target, new Dictionary<NodeId, NodeId>(target.m_superTypes));
-                snapshot = target.m_snapshot;
-                revision = target.m_revision;
+                original = owner;
+                revision = owner.m_revision;
             }
         }
 
         /// <summary>
-        /// Captures the current state and returns a fork over another namespace table on which a
-        /// change can be prepared.
+        /// Captures the table that holds the types and the count of its changes, and returns a
+        /// copy over another namespace table on which a change can be prepared.
         /// </summary>
         public TypeTable CaptureSnapshot(out TypeTable original, out long revision, NamespaceTable namespaceUris)
         {
-            CaptureSnapshot(out original, out revision);
-            var fork = new TypeTable(namespaceUris);
-            lock (original.m_lock)
+            TypeTable owner = Owner;
+            lock (owner.m_lock)
             {
-                fork.m_superTypes = new Dictionary<NodeId, NodeId>(original.m_superTypes);
+                original = owner;
+                revision = owner.m_revision;
+                return new TypeTable(namespaceUris) { m_superTypes = new Dictionary<NodeId, NodeId>(owner.m_superTypes) };
             }
-            return fork;
         }
 
         /// <summary>
-        /// True when the snapshot and revision are still the tree's current ones.
+        /// True when the table still holds the types and nothing changed since the revision.
         /// </summary>
-        public bool IsCurrentSnapshot(TypeTable snapshot, long revision)
+        public bool IsCurrentSnapshot(TypeTable original, long revision)
         {
             CaptureSnapshot(out TypeTable current, out long currentRevision);
-            return ReferenceEquals(current, snapshot) && currentRevision == revision;
+            return ReferenceEquals(current, original) && currentRevision == revision;
         }
 
         /// <summary>
-        /// Makes reads and writes go to another table; a snapshot stands for the tree it was
-        /// taken from.
+        /// Sends reads and changes to another table until the next bind or detach.
         /// </summary>
         public void BindTo(TypeTable table)
         {
@@ -295,18 +247,15 @@ namespace Opc.Ua
             {
                 throw new ArgumentNullException(nameof(table));
             }
-            TypeTable target = table.m_owner ?? table;
-            if (ReferenceEquals(target, this))
+            if (ReferenceEquals(table.Owner, this))
             {
-                throw new ArgumentException("A type table cannot be bound to itself.", nameof(table));
+                throw new InvalidOperationException("A type table cannot be bound to itself.");
             }
-            ThrowIfDetached();
-            Volatile.Write(ref m_boundTo, target);
+            Volatile.Write(ref m_target, table);
         }
 
         /// <summary>
-        /// Makes the table refuse types that the tree it is bound to knows with another super
-        /// type.
+        /// Makes the table refuse types that it knows with another super type.
         /// </summary>
         public void RejectCandidateConflicts()
         {
@@ -314,75 +263,92 @@ namespace Opc.Ua
         }
 
         /// <summary>
-        /// Ends the binding; the table refuses changes afterwards.
+        /// Ends a binding; the table keeps the types the bound one held at that moment.
         /// </summary>
         public void Detach()
         {
-            m_detached = true;
-            Volatile.Write(ref m_boundTo, null);
-        }
-
-        private void ThrowIfDetached()
-        {
-            if (m_detached)
+            TypeTable target = Volatile.Read(ref m_target);
+            if (target == null)
             {
-                throw new ObjectDisposedException(nameof(TypeTable), "The type table has been detached.");
+                return;
+            }
+            TypeTable owner = target.Owner;
+            Dictionary<NodeId, NodeId> types;
+            lock (owner.m_lock)
+            {
+                types = new Dictionary<NodeId, NodeId>(owner.m_superTypes);
+            }
+            lock (m_lock)
+            {
+                m_superTypes = types;
+                m_revision++;
+                Volatile.Write(ref m_target, null);
             }
         }
 
         /// <summary>
-        /// The types of a prepared table waiting to be published into the serving tree.
+        /// Starts publishing prepared types into this table. Fails when the table changed since
+        /// the revision was captured.
+        /// </summary>
+        public Publication BeginPublication(long revision)
+        {
+            TypeTable owner = Owner;
+            lock (owner.m_lock)
+            {
+                if (owner.m_revision != revision)
+                {
+                    throw new InvalidOperationException("The type table changed after its snapshot was captured.");
+                }
+            }
+            return new Publication(owner);
+        }
+
+        /// <summary>
+        /// Publishes the types a prepared table holds into the table it was begun on.
         /// </summary>
         public sealed class Publication
         {
-            private readonly Dictionary<NodeId, NodeId> m_types;
-            private bool m_completed;
+            private readonly TypeTable m_table;
+
+            internal Publication(TypeTable table)
+            {
+                m_table = table;
+            }
 
             /// <summary>
-            /// Captures the types of the prepared table.
+            /// Adds the types of the prepared table that the published one lacks or holds with
+            /// another super type.
             /// </summary>
-            public Publication(TypeTable prepared)
+            public void Complete(TypeTable prepared)
             {
                 if (prepared == null)
                 {
                     throw new ArgumentNullException(nameof(prepared));
                 }
-                TypeTable source = prepared.Target;
-                lock (source.m_lock)
-                {
-                    m_types = new Dictionary<NodeId, NodeId>(source.m_superTypes);
-                }
-            }
-
-            /// <summary>
-            /// Adds the captured types the serving tree lacks to it; runs once.
-            /// </summary>
-            public void Complete(TypeTable typeTree)
-            {
-                if (typeTree == null)
-                {
-                    throw new ArgumentNullException(nameof(typeTree));
-                }
-                if (m_completed)
+                TypeTable source = prepared.Owner;
+                if (ReferenceEquals(source, m_table))
                 {
                     return;
                 }
-                m_completed = true;
-                TypeTable target = typeTree.Target;
-                lock (target.m_lock)
+                Dictionary<NodeId, NodeId> types;
+                lock (source.m_lock)
+                {
+                    types = new Dictionary<NodeId, NodeId>(source.m_superTypes);
+                }
+                lock (m_table.m_lock)
                 {
                     bool changed = false;
-                    foreach (KeyValuePair<NodeId, NodeId> entry in m_types)
+                    foreach (KeyValuePair<NodeId, NodeId> entry in types)
                     {
-                        if (!target.m_superTypes.TryGetValue(entry.Key, out NodeId existing) || existing != entry.Value)
+                        if (!m_table.m_superTypes.TryGetValue(entry.Key, out NodeId existing) || existing != entry.Value)
                         {
-                            target.m_superTypes[entry.Key] = entry.Value;
+                            m_table.m_superTypes[entry.Key] = entry.Value;
                             changed = true;
                         }
                     }
                     if (changed)
                     {
-                        target.Changed();
+                        m_table.m_revision++;
                     }
                 }
             }
