@@ -6,7 +6,7 @@ namespace Opc.Ua
     /// The filter of an event monitored item: the fields each event notification carries, in
     /// order, and the condition an event must meet to be reported.
     /// </summary>
-    public class EventFilter : MonitoringFilter
+    public partial class EventFilter : MonitoringFilter
     {
         /// <summary>
         /// The fields to report, one value per clause in each notification.
