@@ -55,24 +55,33 @@ namespace Opc.Ua
                     throw ServiceResultException.Create(StatusCodes.BadMethodInvalid, "The object {0} has no method '{1}'.", ObjectId, methodName);
                 }
             }
-            var request = new CallMethodRequest
-            {
-                ObjectId = ObjectId,
-                MethodId = methodId,
-                InputArguments = inputArguments ?? []
-            };
-            CallResponse response = await Session.CallAsync(null, [request], ct).ConfigureAwait(false);
-            CheckServiceResult(response.ResponseHeader);
-            if (response.Results.Count != 1)
-            {
-                throw ServiceResultException.Create(StatusCodes.BadUnexpectedError, "Method '{0}' returned {1} results for one call.", methodName, response.Results.Count);
-            }
-            CallMethodResult result = response.Results[0];
+            CallMethodResult result = await CallWithResultAsync(methodId, inputArguments ?? [], ct).ConfigureAwait(false);
             if (StatusCode.IsBad(result.StatusCode))
             {
                 throw new ServiceResultException(result.StatusCode, $"Method '{methodName}' failed.");
             }
             return result.OutputArguments;
+        }
+
+        /// <summary>
+        /// Calls a method on the object and returns the whole result of the call: its status,
+        /// the results of the input arguments and the outputs. A bad service result raises.
+        /// </summary>
+        public async ValueTask<CallMethodResult> CallWithResultAsync(ExpandedNodeId methodId, ArrayOf<Variant> arguments, CancellationToken ct = default)
+        {
+            var request = new CallMethodRequest
+            {
+                ObjectId = ObjectId,
+                MethodId = ExpandedNodeId.ToNodeId(methodId, Session.MessageContext.NamespaceUris, false),
+                InputArguments = arguments
+            };
+            CallResponse response = await Session.CallAsync(null, [request], ct).ConfigureAwait(false);
+            CheckServiceResult(response.ResponseHeader);
+            if (response.Results.Count != 1)
+            {
+                throw ServiceResultException.Create(StatusCodes.BadUnexpectedError, "The call of method {0} returned {1} results.", methodId, response.Results.Count);
+            }
+            return response.Results[0];
         }
 
         /// <summary>
