@@ -57,7 +57,7 @@ namespace Opc.Ua
 
     /// <summary>
     /// A filter made of elements; the first element is the root of the expression and the
-    /// others are reached from it through element operands.
+    /// others are reached from it through element operands, which point down the list.
     /// </summary>
     public class ContentFilter : IEncodeable
     {
@@ -67,13 +67,21 @@ namespace Opc.Ua
         public ArrayOf<ContentFilterElement> Elements { get; set; }
 
         /// <summary>
-        /// Adds an element with an operator and its operands and returns it. An operand that
-        /// holds a filter operand is used as it is, one that holds an element of this filter
-        /// becomes an element operand with that element's index, and any other value becomes a
-        /// literal operand.
+        /// Puts an element with an operator and its operands in front, as the new root of the
+        /// filter, and returns it. The elements already there move one place down (their
+        /// element operands follow). An operand that holds an element of this filter becomes an
+        /// element operand pointing to it, one that holds a filter operand is used as it is, and
+        /// any other value becomes a literal operand.
         /// </summary>
         public ContentFilterElement Push(FilterOperator filterOperator, params Variant[] operands)
         {
+            var elements = new ContentFilterElement[Elements.Count + 1];
+            for (int ii = 0; ii < Elements.Count; ii++)
+            {
+                ContentFilterElement element = Elements[ii];
+                element.FilterOperands = element.FilterOperands.ConvertAll(MoveDown);
+                elements[ii + 1] = element;
+            }
             var filterOperands = new ExtensionObject[operands?.Length ?? 0];
             for (int ii = 0; ii < filterOperands.Length; ii++)
             {
@@ -81,8 +89,9 @@ namespace Opc.Ua
                 object? body = operand.Value is ExtensionObject extension ? extension.Body : null;
                 filterOperands[ii] = body switch
                 {
+                    ContentFilterElement element => new ExtensionObject(new ElementOperand { Index = (uint)IndexOf(elements, element) }, false),
+                    ElementOperand element => MoveDown(new ExtensionObject(element, false)),
                     FilterOperand filterOperand => new ExtensionObject(filterOperand, false),
-                    ContentFilterElement element => new ExtensionObject(new ElementOperand { Index = IndexOf(element) }, false),
                     _ => new ExtensionObject(new LiteralOperand { Value = operand }, false)
                 };
             }
@@ -91,20 +100,29 @@ namespace Opc.Ua
                 FilterOperator = filterOperator,
                 FilterOperands = filterOperands
             };
-            Elements = Elements.AddItem(added);
+            elements[0] = added;
+            Elements = elements;
             return added;
         }
 
-        private uint IndexOf(ContentFilterElement element)
+        /// <summary>
+        /// The operand with its element index one place further down.
+        /// </summary>
+        private static ExtensionObject MoveDown(ExtensionObject operand)
         {
-            for (int ii = 0; ii < Elements.Count; ii++)
+            return operand.Body is ElementOperand element
+                ? new ExtensionObject(new ElementOperand { Index = element.Index + 1 }, false)
+                : operand;
+        }
+
+        private static int IndexOf(ContentFilterElement[] elements, ContentFilterElement element)
+        {
+            int index = Array.IndexOf(elements, element);
+            if (index < 0)
             {
-                if (ReferenceEquals(Elements[ii], element))
-                {
-                    return (uint)ii;
-                }
+                throw new ArgumentException("The operand is an element of another filter.", nameof(element));
             }
-            throw new ArgumentException("The operand is an element of another filter.", nameof(element));
+            return index;
         }
 
         /// <inheritdoc/>
