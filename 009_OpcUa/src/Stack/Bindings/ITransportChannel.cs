@@ -85,15 +85,6 @@ namespace Opc.Ua
     /// </summary>
     public interface ITransportWaitingConnection
     {
-        /// <summary>
-        /// The URI of the server that connected.
-        /// </summary>
-        string ServerUri { get; }
-
-        /// <summary>
-        /// The endpoint URL the server announced.
-        /// </summary>
-        Uri EndpointUrl { get; }
     }
 }
 

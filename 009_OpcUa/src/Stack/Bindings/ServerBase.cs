@@ -170,7 +170,6 @@ namespace Opc.Ua
         protected EndpointBase(IServiceHostBase host)
             : this(host.Server)
         {
-            Host = host;
         }
 
         /// <summary>
@@ -188,11 +187,6 @@ namespace Opc.Ua
             IServiceRequest request,
             SecureChannelContext secureChannelContext,
             RequestLifetime requestLifetime);
-
-        /// <summary>
-        /// The host the endpoint is on; null when it was given the server directly.
-        /// </summary>
-        protected IServiceHostBase? Host { get; }
 
         /// <summary>
         /// The services by the type id of their request.

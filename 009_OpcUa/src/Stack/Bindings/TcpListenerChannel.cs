@@ -1,4 +1,5 @@
 using System;
+using System.Buffers.Binary;
 using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
@@ -72,7 +73,7 @@ namespace Opc.Ua.Bindings
         /// </summary>
         protected async Task ProcessHelloMessageAsync(byte[] message, CancellationToken ct)
         {
-            if ((BitConverter.ToUInt32(message, 0) & TcpMessageType.MessageTypeMask) != TcpMessageType.Hello)
+            if ((BinaryPrimitives.ReadUInt32LittleEndian(message) & TcpMessageType.MessageTypeMask) != TcpMessageType.Hello)
             {
                 throw new ServiceResultException(StatusCodes.BadTcpMessageTypeInvalid, "The first message must be a Hello.");
             }

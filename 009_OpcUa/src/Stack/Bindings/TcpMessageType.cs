@@ -16,7 +16,6 @@ namespace Opc.Ua.Bindings
         public const uint Hello = 'H' | ('E' << 8) | ('L' << 16);
         public const uint Acknowledge = 'A' | ('C' << 8) | ('K' << 16);
         public const uint Error = 'E' | ('R' << 8) | ('R' << 16);
-        public const uint ReverseHello = 'R' | ('H' << 8) | ('E' << 16);
         public const uint Message = 'M' | ('S' << 8) | ('G' << 16);
         public const uint Open = 'O' | ('P' << 8) | ('N' << 16);
         public const uint Close = 'C' | ('L' << 8) | ('O' << 16);
@@ -63,7 +62,7 @@ namespace Opc.Ua.Bindings
     }
 
     /// <summary>
-    /// Writes and reads the bodies of the HEL, ACK, ERR and RHE messages, each as a whole message
+    /// Writes and reads the bodies of the HEL, ACK and ERR messages, each as a whole message
     /// with its header.
     /// </summary>
     internal static class TcpMessageCodec
@@ -99,14 +98,6 @@ namespace Opc.Ua.Bindings
             return writer.ToArray();
         }
 
-        public static byte[] Encode(ReverseHelloMessage message)
-        {
-            var writer = new Writer(TcpMessageType.ReverseHello);
-            writer.Write(message.ServerUri);
-            writer.Write(message.EndpointUrl);
-            return writer.ToArray();
-        }
-
         public static HelloMessage DecodeHello(byte[] message)
         {
             var reader = new Reader(message);
@@ -126,12 +117,6 @@ namespace Opc.Ua.Bindings
         {
             var reader = new Reader(message, start);
             return new ErrorMessage(reader.ReadUInt32(), reader.ReadString());
-        }
-
-        public static ReverseHelloMessage DecodeReverseHello(byte[] message)
-        {
-            var reader = new Reader(message);
-            return new ReverseHelloMessage(reader.ReadString(), reader.ReadString());
         }
 
         /// <summary>

@@ -44,7 +44,7 @@ namespace Opc.Ua.Bindings
         /// <summary>
         /// The endpoint the client chose in OpenSecureChannel; null before.
         /// </summary>
-        public EndpointDescription? EndpointDescription { get; private set; }
+        private EndpointDescription? EndpointDescription { get; set; }
 
         /// <summary>
         /// Serves the connection until it closes: a Hello first, then OPN, MSG and CLO chunks.

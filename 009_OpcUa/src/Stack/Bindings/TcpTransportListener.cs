@@ -38,11 +38,6 @@ namespace Opc.Ua.Bindings
         /// <inheritdoc/>
         public Uri EndpointUrl { get; private set; }
 
-        /// <summary>
-        /// The number of open channels.
-        /// </summary>
-        public int ChannelCount => m_channels.Count;
-
         internal ILogger Logger { get; }
 
         /// <summary>

@@ -213,7 +213,9 @@ namespace Opc.Ua.Bindings
         protected async Task SendAbortAsync(uint requestId, ServiceResult error, CancellationToken ct)
         {
             using var stream = new MemoryStream();
-            stream.Write(BitConverter.GetBytes(error.Code));
+            byte[] code = new byte[4];
+            BinaryPrimitives.WriteUInt32LittleEndian(code, error.Code);
+            stream.Write(code);
             TcpMessageCodec.WriteString(stream, error.LocalizedText.Text ?? error.StatusCode.SymbolicId);
             await m_sendLock.WaitAsync(ct).ConfigureAwait(false);
             try
