@@ -131,6 +131,34 @@ namespace Opc.Ua.Client
         }
 
         /// <summary>
+        /// Reads the history of nodes with typed details. When a generation is given, a session
+        /// reconnected since then is refused, as its continuation points are gone.
+        /// </summary>
+        public ValueTask<HistoryReadResponse> ReadHistoryAsync(
+            RequestHeader? requestHeader,
+            HistoryReadDetails historyReadDetails,
+            TimestampsToReturn timestampsToReturn,
+            bool releaseContinuationPoints,
+            ArrayOf<HistoryReadValueId> nodesToRead,
+            long? expectedGeneration,
+            CancellationToken ct = default)
+        {
+            if (expectedGeneration is long generation && generation != RequestContextGeneration)
+            {
+                throw new ServiceResultException(
+                    StatusCodes.BadSessionIdInvalid,
+                    "The session was reconnected since the history read started.");
+            }
+            return HistoryReadAsync(
+                requestHeader,
+                new ExtensionObject(historyReadDetails),
+                timestampsToReturn,
+                releaseContinuationPoints,
+                nodesToRead,
+                ct);
+        }
+
+        /// <summary>
         /// Updates the history of nodes.
         /// </summary>
         public ValueTask<HistoryUpdateResponse> HistoryUpdateAsync(

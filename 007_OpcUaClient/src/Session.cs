@@ -171,6 +171,11 @@ namespace Opc.Ua.Client
         public NodeId SessionId => m_sessionId;
 
         /// <summary>
+        /// The token the server authenticates the session's requests by.
+        /// </summary>
+        internal NodeId AuthenticationToken => m_authenticationToken;
+
+        /// <summary>
         /// The telemetry context of the session.
         /// </summary>
         public ITelemetryContext Telemetry => m_ownContext.Telemetry;
@@ -262,6 +267,7 @@ namespace Opc.Ua.Client
             CancellationToken ct = default)
         {
             ITransportChannel channel = TransportChannel;
+            m_clientCertificate ??= await LoadApplicationCertificateAsync(ct).ConfigureAwait(false);
             SessionName = sessionName;
             Identity = identity;
             PreferredLocales = preferredLocales;
@@ -540,8 +546,8 @@ namespace Opc.Ua.Client
         {
             ArrayOf<ReadValueId> nodes =
             [
-                new ReadValueId { NodeId = VariableIds.Server_NamespaceArray, AttributeId = Attributes.Value },
-                new ReadValueId { NodeId = VariableIds.Server_ServerArray, AttributeId = Attributes.Value }
+                new ReadValueId { NodeId = OpcUaClientNodeIds.Server_NamespaceArray, AttributeId = Attributes.Value },
+                new ReadValueId { NodeId = OpcUaClientNodeIds.Server_ServerArray, AttributeId = Attributes.Value }
             ];
             ReadResponse response = await ReadAsync(null, 0, TimestampsToReturn.Neither, nodes, ct).ConfigureAwait(false);
             ClientBase.ValidateResponse(response.Results, nodes);
@@ -627,14 +633,14 @@ namespace Opc.Ua.Client
             CancellationToken ct = default)
         {
             m_logger.SessionRECONNECTSessionIdStarting(m_sessionId);
-            if (channel != null)
+            if (channel != null && !ReferenceEquals(channel, m_channel))
             {
                 m_logger.SessionREPLACINGChannelSessionId(m_sessionId);
                 ITransportChannel? previous = m_channel;
                 m_channel = channel;
                 previous?.Dispose();
             }
-            else
+            else if (channel == null)
             {
                 await TransportChannel.ReconnectAsync(connection, ct).ConfigureAwait(false);
             }
@@ -644,6 +650,53 @@ namespace Opc.Ua.Client
             await m_subscriptionManager.ResumeAfterReconnectAsync(ct).ConfigureAwait(false);
             StartKeepAlive();
             m_logger.SessionRECONNECTSessionIdCompletedSuccessfully(m_sessionId);
+        }
+
+        /// <summary>
+        /// Stops the keep alive and the publishing of a session whose server session is lost,
+        /// without closing it or its channel, which another session took over.
+        /// </summary>
+        internal async ValueTask DetachAsync()
+        {
+            await StopKeepAliveAsync().ConfigureAwait(false);
+            await m_subscriptionManager.StopAsync().ConfigureAwait(false);
+            lock (m_lock)
+            {
+                m_sessionId = default;
+                m_authenticationToken = default;
+                m_channel = null;
+            }
+            RaiseRequestContextChanged();
+        }
+
+        /// <summary>
+        /// Drops the client certificate, so the next activation loads it again.
+        /// </summary>
+        internal void ForgetClientCertificate()
+        {
+            m_clientCertificate = null;
+        }
+
+        /// <summary>
+        /// Loads the application certificate of the configuration with its private key; null
+        /// when the configuration names none.
+        /// </summary>
+        private async ValueTask<X509Certificate2?> LoadApplicationCertificateAsync(CancellationToken ct)
+        {
+            if (Endpoint.SecurityMode == MessageSecurityMode.None)
+            {
+                return null;
+            }
+            foreach (CertificateIdentifier identifier in m_configuration.SecurityConfiguration.ApplicationCertificates)
+            {
+                Security.Certificates.Certificate? certificate = await identifier.FindAsync(true, m_configuration.ApplicationUri, Telemetry, ct)
+                    .ConfigureAwait(false);
+                if (certificate != null)
+                {
+                    return certificate.AsX509Certificate2();
+                }
+            }
+            return null;
         }
 
         /// <summary>
@@ -846,9 +899,9 @@ namespace Opc.Ua.Client
                 {
                     await task.WaitAsync(TimeSpan.FromSeconds(5)).ConfigureAwait(false);
                 }
-                catch (TimeoutException)
+                catch (TimeoutException e)
                 {
-                    m_logger.KeepAliveTaskDidNotStop();
+                    m_logger.KeepAliveTaskDidNotStop(e);
                 }
                 catch (OperationCanceledException)
                 {
@@ -863,7 +916,7 @@ namespace Opc.Ua.Client
         {
             ArrayOf<ReadValueId> nodes =
             [
-                new ReadValueId { NodeId = VariableIds.Server_ServerStatus_State, AttributeId = Attributes.Value }
+                new ReadValueId { NodeId = OpcUaClientNodeIds.Server_ServerStatus_State, AttributeId = Attributes.Value }
             ];
             while (!ct.IsCancellationRequested)
             {

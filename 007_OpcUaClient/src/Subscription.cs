@@ -317,7 +317,7 @@ namespace Opc.Ua.Client
                         new CallMethodRequest
                         {
                             ObjectId = ObjectIds.Server,
-                            MethodId = MethodIds.Server_ResendData,
+                            MethodId = OpcUaClientNodeIds.Server_ResendData,
                             InputArguments = [Variant.From(Id)]
                         }
                     ],

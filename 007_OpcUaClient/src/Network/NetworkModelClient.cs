@@ -72,7 +72,7 @@ public sealed class NetworkModelClient
     public IAsyncEnumerable<Subscriptions.DataValueChange> ObserveAsync(
         NodeId variableId,
         Subscriptions.Streaming.IStreamingSubscription subscription,
-        Subscriptions.MonitoredItems.MonitoredItemOptions? options = null,
+        MonitoredItemOptions? options = null,
         CancellationToken cancellationToken = default)
     {
         // This method is not an iterator, so invalid arguments throw at call time rather than on

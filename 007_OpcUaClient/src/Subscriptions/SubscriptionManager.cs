@@ -235,6 +235,78 @@ internal sealed class SubscriptionManager
     }
 
     /// <summary>
+    /// Moves the subscriptions of another session's manager to this session: the server
+    /// transfers those it still holds, the others are created again. Returns how many had to
+    /// be created again.
+    /// </summary>
+    public async ValueTask<int> TakeOverAsync(SubscriptionManager previous, CancellationToken ct)
+    {
+        List<Subscription> subscriptions;
+        lock (previous.m_lock)
+        {
+            subscriptions = [.. previous.m_subscriptions];
+            previous.m_subscriptions.Clear();
+            previous.m_created.Clear();
+            previous.m_acknowledgements.Clear();
+        }
+        var created = new List<Subscription>();
+        foreach (Subscription subscription in subscriptions)
+        {
+            lock (m_lock)
+            {
+                subscription.Session = m_session;
+                m_subscriptions.Add(subscription);
+            }
+            if (subscription.Created)
+            {
+                created.Add(subscription);
+            }
+        }
+        if (created.Count == 0)
+        {
+            return 0;
+        }
+        var recreate = new List<Subscription>();
+        try
+        {
+            ArrayOf<uint> ids = ArrayOf.Wrapped(created.ConvertAll(subscription => subscription.Id).ToArray());
+            TransferSubscriptionsResponse response = await m_session.TransferSubscriptionsAsync(null, ids, true, ct).ConfigureAwait(false);
+            ClientBase.ValidateResponse(response.Results, ids);
+            for (int ii = 0; ii < created.Count; ii++)
+            {
+                if (StatusCode.IsBad(response.Results[ii].StatusCode))
+                {
+                    m_logger.TransferPerItemResultBad(created[ii].Id, response.Results[ii].StatusCode);
+                    recreate.Add(created[ii]);
+                    continue;
+                }
+                lock (m_lock)
+                {
+                    m_created[created[ii].Id] = created[ii];
+                }
+                created[ii].RaiseStateChanged(SubscriptionChangeMask.Transferred);
+            }
+        }
+        catch (ServiceResultException e) when (e.StatusCode == StatusCodes.BadServiceUnsupported)
+        {
+            m_logger.ServerDoesNotSupportTransfer(created[0].Id);
+            recreate = created;
+        }
+        catch (ServiceResultException e)
+        {
+            m_logger.TransferServiceLevelResultBad(created[0].Id, e.StatusCode);
+            recreate = created;
+        }
+        foreach (Subscription subscription in recreate)
+        {
+            await subscription.RecreateAsync(ct).ConfigureAwait(false);
+        }
+        Start();
+        m_wakeUp.Release();
+        return recreate.Count;
+    }
+
+    /// <summary>
     /// Stops the publish loop and delivers the outcomes still queued.
     /// </summary>
     public async ValueTask StopAsync()
