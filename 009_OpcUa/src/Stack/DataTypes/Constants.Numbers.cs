@@ -324,6 +324,34 @@ namespace Opc.Ua
         public const uint QueryDataSet_Encoding_DefaultXml = 578;
         /// <summary>The QueryDataSet_Encoding_DefaultBinary Object.</summary>
         public const uint QueryDataSet_Encoding_DefaultBinary = 579;
+        /// <summary>The ContentFilterElement_Encoding_DefaultXml Object.</summary>
+        public const uint ContentFilterElement_Encoding_DefaultXml = 584;
+        /// <summary>The ContentFilterElement_Encoding_DefaultBinary Object.</summary>
+        public const uint ContentFilterElement_Encoding_DefaultBinary = 585;
+        /// <summary>The ContentFilter_Encoding_DefaultXml Object.</summary>
+        public const uint ContentFilter_Encoding_DefaultXml = 587;
+        /// <summary>The ContentFilter_Encoding_DefaultBinary Object.</summary>
+        public const uint ContentFilter_Encoding_DefaultBinary = 588;
+        /// <summary>The FilterOperand_Encoding_DefaultXml Object.</summary>
+        public const uint FilterOperand_Encoding_DefaultXml = 590;
+        /// <summary>The FilterOperand_Encoding_DefaultBinary Object.</summary>
+        public const uint FilterOperand_Encoding_DefaultBinary = 591;
+        /// <summary>The ElementOperand_Encoding_DefaultXml Object.</summary>
+        public const uint ElementOperand_Encoding_DefaultXml = 593;
+        /// <summary>The ElementOperand_Encoding_DefaultBinary Object.</summary>
+        public const uint ElementOperand_Encoding_DefaultBinary = 594;
+        /// <summary>The LiteralOperand_Encoding_DefaultXml Object.</summary>
+        public const uint LiteralOperand_Encoding_DefaultXml = 596;
+        /// <summary>The LiteralOperand_Encoding_DefaultBinary Object.</summary>
+        public const uint LiteralOperand_Encoding_DefaultBinary = 597;
+        /// <summary>The AttributeOperand_Encoding_DefaultXml Object.</summary>
+        public const uint AttributeOperand_Encoding_DefaultXml = 599;
+        /// <summary>The AttributeOperand_Encoding_DefaultBinary Object.</summary>
+        public const uint AttributeOperand_Encoding_DefaultBinary = 600;
+        /// <summary>The SimpleAttributeOperand_Encoding_DefaultXml Object.</summary>
+        public const uint SimpleAttributeOperand_Encoding_DefaultXml = 602;
+        /// <summary>The SimpleAttributeOperand_Encoding_DefaultBinary Object.</summary>
+        public const uint SimpleAttributeOperand_Encoding_DefaultBinary = 603;
         /// <summary>The ContentFilterElementResult_Encoding_DefaultXml Object.</summary>
         public const uint ContentFilterElementResult_Encoding_DefaultXml = 605;
         /// <summary>The ContentFilterElementResult_Encoding_DefaultBinary Object.</summary>
@@ -452,6 +480,10 @@ namespace Opc.Ua
         public const uint MonitoringFilter_Encoding_DefaultXml = 720;
         /// <summary>The MonitoringFilter_Encoding_DefaultBinary Object.</summary>
         public const uint MonitoringFilter_Encoding_DefaultBinary = 721;
+        /// <summary>The EventFilter_Encoding_DefaultXml Object.</summary>
+        public const uint EventFilter_Encoding_DefaultXml = 726;
+        /// <summary>The EventFilter_Encoding_DefaultBinary Object.</summary>
+        public const uint EventFilter_Encoding_DefaultBinary = 727;
         /// <summary>The MonitoringFilterResult_Encoding_DefaultXml Object.</summary>
         public const uint MonitoringFilterResult_Encoding_DefaultXml = 732;
         /// <summary>The MonitoringFilterResult_Encoding_DefaultBinary Object.</summary>
@@ -736,6 +768,20 @@ namespace Opc.Ua
         public const uint ConfigurationVersionDataType_Encoding_DefaultBinary = 14847;
         /// <summary>The FieldTargetDataType_Encoding_DefaultBinary Object.</summary>
         public const uint FieldTargetDataType_Encoding_DefaultBinary = 14848;
+        /// <summary>The UserTokenPolicy_Encoding_DefaultJson Object.</summary>
+        public const uint UserTokenPolicy_Encoding_DefaultJson = 15098;
+        /// <summary>The UserIdentityToken_Encoding_DefaultJson Object.</summary>
+        public const uint UserIdentityToken_Encoding_DefaultJson = 15140;
+        /// <summary>The AnonymousIdentityToken_Encoding_DefaultJson Object.</summary>
+        public const uint AnonymousIdentityToken_Encoding_DefaultJson = 15141;
+        /// <summary>The UserNameIdentityToken_Encoding_DefaultJson Object.</summary>
+        public const uint UserNameIdentityToken_Encoding_DefaultJson = 15142;
+        /// <summary>The X509IdentityToken_Encoding_DefaultJson Object.</summary>
+        public const uint X509IdentityToken_Encoding_DefaultJson = 15143;
+        /// <summary>The IssuedIdentityToken_Encoding_DefaultJson Object.</summary>
+        public const uint IssuedIdentityToken_Encoding_DefaultJson = 15144;
+        /// <summary>The MonitoringFilter_Encoding_DefaultJson Object.</summary>
+        public const uint MonitoringFilter_Encoding_DefaultJson = 15293;
         /// <summary>The SimpleTypeDescription_Encoding_DefaultBinary Object.</summary>
         public const uint SimpleTypeDescription_Encoding_DefaultBinary = 15421;
         /// <summary>The SimpleTypeDescription_Encoding_DefaultXml Object.</summary>
@@ -798,6 +844,10 @@ namespace Opc.Ua
         public const uint WellKnownRole_Engineer = 16036;
         /// <summary>The RolePermissionType_Encoding_DefaultXml Object.</summary>
         public const uint RolePermissionType_Encoding_DefaultXml = 16126;
+        /// <summary>The ConfigurationUpdateTargetType_Encoding_DefaultBinary Object.</summary>
+        public const uint ConfigurationUpdateTargetType_Encoding_DefaultBinary = 16541;
+        /// <summary>The ConfigurationUpdateTargetType_Encoding_DefaultXml Object.</summary>
+        public const uint ConfigurationUpdateTargetType_Encoding_DefaultXml = 16590;
         /// <summary>The AdditionalParametersType_Encoding_DefaultBinary Object.</summary>
         public const uint AdditionalParametersType_Encoding_DefaultBinary = 17537;
         /// <summary>The AdditionalParametersType_Encoding_DefaultXml Object.</summary>
@@ -816,6 +866,26 @@ namespace Opc.Ua
         public const uint LldpManagementAddressType_Encoding_DefaultXml = 19101;
         /// <summary>The LldpTlvType_Encoding_DefaultXml Object.</summary>
         public const uint LldpTlvType_Encoding_DefaultXml = 19102;
+        /// <summary>The LogRecord_Encoding_DefaultBinary Object.</summary>
+        public const uint LogRecord_Encoding_DefaultBinary = 19379;
+        /// <summary>The LogRecord_Encoding_DefaultXml Object.</summary>
+        public const uint LogRecord_Encoding_DefaultXml = 19383;
+        /// <summary>The LogRecordsDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint LogRecordsDataType_Encoding_DefaultBinary = 19753;
+        /// <summary>The SpanContextDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint SpanContextDataType_Encoding_DefaultBinary = 19754;
+        /// <summary>The TraceContextDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint TraceContextDataType_Encoding_DefaultBinary = 19755;
+        /// <summary>The NameValuePair_Encoding_DefaultBinary Object.</summary>
+        public const uint NameValuePair_Encoding_DefaultBinary = 19756;
+        /// <summary>The LogRecordsDataType_Encoding_DefaultXml Object.</summary>
+        public const uint LogRecordsDataType_Encoding_DefaultXml = 19773;
+        /// <summary>The SpanContextDataType_Encoding_DefaultXml Object.</summary>
+        public const uint SpanContextDataType_Encoding_DefaultXml = 19774;
+        /// <summary>The TraceContextDataType_Encoding_DefaultXml Object.</summary>
+        public const uint TraceContextDataType_Encoding_DefaultXml = 19775;
+        /// <summary>The NameValuePair_Encoding_DefaultXml Object.</summary>
+        public const uint NameValuePair_Encoding_DefaultXml = 19776;
         /// <summary>The WriterGroupDataType_Encoding_DefaultBinary Object.</summary>
         public const uint WriterGroupDataType_Encoding_DefaultBinary = 21150;
         /// <summary>The ReaderGroupDataType_Encoding_DefaultBinary Object.</summary>
@@ -836,6 +906,8 @@ namespace Opc.Ua
         public const uint ProgramDiagnostic2DataType_Encoding_DefaultBinary = 24034;
         /// <summary>The ProgramDiagnostic2DataType_Encoding_DefaultXml Object.</summary>
         public const uint ProgramDiagnostic2DataType_Encoding_DefaultXml = 24038;
+        /// <summary>The Resources Object.</summary>
+        public const uint Resources = 24226;
         /// <summary>The MappingTables Object.</summary>
         public const uint MappingTables = 24228;
         /// <summary>The NetworkInterfaces Object.</summary>
@@ -844,6 +916,10 @@ namespace Opc.Ua
         public const uint TalkerStreams = 24231;
         /// <summary>The ListenerStreams Object.</summary>
         public const uint ListenerStreams = 24232;
+        /// <summary>The AliasNameVerboseDataType_Encoding_DefaultBinary Object.</summary>
+        public const uint AliasNameVerboseDataType_Encoding_DefaultBinary = 24262;
+        /// <summary>The AliasNameVerboseDataType_Encoding_DefaultXml Object.</summary>
+        public const uint AliasNameVerboseDataType_Encoding_DefaultXml = 24353;
         /// <summary>The PriorityMappingEntryType_Encoding_DefaultBinary Object.</summary>
         public const uint PriorityMappingEntryType_Encoding_DefaultBinary = 25239;
         /// <summary>The PriorityMappingEntryType_Encoding_DefaultXml Object.</summary>
@@ -1037,8 +1113,14 @@ namespace Opc.Ua
         public const uint TrustListType = 12522;
         /// <summary>The CertificateGroupType ObjectType.</summary>
         public const uint CertificateGroupType = 12555;
+        /// <summary>The ApplicationCertificateType ObjectType.</summary>
+        public const uint ApplicationCertificateType = 12557;
         /// <summary>The HttpsCertificateType ObjectType.</summary>
         public const uint HttpsCertificateType = 12558;
+        /// <summary>The RsaMinApplicationCertificateType ObjectType.</summary>
+        public const uint RsaMinApplicationCertificateType = 12559;
+        /// <summary>The RsaSha256ApplicationCertificateType ObjectType.</summary>
+        public const uint RsaSha256ApplicationCertificateType = 12560;
         /// <summary>The TrustListUpdatedAuditEventType ObjectType.</summary>
         public const uint TrustListUpdatedAuditEventType = 12561;
         /// <summary>The CertificateUpdatedAuditEventType ObjectType.</summary>
@@ -1107,6 +1189,16 @@ namespace Opc.Ua
         public const uint NetworkAddressUrlType = 21147;
         /// <summary>The OrderedListType ObjectType.</summary>
         public const uint OrderedListType = 23518;
+        /// <summary>The EccApplicationCertificateType ObjectType.</summary>
+        public const uint EccApplicationCertificateType = 23537;
+        /// <summary>The EccNistP256ApplicationCertificateType ObjectType.</summary>
+        public const uint EccNistP256ApplicationCertificateType = 23538;
+        /// <summary>The EccNistP384ApplicationCertificateType ObjectType.</summary>
+        public const uint EccNistP384ApplicationCertificateType = 23539;
+        /// <summary>The EccBrainpoolP256r1ApplicationCertificateType ObjectType.</summary>
+        public const uint EccBrainpoolP256r1ApplicationCertificateType = 23540;
+        /// <summary>The EccBrainpoolP384r1ApplicationCertificateType ObjectType.</summary>
+        public const uint EccBrainpoolP384r1ApplicationCertificateType = 23541;
         /// <summary>The AuditClientEventType ObjectType.</summary>
         public const uint AuditClientEventType = 23606;
         /// <summary>The PubSubCapabilitiesType ObjectType.</summary>
@@ -1123,6 +1215,8 @@ namespace Opc.Ua
         public const uint PriorityMappingTableType = 25227;
         /// <summary>The PubSubConfigurationType ObjectType.</summary>
         public const uint PubSubConfigurationType = 25482;
+        /// <summary>The ApplicationConfigurationType ObjectType.</summary>
+        public const uint ApplicationConfigurationType = 25731;
         /// <summary>The ProvisionableDeviceType ObjectType.</summary>
         public const uint ProvisionableDeviceType = 26871;
         /// <summary>The TrustListUpdateRequestedAuditEventType ObjectType.</summary>
@@ -1248,6 +1342,12 @@ namespace Opc.Ua
         public const uint RoleType_AddIdentity = 15624;
         /// <summary>The RoleType_RemoveIdentity Method.</summary>
         public const uint RoleType_RemoveIdentity = 15626;
+        /// <summary>The TemporaryFileTransferType_GenerateFileForRead Method.</summary>
+        public const uint TemporaryFileTransferType_GenerateFileForRead = 15746;
+        /// <summary>The TemporaryFileTransferType_GenerateFileForWrite Method.</summary>
+        public const uint TemporaryFileTransferType_GenerateFileForWrite = 15749;
+        /// <summary>The TemporaryFileTransferType_CloseAndCommit Method.</summary>
+        public const uint TemporaryFileTransferType_CloseAndCommit = 15751;
         /// <summary>The FileTransferStateMachineType_Reset Method.</summary>
         public const uint FileTransferStateMachineType_Reset = 15843;
         /// <summary>The PubSubKeyServiceType_GetSecurityKeys Method.</summary>
@@ -1509,8 +1609,12 @@ namespace Opc.Ua
         public const uint StructureField = 101;
         /// <summary>The EnumField DataType.</summary>
         public const uint EnumField = 102;
+        /// <summary>The IdType DataType.</summary>
+        public const uint IdType = 256;
         /// <summary>The NodeClass DataType.</summary>
         public const uint NodeClass = 257;
+        /// <summary>The NumericRange DataType.</summary>
+        public const uint NumericRange = 291;
         /// <summary>The UtcTime DataType.</summary>
         public const uint UtcTime = 294;
         /// <summary>The Argument DataType.</summary>
@@ -1675,6 +1779,20 @@ namespace Opc.Ua
         public const uint NodeTypeDescription = 573;
         /// <summary>The QueryDataSet DataType.</summary>
         public const uint QueryDataSet = 577;
+        /// <summary>The ContentFilterElement DataType.</summary>
+        public const uint ContentFilterElement = 583;
+        /// <summary>The ContentFilter DataType.</summary>
+        public const uint ContentFilter = 586;
+        /// <summary>The FilterOperand DataType.</summary>
+        public const uint FilterOperand = 589;
+        /// <summary>The ElementOperand DataType.</summary>
+        public const uint ElementOperand = 592;
+        /// <summary>The LiteralOperand DataType.</summary>
+        public const uint LiteralOperand = 595;
+        /// <summary>The AttributeOperand DataType.</summary>
+        public const uint AttributeOperand = 598;
+        /// <summary>The SimpleAttributeOperand DataType.</summary>
+        public const uint SimpleAttributeOperand = 601;
         /// <summary>The ContentFilterElementResult DataType.</summary>
         public const uint ContentFilterElementResult = 604;
         /// <summary>The ContentFilterResult DataType.</summary>
@@ -1743,6 +1861,8 @@ namespace Opc.Ua
         public const uint MonitoringMode = 716;
         /// <summary>The MonitoringFilter DataType.</summary>
         public const uint MonitoringFilter = 719;
+        /// <summary>The EventFilter DataType.</summary>
+        public const uint EventFilter = 725;
         /// <summary>The MonitoringFilterResult DataType.</summary>
         public const uint MonitoringFilterResult = 731;
         /// <summary>The MonitoringParameters DataType.</summary>
@@ -1901,6 +2021,10 @@ namespace Opc.Ua
         public const uint EndpointType = 15528;
         /// <summary>The DataTypeSchemaHeader DataType.</summary>
         public const uint DataTypeSchemaHeader = 15534;
+        /// <summary>The ConfigurationUpdateTargetType DataType.</summary>
+        public const uint ConfigurationUpdateTargetType = 15538;
+        /// <summary>The ConfigurationUpdateType DataType.</summary>
+        public const uint ConfigurationUpdateType = 15539;
         /// <summary>The DataSetFieldContentMask DataType.</summary>
         public const uint DataSetFieldContentMask = 15583;
         /// <summary>The DataSetWriterDataType DataType.</summary>
@@ -1935,6 +2059,16 @@ namespace Opc.Ua
         public const uint LldpManagementAddressType = 18954;
         /// <summary>The LldpTlvType DataType.</summary>
         public const uint LldpTlvType = 18955;
+        /// <summary>The LogRecord DataType.</summary>
+        public const uint LogRecord = 19361;
+        /// <summary>The LogRecordsDataType DataType.</summary>
+        public const uint LogRecordsDataType = 19745;
+        /// <summary>The SpanContextDataType DataType.</summary>
+        public const uint SpanContextDataType = 19746;
+        /// <summary>The TraceContextDataType DataType.</summary>
+        public const uint TraceContextDataType = 19747;
+        /// <summary>The NameValuePair DataType.</summary>
+        public const uint NameValuePair = 19748;
         /// <summary>The AliasNameDataType DataType.</summary>
         public const uint AliasNameDataType = 23468;
         /// <summary>The StandaloneSubscribedDataSetDataType DataType.</summary>
@@ -1945,6 +2079,8 @@ namespace Opc.Ua
         public const uint UriString = 23751;
         /// <summary>The ProgramDiagnostic2DataType DataType.</summary>
         public const uint ProgramDiagnostic2DataType = 24033;
+        /// <summary>The AliasNameVerboseDataType DataType.</summary>
+        public const uint AliasNameVerboseDataType = 24051;
         /// <summary>The Duplex DataType.</summary>
         public const uint Duplex = 24210;
         /// <summary>The InterfaceAdminStatus DataType.</summary>
