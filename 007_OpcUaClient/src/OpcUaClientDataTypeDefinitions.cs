@@ -140,7 +140,7 @@ namespace Opc.Ua.Client
 
                 new StructureField() {
                     Name = "ConfiguredEndpoint",
-                    DataType = ExpandedNodeId.ToNodeId(new ConfiguredEndpoint().TypeId, namespaceUris, useNamespaceIndexZero: false),
+                    DataType = ExpandedNodeId.ToNodeId(new ConfiguredEndpoint().TypeId, namespaceUris, useFallback: false),
                     ValueRank = ValueRanks.Scalar,
                     ArrayDimensions = [],
                     IsOptional = false,
@@ -233,7 +233,7 @@ namespace Opc.Ua.Client
 
                 new StructureField() {
                     Name = "Subscriptions",
-                    DataType = ExpandedNodeId.ToNodeId(new SubscriptionState().TypeId, namespaceUris, useNamespaceIndexZero: false),
+                    DataType = ExpandedNodeId.ToNodeId(new SubscriptionState().TypeId, namespaceUris, useFallback: false),
                     ValueRank = ValueRanks.OneDimension,
                     ArrayDimensions = [0],
                     IsOptional = false,
@@ -241,7 +241,7 @@ namespace Opc.Ua.Client
             ]);
 
             return new StructureDefinition() {
-                BaseDataType = ExpandedNodeId.ToNodeId(SessionOptionsActivator.Instance.CreateInstance().TypeId, namespaceUris, useNamespaceIndexZero: false),
+                BaseDataType = ExpandedNodeId.ToNodeId(SessionOptionsActivator.Instance.CreateInstance().TypeId, namespaceUris, useFallback: false),
                 StructureType = dataTypeDefinition != null ? dataTypeDefinition.StructureType : StructureType.Structure,
                 FirstExplicitFieldIndex = firstExplicitFieldIndex,
                 Fields = fields.ToArray() };
@@ -266,7 +266,7 @@ namespace Opc.Ua.Client
             fields.AddRange([]);
 
             return new StructureDefinition() {
-                BaseDataType = ExpandedNodeId.ToNodeId(SessionStateActivator.Instance.CreateInstance().TypeId, namespaceUris, useNamespaceIndexZero: false),
+                BaseDataType = ExpandedNodeId.ToNodeId(SessionStateActivator.Instance.CreateInstance().TypeId, namespaceUris, useFallback: false),
                 StructureType = dataTypeDefinition != null ? dataTypeDefinition.StructureType : StructureType.Structure,
                 FirstExplicitFieldIndex = firstExplicitFieldIndex,
                 Fields = fields.ToArray() };
@@ -456,7 +456,7 @@ namespace Opc.Ua.Client
             ]);
 
             return new StructureDefinition() {
-                BaseDataType = ExpandedNodeId.ToNodeId(MonitoredItemOptionsActivator.Instance.CreateInstance().TypeId, namespaceUris, useNamespaceIndexZero: false),
+                BaseDataType = ExpandedNodeId.ToNodeId(MonitoredItemOptionsActivator.Instance.CreateInstance().TypeId, namespaceUris, useFallback: false),
                 StructureType = dataTypeDefinition != null ? dataTypeDefinition.StructureType : StructureType.Structure,
                 FirstExplicitFieldIndex = firstExplicitFieldIndex,
                 Fields = fields.ToArray() };
@@ -763,7 +763,7 @@ namespace Opc.Ua.Client
             fields.AddRange([
                 new StructureField() {
                     Name = "MonitoredItems",
-                    DataType = ExpandedNodeId.ToNodeId(new MonitoredItemStateV0().TypeId, namespaceUris, useNamespaceIndexZero: false),
+                    DataType = ExpandedNodeId.ToNodeId(new MonitoredItemStateV0().TypeId, namespaceUris, useFallback: false),
                     ValueRank = ValueRanks.OneDimension,
                     ArrayDimensions = [0],
                     IsOptional = false,
@@ -803,7 +803,7 @@ namespace Opc.Ua.Client
             ]);
 
             return new StructureDefinition() {
-                BaseDataType = ExpandedNodeId.ToNodeId(SubscriptionOptionsV0Activator.Instance.CreateInstance().TypeId, namespaceUris, useNamespaceIndexZero: false),
+                BaseDataType = ExpandedNodeId.ToNodeId(SubscriptionOptionsV0Activator.Instance.CreateInstance().TypeId, namespaceUris, useFallback: false),
                 StructureType = dataTypeDefinition != null ? dataTypeDefinition.StructureType : StructureType.Structure,
                 FirstExplicitFieldIndex = firstExplicitFieldIndex,
                 Fields = fields.ToArray() };
@@ -836,7 +836,7 @@ namespace Opc.Ua.Client
 
                 new StructureField() {
                     Name = "ConfiguredEndpoint",
-                    DataType = ExpandedNodeId.ToNodeId(new ConfiguredEndpoint().TypeId, namespaceUris, useNamespaceIndexZero: false),
+                    DataType = ExpandedNodeId.ToNodeId(new ConfiguredEndpoint().TypeId, namespaceUris, useFallback: false),
                     ValueRank = ValueRanks.Scalar,
                     ArrayDimensions = [],
                     IsOptional = false,
@@ -908,7 +908,7 @@ namespace Opc.Ua.Client
 
                 new StructureField() {
                     Name = "Subscriptions",
-                    DataType = ExpandedNodeId.ToNodeId(new SubscriptionStateV0().TypeId, namespaceUris, useNamespaceIndexZero: false),
+                    DataType = ExpandedNodeId.ToNodeId(new SubscriptionStateV0().TypeId, namespaceUris, useFallback: false),
                     ValueRank = ValueRanks.OneDimension,
                     ArrayDimensions = [0],
                     IsOptional = false,
@@ -1062,7 +1062,7 @@ namespace Opc.Ua.Client
             fields.AddRange([
                 new StructureField() {
                     Name = "MonitoredItems",
-                    DataType = ExpandedNodeId.ToNodeId(new MonitoredItemState().TypeId, namespaceUris, useNamespaceIndexZero: false),
+                    DataType = ExpandedNodeId.ToNodeId(new MonitoredItemState().TypeId, namespaceUris, useFallback: false),
                     ValueRank = ValueRanks.OneDimension,
                     ArrayDimensions = [0],
                     IsOptional = false,
@@ -1102,7 +1102,7 @@ namespace Opc.Ua.Client
             ]);
 
             return new StructureDefinition() {
-                BaseDataType = ExpandedNodeId.ToNodeId(SubscriptionOptionsActivator.Instance.CreateInstance().TypeId, namespaceUris, useNamespaceIndexZero: false),
+                BaseDataType = ExpandedNodeId.ToNodeId(SubscriptionOptionsActivator.Instance.CreateInstance().TypeId, namespaceUris, useFallback: false),
                 StructureType = dataTypeDefinition != null ? dataTypeDefinition.StructureType : StructureType.Structure,
                 FirstExplicitFieldIndex = firstExplicitFieldIndex,
                 Fields = fields.ToArray() };

@@ -17,7 +17,11 @@ namespace Opc.Ua.Client.Tests
             var configuration = new SessionConfiguration
             {
                 SessionName = "Snapshot",
-                ConfiguredEndpoint = new ConfiguredEndpoint(null, new FakeServer().EndpointDescription),
+                // Binary encoding has no null structures, so the nested ones are present.
+                ConfiguredEndpoint = new ConfiguredEndpoint(null, new FakeServer().EndpointDescription, new EndpointConfiguration())
+                {
+                    ReverseConnect = new ReverseConnectEndpoint()
+                },
                 Timestamp = DateTimeUtc.Now,
                 SessionId = new NodeId(100u, 1),
                 AuthenticationToken = new NodeId(Guid.NewGuid(), 0),

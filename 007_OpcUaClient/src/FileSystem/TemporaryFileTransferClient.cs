@@ -816,7 +816,7 @@ namespace Opc.Ua.Client.FileSystem
             NodeId target = ExpandedNodeId.ToNodeId(
                 result.Targets[0].TargetId,
                 session.MessageContext.NamespaceUris,
-                returnNull: false);
+                useFallback: true);
             if (target.IsNull)
             {
                 throw new ServiceResultException(StatusCodes.BadNodeIdInvalid);
