@@ -324,6 +324,34 @@ namespace Opc.Ua
         public static readonly NodeId QueryDataSet_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.QueryDataSet_Encoding_DefaultXml);
         /// <summary>The id of the QueryDataSet_Encoding_DefaultBinary Object.</summary>
         public static readonly NodeId QueryDataSet_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.QueryDataSet_Encoding_DefaultBinary);
+        /// <summary>The id of the ContentFilterElement_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ContentFilterElement_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ContentFilterElement_Encoding_DefaultXml);
+        /// <summary>The id of the ContentFilterElement_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ContentFilterElement_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ContentFilterElement_Encoding_DefaultBinary);
+        /// <summary>The id of the ContentFilter_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ContentFilter_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ContentFilter_Encoding_DefaultXml);
+        /// <summary>The id of the ContentFilter_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ContentFilter_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ContentFilter_Encoding_DefaultBinary);
+        /// <summary>The id of the FilterOperand_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId FilterOperand_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.FilterOperand_Encoding_DefaultXml);
+        /// <summary>The id of the FilterOperand_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId FilterOperand_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.FilterOperand_Encoding_DefaultBinary);
+        /// <summary>The id of the ElementOperand_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ElementOperand_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ElementOperand_Encoding_DefaultXml);
+        /// <summary>The id of the ElementOperand_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ElementOperand_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ElementOperand_Encoding_DefaultBinary);
+        /// <summary>The id of the LiteralOperand_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId LiteralOperand_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.LiteralOperand_Encoding_DefaultXml);
+        /// <summary>The id of the LiteralOperand_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId LiteralOperand_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.LiteralOperand_Encoding_DefaultBinary);
+        /// <summary>The id of the AttributeOperand_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId AttributeOperand_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.AttributeOperand_Encoding_DefaultXml);
+        /// <summary>The id of the AttributeOperand_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId AttributeOperand_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.AttributeOperand_Encoding_DefaultBinary);
+        /// <summary>The id of the SimpleAttributeOperand_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId SimpleAttributeOperand_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.SimpleAttributeOperand_Encoding_DefaultXml);
+        /// <summary>The id of the SimpleAttributeOperand_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId SimpleAttributeOperand_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.SimpleAttributeOperand_Encoding_DefaultBinary);
         /// <summary>The id of the ContentFilterElementResult_Encoding_DefaultXml Object.</summary>
         public static readonly NodeId ContentFilterElementResult_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ContentFilterElementResult_Encoding_DefaultXml);
         /// <summary>The id of the ContentFilterElementResult_Encoding_DefaultBinary Object.</summary>
@@ -452,6 +480,10 @@ namespace Opc.Ua
         public static readonly NodeId MonitoringFilter_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.MonitoringFilter_Encoding_DefaultXml);
         /// <summary>The id of the MonitoringFilter_Encoding_DefaultBinary Object.</summary>
         public static readonly NodeId MonitoringFilter_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.MonitoringFilter_Encoding_DefaultBinary);
+        /// <summary>The id of the EventFilter_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId EventFilter_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.EventFilter_Encoding_DefaultXml);
+        /// <summary>The id of the EventFilter_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId EventFilter_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.EventFilter_Encoding_DefaultBinary);
         /// <summary>The id of the MonitoringFilterResult_Encoding_DefaultXml Object.</summary>
         public static readonly NodeId MonitoringFilterResult_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.MonitoringFilterResult_Encoding_DefaultXml);
         /// <summary>The id of the MonitoringFilterResult_Encoding_DefaultBinary Object.</summary>
@@ -736,6 +768,20 @@ namespace Opc.Ua
         public static readonly NodeId ConfigurationVersionDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ConfigurationVersionDataType_Encoding_DefaultBinary);
         /// <summary>The id of the FieldTargetDataType_Encoding_DefaultBinary Object.</summary>
         public static readonly NodeId FieldTargetDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.FieldTargetDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the UserTokenPolicy_Encoding_DefaultJson Object.</summary>
+        public static readonly NodeId UserTokenPolicy_Encoding_DefaultJson = new NodeId(Opc.Ua.Objects.UserTokenPolicy_Encoding_DefaultJson);
+        /// <summary>The id of the UserIdentityToken_Encoding_DefaultJson Object.</summary>
+        public static readonly NodeId UserIdentityToken_Encoding_DefaultJson = new NodeId(Opc.Ua.Objects.UserIdentityToken_Encoding_DefaultJson);
+        /// <summary>The id of the AnonymousIdentityToken_Encoding_DefaultJson Object.</summary>
+        public static readonly NodeId AnonymousIdentityToken_Encoding_DefaultJson = new NodeId(Opc.Ua.Objects.AnonymousIdentityToken_Encoding_DefaultJson);
+        /// <summary>The id of the UserNameIdentityToken_Encoding_DefaultJson Object.</summary>
+        public static readonly NodeId UserNameIdentityToken_Encoding_DefaultJson = new NodeId(Opc.Ua.Objects.UserNameIdentityToken_Encoding_DefaultJson);
+        /// <summary>The id of the X509IdentityToken_Encoding_DefaultJson Object.</summary>
+        public static readonly NodeId X509IdentityToken_Encoding_DefaultJson = new NodeId(Opc.Ua.Objects.X509IdentityToken_Encoding_DefaultJson);
+        /// <summary>The id of the IssuedIdentityToken_Encoding_DefaultJson Object.</summary>
+        public static readonly NodeId IssuedIdentityToken_Encoding_DefaultJson = new NodeId(Opc.Ua.Objects.IssuedIdentityToken_Encoding_DefaultJson);
+        /// <summary>The id of the MonitoringFilter_Encoding_DefaultJson Object.</summary>
+        public static readonly NodeId MonitoringFilter_Encoding_DefaultJson = new NodeId(Opc.Ua.Objects.MonitoringFilter_Encoding_DefaultJson);
         /// <summary>The id of the SimpleTypeDescription_Encoding_DefaultBinary Object.</summary>
         public static readonly NodeId SimpleTypeDescription_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.SimpleTypeDescription_Encoding_DefaultBinary);
         /// <summary>The id of the SimpleTypeDescription_Encoding_DefaultXml Object.</summary>
@@ -798,6 +844,10 @@ namespace Opc.Ua
         public static readonly NodeId WellKnownRole_Engineer = new NodeId(Opc.Ua.Objects.WellKnownRole_Engineer);
         /// <summary>The id of the RolePermissionType_Encoding_DefaultXml Object.</summary>
         public static readonly NodeId RolePermissionType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.RolePermissionType_Encoding_DefaultXml);
+        /// <summary>The id of the ConfigurationUpdateTargetType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId ConfigurationUpdateTargetType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ConfigurationUpdateTargetType_Encoding_DefaultBinary);
+        /// <summary>The id of the ConfigurationUpdateTargetType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId ConfigurationUpdateTargetType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ConfigurationUpdateTargetType_Encoding_DefaultXml);
         /// <summary>The id of the AdditionalParametersType_Encoding_DefaultBinary Object.</summary>
         public static readonly NodeId AdditionalParametersType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.AdditionalParametersType_Encoding_DefaultBinary);
         /// <summary>The id of the AdditionalParametersType_Encoding_DefaultXml Object.</summary>
@@ -816,6 +866,26 @@ namespace Opc.Ua
         public static readonly NodeId LldpManagementAddressType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.LldpManagementAddressType_Encoding_DefaultXml);
         /// <summary>The id of the LldpTlvType_Encoding_DefaultXml Object.</summary>
         public static readonly NodeId LldpTlvType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.LldpTlvType_Encoding_DefaultXml);
+        /// <summary>The id of the LogRecord_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId LogRecord_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.LogRecord_Encoding_DefaultBinary);
+        /// <summary>The id of the LogRecord_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId LogRecord_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.LogRecord_Encoding_DefaultXml);
+        /// <summary>The id of the LogRecordsDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId LogRecordsDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.LogRecordsDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the SpanContextDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId SpanContextDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.SpanContextDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the TraceContextDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId TraceContextDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.TraceContextDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the NameValuePair_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId NameValuePair_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.NameValuePair_Encoding_DefaultBinary);
+        /// <summary>The id of the LogRecordsDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId LogRecordsDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.LogRecordsDataType_Encoding_DefaultXml);
+        /// <summary>The id of the SpanContextDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId SpanContextDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.SpanContextDataType_Encoding_DefaultXml);
+        /// <summary>The id of the TraceContextDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId TraceContextDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.TraceContextDataType_Encoding_DefaultXml);
+        /// <summary>The id of the NameValuePair_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId NameValuePair_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.NameValuePair_Encoding_DefaultXml);
         /// <summary>The id of the WriterGroupDataType_Encoding_DefaultBinary Object.</summary>
         public static readonly NodeId WriterGroupDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.WriterGroupDataType_Encoding_DefaultBinary);
         /// <summary>The id of the ReaderGroupDataType_Encoding_DefaultBinary Object.</summary>
@@ -836,6 +906,8 @@ namespace Opc.Ua
         public static readonly NodeId ProgramDiagnostic2DataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.ProgramDiagnostic2DataType_Encoding_DefaultBinary);
         /// <summary>The id of the ProgramDiagnostic2DataType_Encoding_DefaultXml Object.</summary>
         public static readonly NodeId ProgramDiagnostic2DataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.ProgramDiagnostic2DataType_Encoding_DefaultXml);
+        /// <summary>The id of the Resources Object.</summary>
+        public static readonly NodeId Resources = new NodeId(Opc.Ua.Objects.Resources);
         /// <summary>The id of the MappingTables Object.</summary>
         public static readonly NodeId MappingTables = new NodeId(Opc.Ua.Objects.MappingTables);
         /// <summary>The id of the NetworkInterfaces Object.</summary>
@@ -844,6 +916,10 @@ namespace Opc.Ua
         public static readonly NodeId TalkerStreams = new NodeId(Opc.Ua.Objects.TalkerStreams);
         /// <summary>The id of the ListenerStreams Object.</summary>
         public static readonly NodeId ListenerStreams = new NodeId(Opc.Ua.Objects.ListenerStreams);
+        /// <summary>The id of the AliasNameVerboseDataType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId AliasNameVerboseDataType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.AliasNameVerboseDataType_Encoding_DefaultBinary);
+        /// <summary>The id of the AliasNameVerboseDataType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId AliasNameVerboseDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.AliasNameVerboseDataType_Encoding_DefaultXml);
         /// <summary>The id of the PriorityMappingEntryType_Encoding_DefaultBinary Object.</summary>
         public static readonly NodeId PriorityMappingEntryType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.PriorityMappingEntryType_Encoding_DefaultBinary);
         /// <summary>The id of the PriorityMappingEntryType_Encoding_DefaultXml Object.</summary>
@@ -1037,8 +1113,14 @@ namespace Opc.Ua
         public static readonly NodeId TrustListType = new NodeId(Opc.Ua.ObjectTypes.TrustListType);
         /// <summary>The id of the CertificateGroupType ObjectType.</summary>
         public static readonly NodeId CertificateGroupType = new NodeId(Opc.Ua.ObjectTypes.CertificateGroupType);
+        /// <summary>The id of the ApplicationCertificateType ObjectType.</summary>
+        public static readonly NodeId ApplicationCertificateType = new NodeId(Opc.Ua.ObjectTypes.ApplicationCertificateType);
         /// <summary>The id of the HttpsCertificateType ObjectType.</summary>
         public static readonly NodeId HttpsCertificateType = new NodeId(Opc.Ua.ObjectTypes.HttpsCertificateType);
+        /// <summary>The id of the RsaMinApplicationCertificateType ObjectType.</summary>
+        public static readonly NodeId RsaMinApplicationCertificateType = new NodeId(Opc.Ua.ObjectTypes.RsaMinApplicationCertificateType);
+        /// <summary>The id of the RsaSha256ApplicationCertificateType ObjectType.</summary>
+        public static readonly NodeId RsaSha256ApplicationCertificateType = new NodeId(Opc.Ua.ObjectTypes.RsaSha256ApplicationCertificateType);
         /// <summary>The id of the TrustListUpdatedAuditEventType ObjectType.</summary>
         public static readonly NodeId TrustListUpdatedAuditEventType = new NodeId(Opc.Ua.ObjectTypes.TrustListUpdatedAuditEventType);
         /// <summary>The id of the CertificateUpdatedAuditEventType ObjectType.</summary>
@@ -1107,6 +1189,16 @@ namespace Opc.Ua
         public static readonly NodeId NetworkAddressUrlType = new NodeId(Opc.Ua.ObjectTypes.NetworkAddressUrlType);
         /// <summary>The id of the OrderedListType ObjectType.</summary>
         public static readonly NodeId OrderedListType = new NodeId(Opc.Ua.ObjectTypes.OrderedListType);
+        /// <summary>The id of the EccApplicationCertificateType ObjectType.</summary>
+        public static readonly NodeId EccApplicationCertificateType = new NodeId(Opc.Ua.ObjectTypes.EccApplicationCertificateType);
+        /// <summary>The id of the EccNistP256ApplicationCertificateType ObjectType.</summary>
+        public static readonly NodeId EccNistP256ApplicationCertificateType = new NodeId(Opc.Ua.ObjectTypes.EccNistP256ApplicationCertificateType);
+        /// <summary>The id of the EccNistP384ApplicationCertificateType ObjectType.</summary>
+        public static readonly NodeId EccNistP384ApplicationCertificateType = new NodeId(Opc.Ua.ObjectTypes.EccNistP384ApplicationCertificateType);
+        /// <summary>The id of the EccBrainpoolP256r1ApplicationCertificateType ObjectType.</summary>
+        public static readonly NodeId EccBrainpoolP256r1ApplicationCertificateType = new NodeId(Opc.Ua.ObjectTypes.EccBrainpoolP256r1ApplicationCertificateType);
+        /// <summary>The id of the EccBrainpoolP384r1ApplicationCertificateType ObjectType.</summary>
+        public static readonly NodeId EccBrainpoolP384r1ApplicationCertificateType = new NodeId(Opc.Ua.ObjectTypes.EccBrainpoolP384r1ApplicationCertificateType);
         /// <summary>The id of the AuditClientEventType ObjectType.</summary>
         public static readonly NodeId AuditClientEventType = new NodeId(Opc.Ua.ObjectTypes.AuditClientEventType);
         /// <summary>The id of the PubSubCapabilitiesType ObjectType.</summary>
@@ -1123,6 +1215,8 @@ namespace Opc.Ua
         public static readonly NodeId PriorityMappingTableType = new NodeId(Opc.Ua.ObjectTypes.PriorityMappingTableType);
         /// <summary>The id of the PubSubConfigurationType ObjectType.</summary>
         public static readonly NodeId PubSubConfigurationType = new NodeId(Opc.Ua.ObjectTypes.PubSubConfigurationType);
+        /// <summary>The id of the ApplicationConfigurationType ObjectType.</summary>
+        public static readonly NodeId ApplicationConfigurationType = new NodeId(Opc.Ua.ObjectTypes.ApplicationConfigurationType);
         /// <summary>The id of the ProvisionableDeviceType ObjectType.</summary>
         public static readonly NodeId ProvisionableDeviceType = new NodeId(Opc.Ua.ObjectTypes.ProvisionableDeviceType);
         /// <summary>The id of the TrustListUpdateRequestedAuditEventType ObjectType.</summary>
@@ -1248,6 +1342,12 @@ namespace Opc.Ua
         public static readonly NodeId RoleType_AddIdentity = new NodeId(Opc.Ua.Methods.RoleType_AddIdentity);
         /// <summary>The id of the RoleType_RemoveIdentity Method.</summary>
         public static readonly NodeId RoleType_RemoveIdentity = new NodeId(Opc.Ua.Methods.RoleType_RemoveIdentity);
+        /// <summary>The id of the TemporaryFileTransferType_GenerateFileForRead Method.</summary>
+        public static readonly NodeId TemporaryFileTransferType_GenerateFileForRead = new NodeId(Opc.Ua.Methods.TemporaryFileTransferType_GenerateFileForRead);
+        /// <summary>The id of the TemporaryFileTransferType_GenerateFileForWrite Method.</summary>
+        public static readonly NodeId TemporaryFileTransferType_GenerateFileForWrite = new NodeId(Opc.Ua.Methods.TemporaryFileTransferType_GenerateFileForWrite);
+        /// <summary>The id of the TemporaryFileTransferType_CloseAndCommit Method.</summary>
+        public static readonly NodeId TemporaryFileTransferType_CloseAndCommit = new NodeId(Opc.Ua.Methods.TemporaryFileTransferType_CloseAndCommit);
         /// <summary>The id of the FileTransferStateMachineType_Reset Method.</summary>
         public static readonly NodeId FileTransferStateMachineType_Reset = new NodeId(Opc.Ua.Methods.FileTransferStateMachineType_Reset);
         /// <summary>The id of the PubSubKeyServiceType_GetSecurityKeys Method.</summary>
@@ -1509,8 +1609,12 @@ namespace Opc.Ua
         public static readonly NodeId StructureField = new NodeId(Opc.Ua.DataTypes.StructureField);
         /// <summary>The id of the EnumField DataType.</summary>
         public static readonly NodeId EnumField = new NodeId(Opc.Ua.DataTypes.EnumField);
+        /// <summary>The id of the IdType DataType.</summary>
+        public static readonly NodeId IdType = new NodeId(Opc.Ua.DataTypes.IdType);
         /// <summary>The id of the NodeClass DataType.</summary>
         public static readonly NodeId NodeClass = new NodeId(Opc.Ua.DataTypes.NodeClass);
+        /// <summary>The id of the NumericRange DataType.</summary>
+        public static readonly NodeId NumericRange = new NodeId(Opc.Ua.DataTypes.NumericRange);
         /// <summary>The id of the UtcTime DataType.</summary>
         public static readonly NodeId UtcTime = new NodeId(Opc.Ua.DataTypes.UtcTime);
         /// <summary>The id of the Argument DataType.</summary>
@@ -1675,6 +1779,20 @@ namespace Opc.Ua
         public static readonly NodeId NodeTypeDescription = new NodeId(Opc.Ua.DataTypes.NodeTypeDescription);
         /// <summary>The id of the QueryDataSet DataType.</summary>
         public static readonly NodeId QueryDataSet = new NodeId(Opc.Ua.DataTypes.QueryDataSet);
+        /// <summary>The id of the ContentFilterElement DataType.</summary>
+        public static readonly NodeId ContentFilterElement = new NodeId(Opc.Ua.DataTypes.ContentFilterElement);
+        /// <summary>The id of the ContentFilter DataType.</summary>
+        public static readonly NodeId ContentFilter = new NodeId(Opc.Ua.DataTypes.ContentFilter);
+        /// <summary>The id of the FilterOperand DataType.</summary>
+        public static readonly NodeId FilterOperand = new NodeId(Opc.Ua.DataTypes.FilterOperand);
+        /// <summary>The id of the ElementOperand DataType.</summary>
+        public static readonly NodeId ElementOperand = new NodeId(Opc.Ua.DataTypes.ElementOperand);
+        /// <summary>The id of the LiteralOperand DataType.</summary>
+        public static readonly NodeId LiteralOperand = new NodeId(Opc.Ua.DataTypes.LiteralOperand);
+        /// <summary>The id of the AttributeOperand DataType.</summary>
+        public static readonly NodeId AttributeOperand = new NodeId(Opc.Ua.DataTypes.AttributeOperand);
+        /// <summary>The id of the SimpleAttributeOperand DataType.</summary>
+        public static readonly NodeId SimpleAttributeOperand = new NodeId(Opc.Ua.DataTypes.SimpleAttributeOperand);
         /// <summary>The id of the ContentFilterElementResult DataType.</summary>
         public static readonly NodeId ContentFilterElementResult = new NodeId(Opc.Ua.DataTypes.ContentFilterElementResult);
         /// <summary>The id of the ContentFilterResult DataType.</summary>
@@ -1743,6 +1861,8 @@ namespace Opc.Ua
         public static readonly NodeId MonitoringMode = new NodeId(Opc.Ua.DataTypes.MonitoringMode);
         /// <summary>The id of the MonitoringFilter DataType.</summary>
         public static readonly NodeId MonitoringFilter = new NodeId(Opc.Ua.DataTypes.MonitoringFilter);
+        /// <summary>The id of the EventFilter DataType.</summary>
+        public static readonly NodeId EventFilter = new NodeId(Opc.Ua.DataTypes.EventFilter);
         /// <summary>The id of the MonitoringFilterResult DataType.</summary>
         public static readonly NodeId MonitoringFilterResult = new NodeId(Opc.Ua.DataTypes.MonitoringFilterResult);
         /// <summary>The id of the MonitoringParameters DataType.</summary>
@@ -1901,6 +2021,10 @@ namespace Opc.Ua
         public static readonly NodeId EndpointType = new NodeId(Opc.Ua.DataTypes.EndpointType);
         /// <summary>The id of the DataTypeSchemaHeader DataType.</summary>
         public static readonly NodeId DataTypeSchemaHeader = new NodeId(Opc.Ua.DataTypes.DataTypeSchemaHeader);
+        /// <summary>The id of the ConfigurationUpdateTargetType DataType.</summary>
+        public static readonly NodeId ConfigurationUpdateTargetType = new NodeId(Opc.Ua.DataTypes.ConfigurationUpdateTargetType);
+        /// <summary>The id of the ConfigurationUpdateType DataType.</summary>
+        public static readonly NodeId ConfigurationUpdateType = new NodeId(Opc.Ua.DataTypes.ConfigurationUpdateType);
         /// <summary>The id of the DataSetFieldContentMask DataType.</summary>
         public static readonly NodeId DataSetFieldContentMask = new NodeId(Opc.Ua.DataTypes.DataSetFieldContentMask);
         /// <summary>The id of the DataSetWriterDataType DataType.</summary>
@@ -1935,6 +2059,16 @@ namespace Opc.Ua
         public static readonly NodeId LldpManagementAddressType = new NodeId(Opc.Ua.DataTypes.LldpManagementAddressType);
         /// <summary>The id of the LldpTlvType DataType.</summary>
         public static readonly NodeId LldpTlvType = new NodeId(Opc.Ua.DataTypes.LldpTlvType);
+        /// <summary>The id of the LogRecord DataType.</summary>
+        public static readonly NodeId LogRecord = new NodeId(Opc.Ua.DataTypes.LogRecord);
+        /// <summary>The id of the LogRecordsDataType DataType.</summary>
+        public static readonly NodeId LogRecordsDataType = new NodeId(Opc.Ua.DataTypes.LogRecordsDataType);
+        /// <summary>The id of the SpanContextDataType DataType.</summary>
+        public static readonly NodeId SpanContextDataType = new NodeId(Opc.Ua.DataTypes.SpanContextDataType);
+        /// <summary>The id of the TraceContextDataType DataType.</summary>
+        public static readonly NodeId TraceContextDataType = new NodeId(Opc.Ua.DataTypes.TraceContextDataType);
+        /// <summary>The id of the NameValuePair DataType.</summary>
+        public static readonly NodeId NameValuePair = new NodeId(Opc.Ua.DataTypes.NameValuePair);
         /// <summary>The id of the AliasNameDataType DataType.</summary>
         public static readonly NodeId AliasNameDataType = new NodeId(Opc.Ua.DataTypes.AliasNameDataType);
         /// <summary>The id of the StandaloneSubscribedDataSetDataType DataType.</summary>
@@ -1945,6 +2079,8 @@ namespace Opc.Ua
         public static readonly NodeId UriString = new NodeId(Opc.Ua.DataTypes.UriString);
         /// <summary>The id of the ProgramDiagnostic2DataType DataType.</summary>
         public static readonly NodeId ProgramDiagnostic2DataType = new NodeId(Opc.Ua.DataTypes.ProgramDiagnostic2DataType);
+        /// <summary>The id of the AliasNameVerboseDataType DataType.</summary>
+        public static readonly NodeId AliasNameVerboseDataType = new NodeId(Opc.Ua.DataTypes.AliasNameVerboseDataType);
         /// <summary>The id of the Duplex DataType.</summary>
         public static readonly NodeId Duplex = new NodeId(Opc.Ua.DataTypes.Duplex);
         /// <summary>The id of the InterfaceAdminStatus DataType.</summary>
