@@ -414,11 +414,14 @@ namespace Opc.Ua
         }
 
         /// <summary>
-        /// A message context whose limits are the transport quotas.
+        /// A message context whose limits are the transport quotas and whose factory knows the
+        /// configuration types.
         /// </summary>
         public ServiceMessageContext CreateMessageContext(ITelemetryContext telemetry)
         {
             ServiceMessageContext context = telemetry.Create();
+            IEncodeableFactoryBuilder builder = context.Factory.Builder.AddOpcUaDataTypes();
+            builder.Commit();
             TransportQuotas quotas = TransportQuotas ?? new TransportQuotas();
             context.MaxStringLength = quotas.MaxStringLength;
             context.MaxByteStringLength = quotas.MaxByteStringLength;
