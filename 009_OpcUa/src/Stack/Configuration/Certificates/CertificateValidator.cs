@@ -197,17 +197,6 @@ namespace Opc.Ua
     }
 
     /// <summary>
-    /// A server or client that holds a certificate validator.
-    /// </summary>
-    public interface ICertificateValidatorProvider
-    {
-        /// <summary>
-        /// The validator.
-        /// </summary>
-        ICertificateValidatorEx? CertificateValidator { get; }
-    }
-
-    /// <summary>
     /// Validates peer certificates against the trusted and issuer stores of a security
     /// configuration; rejected certificates are copied to the rejected store.
     /// </summary>
