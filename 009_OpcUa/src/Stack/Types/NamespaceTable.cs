@@ -37,6 +37,7 @@ namespace Opc.Ua
         {
             get
             {
+                if (Volatile.Read(ref m_target) is { } target) { return target.Count; }
                 lock (m_lock)
                 {
                     return m_strings.Count;
@@ -49,9 +50,11 @@ namespace Opc.Ua
         /// </summary>
         public int Append(string value)
         {
+            if (Volatile.Read(ref m_target) is { } target) { return target.Append(value); }
             lock (m_lock)
             {
                 m_strings.Add(value);
+                m_revision++;
                 return m_strings.Count - 1;
             }
         }
@@ -65,6 +68,7 @@ namespace Opc.Ua
             {
                 return -1;
             }
+            if (Volatile.Read(ref m_target) is { } target) { return target.GetIndex(value); }
             lock (m_lock)
             {
                 return m_strings.IndexOf(value);
@@ -76,12 +80,14 @@ namespace Opc.Ua
         /// </summary>
         public ushort GetIndexOrAppend(string value)
         {
+            if (Volatile.Read(ref m_target) is { } target) { return target.GetIndexOrAppend(value); }
             lock (m_lock)
             {
                 int index = m_strings.IndexOf(value);
                 if (index < 0)
                 {
                     m_strings.Add(value);
+                    m_revision++;
                     index = m_strings.Count - 1;
                 }
                 return (ushort)index;
@@ -93,6 +99,7 @@ namespace Opc.Ua
         /// </summary>
         public string? GetString(uint index)
         {
+            if (Volatile.Read(ref m_target) is { } target) { return target.GetString(index); }
             lock (m_lock)
             {
                 return index < m_strings.Count ? m_strings[(int)index] : null;
@@ -104,10 +111,12 @@ namespace Opc.Ua
         /// </summary>
         public void Update(IEnumerable<string> strings)
         {
+            if (Volatile.Read(ref m_target) is { } target) { target.Update(strings); return; }
             lock (m_lock)
             {
                 m_strings.Clear();
                 m_strings.AddRange(strings);
+                m_revision++;
             }
         }
 
@@ -116,6 +125,7 @@ namespace Opc.Ua
         /// </summary>
         public string[] ToArray()
         {
+            if (Volatile.Read(ref m_target) is { } target) { return target.ToArray(); }
             lock (m_lock)
             {
                 return [.. m_strings];

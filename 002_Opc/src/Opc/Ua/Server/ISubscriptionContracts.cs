@@ -275,7 +275,7 @@ namespace Opc.Ua.Server
         /// <summary>
         /// Makes later ids follow the given restored id.
         /// </summary>
-        public void SetLastId(uint id)
+        public void SetStartValue(uint id)
         {
             long current;
             do
@@ -303,6 +303,12 @@ namespace Opc.Ua.Server
 
         /// <summary>The result of each item.</summary>
         IList<ServiceResult> Errors { get; }
+
+        /// <summary>
+        /// Completes the transfer: the initial values that were deferred while the items moved
+        /// are queued now.
+        /// </summary>
+        void Commit();
     }
 
     /// <summary>
@@ -325,5 +331,18 @@ namespace Opc.Ua.Server
         public IList<IMonitoredItem> MonitoredItems { get; }
 
         public IList<ServiceResult> Errors { get; }
+
+        /// <summary>Queues the deferred initial values, once.</summary>
+        public Action<MonitoredItemTransferTransaction>? OnCommit { get; init; }
+
+        private int m_committed;
+
+        public void Commit()
+        {
+            if (Interlocked.Exchange(ref m_committed, 1) == 0)
+            {
+                OnCommit?.Invoke(this);
+            }
+        }
     }
 }

@@ -14,7 +14,7 @@ namespace Opc.Ua.Server
     /// the new generations and retires the replaced ones, which the reclaimer cleans up once
     /// their callers drained.
     /// </summary>
-    public sealed class NodeManagerLifecycle : INodeManagerLifecycle, IAsyncDisposable
+    public sealed partial class NodeManagerLifecycle : INodeManagerLifecycle, IAsyncDisposable
     {
         private readonly IServerInternal m_server;
         private readonly MasterNodeManager m_master;

@@ -99,8 +99,8 @@ namespace Opc.Ua.Server
                         errors,
                         filterResults,
                         monitoredItems,
-                        createDurable,
                         m_monitoredItemIdFactory,
+                        createDurable,
                         cancellationToken).ConfigureAwait(false);
 
                     // Checked once more after event creation so that no manager dispatch starts
@@ -129,7 +129,6 @@ namespace Opc.Ua.Server
                                 filterResults,
                                 monitoredItems,
                                 createDurable,
-                                m_monitoredItemIdFactory,
                                 cancellationToken),
                             context.Readiness).ConfigureAwait(false);
                     }

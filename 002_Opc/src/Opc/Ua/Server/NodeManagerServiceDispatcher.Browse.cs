@@ -405,7 +405,7 @@ internal sealed partial class NodeManagerServiceDispatcher
             }
 
             // update results with error code.
-            if (errors[i] != null && errors[i].Code != StatusCodes.Good.Code)
+            if (errors[i] != null && errors[i].Code != StatusCodes.Good)
             {
                 // A manager may record an error without filling the result, so the placeholder can
                 // still be null here.

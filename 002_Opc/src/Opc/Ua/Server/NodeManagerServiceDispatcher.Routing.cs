@@ -392,7 +392,7 @@ namespace Opc.Ua.Server
 
             if (!string.IsNullOrEmpty(item.IndexRange))
             {
-                ServiceResult rangeError = NumericRange.Validate(item.IndexRange, out NumericRange _);
+                ServiceResult rangeError = ValidateIndexRange(item.IndexRange);
                 if (ServiceResult.IsBad(rangeError))
                 {
                     return new ValueTask<ServiceResult>(StatusCodes.BadIndexRangeInvalid);
@@ -503,6 +503,33 @@ namespace Opc.Ua.Server
         /// <summary>
         /// Caps the references of one node so that a page fits the remaining response budget.
         /// </summary>
+        /// <summary>
+        /// Checks the syntax of an index range: dimensions separated by commas, each an index or
+        /// two ascending indexes separated by a colon.
+        /// </summary>
+        internal static ServiceResult ValidateIndexRange(string? indexRange)
+        {
+            if (string.IsNullOrEmpty(indexRange))
+            {
+                return ServiceResult.Good;
+            }
+            foreach (string dimension in indexRange.Split(','))
+            {
+                string[] bounds = dimension.Split(':');
+                if (bounds.Length > 2 ||
+                    !uint.TryParse(bounds[0], System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out uint begin))
+                {
+                    return new ServiceResult(StatusCodes.BadIndexRangeInvalid);
+                }
+                if (bounds.Length == 2 &&
+                    (!uint.TryParse(bounds[1], System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out uint end) || end <= begin))
+                {
+                    return new ServiceResult(StatusCodes.BadIndexRangeInvalid);
+                }
+            }
+            return ServiceResult.Good;
+        }
+
         private static uint LimitReferencesPerNode(uint maxReferencesPerNode, long responseBytesRemaining)
         {
             if (responseBytesRemaining < 0)
@@ -676,7 +703,7 @@ namespace Opc.Ua.Server
             }
 
             if (!string.IsNullOrEmpty(item.IndexRange) &&
-                ServiceResult.IsBad(NumericRange.Validate(item.IndexRange, out NumericRange _)))
+                ServiceResult.IsBad(ValidateIndexRange(item.IndexRange)))
             {
                 return new ValueTask<ServiceResult>(StatusCodes.BadIndexRangeInvalid);
             }
@@ -769,7 +796,7 @@ namespace Opc.Ua.Server
             }
 
             if (!string.IsNullOrEmpty(attribute.IndexRange) &&
-                ServiceResult.IsBad(NumericRange.Validate(attribute.IndexRange, out NumericRange _)))
+                ServiceResult.IsBad(ValidateIndexRange(attribute.IndexRange)))
             {
                 return new ValueTask<ServiceResult>(StatusCodes.BadIndexRangeInvalid);
             }
@@ -1267,7 +1294,7 @@ namespace Opc.Ua.Server
             }
 
             if (!string.IsNullOrEmpty(item.IndexRange) &&
-                ServiceResult.IsBad(NumericRange.Validate(item.IndexRange, out NumericRange _)))
+                ServiceResult.IsBad(ValidateIndexRange(item.IndexRange)))
             {
                 return StatusCodes.BadIndexRangeInvalid;
             }

@@ -240,7 +240,7 @@ namespace Opc.Ua.Server
     /// <summary>
     /// One reference between two nodes of the server, identified by its source.
     /// </summary>
-    internal readonly struct LocalReference
+    public readonly struct LocalReference
     {
         public LocalReference(
             NodeId sourceId,

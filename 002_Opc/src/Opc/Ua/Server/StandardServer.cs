@@ -194,9 +194,9 @@ namespace Opc.Ua.Server
                         EndpointUrl = baseAddress,
                         SecurityMode = policy.SecurityMode,
                         SecurityPolicyUri = policy.SecurityPolicyUri,
-                        SecurityLevel = policy.SecurityLevel,
+                        SecurityLevel = (byte)(policy.SecurityMode == MessageSecurityMode.SignAndEncrypt ? 3 : policy.SecurityMode == MessageSecurityMode.Sign ? 2 : 1),
                         UserIdentityTokens = tokenPolicies,
-                        TransportProfileUri = Profiles.UaTcpTransport,
+                        TransportProfileUri = "http://opcfoundation.org/UA-Profile/Transport/uatcp-uasc-uabinary",
                         Server = new ApplicationDescription
                         {
                             ApplicationUri = configuration.ApplicationUri,
