@@ -1,0 +1,161 @@
+using System.Threading;
+using System.Threading.Tasks;
+using Opc.Ua.Server;
+
+namespace Opc.Ua.Server.Tests
+{
+    /// <summary>
+    /// A node manager added, reloaded and removed on a running server, with Browse and Read
+    /// routed by the dispatcher to the generation that serves at the time.
+    /// </summary>
+    public class NodeManagerLifecycleTests
+    {
+        private const string TestNamespace = "urn:opcua:server:tests";
+
+        [Fact]
+        public async Task AddReloadRemoveRoutesBrowseAndReadToTheServingGeneration()
+        {
+            var server = new StandardServer(TelemetryContext.Null);
+            await server.StartAsync(CreateConfiguration());
+            try
+            {
+                RequestHeader header = await OpenSessionAsync(server);
+                ushort ns = (ushort)server.CurrentInstance.NamespaceUris.GetIndexOrAppend(TestNamespace);
+                var valueId = new NodeId("Value", ns);
+
+                // Before: the node does not exist.
+                Assert.Equal(StatusCodes.BadNodeIdUnknown, (uint)(await ReadAsync(server, header, valueId)).StatusCode);
+
+                // Added: generation 1 serves the node and the Objects folder links to it.
+                NodeManagerRegistration registration = await server.NodeManagerLifecycle.AddAsync(new TestNodeManagerFactory(1));
+                Assert.Equal(1, (await ReadAsync(server, header, valueId)).WrappedValue.GetInt32());
+                Assert.True(await BrowseObjectsFindsAsync(server, header, valueId));
+
+                // Reloaded: generation 2 replaces it and answers the same node id.
+                registration = await server.NodeManagerLifecycle.ReloadAsync(registration, new TestNodeManagerFactory(2));
+                Assert.Equal(2, (await ReadAsync(server, header, valueId)).WrappedValue.GetInt32());
+                Assert.True(await BrowseObjectsFindsAsync(server, header, valueId));
+
+                // Removed: no generation serves the node any more.
+                await server.NodeManagerLifecycle.RemoveAsync(registration);
+                Assert.Equal(StatusCodes.BadNodeIdUnknown, (uint)(await ReadAsync(server, header, valueId)).StatusCode);
+                Assert.False(await BrowseObjectsFindsAsync(server, header, valueId));
+            }
+            finally
+            {
+                await server.StopAsync();
+            }
+        }
+
+        private static ApplicationConfiguration CreateConfiguration()
+        {
+            return new ApplicationConfiguration
+            {
+                ApplicationName = "Opc.Ua.Server.Tests",
+                ApplicationUri = "urn:localhost:Opc.Ua.Server.Tests",
+                ApplicationType = ApplicationType.Server,
+                ServerConfiguration = new ServerConfiguration
+                {
+                    UserTokenPolicies = [new UserTokenPolicy { TokenType = UserTokenType.Anonymous, PolicyId = "Anonymous" }]
+                }
+            };
+        }
+
+        private static async Task<RequestHeader> OpenSessionAsync(StandardServer server)
+        {
+            CreateSessionResponse created = await server.CreateSessionAsync(
+                null,
+                new RequestHeader { Timestamp = DateTimeUtc.Now },
+                new ApplicationDescription { ApplicationUri = "urn:localhost:client", ApplicationType = ApplicationType.Client },
+                null,
+                "opc.tcp://localhost:4840",
+                "test",
+                ByteString.From([.. new byte[32]]),
+                default,
+                60000,
+                0);
+            var header = new RequestHeader { AuthenticationToken = created.AuthenticationToken, Timestamp = DateTimeUtc.Now };
+            await server.ActivateSessionAsync(
+                null,
+                header,
+                new SignatureData(),
+                default,
+                default,
+                new ExtensionObject(new AnonymousIdentityToken { PolicyId = "Anonymous" }),
+                new SignatureData());
+            return header;
+        }
+
+        private static async Task<DataValue> ReadAsync(StandardServer server, RequestHeader header, NodeId nodeId)
+        {
+            ReadResponse response = await server.ReadAsync(
+                null,
+                header,
+                0,
+                TimestampsToReturn.Neither,
+                [new ReadValueId { NodeId = nodeId, AttributeId = Attributes.Value }]);
+            return response.Results[0];
+        }
+
+        private static async Task<bool> BrowseObjectsFindsAsync(StandardServer server, RequestHeader header, NodeId nodeId)
+        {
+            BrowseResponse response = await server.BrowseAsync(
+                null,
+                header,
+                null,
+                0,
+                [new BrowseDescription
+                {
+                    NodeId = ObjectIds.ObjectsFolder,
+                    BrowseDirection = BrowseDirection.Forward,
+                    ReferenceTypeId = ReferenceTypeIds.HierarchicalReferences,
+                    IncludeSubtypes = true,
+                    NodeClassMask = 0,
+                    ResultMask = (uint)BrowseResultMask.All
+                }]);
+            foreach (ReferenceDescription reference in response.Results[0].References)
+            {
+                if (reference.NodeId == (ExpandedNodeId)nodeId)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Creates a node manager whose one variable holds the generation number.
+        /// </summary>
+        private sealed class TestNodeManagerFactory(int generation) : IAsyncNodeManagerFactory
+        {
+            public ArrayOf<string> NamespacesUris => [TestNamespace];
+
+            public ValueTask<IAsyncNodeManager> CreateAsync(IServerInternal server, ApplicationConfiguration configuration, CancellationToken ct = default)
+            {
+                return new ValueTask<IAsyncNodeManager>(new TestNodeManager(server, configuration, generation));
+            }
+        }
+
+        private sealed class TestNodeManager(IServerInternal server, ApplicationConfiguration configuration, int generation)
+            : AsyncCustomNodeManager(server, configuration, TestNamespace)
+        {
+            protected override NodeStateCollection LoadPredefinedNodes(ISystemContext context)
+            {
+                var variable = new BaseDataVariableState(null)
+                {
+                    NodeId = new NodeId("Value", NamespaceIndex),
+                    BrowseName = new QualifiedName("Value", NamespaceIndex),
+                    DisplayName = new LocalizedText("Value"),
+                    TypeDefinitionId = VariableTypeIds.BaseDataVariableType,
+                    DataType = DataTypeIds.Int32,
+                    ValueRank = ValueRanks.Scalar,
+                    AccessLevel = AccessLevels.CurrentRead,
+                    UserAccessLevel = AccessLevels.CurrentRead,
+                    Value = new Variant(generation)
+                };
+                variable.AddReference(ReferenceTypeIds.Organizes, true, ObjectIds.ObjectsFolder);
+                return [variable];
+            }
+        }
+    }
+}
