@@ -26,7 +26,10 @@ namespace Opc.Ua.Server
             }
         }
     }
+}
 
+namespace Opc.Ua.Server.Internal
+{
     /// <summary>
     /// Helpers for the results of Call.
     /// </summary>

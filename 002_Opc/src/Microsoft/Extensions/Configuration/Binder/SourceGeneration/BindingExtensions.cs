@@ -14,7 +14,6 @@ namespace Microsoft.Extensions.Configuration.Binder.SourceGeneration
         /// rejected. Unlike BindCoreMain, there is no early return for an empty section; every
         /// lookup simply misses and nothing changes.
         /// </summary>
-        [global::System.Runtime.CompilerServices.InterceptsLocation(1, "saBSVBCKENBfRsOyUln5nmqBAQBPcGNVYVNlcnZlckJ1aWxkZXJFeHRlbnNpb25zLmNz")]
         public static void Bind_Opc__Ua__Server__Hosting__JwtIssuerOptions(
             this global::Microsoft.Extensions.Configuration.IConfiguration configuration,
             object? instance)
@@ -37,8 +36,6 @@ namespace Microsoft.Extensions.Configuration.Binder.SourceGeneration
         /// <summary>Attempts to bind the configuration instance to the provided value.</summary>
         /// <param name="optionsBuilder">The <see cref="global::Microsoft.Extensions.Options.OptionsBuilder{TOptions}"/> to bind.</param>
         /// <param name="config">The configuration instance to bind.</param>
-        [global::System.Runtime.CompilerServices.InterceptsLocation(1, "saBSVBCKENBfRsOyUln5nkRLAABPcGNVYVNlcnZlckJ1aWxkZXJFeHRlbnNpb25zLmNz")]
-        [global::System.Runtime.CompilerServices.InterceptsLocation(1, "saBSVBCKENBfRsOyUln5nrxXAABPcGNVYVNlcnZlckJ1aWxkZXJFeHRlbnNpb25zLmNz")]
         public static global::Microsoft.Extensions.Options.OptionsBuilder<TOptions> Bind<TOptions>(
             this global::Microsoft.Extensions.Options.OptionsBuilder<TOptions> optionsBuilder,
             global::Microsoft.Extensions.Configuration.IConfiguration config) where TOptions : class
