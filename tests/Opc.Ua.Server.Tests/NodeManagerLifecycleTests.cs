@@ -28,12 +28,12 @@ namespace Opc.Ua.Server.Tests
 
                 // Added: generation 1 serves the node and the Objects folder links to it.
                 NodeManagerRegistration registration = await server.NodeManagerLifecycle.AddAsync(new TestNodeManagerFactory(1));
-                Assert.Equal(1, (await ReadAsync(server, header, valueId)).WrappedValue.GetInt32());
+                Assert.Equal(1, ValueOf(await ReadAsync(server, header, valueId)));
                 Assert.True(await BrowseObjectsFindsAsync(server, header, valueId));
 
                 // Reloaded: generation 2 replaces it and answers the same node id.
                 registration = await server.NodeManagerLifecycle.ReloadAsync(registration, new TestNodeManagerFactory(2));
-                Assert.Equal(2, (await ReadAsync(server, header, valueId)).WrappedValue.GetInt32());
+                Assert.Equal(2, ValueOf(await ReadAsync(server, header, valueId)));
                 Assert.True(await BrowseObjectsFindsAsync(server, header, valueId));
 
                 // Removed: no generation serves the node any more.
@@ -84,6 +84,13 @@ namespace Opc.Ua.Server.Tests
                 new ExtensionObject(new AnonymousIdentityToken { PolicyId = "Anonymous" }),
                 new SignatureData());
             return header;
+        }
+
+        private static int ValueOf(DataValue value)
+        {
+            Assert.True(StatusCode.IsGood(value.StatusCode), value.StatusCode.ToString());
+            Assert.True(value.WrappedValue.TryGetValue(out int number));
+            return number;
         }
 
         private static async Task<DataValue> ReadAsync(StandardServer server, RequestHeader header, NodeId nodeId)

@@ -77,6 +77,7 @@ namespace Opc.Ua
                     ChangeMasks |= NodeStateChangeMasks.Value;
                 }
                 m_value = value;
+                System.Threading.Interlocked.Increment(ref m_valueVersion);
             }
         }
 

@@ -50,3 +50,17 @@ namespace Opc.Ua
         }
     }
 }
+
+namespace Opc.Ua
+{
+    public abstract partial class BaseVariableState
+    {
+        private long m_valueVersion;
+
+        /// <summary>
+        /// Counts the writes of the value; the server compares it to find out whether a value it
+        /// cached was written since.
+        /// </summary>
+        public long ValueVersion => System.Threading.Interlocked.Read(ref m_valueVersion);
+    }
+}

@@ -397,7 +397,7 @@ namespace Opc.Ua.Server
                 return status;
             }
 
-            if (!value.TryGetStructure(ref rolePermissions))
+            if (!value.TryGetStructure(out rolePermissions))
             {
                 rolePermissions = default;
                 return StatusCodes.BadTypeMismatch;

@@ -172,7 +172,7 @@ namespace Opc.Ua.Server
                 }
 
                 ArrayOf<RolePermissionType> stored = default;
-                if (!value.TryGetStructure(ref stored) ||
+                if (!value.TryGetStructure(out stored) ||
                     stored.Count != snapshot.Count)
                 {
                     return false;

@@ -187,3 +187,20 @@ namespace Opc.Ua.Server.Hosting
         }
     }
 }
+
+namespace Opc.Ua
+{
+    /// <summary>
+    /// A transport a builder registered: the URI scheme of the base addresses it listens on.
+    /// </summary>
+    public interface IOpcUaTransportRegistration
+    {
+        /// <summary>The URI scheme, e.g. opc.tcp.</summary>
+        string UriScheme { get; }
+    }
+
+    /// <summary>
+    /// The registration of a transport by its URI scheme.
+    /// </summary>
+    public sealed record OpcUaTransportRegistration(string UriScheme) : IOpcUaTransportRegistration;
+}
