@@ -15,8 +15,27 @@ namespace Opc.Ua.Server
         /// <summary>The id the client continues the browse with.</summary>
         public Guid Id { get; set; }
 
-        /// <summary>The node manager that browses the node.</summary>
-        public IAsyncNodeManager Manager { get; set; }
+        private IAsyncNodeManager? m_manager;
+
+        /// <summary>
+        /// The node manager that browses the node: the one set, else the manager of the
+        /// generation the browse started on.
+        /// </summary>
+        public IAsyncNodeManager Manager
+        {
+            get
+            {
+                if (m_manager != null)
+                {
+                    return m_manager;
+                }
+                NodeManagerGeneration? generation = null;
+                return Generation != null && Generation.TryGetGeneration(out generation) && generation != null
+                    ? generation.NodeManager
+                    : null!;
+            }
+            set => m_manager = value;
+        }
 
         /// <summary>The view the browse is limited to.</summary>
         public ViewDescription View { get; set; }

@@ -190,7 +190,7 @@ internal sealed class SessionEstablishment
                 session);
 
             // return the response.
-            StatusCode statusCode = ServiceResult.IsGood(error) ? error.StatusCode : StatusCodes.Good;
+            StatusCode statusCode = error != null && ServiceResult.IsGood(error) ? error.StatusCode : StatusCodes.Good;
 
             ResponseHeader responseHeader = m_host.CreateResponse(requestHeader, statusCode);
             if (definitiveResponseAdditionalParameters != null)
