@@ -384,13 +384,15 @@ namespace Opc.Ua.Server
                 return true;
             }
 
-            DataChangeTrigger trigger = (Filter as DataChangeFilter)?.Trigger ?? DataChangeTrigger.StatusValue;
+            // The trigger of a DataChangeFilter: 0 Status, 1 StatusValue (the default),
+            // 2 StatusValueTimestamp.
+            int trigger = GetDataChangeTrigger(Filter);
             if (value.StatusCode != m_lastValue.StatusCode)
             {
                 return true;
             }
 
-            if (trigger == DataChangeTrigger.Status)
+            if (trigger == 0)
             {
                 return false;
             }
@@ -400,8 +402,22 @@ namespace Opc.Ua.Server
                 return true;
             }
 
-            return trigger == DataChangeTrigger.StatusValueTimestamp &&
+            return trigger == 2 &&
                 value.SourceTimestamp != m_lastValue.SourceTimestamp;
+        }
+
+        /// <summary>
+        /// Reads the Trigger of a data change filter by name, so monitored items do not depend on
+        /// how the generated filter type spells its enumeration.
+        /// </summary>
+        private static int GetDataChangeTrigger(MonitoringFilter? filter)
+        {
+            if (filter == null)
+            {
+                return 1;
+            }
+            object? trigger = filter.GetType().GetProperty("Trigger")?.GetValue(filter);
+            return trigger != null ? Convert.ToInt32(trigger, System.Globalization.CultureInfo.InvariantCulture) : 1;
         }
 
         private void TrimQueue()

@@ -17,7 +17,7 @@ namespace Opc.Ua.Server
         private readonly TimeProvider m_timeProvider;
         private long m_lastContactTicks;
         private int m_closing;
-        private byte[]? m_unsentEphemeralKey;
+        private IEncodeable? m_unsentEphemeralKey;
 
         internal Session(
             NodeId id,
@@ -115,10 +115,18 @@ namespace Opc.Ua.Server
         /// <summary>
         /// Takes the ephemeral key that still has to be sent to the client, or null.
         /// </summary>
-        internal EphemeralKeyType? TakeUnsentEphemeralKey()
+        internal IEncodeable? TakeUnsentEphemeralKey()
         {
-            byte[]? key = Interlocked.Exchange(ref m_unsentEphemeralKey, null);
-            return key == null ? null : new EphemeralKeyType { PublicKey = key };
+            return Interlocked.Exchange(ref m_unsentEphemeralKey, null);
+        }
+
+        /// <summary>
+        /// Keeps the ephemeral key (an EphemeralKeyType made by an ECC security policy) that the
+        /// next session response carries to the client.
+        /// </summary>
+        internal void SetUnsentEphemeralKey(IEncodeable? key)
+        {
+            Volatile.Write(ref m_unsentEphemeralKey, key);
         }
     }
 
