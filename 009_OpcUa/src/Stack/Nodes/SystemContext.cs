@@ -50,9 +50,9 @@ namespace Opc.Ua
     public partial interface ISessionSystemContext : ISystemContext
     {
         /// <summary>
-        /// The session id, or the null id outside a session.
+        /// The session id, or null outside a session.
         /// </summary>
-        NodeId SessionId { get; }
+        NodeId? SessionId { get; }
 
         /// <summary>
         /// The identity of the session's user.
@@ -164,7 +164,7 @@ namespace Opc.Ua
         }
 
         /// <inheritdoc/>
-        public NodeId SessionId => OperationContext?.SessionId ?? NodeId.Null;
+        public NodeId? SessionId => OperationContext?.SessionId;
 
         /// <inheritdoc/>
         public IUserIdentity UserIdentity => OperationContext?.UserIdentity;
