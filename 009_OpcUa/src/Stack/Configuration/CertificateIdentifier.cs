@@ -329,8 +329,7 @@ namespace Opc.Ua
             {
                 if (certificateType.IsNull ||
                     certificateType == ObjectTypeIds.ApplicationCertificateType ||
-                    certificateType == ObjectTypeIds.HttpsCertificateType ||
-                    certificateType == ObjectTypeIds.UserCredentialCertificateType)
+                    certificateType == ObjectTypeIds.HttpsCertificateType)
                 {
                     return true;
                 }
@@ -348,8 +347,7 @@ namespace Opc.Ua
             if (certificateType.IsNull ||
                 certificateType == ObjectTypeIds.ApplicationCertificateType ||
                 certificateType == ObjectTypeIds.EccApplicationCertificateType ||
-                certificateType == ObjectTypeIds.HttpsCertificateType ||
-                certificateType == ObjectTypeIds.UserCredentialCertificateType)
+                certificateType == ObjectTypeIds.HttpsCertificateType)
             {
                 return true;
             }

@@ -1133,6 +1133,8 @@ namespace Opc.Ua
         public static readonly NodeId PubSubConnectionType = new NodeId(Opc.Ua.ObjectTypes.PubSubConnectionType);
         /// <summary>The id of the AuditConditionResetEventType ObjectType.</summary>
         public static readonly NodeId AuditConditionResetEventType = new NodeId(Opc.Ua.ObjectTypes.AuditConditionResetEventType);
+        /// <summary>The id of the UserCredentialCertificateType ObjectType.</summary>
+        public static readonly NodeId UserCredentialCertificateType = new NodeId(Opc.Ua.ObjectTypes.UserCredentialCertificateType);
         /// <summary>The id of the PubSubStatusEventType ObjectType.</summary>
         public static readonly NodeId PubSubStatusEventType = new NodeId(Opc.Ua.ObjectTypes.PubSubStatusEventType);
         /// <summary>The id of the ConfigurationUpdatedAuditEventType ObjectType.</summary>

@@ -1133,6 +1133,8 @@ namespace Opc.Ua
         public const uint PubSubConnectionType = 14209;
         /// <summary>The AuditConditionResetEventType ObjectType.</summary>
         public const uint AuditConditionResetEventType = 15013;
+        /// <summary>The UserCredentialCertificateType ObjectType.</summary>
+        public const uint UserCredentialCertificateType = 15181;
         /// <summary>The PubSubStatusEventType ObjectType.</summary>
         public const uint PubSubStatusEventType = 15535;
         /// <summary>The ConfigurationUpdatedAuditEventType ObjectType.</summary>
