@@ -323,4 +323,47 @@ namespace Opc.Ua.Programs
     {
         public const string Uri = "http://opcfoundation.org/UA/SDK/Programs/";
     }
+
+    /// <summary>
+    /// The ids of the object types of the programs model.
+    /// </summary>
+    public static partial class ObjectTypeIds
+    {
+        private const string kNamespaceUri = "http://opcfoundation.org/UA/SDK/Programs/";
+
+        /// <summary>The ManagedProgramType.</summary>
+        public static readonly ExpandedNodeId ManagedProgramType = new(1001u, kNamespaceUri);
+
+        /// <summary>The ManagedProgramTransitionEventType.</summary>
+        public static readonly ExpandedNodeId ManagedProgramTransitionEventType = new(1002u, kNamespaceUri);
+
+        /// <summary>The ManagedProgramAuditEventType.</summary>
+        public static readonly ExpandedNodeId ManagedProgramAuditEventType = new(1003u, kNamespaceUri);
+    }
+
+    /// <summary>
+    /// The ids of the methods of the programs model.
+    /// </summary>
+    public static partial class MethodIds
+    {
+        private const string kNamespaceUri = "http://opcfoundation.org/UA/SDK/Programs/";
+
+        /// <summary>ManagedProgramType Start.</summary>
+        public static readonly ExpandedNodeId ManagedProgramType_Start = new(2001u, kNamespaceUri);
+
+        /// <summary>ManagedProgramType Suspend.</summary>
+        public static readonly ExpandedNodeId ManagedProgramType_Suspend = new(2002u, kNamespaceUri);
+
+        /// <summary>ManagedProgramType Resume.</summary>
+        public static readonly ExpandedNodeId ManagedProgramType_Resume = new(2003u, kNamespaceUri);
+
+        /// <summary>ManagedProgramType Halt.</summary>
+        public static readonly ExpandedNodeId ManagedProgramType_Halt = new(2004u, kNamespaceUri);
+
+        /// <summary>ManagedProgramType Reset.</summary>
+        public static readonly ExpandedNodeId ManagedProgramType_Reset = new(2005u, kNamespaceUri);
+
+        /// <summary>ManagedProgramType Create.</summary>
+        public static readonly ExpandedNodeId ManagedProgramType_Create = new(2006u, kNamespaceUri);
+    }
 }
