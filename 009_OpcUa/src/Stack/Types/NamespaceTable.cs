@@ -5,12 +5,16 @@ using System.Threading;
 namespace Opc.Ua
 {
     /// <summary>
-    /// A thread safe table of strings where each string keeps the index it was added at.
+    /// A thread safe table of strings where each string keeps the index it was added at. A table
+    /// may be bound to another one; reads and writes then go to that one. Every change raises the
+    /// revision, so a snapshot can tell whether the table changed since it was taken.
     /// </summary>
     public partial class StringTable
     {
         private readonly Lock m_lock = new();
-        private readonly List<string> m_strings = [];
+        private List<string> m_strings = [];
+        private StringTable? m_target;
+        private long m_revision;
 
         /// <summary>
         /// Creates an empty table.
@@ -31,15 +35,32 @@ namespace Opc.Ua
         }
 
         /// <summary>
+        /// The table that holds the strings: the end of the binding chain.
+        /// </summary>
+        private StringTable Owner
+        {
+            get
+            {
+                StringTable table = this;
+                for (StringTable? next = Volatile.Read(ref table.m_target); next != null; next = Volatile.Read(ref table.m_target))
+                {
+                    table = next;
+                }
+                return table;
+            }
+        }
+
+        /// <summary>
         /// The number of strings.
         /// </summary>
         public int Count
         {
             get
             {
-                lock (m_lock)
+                StringTable owner = Owner;
+                lock (owner.m_lock)
                 {
-                    return m_strings.Count;
+                    return owner.m_strings.Count;
                 }
             }
         }
@@ -49,10 +70,12 @@ namespace Opc.Ua
         /// </summary>
         public int Append(string value)
         {
-            lock (m_lock)
+            StringTable owner = Owner;
+            lock (owner.m_lock)
             {
-                m_strings.Add(value);
-                return m_strings.Count - 1;
+                owner.m_strings.Add(value);
+                owner.m_revision++;
+                return owner.m_strings.Count - 1;
             }
         }
 
@@ -65,9 +88,10 @@ namespace Opc.Ua
             {
                 return -1;
             }
-            lock (m_lock)
+            StringTable owner = Owner;
+            lock (owner.m_lock)
             {
-                return m_strings.IndexOf(value);
+                return owner.m_strings.IndexOf(value);
             }
         }
 
@@ -76,13 +100,15 @@ namespace Opc.Ua
         /// </summary>
         public ushort GetIndexOrAppend(string value)
         {
-            lock (m_lock)
+            StringTable owner = Owner;
+            lock (owner.m_lock)
             {
-                int index = m_strings.IndexOf(value);
+                int index = owner.m_strings.IndexOf(value);
                 if (index < 0)
                 {
-                    m_strings.Add(value);
-                    index = m_strings.Count - 1;
+                    owner.m_strings.Add(value);
+                    owner.m_revision++;
+                    index = owner.m_strings.Count - 1;
                 }
                 return (ushort)index;
             }
@@ -93,9 +119,10 @@ namespace Opc.Ua
         /// </summary>
         public string? GetString(uint index)
         {
-            lock (m_lock)
+            StringTable owner = Owner;
+            lock (owner.m_lock)
             {
-                return index < m_strings.Count ? m_strings[(int)index] : null;
+                return index < owner.m_strings.Count ? owner.m_strings[(int)index] : null;
             }
         }
 
@@ -104,10 +131,11 @@ namespace Opc.Ua
         /// </summary>
         public void Update(IEnumerable<string> strings)
         {
-            lock (m_lock)
+            StringTable owner = Owner;
+            lock (owner.m_lock)
             {
-                m_strings.Clear();
-                m_strings.AddRange(strings);
+                owner.m_strings = [.. strings];
+                owner.m_revision++;
             }
         }
 
@@ -116,9 +144,10 @@ namespace Opc.Ua
         /// </summary>
         public string[] ToArray()
         {
-            lock (m_lock)
+            StringTable owner = Owner;
+            lock (owner.m_lock)
             {
-                return [.. m_strings];
+                return [.. owner.m_strings];
             }
         }
 
@@ -126,6 +155,109 @@ namespace Opc.Ua
         /// A copy of the strings.
         /// </summary>
         public ArrayOf<string> ToArrayOf() => ToArray();
+
+        /// <summary>
+        /// A copy of the strings with the revision they were copied at.
+        /// </summary>
+        public ArrayOf<string> GetSnapshot(out long revision)
+        {
+            StringTable owner = Owner;
+            lock (owner.m_lock)
+            {
+                revision = owner.m_revision;
+                return new ArrayOf<string>([.. owner.m_strings]);
+            }
+        }
+
+        /// <summary>
+        /// True when the table has not changed since the snapshot at the revision.
+        /// </summary>
+        public bool IsCurrentSnapshot(long revision)
+        {
+            StringTable owner = Owner;
+            lock (owner.m_lock)
+            {
+                return owner.m_revision == revision;
+            }
+        }
+
+        /// <summary>
+        /// Sends reads and writes to another table until the next bind or detach.
+        /// </summary>
+        public void BindTo(StringTable table)
+        {
+            if (ReferenceEquals(table.Owner, this))
+            {
+                throw new InvalidOperationException("A string table cannot be bound to itself.");
+            }
+            Volatile.Write(ref m_target, table);
+        }
+
+        /// <summary>
+        /// Ends a binding; the table keeps the strings the bound one held at that moment.
+        /// </summary>
+        public void Detach()
+        {
+            StringTable? target = Volatile.Read(ref m_target);
+            if (target == null)
+            {
+                return;
+            }
+            string[] strings = target.ToArray();
+            lock (m_lock)
+            {
+                m_strings = [.. strings];
+                m_revision++;
+                Volatile.Write(ref m_target, null);
+            }
+        }
+
+        /// <summary>
+        /// Begins publishing a prepared table into this one; fails when this table changed after
+        /// the snapshot at the revision was taken.
+        /// </summary>
+        public Publication BeginPublication(StringTable prepared, long revision)
+        {
+            StringTable owner = Owner;
+            lock (owner.m_lock)
+            {
+                if (owner.m_revision != revision)
+                {
+                    throw new InvalidOperationException("The string table changed after its snapshot was taken.");
+                }
+            }
+            return new Publication(owner, prepared);
+        }
+
+        /// <summary>
+        /// Publishes the strings a prepared table added into the table it was prepared from.
+        /// </summary>
+        public sealed class Publication
+        {
+            private readonly StringTable m_table;
+            private readonly StringTable m_prepared;
+
+            internal Publication(StringTable table, StringTable prepared)
+            {
+                m_table = table;
+                m_prepared = prepared;
+            }
+
+            /// <summary>
+            /// Appends the prepared strings that the table does not hold, in their order.
+            /// </summary>
+            public void Complete()
+            {
+                if (ReferenceEquals(m_prepared.Owner, m_table))
+                {
+                    return;
+                }
+                foreach (string value in m_prepared.ToArray())
+                {
+                    m_table.GetIndexOrAppend(value);
+                }
+            }
+        }
     }
 
     /// <summary>
