@@ -93,6 +93,11 @@ namespace Opc.Ua
         public ConfiguredEndpointCollection? Collection { get; set; }
 
         /// <summary>
+        /// The endpoints of the discovery server the endpoint was found through.
+        /// </summary>
+        public ArrayOf<EndpointDescription> DiscoveryEndpoints { get; set; }
+
+        /// <summary>
         /// The URL of the endpoint; null when the description holds no valid URL.
         /// </summary>
         public Uri? EndpointUrl

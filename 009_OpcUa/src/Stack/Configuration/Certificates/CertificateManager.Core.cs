@@ -64,6 +64,11 @@ namespace Opc.Ua
         Task WriteTrustListAsync(TrustListIdentifier identifier, TrustListData trustList, TrustListMasks masks, CancellationToken ct = default);
 
         /// <summary>
+        /// Re-reads a security configuration: its trust lists and application certificates.
+        /// </summary>
+        Task UpdateAsync(SecurityConfiguration securityConfiguration, string? applicationUri, CancellationToken ct = default);
+
+        /// <summary>
         /// Replaces the application certificate of a type and stores it with its key.
         /// </summary>
         Task UpdateApplicationCertificateAsync(

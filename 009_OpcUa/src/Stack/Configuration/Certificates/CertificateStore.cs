@@ -94,7 +94,7 @@ namespace Opc.Ua
         /// </summary>
         Task<Certificate?> LoadPrivateKeyAsync(
             string? thumbprint,
-            string? subjectName,
+            string? subject,
             string? applicationUri,
             NodeId certificateType,
             char[]? password,

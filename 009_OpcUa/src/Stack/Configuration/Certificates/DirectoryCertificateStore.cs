@@ -283,7 +283,7 @@ namespace Opc.Ua
         /// <inheritdoc/>
         public async Task<Certificate?> LoadPrivateKeyAsync(
             string? thumbprint,
-            string? subjectName,
+            string? subject,
             string? applicationUri,
             NodeId certificateType,
             char[]? password,
@@ -306,7 +306,7 @@ namespace Opc.Ua
                             continue;
                         }
                     }
-                    else if (!Matches(certificate, subjectName, applicationUri, certificateType))
+                    else if (!Matches(certificate, subject, applicationUri, certificateType))
                     {
                         continue;
                     }

@@ -162,7 +162,7 @@ namespace Opc.Ua
         /// <inheritdoc/>
         public Task<Certificate?> LoadPrivateKeyAsync(
             string? thumbprint,
-            string? subjectName,
+            string? subject,
             string? applicationUri,
             NodeId certificateType,
             char[]? password,
@@ -182,7 +182,7 @@ namespace Opc.Ua
                 using var certificate = Certificate.FromRawData(candidate.RawData);
                 bool matches = !string.IsNullOrEmpty(thumbprint)
                     ? string.Equals(candidate.Thumbprint, thumbprint, StringComparison.OrdinalIgnoreCase)
-                    : (string.IsNullOrEmpty(subjectName) || CertificateIdentifier.MatchesSubject(certificate, subjectName)) &&
+                    : (string.IsNullOrEmpty(subject) || CertificateIdentifier.MatchesSubject(certificate, subject)) &&
                       (string.IsNullOrEmpty(applicationUri) || X509Utils.GetApplicationUrisFromCertificate(certificate).Contains(applicationUri)) &&
                       (certificateType.IsNull || CertificateIdentifier.ValidateCertificateType(certificate, certificateType));
                 if (matches)
