@@ -123,12 +123,13 @@ namespace Opc.Ua
             {
                 if (store != null)
                 {
-                    collection.AddRange(await store.EnumerateAsync(ct).ConfigureAwait(false));
+                    using CertificateCollection stored = await store.EnumerateAsync(ct).ConfigureAwait(false);
+                    collection.AddRange(stored);
                 }
             }
             foreach (CertificateIdentifier identifier in TrustedCertificates)
             {
-                Certificate? certificate = await identifier.FindAsync(false, null, telemetry, ct).ConfigureAwait(false);
+                using Certificate? certificate = await identifier.FindAsync(false, null, telemetry, ct).ConfigureAwait(false);
                 if (certificate != null)
                 {
                     collection.Add(certificate);

@@ -347,7 +347,7 @@ namespace Opc.Ua.Configuration
                 return error.StatusCode.CodeBits != StatusCodes.BadCertificateTimeInvalid;
             };
             var validator = new CertificateValidator(m_telemetry);
-            using (var chain = new CertificateCollection { certificate.AddRef() })
+            using (var chain = new CertificateCollection { certificate })
             {
                 CertificateValidationResult result = await validator.ValidateChainAsync(chain, null, null, options, ct).ConfigureAwait(false);
                 if (!result.IsValid)

@@ -229,7 +229,8 @@ namespace Opc.Ua.Security.Certificates
     }
 
     /// <summary>
-    /// A list of certificates that owns its items: disposing it disposes each.
+    /// A list of certificates that holds its own reference to each item: adding takes a reference
+    /// (the caller keeps and disposes its own) and disposing the list releases them.
     /// </summary>
     public sealed class CertificateCollection : List<Certificate>, IDisposable
     {
@@ -241,25 +242,36 @@ namespace Opc.Ua.Security.Certificates
         }
 
         /// <summary>
-        /// Creates a collection that owns the certificates given.
+        /// Creates a collection holding a reference to each certificate given.
         /// </summary>
         public CertificateCollection(IEnumerable<Certificate> certificates)
-            : base(certificates)
         {
+            AddRange(certificates);
+        }
+
+        /// <summary>
+        /// Adds a reference to a certificate.
+        /// </summary>
+        public new void Add(Certificate certificate)
+        {
+            base.Add(certificate.AddRef());
+        }
+
+        /// <summary>
+        /// Adds a reference to each certificate.
+        /// </summary>
+        public new void AddRange(IEnumerable<Certificate> certificates)
+        {
+            foreach (Certificate certificate in certificates)
+            {
+                Add(certificate);
+            }
         }
 
         /// <summary>
         /// A new collection holding another reference to each item.
         /// </summary>
-        public CertificateCollection AddRef()
-        {
-            var copy = new CertificateCollection();
-            foreach (Certificate certificate in this)
-            {
-                copy.Add(certificate.AddRef());
-            }
-            return copy;
-        }
+        public CertificateCollection AddRef() => new(this);
 
         /// <summary>
         /// The certificate with a thumbprint, or null.

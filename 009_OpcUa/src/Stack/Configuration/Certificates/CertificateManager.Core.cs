@@ -328,7 +328,7 @@ namespace Opc.Ua
                     {
                         break;
                     }
-                    chain.Add(issuer.AddRef());
+                    chain.Add(issuer);
                     current = issuer;
                 }
                 candidates.ForEach(c => c.Dispose());
@@ -466,7 +466,7 @@ namespace Opc.Ua
         /// </summary>
         public async Task ValidateAsync(Certificate certificate, CancellationToken ct = default)
         {
-            using var chain = new CertificateCollection { certificate.AddRef() };
+            using var chain = new CertificateCollection { certificate };
             await ValidateAsync(chain, ct).ConfigureAwait(false);
         }
 
@@ -510,7 +510,8 @@ namespace Opc.Ua
             }
             if ((masks & certificatesMask) != 0)
             {
-                certificates.AddRange(await store.EnumerateAsync(ct).ConfigureAwait(false));
+                using CertificateCollection stored = await store.EnumerateAsync(ct).ConfigureAwait(false);
+                certificates.AddRange(stored);
             }
             if ((masks & crlsMask) != 0 && store.SupportsCRLs)
             {

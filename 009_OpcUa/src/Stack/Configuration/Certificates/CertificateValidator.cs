@@ -280,7 +280,7 @@ namespace Opc.Ua
         /// <inheritdoc/>
         public async Task ValidateAsync(Certificate certificate, CancellationToken ct = default)
         {
-            using var chain = new CertificateCollection { certificate.AddRef() };
+            using var chain = new CertificateCollection { certificate };
             await ValidateAsync(chain, ct).ConfigureAwait(false);
         }
 

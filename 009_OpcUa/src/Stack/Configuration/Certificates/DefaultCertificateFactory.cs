@@ -39,7 +39,8 @@ namespace Opc.Ua.Security.Certificates
                 while (!remaining.IsEmpty)
                 {
                     AsnDecoder.ReadEncodedValue(remaining, AsnEncodingRules.DER, out _, out _, out int length);
-                    chain.Add(Certificate.FromRawData(remaining[..length]));
+                    using Certificate certificate = Certificate.FromRawData(remaining[..length]);
+                    chain.Add(certificate);
                     remaining = remaining[length..];
                 }
                 return chain;

@@ -100,7 +100,7 @@ namespace Opc.Ua
             await m_lock.WaitAsync(ct).ConfigureAwait(false);
             try
             {
-                return new CertificateCollection(Load().Values.Select(e => e.Certificate.AddRef()));
+                return new CertificateCollection(Load().Values.Select(e => e.Certificate));
             }
             finally
             {
@@ -117,7 +117,7 @@ namespace Opc.Ua
                 var result = new CertificateCollection();
                 if (!string.IsNullOrEmpty(thumbprint) && Load().TryGetValue(thumbprint.ToUpperInvariant(), out Entry? entry))
                 {
-                    result.Add(entry.Certificate.AddRef());
+                    result.Add(entry.Certificate);
                 }
                 return result;
             }

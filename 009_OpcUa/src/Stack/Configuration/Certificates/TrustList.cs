@@ -61,22 +61,22 @@ namespace Opc.Ua
         /// <summary>
         /// The trusted certificates.
         /// </summary>
-        public CertificateCollection TrustedCertificates { get; init; } = [];
+        public CertificateCollection TrustedCertificates { get; set; } = [];
 
         /// <summary>
         /// The CRLs of the trusted store.
         /// </summary>
-        public X509CRLCollection TrustedCrls { get; init; } = [];
+        public X509CRLCollection TrustedCrls { get; set; } = [];
 
         /// <summary>
         /// The issuer certificates.
         /// </summary>
-        public CertificateCollection IssuerCertificates { get; init; } = [];
+        public CertificateCollection IssuerCertificates { get; set; } = [];
 
         /// <summary>
         /// The CRLs of the issuer store.
         /// </summary>
-        public X509CRLCollection IssuerCrls { get; init; } = [];
+        public X509CRLCollection IssuerCrls { get; set; } = [];
 
         /// <summary>
         /// Releases the certificates.
@@ -124,8 +124,8 @@ namespace Opc.Ua
         /// </summary>
         public byte[] GetChainBlob()
         {
-            using var chain = new CertificateCollection { Certificate.AddRef() };
-            chain.AddRange(IssuerChain.AddRef());
+            using var chain = new CertificateCollection { Certificate };
+            chain.AddRange(IssuerChain);
             return chain.ToChainBlob();
         }
 

@@ -93,7 +93,18 @@ namespace Opc.Ua
         public Task<CertificateCollection> EnumerateAsync(CancellationToken ct = default)
         {
             using X509Store store = Open(OpenFlags.ReadOnly | OpenFlags.OpenExistingOnly);
-            return Task.FromResult(new CertificateCollection(store.Certificates.Select(Copy)));
+            return Task.FromResult(Collect(store.Certificates));
+        }
+
+        private CertificateCollection Collect(X509Certificate2Collection certificates)
+        {
+            var collection = new CertificateCollection();
+            foreach (X509Certificate2 certificate in certificates)
+            {
+                using Certificate copy = Copy(certificate);
+                collection.Add(copy);
+            }
+            return collection;
         }
 
         /// <inheritdoc/>
@@ -101,7 +112,7 @@ namespace Opc.Ua
         {
             using X509Store store = Open(OpenFlags.ReadOnly | OpenFlags.OpenExistingOnly);
             X509Certificate2Collection found = store.Certificates.Find(X509FindType.FindByThumbprint, thumbprint, false);
-            return Task.FromResult(new CertificateCollection(found.Select(Copy)));
+            return Task.FromResult(Collect(found));
         }
 
         /// <inheritdoc/>
