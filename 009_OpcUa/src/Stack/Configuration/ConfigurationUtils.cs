@@ -89,6 +89,26 @@ namespace Opc.Ua
     public static partial class Utils
     {
         /// <summary>
+        /// True when both values are null or equal; structures are compared field by field.
+        /// </summary>
+        public static bool IsEqual(object? value1, object? value2)
+        {
+            if (value1 is IEncodeable encodeable)
+            {
+                return encodeable.IsEqual(value2 as IEncodeable);
+            }
+            return Equals(value1, value2);
+        }
+
+        /// <summary>
+        /// Formats a text with the invariant culture.
+        /// </summary>
+        public static string Format(string text, params object?[] args)
+        {
+            return string.Format(System.Globalization.CultureInfo.InvariantCulture, text, args);
+        }
+
+        /// <summary>
         /// The upper case hex text of bytes.
         /// </summary>
         public static string ToHexString(byte[]? buffer)
