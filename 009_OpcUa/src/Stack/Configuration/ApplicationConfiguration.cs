@@ -410,7 +410,6 @@ namespace Opc.Ua
                 throw ServiceResultException.ConfigurationError("DiscoveryServerConfiguration must be specified.");
             }
             TransportQuotas ??= new TransportQuotas();
-            ApplicationType = applicationType;
         }
 
         /// <summary>
