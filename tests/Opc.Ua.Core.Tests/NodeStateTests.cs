@@ -63,6 +63,24 @@ namespace Opc.Ua.Core.Tests
         }
 
         [Fact]
+        public void TypedMethodStateDecodesInputsAndEncodesOutputs()
+        {
+            SystemContext context = NewContext();
+            var trustList = new TrustListState(null);
+            trustList.Create(context, new NodeId("TrustList", 1), new QualifiedName("TrustList", 1), default, false);
+            uint masks = 0;
+            trustList.OpenWithMasks.OnCall = (_, _, _, m, ref handle) => { masks = m; handle = 42; return ServiceResult.Good; };
+
+            var outputs = new List<Variant>();
+            ServiceResult result = trustList.OpenWithMasks.Call(context, trustList.NodeId, [Variant.From(3u)], new List<ServiceResult>(), outputs);
+
+            Assert.True(ServiceResult.IsGood(result));
+            Assert.Equal(3u, masks);
+            Assert.Equal(42u, outputs[0].GetValue<uint>());
+            Assert.NotNull(trustList.Size);
+        }
+
+        [Fact]
         public void ValueWriteChecksAccessLevelAndDataType()
         {
             SystemContext context = NewContext();
@@ -76,6 +94,21 @@ namespace Opc.Ua.Core.Tests
             var read = new DataValue();
             Assert.True(ServiceResult.IsGood(variable.ReadAttribute(context, Attributes.Value, read)));
             Assert.Equal(5, read.WrappedValue.GetValue<int>());
+        }
+
+        [Fact]
+        public void TypeTablePublishesAPreparedForkOnlyOverItsCapturedRevision()
+        {
+            var live = new TypeTable(new NamespaceTable());
+            live.AddSubtype(new NodeId(58u), NodeId.Null);
+            TypeTable fork = live.CaptureSnapshot(out TypeTable original, out long revision, new NamespaceTable());
+            fork.AddSubtype(new NodeId(1000u, 1), new NodeId(58u));
+            Assert.False(live.IsKnown(new NodeId(1000u, 1)));
+
+            live.BeginPublication(revision).Complete(fork);
+            Assert.True(live.IsTypeOf(new NodeId(1000u, 1), new NodeId(58u)));
+            Assert.False(live.IsCurrentSnapshot(original, revision));
+            Assert.Throws<InvalidOperationException>(() => live.BeginPublication(revision));
         }
 
         [Fact]
