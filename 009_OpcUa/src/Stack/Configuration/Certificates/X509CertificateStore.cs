@@ -93,7 +93,18 @@ namespace Opc.Ua
         public Task<CertificateCollection> EnumerateAsync(CancellationToken ct = default)
         {
             using X509Store store = Open(OpenFlags.ReadOnly | OpenFlags.OpenExistingOnly);
-            return Task.FromResult(new CertificateCollection(store.Certificates.Select(Copy)));
+            return Task.FromResult(Collect(store.Certificates));
+        }
+
+        private CertificateCollection Collect(X509Certificate2Collection certificates)
+        {
+            var collection = new CertificateCollection();
+            foreach (X509Certificate2 certificate in certificates)
+            {
+                using Certificate copy = Copy(certificate);
+                collection.Add(copy);
+            }
+            return collection;
         }
 
         /// <inheritdoc/>
@@ -101,7 +112,7 @@ namespace Opc.Ua
         {
             using X509Store store = Open(OpenFlags.ReadOnly | OpenFlags.OpenExistingOnly);
             X509Certificate2Collection found = store.Certificates.Find(X509FindType.FindByThumbprint, thumbprint, false);
-            return Task.FromResult(new CertificateCollection(found.Select(Copy)));
+            return Task.FromResult(Collect(found));
         }
 
         /// <inheritdoc/>
@@ -162,7 +173,7 @@ namespace Opc.Ua
         /// <inheritdoc/>
         public Task<Certificate?> LoadPrivateKeyAsync(
             string? thumbprint,
-            string? subjectName,
+            string? subject,
             string? applicationUri,
             NodeId certificateType,
             char[]? password,
@@ -182,7 +193,7 @@ namespace Opc.Ua
                 using var certificate = Certificate.FromRawData(candidate.RawData);
                 bool matches = !string.IsNullOrEmpty(thumbprint)
                     ? string.Equals(candidate.Thumbprint, thumbprint, StringComparison.OrdinalIgnoreCase)
-                    : (string.IsNullOrEmpty(subjectName) || CertificateIdentifier.MatchesSubject(certificate, subjectName)) &&
+                    : (string.IsNullOrEmpty(subject) || CertificateIdentifier.MatchesSubject(certificate, subject)) &&
                       (string.IsNullOrEmpty(applicationUri) || X509Utils.GetApplicationUrisFromCertificate(certificate).Contains(applicationUri)) &&
                       (certificateType.IsNull || CertificateIdentifier.ValidateCertificateType(certificate, certificateType));
                 if (matches)
