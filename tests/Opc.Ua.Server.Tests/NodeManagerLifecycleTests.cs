@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using Opc.Ua.Server;
@@ -40,6 +41,66 @@ namespace Opc.Ua.Server.Tests
                 await server.NodeManagerLifecycle.RemoveAsync(registration);
                 Assert.Equal(StatusCodes.BadNodeIdUnknown, (uint)(await ReadAsync(server, header, valueId)).StatusCode);
                 Assert.False(await BrowseObjectsFindsAsync(server, header, valueId));
+            }
+            finally
+            {
+                await server.StopAsync();
+            }
+        }
+
+        [Fact]
+        public async Task WrittenValueReachesASubscriptionThroughPublish()
+        {
+            var server = new StandardServer(TelemetryContext.Null);
+            await server.StartAsync(CreateConfiguration());
+            try
+            {
+                RequestHeader header = await OpenSessionAsync(server);
+                await server.NodeManagerLifecycle.AddAsync(new TestNodeManagerFactory(1));
+                ushort ns = (ushort)server.CurrentInstance.NamespaceUris.GetIndex(TestNamespace);
+                var valueId = new NodeId("Value", ns);
+
+                CreateSubscriptionResponse subscription = await server.CreateSubscriptionAsync(null, header, 50, 100, 10, 0, true, 0);
+                CreateMonitoredItemsResponse items = await server.CreateMonitoredItemsAsync(
+                    null,
+                    header,
+                    subscription.SubscriptionId,
+                    TimestampsToReturn.Both,
+                    [new MonitoredItemCreateRequest
+                    {
+                        ItemToMonitor = new ReadValueId { NodeId = valueId, AttributeId = Attributes.Value },
+                        MonitoringMode = MonitoringMode.Reporting,
+                        RequestedParameters = new MonitoringParameters { ClientHandle = 7, SamplingInterval = 0, QueueSize = 10, DiscardOldest = true }
+                    }]);
+                Assert.True(StatusCode.IsGood(items.Results[0].StatusCode));
+
+                WriteResponse written = await server.WriteAsync(
+                    null,
+                    header,
+                    [new WriteValue { NodeId = valueId, AttributeId = Attributes.Value, Value = new DataValue(new Variant(42)) }]);
+                Assert.True(StatusCode.IsGood(written.Results[0]));
+                Assert.Equal(42, ValueOf(await ReadAsync(server, header, valueId)));
+
+                var seen = new List<int>();
+                for (int ii = 0; ii < 20 && !seen.Contains(42); ii++)
+                {
+                    PublishResponse published = await server.PublishAsync(null, header, default);
+                    foreach (ExtensionObject data in published.NotificationMessage.NotificationData)
+                    {
+                        if (data.TryGetValue(out DataChangeNotification changes))
+                        {
+                            foreach (MonitoredItemNotification change in changes.MonitoredItems)
+                            {
+                                Assert.Equal(7u, change.ClientHandle);
+                                if (change.Value.WrappedValue.TryGetValue(out int number))
+                                {
+                                    seen.Add(number);
+                                }
+                            }
+                        }
+                    }
+                }
+                Assert.Contains(42, seen);
             }
             finally
             {
@@ -156,8 +217,8 @@ namespace Opc.Ua.Server.Tests
                     TypeDefinitionId = VariableTypeIds.BaseDataVariableType,
                     DataType = DataTypeIds.Int32,
                     ValueRank = ValueRanks.Scalar,
-                    AccessLevel = AccessLevels.CurrentRead,
-                    UserAccessLevel = AccessLevels.CurrentRead,
+                    AccessLevel = AccessLevels.CurrentReadOrWrite,
+                    UserAccessLevel = AccessLevels.CurrentReadOrWrite,
                     Value = new Variant(generation)
                 };
                 variable.AddReference(ReferenceTypeIds.Organizes, true, ObjectIds.ObjectsFolder);

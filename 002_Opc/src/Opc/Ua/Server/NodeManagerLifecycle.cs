@@ -351,6 +351,15 @@ namespace Opc.Ua.Server
             foreach (PreparedNodeManager? candidate in batch.Candidates)
             {
                 candidate?.ValidateForPublication();
+            }
+
+            if (batch.Preparation != null && batch.Candidates.Any(candidate => candidate != null))
+            {
+                PublishTables(batch.Preparation, batch);
+            }
+
+            foreach (PreparedNodeManager? candidate in batch.Candidates)
+            {
                 candidate?.Generation.Gate.Activate();
             }
 
@@ -403,6 +412,50 @@ namespace Opc.Ua.Server
                     .Select(generation => new NodeManagerGenerationSnapshot(generation.Slot.Id, generation.Number))
                     .ToArray());
             return new NodeManagerBatchResult(registrations, lifecycleResult);
+        }
+
+        /// <summary>
+        /// Publishes what the candidates added to the staged copies of the namespace table, the
+        /// server URI table, the type tree and the encodeable factory into the serving ones, so
+        /// the node ids, types and encodings of the new generations resolve once they are routed.
+        /// </summary>
+        private void PublishTables(ChangePreparer preparation, PreparedBatch batch)
+        {
+            PublishStrings(m_server.NamespaceUris, preparation.NamespaceUris, preparation.NamespaceRevision, batch);
+            PublishStrings(m_server.ServerUris, preparation.ServerUris, preparation.ServerRevision, batch);
+            preparation.OriginalTypes.BeginPublication(preparation.TypeRevision).Complete(preparation.TypeTree);
+            preparation.OriginalFactory.BeginPublication(preparation.FactoryRevision).Complete(preparation.Factory);
+        }
+
+        /// <summary>
+        /// Appends the staged strings the serving table lacks. When the serving table changed
+        /// since the snapshot, the publication still succeeds as long as every staged string
+        /// keeps the index the candidates used.
+        /// </summary>
+        private static void PublishStrings(StringTable serving, StringTable staged, long revision, PreparedBatch batch)
+        {
+            if (serving.IsCurrentSnapshot(revision))
+            {
+                serving.BeginPublication(staged, revision).Complete();
+                return;
+            }
+
+            string[] strings = staged.ToArray();
+            for (int ii = 0; ii < strings.Length; ii++)
+            {
+                int index = serving.GetIndex(strings[ii]);
+                if (index < 0)
+                {
+                    index = serving.Count == ii ? serving.Append(strings[ii]) : -1;
+                }
+
+                if (index != ii)
+                {
+                    throw new InvalidOperationException(
+                        "The server tables changed while the batch was prepared.",
+                        new NodeManagerRoutingConflictException("A staged namespace would get another index.") { Batch = batch });
+                }
+            }
         }
 
         /// <summary>
@@ -521,6 +574,9 @@ namespace Opc.Ua.Server
 
             public bool IsCommitted => Volatile.Read(ref m_committed) != 0;
 
+            /// <summary>The snapshots of the server tables the candidates were staged against.</summary>
+            public ChangePreparer? Preparation { get; private set; }
+
             public void BindReadImages(ArrayOf<INodeManagerReadImage> images)
             {
                 m_readImages = images;
@@ -538,6 +594,7 @@ namespace Opc.Ua.Server
                 var registrations = new NodeManagerRegistration[changes.Count];
                 var routed = new HashSet<NodeManagerGeneration>(m_revision.Generations, ReferenceEqualityComparer.Instance);
                 var preparation = new ChangePreparer(m_owner.m_server);
+                Preparation = preparation;
                 var created = new List<IAsyncNodeManager>();
                 for (int ii = 0; ii < changes.Count; ii++)
                 {
