@@ -10,5 +10,11 @@ namespace Opc.Ua
         {
             return bytes;
         }
+
+        /// <summary>A copy of the bytes of an optional byte string; null when it is absent or null.</summary>
+        public static byte[]? ToArray(this ByteString? value)
+        {
+            return value?.ToArray();
+        }
     }
 }
