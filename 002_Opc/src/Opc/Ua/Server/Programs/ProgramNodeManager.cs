@@ -1093,8 +1093,8 @@ public sealed class ProgramNodeManager : AsyncCustomNodeManager
                 // Without an adapter, the call needs exactly two inputs: a NodeId parent and a
                 // QualifiedName browse name.
                 if (inputs is not { Count: 2 } ||
-                    !inputs[0].TryGetValue(ref parentId) ||
-                    !inputs[1].TryGetValue(ref browseName))
+                    !inputs[0].TryGetValue(out parentId) ||
+                    !inputs[1].TryGetValue(out browseName))
                 {
                     return new MethodInvocationResult(
                         StatusCodes.BadInvalidArgument,
