@@ -284,6 +284,8 @@ namespace Opc.Ua
         public const string NormalState = "NormalState";
         /// <summary>The BrowseName for the NotificationsCount component.</summary>
         public const string NotificationsCount = "NotificationsCount";
+        /// <summary>The BrowseName for the Objects component.</summary>
+        public const string Objects = "Objects";
         /// <summary>The BrowseName for the OffDelay component.</summary>
         public const string OffDelay = "OffDelay";
         /// <summary>The BrowseName for the OnDelay component.</summary>
@@ -364,12 +366,16 @@ namespace Opc.Ua
         public const string ResourceUri = "ResourceUri";
         /// <summary>The BrowseName for the Retain component.</summary>
         public const string Retain = "Retain";
+        /// <summary>The BrowseName for the Root component.</summary>
+        public const string Root = "Root";
         /// <summary>The BrowseName for the SecureChannelId component.</summary>
         public const string SecureChannelId = "SecureChannelId";
         /// <summary>The BrowseName for the SecurityMode component.</summary>
         public const string SecurityMode = "SecurityMode";
         /// <summary>The BrowseName for the SecurityPolicyUri component.</summary>
         public const string SecurityPolicyUri = "SecurityPolicyUri";
+        /// <summary>The BrowseName for the Server component.</summary>
+        public const string Server = "Server";
         /// <summary>The BrowseName for the ServerArray component.</summary>
         public const string ServerArray = "ServerArray";
         /// <summary>The BrowseName for the ServerCapabilities component.</summary>
@@ -446,6 +452,8 @@ namespace Opc.Ua
         public const string TrustList = "TrustList";
         /// <summary>The BrowseName for the TrustListOutOfDate component.</summary>
         public const string TrustListOutOfDate = "TrustListOutOfDate";
+        /// <summary>The BrowseName for the Types component.</summary>
+        public const string Types = "Types";
         /// <summary>The BrowseName for the Unsuppress component.</summary>
         public const string Unsuppress = "Unsuppress";
         /// <summary>The BrowseName for the Unsuppress2 component.</summary>
@@ -456,6 +464,8 @@ namespace Opc.Ua
         public const string UserWritable = "UserWritable";
         /// <summary>The BrowseName for the VendorServerInfo component.</summary>
         public const string VendorServerInfo = "VendorServerInfo";
+        /// <summary>The BrowseName for the Views component.</summary>
+        public const string Views = "Views";
         /// <summary>The BrowseName for the Writable component.</summary>
         public const string Writable = "Writable";
         /// <summary>The BrowseName for the Write component.</summary>

@@ -12,8 +12,14 @@ namespace Opc.Ua
         public static readonly NodeId ModellingRule_Mandatory = new NodeId(Opc.Ua.Objects.ModellingRule_Mandatory);
         /// <summary>The id of the ModellingRule_Optional Object.</summary>
         public static readonly NodeId ModellingRule_Optional = new NodeId(Opc.Ua.Objects.ModellingRule_Optional);
+        /// <summary>The id of the RootFolder Object.</summary>
+        public static readonly NodeId RootFolder = new NodeId(Opc.Ua.Objects.RootFolder);
         /// <summary>The id of the ObjectsFolder Object.</summary>
         public static readonly NodeId ObjectsFolder = new NodeId(Opc.Ua.Objects.ObjectsFolder);
+        /// <summary>The id of the TypesFolder Object.</summary>
+        public static readonly NodeId TypesFolder = new NodeId(Opc.Ua.Objects.TypesFolder);
+        /// <summary>The id of the ViewsFolder Object.</summary>
+        public static readonly NodeId ViewsFolder = new NodeId(Opc.Ua.Objects.ViewsFolder);
         /// <summary>The id of the OPCBinarySchema_TypeSystem Object.</summary>
         public static readonly NodeId OPCBinarySchema_TypeSystem = new NodeId(Opc.Ua.Objects.OPCBinarySchema_TypeSystem);
         /// <summary>The id of the DataTypeDefinition_Encoding_DefaultBinary Object.</summary>
@@ -488,6 +494,10 @@ namespace Opc.Ua
         public static readonly NodeId MonitoringFilterResult_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.MonitoringFilterResult_Encoding_DefaultXml);
         /// <summary>The id of the MonitoringFilterResult_Encoding_DefaultBinary Object.</summary>
         public static readonly NodeId MonitoringFilterResult_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.MonitoringFilterResult_Encoding_DefaultBinary);
+        /// <summary>The id of the EventFilterResult_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId EventFilterResult_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.EventFilterResult_Encoding_DefaultXml);
+        /// <summary>The id of the EventFilterResult_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId EventFilterResult_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.EventFilterResult_Encoding_DefaultBinary);
         /// <summary>The id of the MonitoringParameters_Encoding_DefaultXml Object.</summary>
         public static readonly NodeId MonitoringParameters_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.MonitoringParameters_Encoding_DefaultXml);
         /// <summary>The id of the MonitoringParameters_Encoding_DefaultBinary Object.</summary>
@@ -932,6 +942,10 @@ namespace Opc.Ua
         public static readonly NodeId PubSubConfigurationRefDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.PubSubConfigurationRefDataType_Encoding_DefaultXml);
         /// <summary>The id of the PubSubConfigurationValueDataType_Encoding_DefaultXml Object.</summary>
         public static readonly NodeId PubSubConfigurationValueDataType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.PubSubConfigurationValueDataType_Encoding_DefaultXml);
+        /// <summary>The id of the TransactionErrorType_Encoding_DefaultBinary Object.</summary>
+        public static readonly NodeId TransactionErrorType_Encoding_DefaultBinary = new NodeId(Opc.Ua.Objects.TransactionErrorType_Encoding_DefaultBinary);
+        /// <summary>The id of the TransactionErrorType_Encoding_DefaultXml Object.</summary>
+        public static readonly NodeId TransactionErrorType_Encoding_DefaultXml = new NodeId(Opc.Ua.Objects.TransactionErrorType_Encoding_DefaultXml);
     }
     #endregion
 
@@ -1135,12 +1149,16 @@ namespace Opc.Ua
         public static readonly NodeId AuditConditionResetEventType = new NodeId(Opc.Ua.ObjectTypes.AuditConditionResetEventType);
         /// <summary>The id of the UserCredentialCertificateType ObjectType.</summary>
         public static readonly NodeId UserCredentialCertificateType = new NodeId(Opc.Ua.ObjectTypes.UserCredentialCertificateType);
+        /// <summary>The id of the ConfigurationFileType ObjectType.</summary>
+        public static readonly NodeId ConfigurationFileType = new NodeId(Opc.Ua.ObjectTypes.ConfigurationFileType);
         /// <summary>The id of the PubSubStatusEventType ObjectType.</summary>
         public static readonly NodeId PubSubStatusEventType = new NodeId(Opc.Ua.ObjectTypes.PubSubStatusEventType);
         /// <summary>The id of the ConfigurationUpdatedAuditEventType ObjectType.</summary>
         public static readonly NodeId ConfigurationUpdatedAuditEventType = new NodeId(Opc.Ua.ObjectTypes.ConfigurationUpdatedAuditEventType);
         /// <summary>The id of the PubSubTransportLimitsExceedEventType ObjectType.</summary>
         public static readonly NodeId PubSubTransportLimitsExceedEventType = new NodeId(Opc.Ua.ObjectTypes.PubSubTransportLimitsExceedEventType);
+        /// <summary>The id of the ApplicationConfigurationFileType ObjectType.</summary>
+        public static readonly NodeId ApplicationConfigurationFileType = new NodeId(Opc.Ua.ObjectTypes.ApplicationConfigurationFileType);
         /// <summary>The id of the PubSubCommunicationFailureEventType ObjectType.</summary>
         public static readonly NodeId PubSubCommunicationFailureEventType = new NodeId(Opc.Ua.ObjectTypes.PubSubCommunicationFailureEventType);
         /// <summary>The id of the RoleType ObjectType.</summary>
@@ -1223,6 +1241,8 @@ namespace Opc.Ua
         public static readonly NodeId ProvisionableDeviceType = new NodeId(Opc.Ua.ObjectTypes.ProvisionableDeviceType);
         /// <summary>The id of the TrustListUpdateRequestedAuditEventType ObjectType.</summary>
         public static readonly NodeId TrustListUpdateRequestedAuditEventType = new NodeId(Opc.Ua.ObjectTypes.TrustListUpdateRequestedAuditEventType);
+        /// <summary>The id of the TransactionDiagnosticsType ObjectType.</summary>
+        public static readonly NodeId TransactionDiagnosticsType = new NodeId(Opc.Ua.ObjectTypes.TransactionDiagnosticsType);
         /// <summary>The id of the CertificateUpdateRequestedAuditEventType ObjectType.</summary>
         public static readonly NodeId CertificateUpdateRequestedAuditEventType = new NodeId(Opc.Ua.ObjectTypes.CertificateUpdateRequestedAuditEventType);
         /// <summary>The id of the NonTransparentBackupRedundancyType ObjectType.</summary>
@@ -1519,6 +1539,14 @@ namespace Opc.Ua
         public static readonly NodeId BaseEventType_Message = new NodeId(Opc.Ua.Variables.BaseEventType_Message);
         /// <summary>The id of the BaseEventType_Severity Variable.</summary>
         public static readonly NodeId BaseEventType_Severity = new NodeId(Opc.Ua.Variables.BaseEventType_Severity);
+        /// <summary>The id of the Server_ServerArray Variable.</summary>
+        public static readonly NodeId Server_ServerArray = new NodeId(Opc.Ua.Variables.Server_ServerArray);
+        /// <summary>The id of the Server_NamespaceArray Variable.</summary>
+        public static readonly NodeId Server_NamespaceArray = new NodeId(Opc.Ua.Variables.Server_NamespaceArray);
+        /// <summary>The id of the Server_ServerStatus Variable.</summary>
+        public static readonly NodeId Server_ServerStatus = new NodeId(Opc.Ua.Variables.Server_ServerStatus);
+        /// <summary>The id of the Server_ServerStatus_State Variable.</summary>
+        public static readonly NodeId Server_ServerStatus_State = new NodeId(Opc.Ua.Variables.Server_ServerStatus_State);
         /// <summary>The id of the DataItemType_Definition Variable.</summary>
         public static readonly NodeId DataItemType_Definition = new NodeId(Opc.Ua.Variables.DataItemType_Definition);
         /// <summary>The id of the DataItemType_ValuePrecision Variable.</summary>
@@ -1867,6 +1895,8 @@ namespace Opc.Ua
         public static readonly NodeId EventFilter = new NodeId(Opc.Ua.DataTypes.EventFilter);
         /// <summary>The id of the MonitoringFilterResult DataType.</summary>
         public static readonly NodeId MonitoringFilterResult = new NodeId(Opc.Ua.DataTypes.MonitoringFilterResult);
+        /// <summary>The id of the EventFilterResult DataType.</summary>
+        public static readonly NodeId EventFilterResult = new NodeId(Opc.Ua.DataTypes.EventFilterResult);
         /// <summary>The id of the MonitoringParameters DataType.</summary>
         public static readonly NodeId MonitoringParameters = new NodeId(Opc.Ua.DataTypes.MonitoringParameters);
         /// <summary>The id of the MonitoredItemCreateRequest DataType.</summary>
@@ -2073,6 +2103,8 @@ namespace Opc.Ua
         public static readonly NodeId NameValuePair = new NodeId(Opc.Ua.DataTypes.NameValuePair);
         /// <summary>The id of the AliasNameDataType DataType.</summary>
         public static readonly NodeId AliasNameDataType = new NodeId(Opc.Ua.DataTypes.AliasNameDataType);
+        /// <summary>The id of the TrustListValidationOptions DataType.</summary>
+        public static readonly NodeId TrustListValidationOptions = new NodeId(Opc.Ua.DataTypes.TrustListValidationOptions);
         /// <summary>The id of the StandaloneSubscribedDataSetDataType DataType.</summary>
         public static readonly NodeId StandaloneSubscribedDataSetDataType = new NodeId(Opc.Ua.DataTypes.StandaloneSubscribedDataSetDataType);
         /// <summary>The id of the ApplicationConfigurationDataType DataType.</summary>
@@ -2107,6 +2139,8 @@ namespace Opc.Ua
         public static readonly NodeId PubSubConfigurationRefDataType = new NodeId(Opc.Ua.DataTypes.PubSubConfigurationRefDataType);
         /// <summary>The id of the PubSubConfigurationValueDataType DataType.</summary>
         public static readonly NodeId PubSubConfigurationValueDataType = new NodeId(Opc.Ua.DataTypes.PubSubConfigurationValueDataType);
+        /// <summary>The id of the TransactionErrorType DataType.</summary>
+        public static readonly NodeId TransactionErrorType = new NodeId(Opc.Ua.DataTypes.TransactionErrorType);
     }
     #endregion
 
@@ -2118,12 +2152,18 @@ namespace Opc.Ua
     {
         /// <summary>The id of the References ReferenceType.</summary>
         public static readonly NodeId References = new NodeId(Opc.Ua.ReferenceTypes.References);
+        /// <summary>The id of the NonHierarchicalReferences ReferenceType.</summary>
+        public static readonly NodeId NonHierarchicalReferences = new NodeId(Opc.Ua.ReferenceTypes.NonHierarchicalReferences);
         /// <summary>The id of the HierarchicalReferences ReferenceType.</summary>
         public static readonly NodeId HierarchicalReferences = new NodeId(Opc.Ua.ReferenceTypes.HierarchicalReferences);
         /// <summary>The id of the HasChild ReferenceType.</summary>
         public static readonly NodeId HasChild = new NodeId(Opc.Ua.ReferenceTypes.HasChild);
         /// <summary>The id of the Organizes ReferenceType.</summary>
         public static readonly NodeId Organizes = new NodeId(Opc.Ua.ReferenceTypes.Organizes);
+        /// <summary>The id of the HasEventSource ReferenceType.</summary>
+        public static readonly NodeId HasEventSource = new NodeId(Opc.Ua.ReferenceTypes.HasEventSource);
+        /// <summary>The id of the HasModellingRule ReferenceType.</summary>
+        public static readonly NodeId HasModellingRule = new NodeId(Opc.Ua.ReferenceTypes.HasModellingRule);
         /// <summary>The id of the HasEncoding ReferenceType.</summary>
         public static readonly NodeId HasEncoding = new NodeId(Opc.Ua.ReferenceTypes.HasEncoding);
         /// <summary>The id of the HasDescription ReferenceType.</summary>
@@ -2142,6 +2182,8 @@ namespace Opc.Ua
         public static readonly NodeId HasComponent = new NodeId(Opc.Ua.ReferenceTypes.HasComponent);
         /// <summary>The id of the HasNotifier ReferenceType.</summary>
         public static readonly NodeId HasNotifier = new NodeId(Opc.Ua.ReferenceTypes.HasNotifier);
+        /// <summary>The id of the HasOrderedComponent ReferenceType.</summary>
+        public static readonly NodeId HasOrderedComponent = new NodeId(Opc.Ua.ReferenceTypes.HasOrderedComponent);
         /// <summary>The id of the HasCondition ReferenceType.</summary>
         public static readonly NodeId HasCondition = new NodeId(Opc.Ua.ReferenceTypes.HasCondition);
         /// <summary>The id of the HasInterface ReferenceType.</summary>

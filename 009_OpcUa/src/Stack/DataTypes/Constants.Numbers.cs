@@ -12,8 +12,14 @@ namespace Opc.Ua
         public const uint ModellingRule_Mandatory = 78;
         /// <summary>The ModellingRule_Optional Object.</summary>
         public const uint ModellingRule_Optional = 80;
+        /// <summary>The RootFolder Object.</summary>
+        public const uint RootFolder = 84;
         /// <summary>The ObjectsFolder Object.</summary>
         public const uint ObjectsFolder = 85;
+        /// <summary>The TypesFolder Object.</summary>
+        public const uint TypesFolder = 86;
+        /// <summary>The ViewsFolder Object.</summary>
+        public const uint ViewsFolder = 87;
         /// <summary>The OPCBinarySchema_TypeSystem Object.</summary>
         public const uint OPCBinarySchema_TypeSystem = 93;
         /// <summary>The DataTypeDefinition_Encoding_DefaultBinary Object.</summary>
@@ -488,6 +494,10 @@ namespace Opc.Ua
         public const uint MonitoringFilterResult_Encoding_DefaultXml = 732;
         /// <summary>The MonitoringFilterResult_Encoding_DefaultBinary Object.</summary>
         public const uint MonitoringFilterResult_Encoding_DefaultBinary = 733;
+        /// <summary>The EventFilterResult_Encoding_DefaultXml Object.</summary>
+        public const uint EventFilterResult_Encoding_DefaultXml = 735;
+        /// <summary>The EventFilterResult_Encoding_DefaultBinary Object.</summary>
+        public const uint EventFilterResult_Encoding_DefaultBinary = 736;
         /// <summary>The MonitoringParameters_Encoding_DefaultXml Object.</summary>
         public const uint MonitoringParameters_Encoding_DefaultXml = 741;
         /// <summary>The MonitoringParameters_Encoding_DefaultBinary Object.</summary>
@@ -932,6 +942,10 @@ namespace Opc.Ua
         public const uint PubSubConfigurationRefDataType_Encoding_DefaultXml = 25547;
         /// <summary>The PubSubConfigurationValueDataType_Encoding_DefaultXml Object.</summary>
         public const uint PubSubConfigurationValueDataType_Encoding_DefaultXml = 25548;
+        /// <summary>The TransactionErrorType_Encoding_DefaultBinary Object.</summary>
+        public const uint TransactionErrorType_Encoding_DefaultBinary = 32382;
+        /// <summary>The TransactionErrorType_Encoding_DefaultXml Object.</summary>
+        public const uint TransactionErrorType_Encoding_DefaultXml = 32386;
     }
     #endregion
 
@@ -1135,12 +1149,16 @@ namespace Opc.Ua
         public const uint AuditConditionResetEventType = 15013;
         /// <summary>The UserCredentialCertificateType ObjectType.</summary>
         public const uint UserCredentialCertificateType = 15181;
+        /// <summary>The ConfigurationFileType ObjectType.</summary>
+        public const uint ConfigurationFileType = 15437;
         /// <summary>The PubSubStatusEventType ObjectType.</summary>
         public const uint PubSubStatusEventType = 15535;
         /// <summary>The ConfigurationUpdatedAuditEventType ObjectType.</summary>
         public const uint ConfigurationUpdatedAuditEventType = 15541;
         /// <summary>The PubSubTransportLimitsExceedEventType ObjectType.</summary>
         public const uint PubSubTransportLimitsExceedEventType = 15548;
+        /// <summary>The ApplicationConfigurationFileType ObjectType.</summary>
+        public const uint ApplicationConfigurationFileType = 15550;
         /// <summary>The PubSubCommunicationFailureEventType ObjectType.</summary>
         public const uint PubSubCommunicationFailureEventType = 15563;
         /// <summary>The RoleType ObjectType.</summary>
@@ -1223,6 +1241,8 @@ namespace Opc.Ua
         public const uint ProvisionableDeviceType = 26871;
         /// <summary>The TrustListUpdateRequestedAuditEventType ObjectType.</summary>
         public const uint TrustListUpdateRequestedAuditEventType = 32260;
+        /// <summary>The TransactionDiagnosticsType ObjectType.</summary>
+        public const uint TransactionDiagnosticsType = 32286;
         /// <summary>The CertificateUpdateRequestedAuditEventType ObjectType.</summary>
         public const uint CertificateUpdateRequestedAuditEventType = 32306;
         /// <summary>The NonTransparentBackupRedundancyType ObjectType.</summary>
@@ -1519,6 +1539,14 @@ namespace Opc.Ua
         public const uint BaseEventType_Message = 2050;
         /// <summary>The BaseEventType_Severity Variable.</summary>
         public const uint BaseEventType_Severity = 2051;
+        /// <summary>The Server_ServerArray Variable.</summary>
+        public const uint Server_ServerArray = 2254;
+        /// <summary>The Server_NamespaceArray Variable.</summary>
+        public const uint Server_NamespaceArray = 2255;
+        /// <summary>The Server_ServerStatus Variable.</summary>
+        public const uint Server_ServerStatus = 2256;
+        /// <summary>The Server_ServerStatus_State Variable.</summary>
+        public const uint Server_ServerStatus_State = 2259;
         /// <summary>The DataItemType_Definition Variable.</summary>
         public const uint DataItemType_Definition = 2366;
         /// <summary>The DataItemType_ValuePrecision Variable.</summary>
@@ -1867,6 +1895,8 @@ namespace Opc.Ua
         public const uint EventFilter = 725;
         /// <summary>The MonitoringFilterResult DataType.</summary>
         public const uint MonitoringFilterResult = 731;
+        /// <summary>The EventFilterResult DataType.</summary>
+        public const uint EventFilterResult = 734;
         /// <summary>The MonitoringParameters DataType.</summary>
         public const uint MonitoringParameters = 740;
         /// <summary>The MonitoredItemCreateRequest DataType.</summary>
@@ -2073,6 +2103,8 @@ namespace Opc.Ua
         public const uint NameValuePair = 19748;
         /// <summary>The AliasNameDataType DataType.</summary>
         public const uint AliasNameDataType = 23468;
+        /// <summary>The TrustListValidationOptions DataType.</summary>
+        public const uint TrustListValidationOptions = 23564;
         /// <summary>The StandaloneSubscribedDataSetDataType DataType.</summary>
         public const uint StandaloneSubscribedDataSetDataType = 23600;
         /// <summary>The ApplicationConfigurationDataType DataType.</summary>
@@ -2107,6 +2139,8 @@ namespace Opc.Ua
         public const uint PubSubConfigurationRefDataType = 25519;
         /// <summary>The PubSubConfigurationValueDataType DataType.</summary>
         public const uint PubSubConfigurationValueDataType = 25520;
+        /// <summary>The TransactionErrorType DataType.</summary>
+        public const uint TransactionErrorType = 32285;
     }
     #endregion
 
@@ -2118,12 +2152,18 @@ namespace Opc.Ua
     {
         /// <summary>The References ReferenceType.</summary>
         public const uint References = 31;
+        /// <summary>The NonHierarchicalReferences ReferenceType.</summary>
+        public const uint NonHierarchicalReferences = 32;
         /// <summary>The HierarchicalReferences ReferenceType.</summary>
         public const uint HierarchicalReferences = 33;
         /// <summary>The HasChild ReferenceType.</summary>
         public const uint HasChild = 34;
         /// <summary>The Organizes ReferenceType.</summary>
         public const uint Organizes = 35;
+        /// <summary>The HasEventSource ReferenceType.</summary>
+        public const uint HasEventSource = 36;
+        /// <summary>The HasModellingRule ReferenceType.</summary>
+        public const uint HasModellingRule = 37;
         /// <summary>The HasEncoding ReferenceType.</summary>
         public const uint HasEncoding = 38;
         /// <summary>The HasDescription ReferenceType.</summary>
@@ -2142,6 +2182,8 @@ namespace Opc.Ua
         public const uint HasComponent = 47;
         /// <summary>The HasNotifier ReferenceType.</summary>
         public const uint HasNotifier = 48;
+        /// <summary>The HasOrderedComponent ReferenceType.</summary>
+        public const uint HasOrderedComponent = 49;
         /// <summary>The HasCondition ReferenceType.</summary>
         public const uint HasCondition = 9006;
         /// <summary>The HasInterface ReferenceType.</summary>

@@ -88,6 +88,7 @@ namespace Opc.Ua
             Add<EnumField>(types);
             Add<EnumValueType>(types);
             Add<EventFieldList>(types);
+            Add<EventFilterResult>(types);
             Add<EventNotificationList>(types);
             Add<FieldMetaData>(types);
             Add<FieldTargetDataType>(types);
@@ -200,6 +201,7 @@ namespace Opc.Ua
             Add<SubscriptionDiagnosticsDataType>(types);
             Add<TimeZoneDataType>(types);
             Add<TraceContextDataType>(types);
+            Add<TransactionErrorType>(types);
             Add<TransferResult>(types);
             Add<TransferSubscriptionsRequest>(types);
             Add<TransferSubscriptionsResponse>(types);

@@ -4051,6 +4051,100 @@ namespace Opc.Ua
     }
     #endregion
 
+    #region EventFilterResult Class
+    /// <summary>
+    /// The EventFilterResult structure.
+    /// </summary>
+    [DataType(Namespace = Namespaces.OpcUaXsd)]
+    public partial class EventFilterResult : MonitoringFilterResult
+    {
+        #region Constructors
+        /// <summary>
+        /// Initializes the object with default values.
+        /// </summary>
+        public EventFilterResult()
+        {
+            WhereClauseResult = new ContentFilterResult();
+        }
+        #endregion
+
+        #region Public Properties
+        /// <summary>The SelectClauseResults field.</summary>
+        [DataTypeField(Order = 0)]
+        public ArrayOf<StatusCode> SelectClauseResults { get; set; }
+
+        /// <summary>The SelectClauseDiagnosticInfos field.</summary>
+        [DataTypeField(Order = 1)]
+        public ArrayOf<DiagnosticInfo> SelectClauseDiagnosticInfos { get; set; }
+
+        /// <summary>The WhereClauseResult field.</summary>
+        [DataTypeField(Order = 2)]
+        public ContentFilterResult WhereClauseResult { get; set; }
+        #endregion
+
+        #region IEncodeable Members
+        /// <inheritdoc/>
+        public override ExpandedNodeId TypeId => DataTypeIds.EventFilterResult;
+
+        /// <inheritdoc/>
+        public override ExpandedNodeId BinaryEncodingId => ObjectIds.EventFilterResult_Encoding_DefaultBinary;
+
+        /// <inheritdoc/>
+        public override ExpandedNodeId XmlEncodingId => ObjectIds.EventFilterResult_Encoding_DefaultXml;
+
+        /// <inheritdoc/>
+        public override void Encode(IEncoder encoder)
+        {
+            base.Encode(encoder);
+            encoder.PushNamespace(Namespaces.OpcUaXsd);
+            encoder.WriteStatusCodeArray("SelectClauseResults", SelectClauseResults);
+            encoder.WriteDiagnosticInfoArray("SelectClauseDiagnosticInfos", SelectClauseDiagnosticInfos);
+            encoder.WriteEncodeable("WhereClauseResult", WhereClauseResult);
+            encoder.PopNamespace();
+        }
+
+        /// <inheritdoc/>
+        public override void Decode(IDecoder decoder)
+        {
+            base.Decode(decoder);
+            decoder.PushNamespace(Namespaces.OpcUaXsd);
+            SelectClauseResults = decoder.ReadStatusCodeArray("SelectClauseResults");
+            SelectClauseDiagnosticInfos = decoder.ReadDiagnosticInfoArray("SelectClauseDiagnosticInfos");
+            WhereClauseResult = decoder.ReadEncodeable<ContentFilterResult>("WhereClauseResult");
+            decoder.PopNamespace();
+        }
+
+        /// <inheritdoc/>
+        public override bool IsEqual(IEncodeable? encodeable)
+        {
+            if (!base.IsEqual(encodeable))
+            {
+                return false;
+            }
+
+            if (encodeable is not EventFilterResult value)
+            {
+                return false;
+            }
+
+            if (SelectClauseResults != value.SelectClauseResults) return false;
+            if (SelectClauseDiagnosticInfos != value.SelectClauseDiagnosticInfos) return false;
+            if (!DataTypeUtils.IsEqual(WhereClauseResult, value.WhereClauseResult)) return false;
+
+            return true;
+        }
+
+        /// <inheritdoc/>
+        public override object Clone()
+        {
+            var clone = (EventFilterResult)base.Clone();
+            clone.WhereClauseResult = DataTypeUtils.Clone(WhereClauseResult);
+            return clone;
+        }
+        #endregion
+    }
+    #endregion
+
     #region EventNotificationList Class
     /// <summary>
     /// The EventNotificationList structure.
@@ -11688,6 +11782,96 @@ namespace Opc.Ua
         public override object Clone()
         {
             var clone = (TraceContextDataType)base.Clone();
+            return clone;
+        }
+        #endregion
+    }
+    #endregion
+
+    #region TransactionErrorType Class
+    /// <summary>
+    /// The TransactionErrorType structure.
+    /// </summary>
+    [DataType(Namespace = Namespaces.OpcUaXsd)]
+    public partial class TransactionErrorType : IEncodeable, ICloneable
+    {
+        #region Constructors
+        /// <summary>
+        /// Initializes the object with default values.
+        /// </summary>
+        public TransactionErrorType()
+        {
+        }
+        #endregion
+
+        #region Public Properties
+        /// <summary>The TargetId field.</summary>
+        [DataTypeField(Order = 0)]
+        public NodeId TargetId { get; set; }
+
+        /// <summary>The Error field.</summary>
+        [DataTypeField(Order = 1)]
+        public StatusCode Error { get; set; }
+
+        /// <summary>The Message field.</summary>
+        [DataTypeField(Order = 2)]
+        public LocalizedText Message { get; set; }
+        #endregion
+
+        #region IEncodeable Members
+        /// <inheritdoc/>
+        public virtual ExpandedNodeId TypeId => DataTypeIds.TransactionErrorType;
+
+        /// <inheritdoc/>
+        public virtual ExpandedNodeId BinaryEncodingId => ObjectIds.TransactionErrorType_Encoding_DefaultBinary;
+
+        /// <inheritdoc/>
+        public virtual ExpandedNodeId XmlEncodingId => ObjectIds.TransactionErrorType_Encoding_DefaultXml;
+
+        /// <inheritdoc/>
+        public virtual void Encode(IEncoder encoder)
+        {
+            encoder.PushNamespace(Namespaces.OpcUaXsd);
+            encoder.WriteNodeId("TargetId", TargetId);
+            encoder.WriteStatusCode("Error", Error);
+            encoder.WriteLocalizedText("Message", Message);
+            encoder.PopNamespace();
+        }
+
+        /// <inheritdoc/>
+        public virtual void Decode(IDecoder decoder)
+        {
+            decoder.PushNamespace(Namespaces.OpcUaXsd);
+            TargetId = decoder.ReadNodeId("TargetId");
+            Error = decoder.ReadStatusCode("Error");
+            Message = decoder.ReadLocalizedText("Message");
+            decoder.PopNamespace();
+        }
+
+        /// <inheritdoc/>
+        public virtual bool IsEqual(IEncodeable? encodeable)
+        {
+            if (ReferenceEquals(this, encodeable))
+            {
+                return true;
+            }
+
+            if (encodeable is not TransactionErrorType value)
+            {
+                return false;
+            }
+
+            if (TargetId != value.TargetId) return false;
+            if (Error != value.Error) return false;
+            if (Message != value.Message) return false;
+
+            return true;
+        }
+
+        /// <inheritdoc/>
+        public virtual object Clone()
+        {
+            var clone = (TransactionErrorType)MemberwiseClone();
             return clone;
         }
         #endregion
