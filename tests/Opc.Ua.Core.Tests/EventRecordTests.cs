@@ -62,5 +62,26 @@ namespace Opc.Ua.Core.Tests
             values[Array.IndexOf(paths, "EventType")] = Variant.From(ObjectTypeIds.DialogConditionType);
             Assert.False(registry.TryDecode(filter, values, out _));
         }
+
+        [Fact]
+        public void ExtendedEventFilterKeepsItsRootAndRoundTripsAsAnExtensionObject()
+        {
+            EventFilter filter = AuditEventTypeRecord.EventFilters.Build();
+            ContentFilterElement ofType = filter.WhereClause.Elements[0];
+            ContentFilterElement source = filter.WhereClause.Push(FilterOperator.Equals, [Variant.From("Server"), Variant.From("Server")]);
+            filter.WhereClause.Push(FilterOperator.And, [Variant.FromStructure(ofType), Variant.FromStructure(source)]);
+
+            ContentFilterElement root = filter.WhereClause.Elements[0];
+            Assert.Equal(FilterOperator.And, root.FilterOperator);
+            Assert.Equal([2u, 1u], root.FilterOperands.Select(x => ((ElementOperand)x.Body!).Index));
+
+            var context = new ServiceMessageContext(TelemetryContext.Null);
+            var encoder = new BinaryEncoder(context);
+            encoder.WriteExtensionObject(null, new ExtensionObject(filter));
+            var decoder = new BinaryDecoder(encoder.CloseAndReturnBuffer(), context);
+            EventFilter decoded = Assert.IsType<EventFilter>(decoder.ReadExtensionObject(null).Body);
+            Assert.True(filter.IsEqual(decoded));
+            Assert.Equal(AuditEventTypeRecord.Decoder.StandardFields.Length, decoded.SelectClauses.Count);
+        }
     }
 }
