@@ -410,15 +410,17 @@ namespace Opc.Ua
                 throw ServiceResultException.ConfigurationError("DiscoveryServerConfiguration must be specified.");
             }
             TransportQuotas ??= new TransportQuotas();
-            ApplicationType = applicationType;
         }
 
         /// <summary>
-        /// A message context whose limits are the transport quotas.
+        /// A message context whose limits are the transport quotas and whose factory knows the
+        /// configuration types.
         /// </summary>
         public ServiceMessageContext CreateMessageContext(ITelemetryContext telemetry)
         {
             ServiceMessageContext context = telemetry.Create();
+            IEncodeableFactoryBuilder builder = context.Factory.Builder.AddOpcUaDataTypes();
+            builder.Commit();
             TransportQuotas quotas = TransportQuotas ?? new TransportQuotas();
             context.MaxStringLength = quotas.MaxStringLength;
             context.MaxByteStringLength = quotas.MaxByteStringLength;

@@ -64,6 +64,11 @@ namespace Opc.Ua
         Task WriteTrustListAsync(TrustListIdentifier identifier, TrustListData trustList, TrustListMasks masks, CancellationToken ct = default);
 
         /// <summary>
+        /// Re-reads a security configuration: its trust lists and application certificates.
+        /// </summary>
+        Task UpdateAsync(SecurityConfiguration securityConfiguration, string? applicationUri, CancellationToken ct = default);
+
+        /// <summary>
         /// Replaces the application certificate of a type and stores it with its key.
         /// </summary>
         Task UpdateApplicationCertificateAsync(
@@ -323,7 +328,7 @@ namespace Opc.Ua
                     {
                         break;
                     }
-                    chain.Add(issuer.AddRef());
+                    chain.Add(issuer);
                     current = issuer;
                 }
                 candidates.ForEach(c => c.Dispose());
@@ -461,7 +466,7 @@ namespace Opc.Ua
         /// </summary>
         public async Task ValidateAsync(Certificate certificate, CancellationToken ct = default)
         {
-            using var chain = new CertificateCollection { certificate.AddRef() };
+            using var chain = new CertificateCollection { certificate };
             await ValidateAsync(chain, ct).ConfigureAwait(false);
         }
 
@@ -505,7 +510,8 @@ namespace Opc.Ua
             }
             if ((masks & certificatesMask) != 0)
             {
-                certificates.AddRange(await store.EnumerateAsync(ct).ConfigureAwait(false));
+                using CertificateCollection stored = await store.EnumerateAsync(ct).ConfigureAwait(false);
+                certificates.AddRange(stored);
             }
             if ((masks & crlsMask) != 0 && store.SupportsCRLs)
             {
