@@ -33,14 +33,6 @@ namespace Opc.Ua
             return value == null ? Null : From(new ExtensionObject(value, copy));
         }
 
-        /// <summary>
-        /// A variant holding an array of structures, or copies of them.
-        /// </summary>
-        public static Variant FromStructure<T>(ArrayOf<T> value, bool copy) where T : IEncodeable
-        {
-            return value.IsNull ? Null : From(value.ConvertAll(x => new ExtensionObject(x, copy)));
-        }
-
         private static object? DecodeStructures(object? value, IServiceMessageContext? context)
         {
             if (context == null)
