@@ -392,7 +392,7 @@ namespace Opc.Ua.Server
 
             if (!string.IsNullOrEmpty(item.IndexRange))
             {
-                ServiceResult rangeError = NumericRange.Validate(item.IndexRange, out NumericRange _);
+                ServiceResult rangeError = ValidateIndexRange(item.IndexRange);
                 if (ServiceResult.IsBad(rangeError))
                 {
                     return new ValueTask<ServiceResult>(StatusCodes.BadIndexRangeInvalid);
@@ -468,7 +468,7 @@ namespace Opc.Ua.Server
         /// <summary>
         /// Sets the diagnostics of the response; without any, the array stays null.
         /// </summary>
-        private static void UpdateDiagnostics(
+        private void UpdateDiagnostics(
             OperationContext context,
             bool diagnosticsExist,
             ref DiagnosticInfo[]? diagnosticInfos)
@@ -488,7 +488,7 @@ namespace Opc.Ua.Server
         /// <summary>
         /// Overload for diagnostics held in a list.
         /// </summary>
-        private static void UpdateDiagnostics(
+        private void UpdateDiagnostics(
             OperationContext context,
             bool diagnosticsExist,
             ref List<DiagnosticInfo>? diagnosticInfos)
@@ -503,6 +503,33 @@ namespace Opc.Ua.Server
         /// <summary>
         /// Caps the references of one node so that a page fits the remaining response budget.
         /// </summary>
+        /// <summary>
+        /// Checks the syntax of an index range: dimensions separated by commas, each an index or
+        /// two ascending indexes separated by a colon.
+        /// </summary>
+        internal static ServiceResult ValidateIndexRange(string? indexRange)
+        {
+            if (string.IsNullOrEmpty(indexRange))
+            {
+                return ServiceResult.Good;
+            }
+            foreach (string dimension in indexRange.Split(','))
+            {
+                string[] bounds = dimension.Split(':');
+                if (bounds.Length > 2 ||
+                    !uint.TryParse(bounds[0], System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out uint begin))
+                {
+                    return new ServiceResult(StatusCodes.BadIndexRangeInvalid);
+                }
+                if (bounds.Length == 2 &&
+                    (!uint.TryParse(bounds[1], System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out uint end) || end <= begin))
+                {
+                    return new ServiceResult(StatusCodes.BadIndexRangeInvalid);
+                }
+            }
+            return ServiceResult.Good;
+        }
+
         private static uint LimitReferencesPerNode(uint maxReferencesPerNode, long responseBytesRemaining)
         {
             if (responseBytesRemaining < 0)
@@ -676,7 +703,7 @@ namespace Opc.Ua.Server
             }
 
             if (!string.IsNullOrEmpty(item.IndexRange) &&
-                ServiceResult.IsBad(NumericRange.Validate(item.IndexRange, out NumericRange _)))
+                ServiceResult.IsBad(ValidateIndexRange(item.IndexRange)))
             {
                 return new ValueTask<ServiceResult>(StatusCodes.BadIndexRangeInvalid);
             }
@@ -769,7 +796,7 @@ namespace Opc.Ua.Server
             }
 
             if (!string.IsNullOrEmpty(attribute.IndexRange) &&
-                ServiceResult.IsBad(NumericRange.Validate(attribute.IndexRange, out NumericRange _)))
+                ServiceResult.IsBad(ValidateIndexRange(attribute.IndexRange)))
             {
                 return new ValueTask<ServiceResult>(StatusCodes.BadIndexRangeInvalid);
             }
@@ -1089,40 +1116,42 @@ namespace Opc.Ua.Server
         }
 
         /// <summary>
-        /// Subscribes or unsubscribes an event item through the given call, tracking the
-        /// binding on the generation of the node manager.
+        /// Subscribes an event item again through the given call. An all-events item is bound
+        /// on the current generation of the node manager; revalidate first checks that the event
+        /// manager still holds the item.
         /// </summary>
         private async ValueTask<ServiceResult> DispatchEventSubscriptionAsync(
             IAsyncNodeManager nodeManager,
             IEventMonitoredItem monitoredItem,
             Func<bool, AllEventsBinding, CancellationToken, ValueTask<ServiceResult>> subscribe,
             bool revalidate,
-            bool unsubscribe,
+            bool refreshExisting,
             CancellationToken cancellationToken)
         {
             if (nodeManager == null)
             {
-                return unsubscribe ? ServiceResult.Good : StatusCodes.BadNodeIdUnknown;
+                return StatusCodes.BadNodeIdUnknown;
             }
 
-            if (m_owner.TryGetCurrentGeneration(nodeManager, out NodeManagerGeneration? generation) &&
-                generation != null &&
-                monitoredItem.MonitoringAllEvents)
+            if (revalidate && !Server.EventManager.Contains(monitoredItem))
+            {
+                return StatusCodes.BadMonitoredItemIdInvalid;
+            }
+
+            if (monitoredItem.MonitoringAllEvents &&
+                m_owner.TryGetCurrentGeneration(nodeManager, out NodeManagerGeneration? generation) &&
+                generation != null)
             {
                 return await m_owner.GenerationReconciler.ChangeAllEventsSubscriptionAsync(
                     generation,
                     monitoredItem,
                     subscribe,
-                    unsubscribe,
-                    cancellationToken).ConfigureAwait(false);
+                    unsubscribe: false,
+                    cancellationToken,
+                    refreshExisting).ConfigureAwait(false);
             }
 
-            if (revalidate && !unsubscribe && !Server.EventManager.Contains(monitoredItem))
-            {
-                return StatusCodes.BadMonitoredItemIdInvalid;
-            }
-
-            return await subscribe(unsubscribe, null, cancellationToken).ConfigureAwait(false);
+            return await subscribe(false, null, cancellationToken).ConfigureAwait(false);
         }
 
         /// <summary>
@@ -1265,7 +1294,7 @@ namespace Opc.Ua.Server
             }
 
             if (!string.IsNullOrEmpty(item.IndexRange) &&
-                ServiceResult.IsBad(NumericRange.Validate(item.IndexRange, out NumericRange _)))
+                ServiceResult.IsBad(ValidateIndexRange(item.IndexRange)))
             {
                 return StatusCodes.BadIndexRangeInvalid;
             }
