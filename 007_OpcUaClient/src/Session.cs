@@ -400,7 +400,9 @@ namespace Opc.Ua.Client
         /// </summary>
         private (UserIdentityToken Token, string? PolicyId) CreateIdentityToken(IUserIdentity? identity, EndpointDescription endpoint)
         {
-            UserIdentityToken token = identity?.GetIdentityToken() ?? new AnonymousIdentityToken();
+            // The token is copied, as the identity hands out its own and the policy id and the
+            // encrypted password below are for this activation only.
+            UserIdentityToken token = (UserIdentityToken?)identity?.GetIdentityToken()?.Clone() ?? new AnonymousIdentityToken();
             UserTokenType tokenType = identity?.TokenType ?? UserTokenType.Anonymous;
             UserTokenPolicy? policy = null;
             foreach (UserTokenPolicy candidate in endpoint.UserIdentityTokens)
