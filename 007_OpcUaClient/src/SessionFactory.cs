@@ -117,7 +117,11 @@ namespace Opc.Ua.Client
         {
             ArgumentNullException.ThrowIfNull(configuration);
             ArgumentNullException.ThrowIfNull(endpoint);
-            var url = connection?.EndpointUrl ?? new Uri(endpoint.Description.EndpointUrl);
+            if (connection != null)
+            {
+                throw new ServiceResultException(StatusCodes.BadNotSupported, "The transports open their own connections.");
+            }
+            var url = new Uri(endpoint.Description.EndpointUrl);
             if (updateBeforeConnect)
             {
                 await UpdateEndpointAsync(configuration, endpoint, url, ct).ConfigureAwait(false);

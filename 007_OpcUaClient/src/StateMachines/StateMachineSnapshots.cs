@@ -40,8 +40,8 @@ namespace Opc.Ua.Client.StateMachines
                 [
                     [BrowseNames.CurrentState],
                     [BrowseNames.CurrentState, BrowseNames.Id],
-                    [BrowseNames.LastTransition],
-                    [BrowseNames.LastTransition, BrowseNames.Id]
+                    ["LastTransition"],
+                    ["LastTransition", BrowseNames.Id]
                 ],
                 ct).ConfigureAwait(false);
             return new FiniteStateSnapshot(
