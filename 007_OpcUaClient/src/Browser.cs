@@ -94,7 +94,12 @@ namespace Opc.Ua.Client
                 }
                 pending = retry;
             }
-            if (pending.Count == 0)
+            // Nodes the server still refused continuation points for keep that error.
+            foreach (int index in pending)
+            {
+                errors[index] = new ServiceResult(StatusCodes.BadNoContinuationPoints);
+            }
+            if (Array.TrueForAll(errors, error => ServiceResult.IsGood(error)))
             {
                 m_logger.ManagedBrowseCompletedNoErrors();
             }
