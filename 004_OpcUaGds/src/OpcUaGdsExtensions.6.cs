@@ -63,11 +63,11 @@ namespace Opc.Ua.Gds
         /// <param name="context">The system context to use.</param>
         /// <param name="forInstance">Whether the declaration is for an instance.</param>
         /// <returns>The 'AddApplication' AddApplicationMethodState.</returns>
-        internal static Opc.Ua.Gds.AddApplicationMethodState CreateWellKnownRole_DiscoveryAdmin_AddApplication(this Opc.Ua.ISystemContext context, Opc.Ua.NodeState parent, bool forInstance = false)
+        internal static Opc.Ua.AddApplicationMethodState CreateWellKnownRole_DiscoveryAdmin_AddApplication(this Opc.Ua.ISystemContext context, Opc.Ua.NodeState parent, bool forInstance = false)
         {
             // This builds the AddApplication method node. Its input is the one ApplicationUri
             // argument and its output list is empty.
-            var method = new Opc.Ua.Gds.AddApplicationMethodState(parent);
+            var method = new Opc.Ua.AddApplicationMethodState(parent);
 
             method.SymbolicName = "AddApplication";
             // NodeId and NumericId must carry the same number, 1672. Changing one without the
@@ -233,11 +233,11 @@ namespace Opc.Ua.Gds
         /// <param name="context">The system context to use.</param>
         /// <param name="forInstance">Whether the declaration is for an instance.</param>
         /// <returns>The 'RemoveApplication' RemoveApplicationMethodState.</returns>
-        internal static Opc.Ua.Gds.RemoveApplicationMethodState CreateWellKnownRole_DiscoveryAdmin_RemoveApplication(this Opc.Ua.ISystemContext context, Opc.Ua.NodeState parent, bool forInstance = false)
+        internal static Opc.Ua.RemoveApplicationMethodState CreateWellKnownRole_DiscoveryAdmin_RemoveApplication(this Opc.Ua.ISystemContext context, Opc.Ua.NodeState parent, bool forInstance = false)
         {
             // This builds the RemoveApplication method node. Its shape is the same as
             // AddApplication, with ids 1674 and 16178.
-            var method = new Opc.Ua.Gds.RemoveApplicationMethodState(parent);
+            var method = new Opc.Ua.RemoveApplicationMethodState(parent);
 
             method.SymbolicName = "RemoveApplication";
             method.NodeId = Opc.Ua.NodeId.Create(1674u, Opc.Ua.Gds.Namespaces.OpcUaGds, context.NamespaceUris);
@@ -379,11 +379,11 @@ namespace Opc.Ua.Gds
         /// <param name="context">The system context to use.</param>
         /// <param name="forInstance">Whether the declaration is for an instance.</param>
         /// <returns>The 'AddEndpoint' AddEndpointMethodState.</returns>
-        internal static Opc.Ua.Gds.AddEndpointMethodState CreateWellKnownRole_DiscoveryAdmin_AddEndpoint(this Opc.Ua.ISystemContext context, Opc.Ua.NodeState parent, bool forInstance = false)
+        internal static Opc.Ua.AddEndpointMethodState CreateWellKnownRole_DiscoveryAdmin_AddEndpoint(this Opc.Ua.ISystemContext context, Opc.Ua.NodeState parent, bool forInstance = false)
         {
             // This builds the AddEndpoint method node. Its input is one Endpoint argument and its
             // output list is empty.
-            var method = new Opc.Ua.Gds.AddEndpointMethodState(parent);
+            var method = new Opc.Ua.AddEndpointMethodState(parent);
 
             method.SymbolicName = "AddEndpoint";
             method.NodeId = Opc.Ua.NodeId.Create(1676u, Opc.Ua.Gds.Namespaces.OpcUaGds, context.NamespaceUris);
@@ -524,10 +524,10 @@ namespace Opc.Ua.Gds
         /// <param name="context">The system context to use.</param>
         /// <param name="forInstance">Whether the declaration is for an instance.</param>
         /// <returns>The 'RemoveEndpoint' RemoveEndpointMethodState.</returns>
-        internal static Opc.Ua.Gds.RemoveEndpointMethodState CreateWellKnownRole_DiscoveryAdmin_RemoveEndpoint(this Opc.Ua.ISystemContext context, Opc.Ua.NodeState parent, bool forInstance = false)
+        internal static Opc.Ua.RemoveEndpointMethodState CreateWellKnownRole_DiscoveryAdmin_RemoveEndpoint(this Opc.Ua.ISystemContext context, Opc.Ua.NodeState parent, bool forInstance = false)
         {
             // This builds the RemoveEndpoint method node, with ids 1678 and 16182.
-            var method = new Opc.Ua.Gds.RemoveEndpointMethodState(parent);
+            var method = new Opc.Ua.RemoveEndpointMethodState(parent);
 
             method.SymbolicName = "RemoveEndpoint";
             method.NodeId = Opc.Ua.NodeId.Create(1678u, Opc.Ua.Gds.Namespaces.OpcUaGds, context.NamespaceUris);

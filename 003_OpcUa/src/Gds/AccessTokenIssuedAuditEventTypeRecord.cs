@@ -132,7 +132,7 @@ public record AccessTokenIssuedAuditEventTypeRecord : AuditUpdateMethodEventType
             // and may be null.
             return global::Opc.Ua.EventFilterFactory.Create(
                 global::Opc.Ua.ExpandedNodeId.ToNodeId(
-                    global::Opc.Ua.ObjectTypeIds.AccessTokenIssuedAuditEventType,
+                    global::Opc.Ua.Gds.ObjectTypeIds.AccessTokenIssuedAuditEventType,
                     namespaceUris,
                     false),
                 registry);

@@ -131,7 +131,7 @@ public record AccessTokenRequestedAuditEventTypeRecord : AuditUpdateMethodEventT
             // passed through as given.
             return global::Opc.Ua.EventFilterFactory.Create(
                 global::Opc.Ua.ExpandedNodeId.ToNodeId(
-                    global::Opc.Ua.ObjectTypeIds.AccessTokenRequestedAuditEventType,
+                    global::Opc.Ua.Gds.ObjectTypeIds.AccessTokenRequestedAuditEventType,
                     namespaceUris,
                     false),
                 registry);

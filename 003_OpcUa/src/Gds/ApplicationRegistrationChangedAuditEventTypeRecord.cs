@@ -133,7 +133,7 @@ public record ApplicationRegistrationChangedAuditEventTypeRecord : AuditUpdateMe
             // forwarded untouched.
             return global::Opc.Ua.EventFilterFactory.Create(
                 global::Opc.Ua.ExpandedNodeId.ToNodeId(
-                    global::Opc.Ua.ObjectTypeIds.ApplicationRegistrationChangedAuditEventType,
+                    global::Opc.Ua.Gds.ObjectTypeIds.ApplicationRegistrationChangedAuditEventType,
                     namespaceUris,
                     false),
                 registry);

@@ -736,14 +736,14 @@ namespace Opc.Ua.Gds
 #endregion
 #region Child Creation and Replacement
         /// <inheritdoc cref="CertificateGroups" path="*"/>
-        public Opc.Ua.Gds.CertificateGroupFolderState CreateOrReplaceCertificateGroups(
+        public Opc.Ua.CertificateGroupFolderState CreateOrReplaceCertificateGroups(
             ISystemContext context,
             BaseInstanceState replacement,
             bool assignInstanceNodeIds = true)
         {
             // A replacement that is already a CertificateGroupFolderState is adopted as the child
             // itself, with no copying; any other replacement is treated as a template below.
-            if (replacement is Opc.Ua.Gds.CertificateGroupFolderState typedValue)
+            if (replacement is Opc.Ua.CertificateGroupFolderState typedValue)
             {
                 CertificateGroups = typedValue;
             }
@@ -751,7 +751,7 @@ namespace Opc.Ua.Gds
             {
         // With no existing folder and no typed replacement, a new folder is built with this
         // directory as parent and the fixed symbolic and display names.
-        var state = new Opc.Ua.Gds.CertificateGroupFolderState(this);
+        var state = new Opc.Ua.CertificateGroupFolderState(this);
         state.SymbolicName = "CertificateGroups";
         state.DisplayName = new LocalizedText("CertificateGroups");
 

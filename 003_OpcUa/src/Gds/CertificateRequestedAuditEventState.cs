@@ -4,7 +4,7 @@ namespace Opc.Ua.Gds
     #if (!OPCUA_EXCLUDE_CertificateRequestedAuditEventState)
     [System.CodeDom.Compiler.GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3+de5e8b6acf5fba0bedfaa92769ad19ee956ca973")]
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class CertificateRequestedAuditEventState : Opc.Ua.Gds.AuditUpdateMethodEventState
+    public class CertificateRequestedAuditEventState : Opc.Ua.AuditUpdateMethodEventState
     {
         public CertificateRequestedAuditEventState(Opc.Ua.NodeState parent) : base(parent)
         {

@@ -4,7 +4,7 @@ namespace Opc.Ua.Gds
     #if (!OPCUA_EXCLUDE_CertificateRevokedAuditEventState)
     [System.CodeDom.Compiler.GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3+de5e8b6acf5fba0bedfaa92769ad19ee956ca973")]
     [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    public class CertificateRevokedAuditEventState : Opc.Ua.Gds.AuditUpdateMethodEventState
+    public class CertificateRevokedAuditEventState : Opc.Ua.AuditUpdateMethodEventState
     {
         public CertificateRevokedAuditEventState(Opc.Ua.NodeState parent) : base(parent)
         {

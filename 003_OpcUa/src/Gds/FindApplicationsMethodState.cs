@@ -154,7 +154,7 @@ namespace Opc.Ua.Gds
 
             inputArguments[0].TryGetValue(out string domainName);
 
-            outputArguments[0].TryGetValue<ApplicationRecordDataType>(out ArrayOf<ApplicationRecordDataType> applications, context.AsMessageContext());
+            outputArguments[0].TryGetValue(out ArrayOf<ApplicationRecordDataType> applications, context.AsMessageContext());
 
             if (OnCall != null)
             {

@@ -138,33 +138,35 @@ public record KeyCredentialRevokedAuditEventTypeRecord : KeyCredentialAuditEvent
                 return null;
             }
 
-            var result = new KeyCredentialRevokedAuditEventTypeRecord();
-            // Indices 0 to 23 follow GetStandardFields one for one. For example, entry 20,
-            // "StatusCodeId", is read here as a status code.
-            result.EventId = EventRecordFieldReaders.GetByteString(fields, 0);
-            result.EventType = EventRecordFieldReaders.GetNodeId(fields, 1);
-            result.SourceNode = EventRecordFieldReaders.GetNodeId(fields, 2);
-            result.SourceName = EventRecordFieldReaders.GetString(fields, 3);
-            result.Time = EventRecordFieldReaders.GetNullableDateTime(fields, 4);
-            result.ReceiveTime = EventRecordFieldReaders.GetNullableDateTime(fields, 5);
-            result.LocalTime = EventRecordFieldReaders.GetVariant(fields, 6);
-            result.Message = EventRecordFieldReaders.GetLocalizedText(fields, 7);
-            result.Severity = EventRecordFieldReaders.GetNullableUInt16(fields, 8);
-            result.ConditionClassId = EventRecordFieldReaders.GetNodeId(fields, 9);
-            result.ConditionClassName = EventRecordFieldReaders.GetLocalizedText(fields, 10);
-            result.ConditionSubClassId = EventRecordFieldReaders.GetNodeIdArray(fields, 11);
-            result.ConditionSubClassName = EventRecordFieldReaders.GetLocalizedTextArray(fields, 12);
-            result.ActionTimeStamp = EventRecordFieldReaders.GetNullableDateTime(fields, 13);
-            result.Status = EventRecordFieldReaders.GetNullableBool(fields, 14);
-            result.ServerId = EventRecordFieldReaders.GetString(fields, 15);
-            result.ClientAuditEntryId = EventRecordFieldReaders.GetString(fields, 16);
-            result.ClientUserId = EventRecordFieldReaders.GetString(fields, 17);
-            result.ClientApplicationUri = EventRecordFieldReaders.GetString(fields, 18);
-            result.MethodId = EventRecordFieldReaders.GetNodeId(fields, 19);
-            result.StatusCodeId = EventRecordFieldReaders.GetStatusCode(fields, 20);
-            result.InputArguments = EventRecordFieldReaders.GetVariantArray(fields, 21);
-            result.OutputArguments = EventRecordFieldReaders.GetVariantArray(fields, 22);
-            result.ResourceUri = EventRecordFieldReaders.GetString(fields, 23);
+            var result = new KeyCredentialRevokedAuditEventTypeRecord
+            {
+                // Indices 0 to 23 follow GetStandardFields one for one. For example, entry 20,
+                // "StatusCodeId", is read here as a status code.
+                EventId = EventRecordFieldReaders.GetByteString(fields, 0),
+                EventType = EventRecordFieldReaders.GetNodeId(fields, 1),
+                SourceNode = EventRecordFieldReaders.GetNodeId(fields, 2),
+                SourceName = EventRecordFieldReaders.GetString(fields, 3),
+                Time = EventRecordFieldReaders.GetNullableDateTime(fields, 4),
+                ReceiveTime = EventRecordFieldReaders.GetNullableDateTime(fields, 5),
+                LocalTime = EventRecordFieldReaders.GetVariant(fields, 6),
+                Message = EventRecordFieldReaders.GetLocalizedText(fields, 7),
+                Severity = EventRecordFieldReaders.GetNullableUInt16(fields, 8),
+                ConditionClassId = EventRecordFieldReaders.GetNodeId(fields, 9),
+                ConditionClassName = EventRecordFieldReaders.GetLocalizedText(fields, 10),
+                ConditionSubClassId = EventRecordFieldReaders.GetNodeIdArray(fields, 11),
+                ConditionSubClassName = EventRecordFieldReaders.GetLocalizedTextArray(fields, 12),
+                ActionTimeStamp = EventRecordFieldReaders.GetNullableDateTime(fields, 13),
+                Status = EventRecordFieldReaders.GetNullableBool(fields, 14),
+                ServerId = EventRecordFieldReaders.GetString(fields, 15),
+                ClientAuditEntryId = EventRecordFieldReaders.GetString(fields, 16),
+                ClientUserId = EventRecordFieldReaders.GetString(fields, 17),
+                ClientApplicationUri = EventRecordFieldReaders.GetString(fields, 18),
+                MethodId = EventRecordFieldReaders.GetNodeId(fields, 19),
+                StatusCodeId = EventRecordFieldReaders.GetStatusCode(fields, 20),
+                InputArguments = EventRecordFieldReaders.GetVariantArray(fields, 21),
+                OutputArguments = EventRecordFieldReaders.GetVariantArray(fields, 22),
+                ResourceUri = EventRecordFieldReaders.GetString(fields, 23),
+            };
             return result;
         }
     }

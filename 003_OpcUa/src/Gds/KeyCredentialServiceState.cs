@@ -190,7 +190,7 @@ namespace Opc.Ua.Gds
                 {
                     node.NodeId = nodeId;
                     // assign to children
-                    property.AssignInstanceChildNodeIds(context, property, orgNodeId, this);
+                    context.AssignInstanceChildNodeIds(property, orgNodeId, this);
                 }
                 else if (context.NodeIdFactory != null)
                 {
@@ -198,9 +198,9 @@ namespace Opc.Ua.Gds
                     if (node.NodeId.Equals(Opc.Ua.NodeId.Create(495u, "http://opcfoundation.org/UA/GDS/", context.NamespaceUris)))
 #pragma warning restore 612, 618
                     {
-                        orgNodeId = property.AssignInstanceNodeId(context);
+                        orgNodeId = context.AssignInstanceNodeId(property);
                         // assign to children
-                        property.AssignInstanceChildNodeIds(context, property, orgNodeId, this);
+                        context.AssignInstanceChildNodeIds(property, orgNodeId, this);
                     }
                 }
             }
@@ -279,7 +279,7 @@ namespace Opc.Ua.Gds
                 if (!nodeId.IsNull)
                 {
                     node.NodeId = nodeId;
-                    method.AssignInstanceChildNodeIds(context, method, orgNodeId, this);
+                    context.AssignInstanceChildNodeIds(method, orgNodeId, this);
                 }
                 else if (context.NodeIdFactory != null)
                 {
@@ -287,8 +287,8 @@ namespace Opc.Ua.Gds
                     if (node.NodeId.Equals(Opc.Ua.NodeId.Create(1029u, "http://opcfoundation.org/UA/GDS/", context.NamespaceUris)))
 #pragma warning restore 612, 618
                     {
-                        orgNodeId = method.AssignInstanceNodeId(context);
-                        method.AssignInstanceChildNodeIds(context, method, orgNodeId, this);
+                        orgNodeId = context.AssignInstanceNodeId(method);
+                        context.AssignInstanceChildNodeIds(method, orgNodeId, this);
                     }
                 }
             }
@@ -493,9 +493,9 @@ namespace Opc.Ua.Gds
                 if (node.NodeId.IsNull || node.NodeId.Equals(Opc.Ua.NodeId.Create(1021u, "http://opcfoundation.org/UA/GDS/", context.NamespaceUris)))
                 {
 #pragma warning disable 612, 618
-                    var orgNodeId = node.AssignInstanceNodeId(context);
+                    var orgNodeId = context.AssignInstanceNodeId(node);
 #pragma warning restore 612, 618
-                    node.AssignInstanceChildNodeIds(context, node, orgNodeId, this);
+                    context.AssignInstanceChildNodeIds(node, orgNodeId, this);
                 }
             }
 
@@ -539,9 +539,9 @@ namespace Opc.Ua.Gds
                 if (node.NodeId.IsNull || node.NodeId.Equals(Opc.Ua.NodeId.Create(1022u, "http://opcfoundation.org/UA/GDS/", context.NamespaceUris)))
                 {
 #pragma warning disable 612, 618
-                    var orgNodeId = node.AssignInstanceNodeId(context);
+                    var orgNodeId = context.AssignInstanceNodeId(node);
 #pragma warning restore 612, 618
-                    node.AssignInstanceChildNodeIds(context, node, orgNodeId, this);
+                    context.AssignInstanceChildNodeIds(node, orgNodeId, this);
                 }
             }
 
@@ -585,9 +585,9 @@ namespace Opc.Ua.Gds
                 if (node.NodeId.IsNull || node.NodeId.Equals(Opc.Ua.NodeId.Create(495u, "http://opcfoundation.org/UA/GDS/", context.NamespaceUris)))
                 {
 #pragma warning disable 612, 618
-                    var orgNodeId = node.AssignInstanceNodeId(context);
+                    var orgNodeId = context.AssignInstanceNodeId(node);
 #pragma warning restore 612, 618
-                    node.AssignInstanceChildNodeIds(context, node, orgNodeId, this);
+                    context.AssignInstanceChildNodeIds(node, orgNodeId, this);
                 }
             }
 
@@ -631,9 +631,9 @@ namespace Opc.Ua.Gds
                 if (node.NodeId.IsNull || node.NodeId.Equals(Opc.Ua.NodeId.Create(1023u, "http://opcfoundation.org/UA/GDS/", context.NamespaceUris)))
                 {
 #pragma warning disable 612, 618
-                    var orgNodeId = node.AssignInstanceNodeId(context);
+                    var orgNodeId = context.AssignInstanceNodeId(node);
 #pragma warning restore 612, 618
-                    node.AssignInstanceChildNodeIds(context, node, orgNodeId, this);
+                    context.AssignInstanceChildNodeIds(node, orgNodeId, this);
                 }
             }
 
@@ -677,9 +677,9 @@ namespace Opc.Ua.Gds
                 if (node.NodeId.IsNull || node.NodeId.Equals(Opc.Ua.NodeId.Create(1026u, "http://opcfoundation.org/UA/GDS/", context.NamespaceUris)))
                 {
 #pragma warning disable 612, 618
-                    var orgNodeId = node.AssignInstanceNodeId(context);
+                    var orgNodeId = context.AssignInstanceNodeId(node);
 #pragma warning restore 612, 618
-                    node.AssignInstanceChildNodeIds(context, node, orgNodeId, this);
+                    context.AssignInstanceChildNodeIds(node, orgNodeId, this);
                 }
             }
 
@@ -723,9 +723,9 @@ namespace Opc.Ua.Gds
                 if (node.NodeId.IsNull || node.NodeId.Equals(Opc.Ua.NodeId.Create(1029u, "http://opcfoundation.org/UA/GDS/", context.NamespaceUris)))
                 {
 #pragma warning disable 612, 618
-                    var orgNodeId = node.AssignInstanceNodeId(context);
+                    var orgNodeId = context.AssignInstanceNodeId(node);
 #pragma warning restore 612, 618
-                    node.AssignInstanceChildNodeIds(context, node, orgNodeId, this);
+                    context.AssignInstanceChildNodeIds(node, orgNodeId, this);
                 }
             }
 

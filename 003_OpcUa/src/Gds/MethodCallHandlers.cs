@@ -29,6 +29,18 @@ namespace Opc.Ua.Gds
     public delegate ValueTask<FinishRequestMethodStateResult> FinishRequestMethodStateMethodAsyncCallHandler(ISystemContext context, MethodState method, NodeId objectId, NodeId certificateGroupId, NodeId requestId, CancellationToken cancellationToken);
 
     /// <summary>
+    /// Handles a call of the GetCertificateStatus method; output arguments are passed by reference.
+    /// </summary>
+    [GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3+de5e8b6acf5fba0bedfaa92769ad19ee956ca973")]
+    public delegate ServiceResult GetCertificateStatusMethodStateMethodCallHandler(ISystemContext context, MethodState method, NodeId objectId, NodeId certificateGroupId, NodeId certificateTypeId, NodeId certificateRequestId, ref bool updateRequired);
+
+    /// <summary>
+    /// Handles a call of the GetCertificateStatus method asynchronously and returns its output arguments.
+    /// </summary>
+    [GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3+de5e8b6acf5fba0bedfaa92769ad19ee956ca973")]
+    public delegate ValueTask<GetCertificateStatusMethodStateResult> GetCertificateStatusMethodStateMethodAsyncCallHandler(ISystemContext context, MethodState method, NodeId objectId, NodeId certificateGroupId, NodeId certificateTypeId, NodeId certificateRequestId, CancellationToken cancellationToken);
+
+    /// <summary>
     /// Handles a call of the FinishRequestToken method; output arguments are passed by reference.
     /// </summary>
     [GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3+de5e8b6acf5fba0bedfaa92769ad19ee956ca973")]

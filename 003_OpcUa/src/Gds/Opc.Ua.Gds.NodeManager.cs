@@ -69,11 +69,11 @@ namespace Opc.Ua.Gds
                     // group factory compares only its immediate parent with the Directory object.
                     // That parent is this folder, whose NodeId is never the Directory object
                     // itself.
-                    node.CreateOrReplaceDefaultApplicationGroup(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup(context, node, forInstance: true) as CertificateGroupState, replaceExisting: false);
+                    node.CreateOrReplaceDefaultApplicationGroup(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup(context, node, forInstance: true) as CertificateGroupState, assignInstanceNodeIds: false);
                 }
                 else
                 {
-                    node.CreateOrReplaceDefaultApplicationGroup(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup(context, node, forInstance: true) as CertificateGroupState, replaceExisting: false);
+                    node.CreateOrReplaceDefaultApplicationGroup(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup(context, node, forInstance: true) as CertificateGroupState, assignInstanceNodeIds: false);
                 }
             }
             else
@@ -81,7 +81,7 @@ namespace Opc.Ua.Gds
                 // When forInstance is true but parent is null, this branch still passes
                 // forInstance true. The children then keep type-declaration NodeIds, and they also
                 // get no Mandatory modelling rule.
-                node.CreateOrReplaceDefaultApplicationGroup(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup(context, node, forInstance: forInstance) as CertificateGroupState, replaceExisting: false);
+                node.CreateOrReplaceDefaultApplicationGroup(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup(context, node, forInstance: forInstance) as CertificateGroupState, assignInstanceNodeIds: false);
             }
 
             // Modelling rules belong only on type declarations. Instances are built without one,
@@ -147,31 +147,31 @@ namespace Opc.Ua.Gds
                 if (parent.NodeId.Equals(NodeId.Create(Opc.Ua.Gds.Objects.Directory, Opc.Ua.Gds.Namespaces.OpcUaGds, context.NamespaceUris)))
 
                 {
-                    node.CreateOrReplaceTrustList(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList(context, node, forInstance: true) as TrustListState, replaceExisting: false);
+                    node.CreateOrReplaceTrustList(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList(context, node, forInstance: true) as TrustListState, assignInstanceNodeIds: false);
                 }
                 else
                 {
-                    node.CreateOrReplaceTrustList(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList(context, node, forInstance: true) as TrustListState, replaceExisting: false);
+                    node.CreateOrReplaceTrustList(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList(context, node, forInstance: true) as TrustListState, assignInstanceNodeIds: false);
                 }
             }
             else
             {
-                node.CreateOrReplaceTrustList(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList(context, node, forInstance: forInstance) as TrustListState, replaceExisting: false);
+                node.CreateOrReplaceTrustList(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList(context, node, forInstance: forInstance) as TrustListState, assignInstanceNodeIds: false);
             }
             if (forInstance && parent != null)
             {
                 if (parent.NodeId.Equals(NodeId.Create(Opc.Ua.Gds.Objects.Directory, Opc.Ua.Gds.Namespaces.OpcUaGds, context.NamespaceUris)))
                 {
-                    node.CreateOrReplaceCertificateTypes(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_CertificateTypes(context, node, forInstance: true) as PropertyState<NodeId[]>, replaceExisting: false);
+                    node.CreateOrReplaceCertificateTypes(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_CertificateTypes(context, node, forInstance: true) as PropertyState<ArrayOf<NodeId>>, assignInstanceNodeIds: false);
                 }
                 else
                 {
-                    node.CreateOrReplaceCertificateTypes(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_CertificateTypes(context, node, forInstance: true) as PropertyState<NodeId[]>, replaceExisting: false);
+                    node.CreateOrReplaceCertificateTypes(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_CertificateTypes(context, node, forInstance: true) as PropertyState<ArrayOf<NodeId>>, assignInstanceNodeIds: false);
                 }
             }
             else
             {
-                node.CreateOrReplaceCertificateTypes(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_CertificateTypes(context, node, forInstance: forInstance) as PropertyState<NodeId[]>, replaceExisting: false);
+                node.CreateOrReplaceCertificateTypes(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_CertificateTypes(context, node, forInstance: forInstance) as PropertyState<ArrayOf<NodeId>>, assignInstanceNodeIds: false);
             }
 
             if (!forInstance)
@@ -225,176 +225,176 @@ namespace Opc.Ua.Gds
                     // If the Directory_ factory returns anything other than PropertyState<ulong>,
                     // the as cast yields null, and null is what CreateOrReplaceSize receives. The
                     // same holds for every as cast below.
-                    node.CreateOrReplaceSize(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_Size(context, node, forInstance: true) as PropertyState<ulong>, replaceExisting: false);
+                    node.CreateOrReplaceSize(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_Size(context, node, forInstance: true) as PropertyState<ulong>, assignInstanceNodeIds: false);
                 }
                 else
                 {
-                    node.CreateOrReplaceSize(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_Size(context, node, forInstance: true) as PropertyState<ulong>, replaceExisting: false);
+                    node.CreateOrReplaceSize(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_Size(context, node, forInstance: true) as PropertyState<ulong>, assignInstanceNodeIds: false);
                 }
             }
             else
             {
-                node.CreateOrReplaceSize(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_Size(context, node, forInstance: forInstance) as PropertyState<ulong>, replaceExisting: false);
+                node.CreateOrReplaceSize(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_Size(context, node, forInstance: forInstance) as PropertyState<ulong>, assignInstanceNodeIds: false);
             }
 
             if (forInstance && parent != null)
             {
                 if (parent.NodeId.Equals(NodeId.Create(Opc.Ua.Gds.Objects.Directory, Opc.Ua.Gds.Namespaces.OpcUaGds, context.NamespaceUris)))
                 {
-                    node.CreateOrReplaceWritable(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_Writable(context, node, forInstance: true) as PropertyState<Boolean>, replaceExisting: false);
+                    node.CreateOrReplaceWritable(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_Writable(context, node, forInstance: true) as PropertyState<Boolean>, assignInstanceNodeIds: false);
                 }
                 else
                 {
-                    node.CreateOrReplaceWritable(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_Writable(context, node, forInstance: true) as PropertyState<Boolean>, replaceExisting: false);
+                    node.CreateOrReplaceWritable(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_Writable(context, node, forInstance: true) as PropertyState<Boolean>, assignInstanceNodeIds: false);
                 }
             }
             else
             {
-                node.CreateOrReplaceWritable(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_Writable(context, node, forInstance: forInstance) as PropertyState<Boolean>, replaceExisting: false);
+                node.CreateOrReplaceWritable(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_Writable(context, node, forInstance: forInstance) as PropertyState<Boolean>, assignInstanceNodeIds: false);
             }
 
             if (forInstance && parent != null)
             {
                 if (parent.NodeId.Equals(NodeId.Create(Opc.Ua.Gds.Objects.Directory, Opc.Ua.Gds.Namespaces.OpcUaGds, context.NamespaceUris)))
                 {
-                    node.CreateOrReplaceUserWritable(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_UserWritable(context, node, forInstance: true) as PropertyState<Boolean>, replaceExisting: false);
+                    node.CreateOrReplaceUserWritable(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_UserWritable(context, node, forInstance: true) as PropertyState<Boolean>, assignInstanceNodeIds: false);
                 }
                 else
                 {
-                    node.CreateOrReplaceUserWritable(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_UserWritable(context, node, forInstance: true) as PropertyState<Boolean>, replaceExisting: false);
+                    node.CreateOrReplaceUserWritable(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_UserWritable(context, node, forInstance: true) as PropertyState<Boolean>, assignInstanceNodeIds: false);
                 }
             }
             else
             {
-                node.CreateOrReplaceUserWritable(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_UserWritable(context, node, forInstance: forInstance) as PropertyState<Boolean>, replaceExisting: false);
+                node.CreateOrReplaceUserWritable(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_UserWritable(context, node, forInstance: forInstance) as PropertyState<Boolean>, assignInstanceNodeIds: false);
             }
 
             if (forInstance && parent != null)
             {
                 if (parent.NodeId.Equals(NodeId.Create(Opc.Ua.Gds.Objects.Directory, Opc.Ua.Gds.Namespaces.OpcUaGds, context.NamespaceUris)))
                 {
-                    node.CreateOrReplaceOpenCount(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_OpenCount(context, node, forInstance: true) as PropertyState<ushort>, replaceExisting: false);
+                    node.CreateOrReplaceOpenCount(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_OpenCount(context, node, forInstance: true) as PropertyState<ushort>, assignInstanceNodeIds: false);
                 }
                 else
                 {
-                    node.CreateOrReplaceOpenCount(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_OpenCount(context, node, forInstance: true) as PropertyState<ushort>, replaceExisting: false);
+                    node.CreateOrReplaceOpenCount(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_OpenCount(context, node, forInstance: true) as PropertyState<ushort>, assignInstanceNodeIds: false);
                 }
             }
             else
             {
-                node.CreateOrReplaceOpenCount(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_OpenCount(context, node, forInstance: forInstance) as PropertyState<ushort>, replaceExisting: false);
+                node.CreateOrReplaceOpenCount(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_OpenCount(context, node, forInstance: forInstance) as PropertyState<ushort>, assignInstanceNodeIds: false);
             }
 
             if (forInstance && parent != null)
             {
                 if (parent.NodeId.Equals(NodeId.Create(Opc.Ua.Gds.Objects.Directory, Opc.Ua.Gds.Namespaces.OpcUaGds, context.NamespaceUris)))
                 {
-                    node.CreateOrReplaceOpen(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_Open(context, node, forInstance: true) as FileOpenMethodState, replaceExisting: false);
+                    node.CreateOrReplaceOpen(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_Open(context, node, forInstance: true) as OpenMethodState, assignInstanceNodeIds: false);
                 }
                 else
                 {
-                    node.CreateOrReplaceOpen(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_Open(context, node, forInstance: true) as FileOpenMethodState, replaceExisting: false);
+                    node.CreateOrReplaceOpen(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_Open(context, node, forInstance: true) as OpenMethodState, assignInstanceNodeIds: false);
                 }
             }
             else
             {
-                node.CreateOrReplaceOpen(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_Open(context, node, forInstance: forInstance) as FileOpenMethodState, replaceExisting: false);
+                node.CreateOrReplaceOpen(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_Open(context, node, forInstance: forInstance) as OpenMethodState, assignInstanceNodeIds: false);
             }
 
             if (forInstance && parent != null)
             {
                 if (parent.NodeId.Equals(NodeId.Create(Opc.Ua.Gds.Objects.Directory, Opc.Ua.Gds.Namespaces.OpcUaGds, context.NamespaceUris)))
                 {
-                    node.CreateOrReplaceClose(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_Close(context, node, forInstance: true) as FileCloseMethodState, replaceExisting: false);
+                    node.CreateOrReplaceClose(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_Close(context, node, forInstance: true) as CloseMethodState, assignInstanceNodeIds: false);
                 }
                 else
                 {
-                    node.CreateOrReplaceClose(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_Close(context, node, forInstance: true) as FileCloseMethodState, replaceExisting: false);
+                    node.CreateOrReplaceClose(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_Close(context, node, forInstance: true) as CloseMethodState, assignInstanceNodeIds: false);
                 }
             }
             else
             {
-                node.CreateOrReplaceClose(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_Close(context, node, forInstance: forInstance) as FileCloseMethodState, replaceExisting: false);
+                node.CreateOrReplaceClose(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_Close(context, node, forInstance: forInstance) as CloseMethodState, assignInstanceNodeIds: false);
             }
 
             if (forInstance && parent != null)
             {
                 if (parent.NodeId.Equals(NodeId.Create(Opc.Ua.Gds.Objects.Directory, Opc.Ua.Gds.Namespaces.OpcUaGds, context.NamespaceUris)))
                 {
-                    node.CreateOrReplaceRead(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_Read(context, node, forInstance: true) as FileReadMethodState, replaceExisting: false);
+                    node.CreateOrReplaceRead(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_Read(context, node, forInstance: true) as ReadMethodState, assignInstanceNodeIds: false);
                 }
                 else
                 {
-                    node.CreateOrReplaceRead(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_Read(context, node, forInstance: true) as FileReadMethodState, replaceExisting: false);
+                    node.CreateOrReplaceRead(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_Read(context, node, forInstance: true) as ReadMethodState, assignInstanceNodeIds: false);
                 }
             }
             else
             {
-                node.CreateOrReplaceRead(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_Read(context, node, forInstance: forInstance) as FileReadMethodState, replaceExisting: false);
+                node.CreateOrReplaceRead(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_Read(context, node, forInstance: forInstance) as ReadMethodState, assignInstanceNodeIds: false);
             }
 
             if (forInstance && parent != null)
             {
                 if (parent.NodeId.Equals(NodeId.Create(Opc.Ua.Gds.Objects.Directory, Opc.Ua.Gds.Namespaces.OpcUaGds, context.NamespaceUris)))
                 {
-                    node.CreateOrReplaceWrite(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_Write(context, node, forInstance: true) as FileWriteMethodState, replaceExisting: false);
+                    node.CreateOrReplaceWrite(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_Write(context, node, forInstance: true) as WriteMethodState, assignInstanceNodeIds: false);
                 }
                 else
                 {
-                    node.CreateOrReplaceWrite(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_Write(context, node, forInstance: true) as FileWriteMethodState, replaceExisting: false);
+                    node.CreateOrReplaceWrite(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_Write(context, node, forInstance: true) as WriteMethodState, assignInstanceNodeIds: false);
                 }
             }
             else
             {
-                node.CreateOrReplaceWrite(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_Write(context, node, forInstance: forInstance) as FileWriteMethodState, replaceExisting: false);
+                node.CreateOrReplaceWrite(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_Write(context, node, forInstance: forInstance) as WriteMethodState, assignInstanceNodeIds: false);
             }
 
             if (forInstance && parent != null)
             {
                 if (parent.NodeId.Equals(NodeId.Create(Opc.Ua.Gds.Objects.Directory, Opc.Ua.Gds.Namespaces.OpcUaGds, context.NamespaceUris)))
                 {
-                    node.CreateOrReplaceGetPosition(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_GetPosition(context, node, forInstance: true) as FileGetPositionMethodState, replaceExisting: false);
+                    node.CreateOrReplaceGetPosition(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_GetPosition(context, node, forInstance: true) as GetPositionMethodState, assignInstanceNodeIds: false);
                 }
                 else
                 {
-                    node.CreateOrReplaceGetPosition(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_GetPosition(context, node, forInstance: true) as FileGetPositionMethodState, replaceExisting: false);
+                    node.CreateOrReplaceGetPosition(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_GetPosition(context, node, forInstance: true) as GetPositionMethodState, assignInstanceNodeIds: false);
                 }
             }
             else
             {
-                node.CreateOrReplaceGetPosition(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_GetPosition(context, node, forInstance: forInstance) as FileGetPositionMethodState, replaceExisting: false);
+                node.CreateOrReplaceGetPosition(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_GetPosition(context, node, forInstance: forInstance) as GetPositionMethodState, assignInstanceNodeIds: false);
             }
 
             if (forInstance && parent != null)
             {
                 if (parent.NodeId.Equals(NodeId.Create(Opc.Ua.Gds.Objects.Directory, Opc.Ua.Gds.Namespaces.OpcUaGds, context.NamespaceUris)))
                 {
-                    node.CreateOrReplaceSetPosition(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_SetPosition(context, node, forInstance: true) as FileSetPositionMethodState, replaceExisting: false);
+                    node.CreateOrReplaceSetPosition(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_SetPosition(context, node, forInstance: true) as SetPositionMethodState, assignInstanceNodeIds: false);
                 }
                 else
                 {
-                    node.CreateOrReplaceSetPosition(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_SetPosition(context, node, forInstance: true) as FileSetPositionMethodState, replaceExisting: false);
+                    node.CreateOrReplaceSetPosition(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_SetPosition(context, node, forInstance: true) as SetPositionMethodState, assignInstanceNodeIds: false);
                 }
             }
             else
             {
-                node.CreateOrReplaceSetPosition(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_SetPosition(context, node, forInstance: forInstance) as FileSetPositionMethodState, replaceExisting: false);
+                node.CreateOrReplaceSetPosition(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_SetPosition(context, node, forInstance: forInstance) as SetPositionMethodState, assignInstanceNodeIds: false);
             }
 
             if (forInstance && parent != null)
             {
                 if (parent.NodeId.Equals(NodeId.Create(Opc.Ua.Gds.Objects.Directory, Opc.Ua.Gds.Namespaces.OpcUaGds, context.NamespaceUris)))
                 {
-                    node.CreateOrReplaceLastUpdateTime(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_LastUpdateTime(context, node, forInstance: true) as PropertyState<DateTime>, replaceExisting: false);
+                    node.CreateOrReplaceLastUpdateTime(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_LastUpdateTime(context, node, forInstance: true) as PropertyState<DateTimeUtc>, assignInstanceNodeIds: false);
                 }
                 else
                 {
-                    node.CreateOrReplaceLastUpdateTime(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_LastUpdateTime(context, node, forInstance: true) as PropertyState<DateTime>, replaceExisting: false);
+                    node.CreateOrReplaceLastUpdateTime(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_LastUpdateTime(context, node, forInstance: true) as PropertyState<DateTimeUtc>, assignInstanceNodeIds: false);
                 }
             }
             else
             {
-                node.CreateOrReplaceLastUpdateTime(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_LastUpdateTime(context, node, forInstance: forInstance) as PropertyState<DateTime>, replaceExisting: false);
+                node.CreateOrReplaceLastUpdateTime(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_LastUpdateTime(context, node, forInstance: forInstance) as PropertyState<DateTimeUtc>, assignInstanceNodeIds: false);
             }
 
             // OpenWithMasks, CloseAndUpdate, AddCertificate and RemoveCertificate are the
@@ -404,64 +404,64 @@ namespace Opc.Ua.Gds
             {
                 if (parent.NodeId.Equals(NodeId.Create(Opc.Ua.Gds.Objects.Directory, Opc.Ua.Gds.Namespaces.OpcUaGds, context.NamespaceUris)))
                 {
-                    node.CreateOrReplaceOpenWithMasks(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_OpenWithMasks(context, node, forInstance: true) as OpenWithMasksMethodState, replaceExisting: false);
+                    node.CreateOrReplaceOpenWithMasks(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_OpenWithMasks(context, node, forInstance: true) as OpenWithMasksMethodState, assignInstanceNodeIds: false);
                 }
                 else
                 {
-                    node.CreateOrReplaceOpenWithMasks(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_OpenWithMasks(context, node, forInstance: true) as OpenWithMasksMethodState, replaceExisting: false);
+                    node.CreateOrReplaceOpenWithMasks(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_OpenWithMasks(context, node, forInstance: true) as OpenWithMasksMethodState, assignInstanceNodeIds: false);
                 }
             }
             else
             {
-                node.CreateOrReplaceOpenWithMasks(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_OpenWithMasks(context, node, forInstance: forInstance) as OpenWithMasksMethodState, replaceExisting: false);
+                node.CreateOrReplaceOpenWithMasks(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_OpenWithMasks(context, node, forInstance: forInstance) as OpenWithMasksMethodState, assignInstanceNodeIds: false);
             }
 
             if (forInstance && parent != null)
             {
                 if (parent.NodeId.Equals(NodeId.Create(Opc.Ua.Gds.Objects.Directory, Opc.Ua.Gds.Namespaces.OpcUaGds, context.NamespaceUris)))
                 {
-                    node.CreateOrReplaceCloseAndUpdate(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_CloseAndUpdate(context, node, forInstance: true) as CloseAndUpdateMethodState, replaceExisting: false);
+                    node.CreateOrReplaceCloseAndUpdate(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_CloseAndUpdate(context, node, forInstance: true) as CloseAndUpdateMethodState, assignInstanceNodeIds: false);
                 }
                 else
                 {
-                    node.CreateOrReplaceCloseAndUpdate(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_CloseAndUpdate(context, node, forInstance: true) as CloseAndUpdateMethodState, replaceExisting: false);
+                    node.CreateOrReplaceCloseAndUpdate(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_CloseAndUpdate(context, node, forInstance: true) as CloseAndUpdateMethodState, assignInstanceNodeIds: false);
                 }
             }
             else
             {
-                node.CreateOrReplaceCloseAndUpdate(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_CloseAndUpdate(context, node, forInstance: forInstance) as CloseAndUpdateMethodState, replaceExisting: false);
+                node.CreateOrReplaceCloseAndUpdate(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_CloseAndUpdate(context, node, forInstance: forInstance) as CloseAndUpdateMethodState, assignInstanceNodeIds: false);
             }
 
             if (forInstance && parent != null)
             {
                 if (parent.NodeId.Equals(NodeId.Create(Opc.Ua.Gds.Objects.Directory, Opc.Ua.Gds.Namespaces.OpcUaGds, context.NamespaceUris)))
                 {
-                    node.CreateOrReplaceAddCertificate(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_AddCertificate(context, node, forInstance: true) as AddCertificateMethodState, replaceExisting: false);
+                    node.CreateOrReplaceAddCertificate(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_AddCertificate(context, node, forInstance: true) as AddCertificateMethodState, assignInstanceNodeIds: false);
                 }
                 else
                 {
-                    node.CreateOrReplaceAddCertificate(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_AddCertificate(context, node, forInstance: true) as AddCertificateMethodState, replaceExisting: false);
+                    node.CreateOrReplaceAddCertificate(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_AddCertificate(context, node, forInstance: true) as AddCertificateMethodState, assignInstanceNodeIds: false);
                 }
             }
             else
             {
-                node.CreateOrReplaceAddCertificate(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_AddCertificate(context, node, forInstance: forInstance) as AddCertificateMethodState, replaceExisting: false);
+                node.CreateOrReplaceAddCertificate(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_AddCertificate(context, node, forInstance: forInstance) as AddCertificateMethodState, assignInstanceNodeIds: false);
             }
 
             if (forInstance && parent != null)
             {
                 if (parent.NodeId.Equals(NodeId.Create(Opc.Ua.Gds.Objects.Directory, Opc.Ua.Gds.Namespaces.OpcUaGds, context.NamespaceUris)))
                 {
-                    node.CreateOrReplaceRemoveCertificate(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_RemoveCertificate(context, node, forInstance: true) as RemoveCertificateMethodState, replaceExisting: false);
+                    node.CreateOrReplaceRemoveCertificate(context, CreateDirectory_CertificateGroups_DefaultApplicationGroup_TrustList_RemoveCertificate(context, node, forInstance: true) as RemoveCertificateMethodState, assignInstanceNodeIds: false);
                 }
                 else
                 {
-                    node.CreateOrReplaceRemoveCertificate(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_RemoveCertificate(context, node, forInstance: true) as RemoveCertificateMethodState, replaceExisting: false);
+                    node.CreateOrReplaceRemoveCertificate(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_RemoveCertificate(context, node, forInstance: true) as RemoveCertificateMethodState, assignInstanceNodeIds: false);
                 }
             }
             else
             {
-                node.CreateOrReplaceRemoveCertificate(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_RemoveCertificate(context, node, forInstance: forInstance) as RemoveCertificateMethodState, replaceExisting: false);
+                node.CreateOrReplaceRemoveCertificate(context, CreateCertificateDirectoryType_CertificateGroups_DefaultApplicationGroup_TrustList_RemoveCertificate(context, node, forInstance: forInstance) as RemoveCertificateMethodState, assignInstanceNodeIds: false);
             }
 
             if (!forInstance)

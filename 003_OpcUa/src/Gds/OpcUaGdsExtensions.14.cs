@@ -37,7 +37,7 @@ namespace Opc.Ua.Gds
             variable.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypeIds.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
             // NumericId stays the type-level id even when NodeId was swapped for the Directory
             // one.
-            variable.NumericId = Opc.Ua.Gds.VariableIds.CertificateDirectoryType_GetCertificateGroups_OutputArguments;
+            variable.NumericId = Opc.Ua.Gds.Variables.CertificateDirectoryType_GetCertificateGroups_OutputArguments;
             // Argument properties are browsed under the core OPC UA namespace, not the GDS one.
             // GetIndexOrAppend adds that namespace URI to context.NamespaceUris if it is missing,
             // so this call can grow the table.
@@ -106,7 +106,7 @@ namespace Opc.Ua.Gds
             // The first argument is a lookup key for localized text. When no translation exists,
             // the browse name is shown.
             method.DisplayName = new LocalizedText("CertificateDirectoryType_GetCertificates_DisplayName", string.Empty, Opc.Ua.BrowseNames.GetCertificates);
-            method.NumericId = Opc.Ua.Gds.MethodIds.CertificateDirectoryType_GetCertificates;
+            method.NumericId = Opc.Ua.Gds.Methods.CertificateDirectoryType_GetCertificates;
             method.WriteMask = 0;
             method.UserWriteMask = 0;
             method.ReferenceTypeId = NodeId.Create(ReferenceTypeIds.HasComponent, Namespaces.OpcUa, context.NamespaceUris);
@@ -130,34 +130,34 @@ namespace Opc.Ua.Gds
             {
                 if (nodeId1.Equals(NodeId.Create(Opc.Ua.Gds.ObjectIds.Directory, Opc.Ua.Gds.Namespaces.Gds, context.NamespaceUris)))
                 {
-                    method.CreateOrReplaceInputArguments(context, CreateDirectory_GetCertificates_InputArguments(context, method, forInstance: true), forInstance: false);
+                    method.CreateOrReplaceInputArguments(context, CreateDirectory_GetCertificates_InputArguments(context, method, forInstance: true), assignInstanceNodeIds: false);
                 }
                 else
                 {
-                    method.CreateOrReplaceInputArguments(context, CreateCertificateDirectoryType_GetCertificates_InputArguments(context, method, forInstance: true), forInstance: false);
+                    method.CreateOrReplaceInputArguments(context, CreateCertificateDirectoryType_GetCertificates_InputArguments(context, method, forInstance: true), assignInstanceNodeIds: false);
                 }
             }
             else
             {
                 // This path covers type declarations and instances with no usable parent NodeId.
                 // In both cases forInstance is passed through unchanged.
-                method.CreateOrReplaceInputArguments(context, CreateCertificateDirectoryType_GetCertificates_InputArguments(context, method, forInstance), forInstance: false);
+                method.CreateOrReplaceInputArguments(context, CreateCertificateDirectoryType_GetCertificates_InputArguments(context, method, forInstance), assignInstanceNodeIds: false);
             }
 
             if (forInstance && parent?.NodeId is { } nodeId2)
             {
                 if (nodeId2.Equals(NodeId.Create(Opc.Ua.Gds.ObjectIds.Directory, Opc.Ua.Gds.Namespaces.Gds, context.NamespaceUris)))
                 {
-                    method.CreateOrReplaceOutputArguments(context, CreateDirectory_GetCertificates_OutputArguments(context, method, forInstance: true), forInstance: false);
+                    method.CreateOrReplaceOutputArguments(context, CreateDirectory_GetCertificates_OutputArguments(context, method, forInstance: true), assignInstanceNodeIds: false);
                 }
                 else
                 {
-                    method.CreateOrReplaceOutputArguments(context, CreateCertificateDirectoryType_GetCertificates_OutputArguments(context, method, forInstance: true), forInstance: false);
+                    method.CreateOrReplaceOutputArguments(context, CreateCertificateDirectoryType_GetCertificates_OutputArguments(context, method, forInstance: true), assignInstanceNodeIds: false);
                 }
             }
             else
             {
-                method.CreateOrReplaceOutputArguments(context, CreateCertificateDirectoryType_GetCertificates_OutputArguments(context, method, forInstance), forInstance: false);
+                method.CreateOrReplaceOutputArguments(context, CreateCertificateDirectoryType_GetCertificates_OutputArguments(context, method, forInstance), assignInstanceNodeIds: false);
             }
 
             if (!forInstance)
@@ -193,7 +193,7 @@ namespace Opc.Ua.Gds
             }
 
             variable.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypeIds.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
-            variable.NumericId = Opc.Ua.Gds.VariableIds.CertificateDirectoryType_GetCertificates_InputArguments;
+            variable.NumericId = Opc.Ua.Gds.Variables.CertificateDirectoryType_GetCertificates_InputArguments;
             variable.BrowseName = new QualifiedName(Opc.Ua.BrowseNames.InputArguments, context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
             variable.DisplayName = new LocalizedText(string.Empty, string.Empty, Opc.Ua.BrowseNames.InputArguments);
             variable.WriteMask = 0;
@@ -248,7 +248,7 @@ namespace Opc.Ua.Gds
             }
 
             variable.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypeIds.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
-            variable.NumericId = Opc.Ua.Gds.VariableIds.CertificateDirectoryType_GetCertificates_OutputArguments;
+            variable.NumericId = Opc.Ua.Gds.Variables.CertificateDirectoryType_GetCertificates_OutputArguments;
             variable.BrowseName = new QualifiedName(Opc.Ua.BrowseNames.OutputArguments, context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
             variable.DisplayName = new LocalizedText(string.Empty, string.Empty, Opc.Ua.BrowseNames.OutputArguments);
             variable.WriteMask = 0;
@@ -305,7 +305,7 @@ namespace Opc.Ua.Gds
             method.MethodDeclarationId = NodeId.Create(Opc.Ua.Gds.MethodIds.CertificateDirectoryType_GetTrustList, Opc.Ua.Gds.Namespaces.Gds, context.NamespaceUris);
             method.BrowseName = new QualifiedName(Opc.Ua.BrowseNames.GetTrustList, context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Gds.Namespaces.Gds));
             method.DisplayName = new LocalizedText("CertificateDirectoryType_GetTrustList_DisplayName", string.Empty, Opc.Ua.BrowseNames.GetTrustList);
-            method.NumericId = Opc.Ua.Gds.MethodIds.CertificateDirectoryType_GetTrustList;
+            method.NumericId = Opc.Ua.Gds.Methods.CertificateDirectoryType_GetTrustList;
             method.WriteMask = 0;
             method.UserWriteMask = 0;
             method.ReferenceTypeId = NodeId.Create(ReferenceTypeIds.HasComponent, Namespaces.OpcUa, context.NamespaceUris);
@@ -327,32 +327,32 @@ namespace Opc.Ua.Gds
             {
                 if (nodeId1.Equals(NodeId.Create(Opc.Ua.Gds.ObjectIds.Directory, Opc.Ua.Gds.Namespaces.Gds, context.NamespaceUris)))
                 {
-                    method.CreateOrReplaceInputArguments(context, CreateDirectory_GetTrustList_InputArguments(context, method, forInstance: true), forInstance: false);
+                    method.CreateOrReplaceInputArguments(context, CreateDirectory_GetTrustList_InputArguments(context, method, forInstance: true), assignInstanceNodeIds: false);
                 }
                 else
                 {
-                    method.CreateOrReplaceInputArguments(context, CreateCertificateDirectoryType_GetTrustList_InputArguments(context, method, forInstance: true), forInstance: false);
+                    method.CreateOrReplaceInputArguments(context, CreateCertificateDirectoryType_GetTrustList_InputArguments(context, method, forInstance: true), assignInstanceNodeIds: false);
                 }
             }
             else
             {
-                method.CreateOrReplaceInputArguments(context, CreateCertificateDirectoryType_GetTrustList_InputArguments(context, method, forInstance), forInstance: false);
+                method.CreateOrReplaceInputArguments(context, CreateCertificateDirectoryType_GetTrustList_InputArguments(context, method, forInstance), assignInstanceNodeIds: false);
             }
 
             if (forInstance && parent?.NodeId is { } nodeId2)
             {
                 if (nodeId2.Equals(NodeId.Create(Opc.Ua.Gds.ObjectIds.Directory, Opc.Ua.Gds.Namespaces.Gds, context.NamespaceUris)))
                 {
-                    method.CreateOrReplaceOutputArguments(context, CreateDirectory_GetTrustList_OutputArguments(context, method, forInstance: true), forInstance: false);
+                    method.CreateOrReplaceOutputArguments(context, CreateDirectory_GetTrustList_OutputArguments(context, method, forInstance: true), assignInstanceNodeIds: false);
                 }
                 else
                 {
-                    method.CreateOrReplaceOutputArguments(context, CreateCertificateDirectoryType_GetTrustList_OutputArguments(context, method, forInstance: true), forInstance: false);
+                    method.CreateOrReplaceOutputArguments(context, CreateCertificateDirectoryType_GetTrustList_OutputArguments(context, method, forInstance: true), assignInstanceNodeIds: false);
                 }
             }
             else
             {
-                method.CreateOrReplaceOutputArguments(context, CreateCertificateDirectoryType_GetTrustList_OutputArguments(context, method, forInstance), forInstance: false);
+                method.CreateOrReplaceOutputArguments(context, CreateCertificateDirectoryType_GetTrustList_OutputArguments(context, method, forInstance), assignInstanceNodeIds: false);
             }
 
             if (!forInstance)
@@ -384,7 +384,7 @@ namespace Opc.Ua.Gds
             }
 
             variable.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypeIds.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
-            variable.NumericId = Opc.Ua.Gds.VariableIds.CertificateDirectoryType_GetTrustList_InputArguments;
+            variable.NumericId = Opc.Ua.Gds.Variables.CertificateDirectoryType_GetTrustList_InputArguments;
             variable.BrowseName = new QualifiedName(Opc.Ua.BrowseNames.InputArguments, context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
             variable.DisplayName = new LocalizedText(string.Empty, string.Empty, Opc.Ua.BrowseNames.InputArguments);
             variable.WriteMask = 0;
@@ -435,7 +435,7 @@ namespace Opc.Ua.Gds
             }
 
             variable.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypeIds.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
-            variable.NumericId = Opc.Ua.Gds.VariableIds.CertificateDirectoryType_GetTrustList_OutputArguments;
+            variable.NumericId = Opc.Ua.Gds.Variables.CertificateDirectoryType_GetTrustList_OutputArguments;
             variable.BrowseName = new QualifiedName(Opc.Ua.BrowseNames.OutputArguments, context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
             variable.DisplayName = new LocalizedText(string.Empty, string.Empty, Opc.Ua.BrowseNames.OutputArguments);
             variable.WriteMask = 0;
@@ -489,7 +489,7 @@ namespace Opc.Ua.Gds
             method.MethodDeclarationId = NodeId.Create(Opc.Ua.Gds.MethodIds.CertificateDirectoryType_GetCertificateStatus, Opc.Ua.Gds.Namespaces.Gds, context.NamespaceUris);
             method.BrowseName = new QualifiedName(Opc.Ua.BrowseNames.GetCertificateStatus, context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Gds.Namespaces.Gds));
             method.DisplayName = new LocalizedText("CertificateDirectoryType_GetCertificateStatus_DisplayName", string.Empty, Opc.Ua.BrowseNames.GetCertificateStatus);
-            method.NumericId = Opc.Ua.Gds.MethodIds.CertificateDirectoryType_GetCertificateStatus;
+            method.NumericId = Opc.Ua.Gds.Methods.CertificateDirectoryType_GetCertificateStatus;
             method.WriteMask = 0;
             method.UserWriteMask = 0;
             method.ReferenceTypeId = NodeId.Create(ReferenceTypeIds.HasComponent, Namespaces.OpcUa, context.NamespaceUris);
@@ -511,32 +511,32 @@ namespace Opc.Ua.Gds
             {
                 if (nodeId1.Equals(NodeId.Create(Opc.Ua.Gds.ObjectIds.Directory, Opc.Ua.Gds.Namespaces.Gds, context.NamespaceUris)))
                 {
-                    method.CreateOrReplaceInputArguments(context, CreateDirectory_GetCertificateStatus_InputArguments(context, method, forInstance: true), forInstance: false);
+                    method.CreateOrReplaceInputArguments(context, CreateDirectory_GetCertificateStatus_InputArguments(context, method, forInstance: true), assignInstanceNodeIds: false);
                 }
                 else
                 {
-                    method.CreateOrReplaceInputArguments(context, CreateCertificateDirectoryType_GetCertificateStatus_InputArguments(context, method, forInstance: true), forInstance: false);
+                    method.CreateOrReplaceInputArguments(context, CreateCertificateDirectoryType_GetCertificateStatus_InputArguments(context, method, forInstance: true), assignInstanceNodeIds: false);
                 }
             }
             else
             {
-                method.CreateOrReplaceInputArguments(context, CreateCertificateDirectoryType_GetCertificateStatus_InputArguments(context, method, forInstance), forInstance: false);
+                method.CreateOrReplaceInputArguments(context, CreateCertificateDirectoryType_GetCertificateStatus_InputArguments(context, method, forInstance), assignInstanceNodeIds: false);
             }
 
             if (forInstance && parent?.NodeId is { } nodeId2)
             {
                 if (nodeId2.Equals(NodeId.Create(Opc.Ua.Gds.ObjectIds.Directory, Opc.Ua.Gds.Namespaces.Gds, context.NamespaceUris)))
                 {
-                    method.CreateOrReplaceOutputArguments(context, CreateDirectory_GetCertificateStatus_OutputArguments(context, method, forInstance: true), forInstance: false);
+                    method.CreateOrReplaceOutputArguments(context, CreateDirectory_GetCertificateStatus_OutputArguments(context, method, forInstance: true), assignInstanceNodeIds: false);
                 }
                 else
                 {
-                    method.CreateOrReplaceOutputArguments(context, CreateCertificateDirectoryType_GetCertificateStatus_OutputArguments(context, method, forInstance: true), forInstance: false);
+                    method.CreateOrReplaceOutputArguments(context, CreateCertificateDirectoryType_GetCertificateStatus_OutputArguments(context, method, forInstance: true), assignInstanceNodeIds: false);
                 }
             }
             else
             {
-                method.CreateOrReplaceOutputArguments(context, CreateCertificateDirectoryType_GetCertificateStatus_OutputArguments(context, method, forInstance), forInstance: false);
+                method.CreateOrReplaceOutputArguments(context, CreateCertificateDirectoryType_GetCertificateStatus_OutputArguments(context, method, forInstance), assignInstanceNodeIds: false);
             }
 
             if (!forInstance)
@@ -568,7 +568,7 @@ namespace Opc.Ua.Gds
             }
 
             variable.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypeIds.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
-            variable.NumericId = Opc.Ua.Gds.VariableIds.CertificateDirectoryType_GetCertificateStatus_InputArguments;
+            variable.NumericId = Opc.Ua.Gds.Variables.CertificateDirectoryType_GetCertificateStatus_InputArguments;
             variable.BrowseName = new QualifiedName(Opc.Ua.BrowseNames.InputArguments, context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
             variable.DisplayName = new LocalizedText(string.Empty, string.Empty, Opc.Ua.BrowseNames.InputArguments);
             variable.WriteMask = 0;
@@ -623,7 +623,7 @@ namespace Opc.Ua.Gds
             }
 
             variable.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypeIds.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
-            variable.NumericId = Opc.Ua.Gds.VariableIds.CertificateDirectoryType_GetCertificateStatus_OutputArguments;
+            variable.NumericId = Opc.Ua.Gds.Variables.CertificateDirectoryType_GetCertificateStatus_OutputArguments;
             variable.BrowseName = new QualifiedName(Opc.Ua.BrowseNames.OutputArguments, context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
             variable.DisplayName = new LocalizedText(string.Empty, string.Empty, Opc.Ua.BrowseNames.OutputArguments);
             variable.WriteMask = 0;

@@ -76,7 +76,7 @@ namespace Opc.Ua.Gds
             variable.DisplayName = new LocalizedText(string.Empty, string.Empty, "Default XML");
             variable.WriteMask = AttributeWriteMask.None;
             variable.UserWriteMask = AttributeWriteMask.None;
-            variable.TypeDefinitionId = NodeId.Create(ObjectTypes.DataTypeEncodingType, Namespaces.OpcUa, context.NamespaceUris);
+            variable.TypeDefinitionId = NodeId.Create(Opc.Ua.ObjectTypes.DataTypeEncodingType, Namespaces.OpcUa, context.NamespaceUris);
             variable.ReferenceTypeId = NodeId.Null;
 
             variable.EventNotifier = EventNotifiers.None;

@@ -229,7 +229,7 @@ namespace Opc.Ua.Gds
             method.ReferenceTypeId = Opc.Ua.NodeId.Create(47, "http://opcfoundation.org/UA/", context.NamespaceUris);
             method.Executable = true;
             method.UserExecutable = true;
-            var outputArguments = instance.CreateOrReplaceOutputArguments(context);
+            var outputArguments = instance.CreateOrReplaceOutputArguments(context, null);
             outputArguments.Value =
             [
             new Argument(){Name = "Applications", DataType = Opc.Ua.NodeId.Create(1, "http://opcfoundation.org/UA/GDS/", context.NamespaceUris), ValueRank = Opc.Ua.ValueRanks.OneDimension, ArrayDimensions = [0], Description = LocalizedText.Null}
@@ -268,7 +268,7 @@ namespace Opc.Ua.Gds
             method.ReferenceTypeId = Opc.Ua.NodeId.Create(47, "http://opcfoundation.org/UA/", context.NamespaceUris);
             method.Executable = true;
             method.UserExecutable = true;
-            var inputArguments = instance.CreateOrReplaceInputArguments(context);
+            var inputArguments = instance.CreateOrReplaceInputArguments(context, null);
             inputArguments.Value =
             [
             new Argument(){Name = "Application", DataType = Opc.Ua.NodeId.Create(1, "http://opcfoundation.org/UA/GDS/", context.NamespaceUris), ValueRank = Opc.Ua.ValueRanks.Scalar, ArrayDimensions = default, Description = LocalizedText.Null}
@@ -307,7 +307,7 @@ namespace Opc.Ua.Gds
             method.ReferenceTypeId = Opc.Ua.NodeId.Create(47, "http://opcfoundation.org/UA/", context.NamespaceUris);
             method.Executable = true;
             method.UserExecutable = true;
-            var inputArguments = instance.CreateOrReplaceInputArguments(context);
+            var inputArguments = instance.CreateOrReplaceInputArguments(context, null);
             inputArguments.Value =
             [
             new Argument(){Name = "Application", DataType = Opc.Ua.NodeId.Create(1, "http://opcfoundation.org/UA/GDS/", context.NamespaceUris), ValueRank = Opc.Ua.ValueRanks.Scalar, ArrayDimensions = default, Description = LocalizedText.Null}
@@ -378,7 +378,7 @@ namespace Opc.Ua.Gds
             method.ReferenceTypeId = Opc.Ua.NodeId.Create(47, "http://opcfoundation.org/UA/", context.NamespaceUris);
             method.Executable = true;
             method.UserExecutable = true;
-            var outputArguments = instance.CreateOrReplaceOutputArguments(context);
+            var outputArguments = instance.CreateOrReplaceOutputArguments(context, null);
             outputArguments.Value =
             [
             new Argument(){Name = "Application", DataType = Opc.Ua.NodeId.Create(1, "http://opcfoundation.org/UA/GDS/", context.NamespaceUris), ValueRank = Opc.Ua.ValueRanks.Scalar, ArrayDimensions = default, Description = LocalizedText.Null}

@@ -99,7 +99,7 @@ namespace Opc.Ua.Gds
             _inputArguments[6].TryGetValue(out ArrayOf<string> _input6);
             _outputArguments[0].TryGetValue(out DateTimeUtc _output0);
             _outputArguments[1].TryGetValue(out uint _output1);
-            _outputArguments[2].TryGetValue<ApplicationDescription>(out ArrayOf<ApplicationDescription> _output2, _context.AsMessageContext());
+            _outputArguments[2].TryGetValue(out ArrayOf<ApplicationDescription> _output2, _context.AsMessageContext());
 
             if (OnCall != null)
             {

@@ -97,7 +97,7 @@ namespace Opc.Ua.Gds
             _inputArguments[4].TryGetValue(out string _input4);
             _inputArguments[5].TryGetValue(out ArrayOf<string> _input5);
             _outputArguments[0].TryGetValue(out DateTimeUtc _output0);
-            _outputArguments[1].TryGetValue<ServerOnNetwork>(out ArrayOf<ServerOnNetwork> _output1, _context.AsMessageContext());
+            _outputArguments[1].TryGetValue(out ArrayOf<ServerOnNetwork> _output1, _context.AsMessageContext());
 
             if (OnCall != null)
             {

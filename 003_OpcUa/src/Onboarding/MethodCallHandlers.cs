@@ -1,6 +1,7 @@
 using System.CodeDom.Compiler;
 using System.Threading;
 using System.Threading.Tasks;
+using Opc.Ua.Gds;
 
 namespace Opc.Ua.Onboarding
 {
@@ -80,11 +81,11 @@ namespace Opc.Ua.Onboarding
     /// Handles a call of the UpdateSoftwareStatus method; output arguments are passed by reference.
     /// </summary>
     [GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3+de5e8b6acf5fba0bedfaa92769ad19ee956ca973")]
-    public delegate ServiceResult UpdateSoftwareStatusMethodStateMethodCallHandler(ISystemContext context, MethodState method, NodeId objectId, ArrayOf<ByteString> issuedIdentityThumbprints, ArrayOf<ByteString> applicableIdentityIssuerThumbprints, ArrayOf<string> ticketRoles, ref ByteString selectedIdentity, ref BaseTicketType matchingTicket, ref NodeId applicationId, ref ManagerDescription softwareUpdateManager);
+    public delegate ServiceResult UpdateSoftwareStatusMethodStateMethodCallHandler(ISystemContext context, MethodState method, NodeId objectId, string issuedIdentityThumbprint, bool latestVersionInstalled, string lastUpdateError);
 
     /// <summary>
     /// Handles a call of the UpdateSoftwareStatus method asynchronously and returns its output arguments.
     /// </summary>
     [GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3+de5e8b6acf5fba0bedfaa92769ad19ee956ca973")]
-    public delegate ValueTask<UpdateSoftwareStatusMethodStateResult> UpdateSoftwareStatusMethodStateMethodAsyncCallHandler(ISystemContext context, MethodState method, NodeId objectId, ArrayOf<ByteString> issuedIdentityThumbprints, ArrayOf<ByteString> applicableIdentityIssuerThumbprints, ArrayOf<string> ticketRoles, CancellationToken cancellationToken);
+    public delegate ValueTask<UpdateSoftwareStatusMethodStateResult> UpdateSoftwareStatusMethodStateMethodAsyncCallHandler(ISystemContext context, MethodState method, NodeId objectId, string issuedIdentityThumbprint, bool latestVersionInstalled, string lastUpdateError, CancellationToken cancellationToken);
 }

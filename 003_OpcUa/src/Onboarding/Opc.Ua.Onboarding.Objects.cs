@@ -30,7 +30,7 @@ namespace Opc.Ua.Onboarding
             var property = PropertyState<ArrayOf<Argument>>.With<StructureBuilder<Argument>>(parent);
             property.SymbolicName = Opc.Ua.BrowseNames.InputArguments;
             property.NodeId = NodeId.Create(1387u, Opc.Ua.Onboarding.Namespaces.OpcUaOnboarding, context.NamespaceUris);
-            property.TypeDefinitionId = NodeId.Create(Opc.Ua.DataTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            property.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
             property.NumericId = 1387u;
             property.BrowseName = new QualifiedName(Opc.Ua.BrowseNames.InputArguments, context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
             property.DisplayName = new LocalizedText(string.Empty, string.Empty, Opc.Ua.BrowseNames.InputArguments);
@@ -72,7 +72,7 @@ namespace Opc.Ua.Onboarding
             var property = PropertyState<ArrayOf<Argument>>.With<StructureBuilder<Argument>>(parent);
             property.SymbolicName = Opc.Ua.BrowseNames.OutputArguments;
             property.NodeId = NodeId.Create(1388u, Opc.Ua.Onboarding.Namespaces.OpcUaOnboarding, context.NamespaceUris);
-            property.TypeDefinitionId = NodeId.Create(Opc.Ua.DataTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            property.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
             property.NumericId = 1388u;
             property.BrowseName = new QualifiedName(Opc.Ua.BrowseNames.OutputArguments, context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
             property.DisplayName = new LocalizedText(string.Empty, string.Empty, Opc.Ua.BrowseNames.OutputArguments);
@@ -145,7 +145,7 @@ namespace Opc.Ua.Onboarding
             var property = PropertyState<ArrayOf<Argument>>.With<StructureBuilder<Argument>>(parent);
             property.SymbolicName = Opc.Ua.BrowseNames.InputArguments;
             property.NodeId = NodeId.Create(1390u, Opc.Ua.Onboarding.Namespaces.OpcUaOnboarding, context.NamespaceUris);
-            property.TypeDefinitionId = NodeId.Create(Opc.Ua.DataTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            property.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
             property.NumericId = 1390u;
             property.BrowseName = new QualifiedName(Opc.Ua.BrowseNames.InputArguments, context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
             property.DisplayName = new LocalizedText(string.Empty, string.Empty, Opc.Ua.BrowseNames.InputArguments);
@@ -226,7 +226,7 @@ namespace Opc.Ua.Onboarding
             var property = PropertyState<ArrayOf<Argument>>.With<StructureBuilder<Argument>>(parent);
             property.SymbolicName = Opc.Ua.BrowseNames.InputArguments;
             property.NodeId = NodeId.Create(1392u, Opc.Ua.Onboarding.Namespaces.OpcUaOnboarding, context.NamespaceUris);
-            property.TypeDefinitionId = NodeId.Create(Opc.Ua.DataTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            property.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
             property.NumericId = 1392u;
             property.BrowseName = new QualifiedName(Opc.Ua.BrowseNames.InputArguments, context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
             property.DisplayName = new LocalizedText(string.Empty, string.Empty, Opc.Ua.BrowseNames.InputArguments);
@@ -319,7 +319,7 @@ namespace Opc.Ua.Onboarding
             var property = PropertyState<ulong>.With<VariantBuilder>(parent);
             property.SymbolicName = Opc.Ua.BrowseNames.Size;
             property.NodeId = NodeId.Create(1394u, Opc.Ua.Onboarding.Namespaces.OpcUaOnboarding, context.NamespaceUris);
-            property.TypeDefinitionId = NodeId.Create(Opc.Ua.DataTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            property.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
             property.NumericId = 1394u;
             property.BrowseName = new QualifiedName(Opc.Ua.BrowseNames.Size, context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
             property.DisplayName = new LocalizedText("FileType_Size_DisplayName", string.Empty, Opc.Ua.BrowseNames.Size);
@@ -351,7 +351,7 @@ namespace Opc.Ua.Onboarding
             var property = PropertyState<bool>.With<VariantBuilder>(parent);
             property.SymbolicName = Opc.Ua.BrowseNames.Writable;
             property.NodeId = NodeId.Create(1395u, Opc.Ua.Onboarding.Namespaces.OpcUaOnboarding, context.NamespaceUris);
-            property.TypeDefinitionId = NodeId.Create(Opc.Ua.DataTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            property.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
             property.NumericId = 1395u;
             property.BrowseName = new QualifiedName(Opc.Ua.BrowseNames.Writable, context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
             property.DisplayName = new LocalizedText("FileType_Writable_DisplayName", string.Empty, Opc.Ua.BrowseNames.Writable);
@@ -383,7 +383,7 @@ namespace Opc.Ua.Onboarding
             var property = PropertyState<bool>.With<VariantBuilder>(parent);
             property.SymbolicName = Opc.Ua.BrowseNames.UserWritable;
             property.NodeId = NodeId.Create(1396u, Opc.Ua.Onboarding.Namespaces.OpcUaOnboarding, context.NamespaceUris);
-            property.TypeDefinitionId = NodeId.Create(Opc.Ua.DataTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            property.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
             property.NumericId = 1396u;
             property.BrowseName = new QualifiedName(Opc.Ua.BrowseNames.UserWritable, context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
             property.DisplayName = new LocalizedText("FileType_UserWritable_DisplayName", string.Empty, Opc.Ua.BrowseNames.UserWritable);
@@ -415,7 +415,7 @@ namespace Opc.Ua.Onboarding
             var property = PropertyState<ushort>.With<VariantBuilder>(parent);
             property.SymbolicName = Opc.Ua.BrowseNames.OpenCount;
             property.NodeId = NodeId.Create(1397u, Opc.Ua.Onboarding.Namespaces.OpcUaOnboarding, context.NamespaceUris);
-            property.TypeDefinitionId = NodeId.Create(Opc.Ua.DataTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            property.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
             property.NumericId = 1397u;
             property.BrowseName = new QualifiedName(Opc.Ua.BrowseNames.OpenCount, context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
             property.DisplayName = new LocalizedText("FileType_OpenCount_DisplayName", string.Empty, Opc.Ua.BrowseNames.OpenCount);
@@ -479,7 +479,7 @@ namespace Opc.Ua.Onboarding
             var property = PropertyState<ArrayOf<Argument>>.With<StructureBuilder<Argument>>(parent);
             property.SymbolicName = Opc.Ua.BrowseNames.InputArguments;
             property.NodeId = NodeId.Create(1402u, Opc.Ua.Onboarding.Namespaces.OpcUaOnboarding, context.NamespaceUris);
-            property.TypeDefinitionId = NodeId.Create(Opc.Ua.DataTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            property.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
             property.NumericId = 1402u;
             property.BrowseName = new QualifiedName(Opc.Ua.BrowseNames.InputArguments, context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
             property.DisplayName = new LocalizedText(string.Empty, string.Empty, Opc.Ua.BrowseNames.InputArguments);
@@ -522,7 +522,7 @@ namespace Opc.Ua.Onboarding
             var property = PropertyState<ArrayOf<Argument>>.With<StructureBuilder<Argument>>(parent);
             property.SymbolicName = Opc.Ua.BrowseNames.OutputArguments;
             property.NodeId = NodeId.Create(1403u, Opc.Ua.Onboarding.Namespaces.OpcUaOnboarding, context.NamespaceUris);
-            property.TypeDefinitionId = NodeId.Create(Opc.Ua.DataTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            property.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
             property.NumericId = 1403u;
             property.BrowseName = new QualifiedName(Opc.Ua.BrowseNames.OutputArguments, context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
             property.DisplayName = new LocalizedText(string.Empty, string.Empty, Opc.Ua.BrowseNames.OutputArguments);

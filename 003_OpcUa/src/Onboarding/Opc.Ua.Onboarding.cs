@@ -101,9 +101,9 @@ namespace Opc.Ua.Onboarding
         /// 1344. It then attaches one input and one output argument property, choosing the instance
         /// factories when the parent is 1344.
         /// </summary>
-        internal static global::Opc.Ua.Onboarding.GetPositionMethodState CreateDeviceRegistrarType_Administration_TicketAuthorities_GetPosition(this global::Opc.Ua.ISystemContext context, global::Opc.Ua.NodeState parent, bool forInstance = false)
+        internal static global::Opc.Ua.GetPositionMethodState CreateDeviceRegistrarType_Administration_TicketAuthorities_GetPosition(this global::Opc.Ua.ISystemContext context, global::Opc.Ua.NodeState parent, bool forInstance = false)
         {
-            global::Opc.Ua.Onboarding.GetPositionMethodState method = new global::Opc.Ua.Onboarding.GetPositionMethodState(parent);
+            global::Opc.Ua.GetPositionMethodState method = new global::Opc.Ua.GetPositionMethodState(parent);
             #region Default
 
             String defaultBrowseName = "GetPosition";
@@ -142,12 +142,12 @@ namespace Opc.Ua.Onboarding
                     // Under node 1344 the arguments come from the CreateDeviceRegistrar_ factory
                     // rather than the Type one. Every other instance reuses the type factory with
                     // forInstance true, which leaves the modelling rule unset.
-                    method.CreateOrReplaceInputArguments(context, context.CreateDeviceRegistrar_Administration_TicketAuthorities_GetPosition_InputArguments(method, true), replaceExisting: false);
+                    method.CreateOrReplaceInputArguments(context, context.CreateDeviceRegistrar_Administration_TicketAuthorities_GetPosition_InputArguments(method, true), assignInstanceNodeIds: false);
                 }
 
                 else
                 {
-                    method.CreateOrReplaceInputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_GetPosition_InputArguments(method, true), replaceExisting: false);
+                    method.CreateOrReplaceInputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_GetPosition_InputArguments(method, true), assignInstanceNodeIds: false);
                 }
             }
 
@@ -156,7 +156,7 @@ namespace Opc.Ua.Onboarding
                 // Reached when forInstance is false or parent is null. forInstance is passed on
                 // unchanged, so a parentless instance still builds its arguments with type ids and
                 // no modelling rule.
-                method.CreateOrReplaceInputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_GetPosition_InputArguments(method, forInstance), replaceExisting: false);
+                method.CreateOrReplaceInputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_GetPosition_InputArguments(method, forInstance), assignInstanceNodeIds: false);
             }
             #endregion
 
@@ -166,18 +166,18 @@ namespace Opc.Ua.Onboarding
             {
                 if (parent.NodeId.Equals(global::Opc.Ua.NodeId.Create(1344u, global::Opc.Ua.Onboarding.Namespaces.Onboarding, context.NamespaceUris)))
                 {
-                    method.CreateOrReplaceOutputArguments(context, context.CreateDeviceRegistrar_Administration_TicketAuthorities_GetPosition_OutputArguments(method, true), replaceExisting: false);
+                    method.CreateOrReplaceOutputArguments(context, context.CreateDeviceRegistrar_Administration_TicketAuthorities_GetPosition_OutputArguments(method, true), assignInstanceNodeIds: false);
                 }
 
                 else
                 {
-                    method.CreateOrReplaceOutputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_GetPosition_OutputArguments(method, true), replaceExisting: false);
+                    method.CreateOrReplaceOutputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_GetPosition_OutputArguments(method, true), assignInstanceNodeIds: false);
                 }
             }
 
             else
             {
-                method.CreateOrReplaceOutputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_GetPosition_OutputArguments(method, forInstance), replaceExisting: false);
+                method.CreateOrReplaceOutputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_GetPosition_OutputArguments(method, forInstance), assignInstanceNodeIds: false);
             }
             #endregion
 
@@ -305,9 +305,9 @@ namespace Opc.Ua.Onboarding
         /// Builds the TicketAuthorities SetPosition method with type id 1293, or 1378 under node
         /// 1344. It has input arguments only, no output argument property.
         /// </summary>
-        internal static global::Opc.Ua.Onboarding.SetPositionMethodState CreateDeviceRegistrarType_Administration_TicketAuthorities_SetPosition(this global::Opc.Ua.ISystemContext context, global::Opc.Ua.NodeState parent, bool forInstance = false)
+        internal static global::Opc.Ua.SetPositionMethodState CreateDeviceRegistrarType_Administration_TicketAuthorities_SetPosition(this global::Opc.Ua.ISystemContext context, global::Opc.Ua.NodeState parent, bool forInstance = false)
         {
-            global::Opc.Ua.Onboarding.SetPositionMethodState method = new global::Opc.Ua.Onboarding.SetPositionMethodState(parent);
+            global::Opc.Ua.SetPositionMethodState method = new global::Opc.Ua.SetPositionMethodState(parent);
             #region Default
 
             String defaultBrowseName = "SetPosition";
@@ -343,18 +343,18 @@ namespace Opc.Ua.Onboarding
             {
                 if (parent.NodeId.Equals(global::Opc.Ua.NodeId.Create(1344u, global::Opc.Ua.Onboarding.Namespaces.Onboarding, context.NamespaceUris)))
                 {
-                    method.CreateOrReplaceInputArguments(context, context.CreateDeviceRegistrar_Administration_TicketAuthorities_SetPosition_InputArguments(method, true), replaceExisting: false);
+                    method.CreateOrReplaceInputArguments(context, context.CreateDeviceRegistrar_Administration_TicketAuthorities_SetPosition_InputArguments(method, true), assignInstanceNodeIds: false);
                 }
 
                 else
                 {
-                    method.CreateOrReplaceInputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_SetPosition_InputArguments(method, true), replaceExisting: false);
+                    method.CreateOrReplaceInputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_SetPosition_InputArguments(method, true), assignInstanceNodeIds: false);
                 }
             }
 
             else
             {
-                method.CreateOrReplaceInputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_SetPosition_InputArguments(method, forInstance), replaceExisting: false);
+                method.CreateOrReplaceInputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_SetPosition_InputArguments(method, forInstance), assignInstanceNodeIds: false);
             }
             #endregion
 
@@ -480,9 +480,9 @@ namespace Opc.Ua.Onboarding
         /// Builds the TicketAuthorities OpenWithMasks method with type id 1298, or 1383 under node
         /// 1344. It takes Masks and returns the FileHandle that the other file methods use.
         /// </summary>
-        internal static global::Opc.Ua.Onboarding.OpenWithMasksMethodState CreateDeviceRegistrarType_Administration_TicketAuthorities_OpenWithMasks(this global::Opc.Ua.ISystemContext context, global::Opc.Ua.NodeState parent, bool forInstance = false)
+        internal static global::Opc.Ua.OpenWithMasksMethodState CreateDeviceRegistrarType_Administration_TicketAuthorities_OpenWithMasks(this global::Opc.Ua.ISystemContext context, global::Opc.Ua.NodeState parent, bool forInstance = false)
         {
-            global::Opc.Ua.Onboarding.OpenWithMasksMethodState method = new global::Opc.Ua.Onboarding.OpenWithMasksMethodState(parent);
+            global::Opc.Ua.OpenWithMasksMethodState method = new global::Opc.Ua.OpenWithMasksMethodState(parent);
             #region Default
 
             String defaultBrowseName = "OpenWithMasks";
@@ -516,18 +516,18 @@ namespace Opc.Ua.Onboarding
             {
                 if (parent.NodeId.Equals(global::Opc.Ua.NodeId.Create(1344u, global::Opc.Ua.Onboarding.Namespaces.Onboarding, context.NamespaceUris)))
                 {
-                    method.CreateOrReplaceInputArguments(context, context.CreateDeviceRegistrar_Administration_TicketAuthorities_OpenWithMasks_InputArguments(method, true), replaceExisting: false);
+                    method.CreateOrReplaceInputArguments(context, context.CreateDeviceRegistrar_Administration_TicketAuthorities_OpenWithMasks_InputArguments(method, true), assignInstanceNodeIds: false);
                 }
 
                 else
                 {
-                    method.CreateOrReplaceInputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_OpenWithMasks_InputArguments(method, true), replaceExisting: false);
+                    method.CreateOrReplaceInputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_OpenWithMasks_InputArguments(method, true), assignInstanceNodeIds: false);
                 }
             }
 
             else
             {
-                method.CreateOrReplaceInputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_OpenWithMasks_InputArguments(method, forInstance), replaceExisting: false);
+                method.CreateOrReplaceInputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_OpenWithMasks_InputArguments(method, forInstance), assignInstanceNodeIds: false);
             }
             #endregion
 
@@ -537,18 +537,18 @@ namespace Opc.Ua.Onboarding
             {
                 if (parent.NodeId.Equals(global::Opc.Ua.NodeId.Create(1344u, global::Opc.Ua.Onboarding.Namespaces.Onboarding, context.NamespaceUris)))
                 {
-                    method.CreateOrReplaceOutputArguments(context, context.CreateDeviceRegistrar_Administration_TicketAuthorities_OpenWithMasks_OutputArguments(method, true), replaceExisting: false);
+                    method.CreateOrReplaceOutputArguments(context, context.CreateDeviceRegistrar_Administration_TicketAuthorities_OpenWithMasks_OutputArguments(method, true), assignInstanceNodeIds: false);
                 }
 
                 else
                 {
-                    method.CreateOrReplaceOutputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_OpenWithMasks_OutputArguments(method, true), replaceExisting: false);
+                    method.CreateOrReplaceOutputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_OpenWithMasks_OutputArguments(method, true), assignInstanceNodeIds: false);
                 }
             }
 
             else
             {
-                method.CreateOrReplaceOutputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_OpenWithMasks_OutputArguments(method, forInstance), replaceExisting: false);
+                method.CreateOrReplaceOutputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_OpenWithMasks_OutputArguments(method, forInstance), assignInstanceNodeIds: false);
             }
             #endregion
 
@@ -670,9 +670,9 @@ namespace Opc.Ua.Onboarding
         /// 1344. Its input and output properties follow the same instance and type selection as the
         /// other methods.
         /// </summary>
-        internal static global::Opc.Ua.Onboarding.CloseAndUpdateMethodState CreateDeviceRegistrarType_Administration_TicketAuthorities_CloseAndUpdate(this global::Opc.Ua.ISystemContext context, global::Opc.Ua.NodeState parent, bool forInstance = false)
+        internal static global::Opc.Ua.CloseAndUpdateMethodState CreateDeviceRegistrarType_Administration_TicketAuthorities_CloseAndUpdate(this global::Opc.Ua.ISystemContext context, global::Opc.Ua.NodeState parent, bool forInstance = false)
         {
-            global::Opc.Ua.Onboarding.CloseAndUpdateMethodState method = new global::Opc.Ua.Onboarding.CloseAndUpdateMethodState(parent);
+            global::Opc.Ua.CloseAndUpdateMethodState method = new global::Opc.Ua.CloseAndUpdateMethodState(parent);
             #region Default
 
             String defaultBrowseName = "CloseAndUpdate";
@@ -709,18 +709,18 @@ namespace Opc.Ua.Onboarding
                     // Under node 1344 both argument properties come from the
                     // CreateDeviceRegistrar_ factories. All other cases below use the Type
                     // factories.
-                    method.CreateOrReplaceInputArguments(context, context.CreateDeviceRegistrar_Administration_TicketAuthorities_CloseAndUpdate_InputArguments(method, true), replaceExisting: false);
+                    method.CreateOrReplaceInputArguments(context, context.CreateDeviceRegistrar_Administration_TicketAuthorities_CloseAndUpdate_InputArguments(method, true), assignInstanceNodeIds: false);
                 }
 
                 else
                 {
-                    method.CreateOrReplaceInputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_CloseAndUpdate_InputArguments(method, true), replaceExisting: false);
+                    method.CreateOrReplaceInputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_CloseAndUpdate_InputArguments(method, true), assignInstanceNodeIds: false);
                 }
             }
 
             else
             {
-                method.CreateOrReplaceInputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_CloseAndUpdate_InputArguments(method, forInstance), replaceExisting: false);
+                method.CreateOrReplaceInputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_CloseAndUpdate_InputArguments(method, forInstance), assignInstanceNodeIds: false);
             }
             #endregion
 
@@ -730,18 +730,18 @@ namespace Opc.Ua.Onboarding
             {
                 if (parent.NodeId.Equals(global::Opc.Ua.NodeId.Create(1344u, global::Opc.Ua.Onboarding.Namespaces.Onboarding, context.NamespaceUris)))
                 {
-                    method.CreateOrReplaceOutputArguments(context, context.CreateDeviceRegistrar_Administration_TicketAuthorities_CloseAndUpdate_OutputArguments(method, true), replaceExisting: false);
+                    method.CreateOrReplaceOutputArguments(context, context.CreateDeviceRegistrar_Administration_TicketAuthorities_CloseAndUpdate_OutputArguments(method, true), assignInstanceNodeIds: false);
                 }
 
                 else
                 {
-                    method.CreateOrReplaceOutputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_CloseAndUpdate_OutputArguments(method, true), replaceExisting: false);
+                    method.CreateOrReplaceOutputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_CloseAndUpdate_OutputArguments(method, true), assignInstanceNodeIds: false);
                 }
             }
 
             else
             {
-                method.CreateOrReplaceOutputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_CloseAndUpdate_OutputArguments(method, forInstance), replaceExisting: false);
+                method.CreateOrReplaceOutputArguments(context, context.CreateDeviceRegistrarType_Administration_TicketAuthorities_CloseAndUpdate_OutputArguments(method, forInstance), assignInstanceNodeIds: false);
             }
             #endregion
 

@@ -192,7 +192,7 @@ namespace Opc.Ua.Onboarding
         /// <returns>
         /// A new instance of <see cref="OpenMethodState" />.
         /// </returns>
-        internal static Opc.Ua.Onboarding.OpenMethodState CreateDeviceRegistrarType_Administration_TicketAuthorities_Open(
+        internal static Opc.Ua.OpenMethodState CreateDeviceRegistrarType_Administration_TicketAuthorities_Open(
             this ISystemContext context,
             Opc.Ua.NodeState parent,
             bool forInstance = false
@@ -201,7 +201,7 @@ namespace Opc.Ua.Onboarding
             // The NodeId is assigned before the argument creators run below. Those creators
             // receive this method as their parent and read parent.NodeId when forInstance is true,
             // so they depend on that order.
-            var method = new Opc.Ua.Onboarding.OpenMethodState(parent);
+            var method = new Opc.Ua.OpenMethodState(parent);
             method.SymbolicName = Opc.Ua.BrowseNames.Open;
             method.NodeId = Ua.NodeId.Create(1280u, "http://opcfoundation.org/UA/Onboarding/", context.NamespaceUris);
 
@@ -420,14 +420,14 @@ namespace Opc.Ua.Onboarding
         /// <returns>
         /// A new instance of <see cref="CloseMethodState" />.
         /// </returns>
-        internal static Opc.Ua.Onboarding.CloseMethodState CreateDeviceRegistrarType_Administration_TicketAuthorities_Close(
+        internal static Opc.Ua.CloseMethodState CreateDeviceRegistrarType_Administration_TicketAuthorities_Close(
             this ISystemContext context,
             Opc.Ua.NodeState parent,
             bool forInstance = false
         )
         {
             // Close gets only input arguments, so no output argument property is created for it.
-            var method = new Opc.Ua.Onboarding.CloseMethodState(parent);
+            var method = new Opc.Ua.CloseMethodState(parent);
             method.SymbolicName = Opc.Ua.BrowseNames.Close;
             method.NodeId = Ua.NodeId.Create(1283u, "http://opcfoundation.org/UA/Onboarding/", context.NamespaceUris);
 
@@ -545,14 +545,14 @@ namespace Opc.Ua.Onboarding
         /// <returns>
         /// A new instance of <see cref="ReadMethodState" />.
         /// </returns>
-        internal static Opc.Ua.Onboarding.ReadMethodState CreateDeviceRegistrarType_Administration_TicketAuthorities_Read(
+        internal static Opc.Ua.ReadMethodState CreateDeviceRegistrarType_Administration_TicketAuthorities_Read(
             this ISystemContext context,
             Opc.Ua.NodeState parent,
             bool forInstance = false
         )
         {
             // Read gets both input and output argument properties.
-            var method = new Opc.Ua.Onboarding.ReadMethodState(parent);
+            var method = new Opc.Ua.ReadMethodState(parent);
             method.SymbolicName = Opc.Ua.BrowseNames.Read;
             method.NodeId = Ua.NodeId.Create(1285u, "http://opcfoundation.org/UA/Onboarding/", context.NamespaceUris);
 
@@ -761,14 +761,14 @@ namespace Opc.Ua.Onboarding
         /// <returns>
         /// A new instance of <see cref="WriteMethodState" />.
         /// </returns>
-        internal static Opc.Ua.Onboarding.WriteMethodState CreateDeviceRegistrarType_Administration_TicketAuthorities_Write(
+        internal static Opc.Ua.WriteMethodState CreateDeviceRegistrarType_Administration_TicketAuthorities_Write(
             this ISystemContext context,
             Opc.Ua.NodeState parent,
             bool forInstance = false
         )
         {
             // Write gets only input arguments here, so no output argument property is created.
-            var method = new Opc.Ua.Onboarding.WriteMethodState(parent);
+            var method = new Opc.Ua.WriteMethodState(parent);
             method.SymbolicName = Opc.Ua.BrowseNames.Write;
             method.NodeId = Ua.NodeId.Create(1288u, "http://opcfoundation.org/UA/Onboarding/", context.NamespaceUris);
 

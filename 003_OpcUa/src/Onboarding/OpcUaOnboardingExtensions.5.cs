@@ -121,7 +121,7 @@ public static partial class OpcUaOnboardingExtensions
         // one.
         if (!forInstance)
         {
-            state.ModellingRuleId = Opc.Ua.ModellingRules.Mandatory;
+            state.ModellingRuleId = Opc.Ua.ObjectIds.ModellingRule_Mandatory;
         }
 
         return state;
@@ -190,7 +190,7 @@ public static partial class OpcUaOnboardingExtensions
         // As with the method, only the type declaration gets the Mandatory rule.
         if (!forInstance)
         {
-            value_.ModellingRuleId = Opc.Ua.ModellingRules.Mandatory;
+            value_.ModellingRuleId = Opc.Ua.ObjectIds.ModellingRule_Mandatory;
         }
 
         return value_;
@@ -335,7 +335,7 @@ public static partial class OpcUaOnboardingExtensions
 
         if (!forInstance)
         {
-            state.ModellingRuleId = Opc.Ua.ModellingRules.Mandatory;
+            state.ModellingRuleId = Opc.Ua.ObjectIds.ModellingRule_Mandatory;
         }
 
         return state;
@@ -393,7 +393,7 @@ public static partial class OpcUaOnboardingExtensions
         ((NodeState)value_).Specification = "Part5";
         if (!forInstance)
         {
-            value_.ModellingRuleId = Opc.Ua.ModellingRules.Mandatory;
+            value_.ModellingRuleId = Opc.Ua.ObjectIds.ModellingRule_Mandatory;
         }
 
         return value_;
@@ -452,7 +452,7 @@ public static partial class OpcUaOnboardingExtensions
         ((NodeState)value_).Specification = "Part5";
         if (!forInstance)
         {
-            value_.ModellingRuleId = Opc.Ua.ModellingRules.Mandatory;
+            value_.ModellingRuleId = Opc.Ua.ObjectIds.ModellingRule_Mandatory;
         }
 
         return value_;
@@ -551,7 +551,7 @@ public static partial class OpcUaOnboardingExtensions
 
         if (!forInstance)
         {
-            state.ModellingRuleId = Opc.Ua.ModellingRules.Mandatory;
+            state.ModellingRuleId = Opc.Ua.ObjectIds.ModellingRule_Mandatory;
         }
 
         return state;
@@ -611,7 +611,7 @@ public static partial class OpcUaOnboardingExtensions
         ((NodeState)value_).Specification = "Part5";
         if (!forInstance)
         {
-            value_.ModellingRuleId = Opc.Ua.ModellingRules.Mandatory;
+            value_.ModellingRuleId = Opc.Ua.ObjectIds.ModellingRule_Mandatory;
         }
 
         return value_;
@@ -671,7 +671,7 @@ public static partial class OpcUaOnboardingExtensions
 
         if (!forInstance)
         {
-            value_.ModellingRuleId = Opc.Ua.ModellingRules.Mandatory;
+            value_.ModellingRuleId = Opc.Ua.ObjectIds.ModellingRule_Mandatory;
         }
 
         return value_;
@@ -817,7 +817,7 @@ public static partial class OpcUaOnboardingExtensions
         // The Mandatory rule is applied only when building the type declaration.
         if (!forInstance)
         {
-            state.ModellingRuleId = Opc.Ua.ModellingRules.Mandatory;
+            state.ModellingRuleId = Opc.Ua.ObjectIds.ModellingRule_Mandatory;
         }
 
         return state;
