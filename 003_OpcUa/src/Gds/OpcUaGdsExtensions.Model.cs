@@ -1662,5 +1662,1265 @@ namespace Opc.Ua.Gds
 
             return variable;
         }
+
+        /// <summary>
+        /// Builds the MethodId field from the update-method level. It is a NodeId that starts as
+        /// NodeId.Null.
+        /// </summary>
+        internal static PropertyState<NodeId> CreateKeyCredentialRevokedAuditEventType_MethodId(this ISystemContext context, NodeState parent, bool forInstance = false)
+        {
+            PropertyState<NodeId> variable = PropertyState<NodeId>.With<VariantBuilder>(parent);
+            NodeState node = variable;
+            BaseVariableState variableState = variable;
+
+            node.SymbolicName = "MethodId";
+            node.NodeId = NodeId.Create(1000191u, Opc.Ua.Gds.Namespaces.OpcUaGds, context.NamespaceUris);
+            variableState.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            variableState.NumericId = 1000191u;
+
+            node.BrowseName = new QualifiedName("MethodId", context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
+            node.DisplayName = new LocalizedText("AuditUpdateMethodEventType_MethodId_DisplayName", string.Empty, "MethodId");
+            node.WriteMask = AttributeWriteMask.None;
+            node.UserWriteMask = AttributeWriteMask.None;
+
+            variableState.ReferenceTypeId = NodeId.Create(Opc.Ua.ReferenceTypes.HasProperty, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            variableState.DataType = NodeId.Create(Opc.Ua.DataTypes.NodeId, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            variableState.ValueRank = ValueRanks.Scalar;
+
+            variableState.AccessLevel = AccessLevels.CurrentRead;
+            variableState.UserAccessLevel = AccessLevels.CurrentRead;
+            variableState.MinimumSamplingInterval = MinimumSamplingIntervals.Continuous;
+            variableState.Historizing = false;
+            variableState.WrappedValue = Variant.From(NodeId.Null);
+            if (!forInstance)
+            {
+                variableState.ModellingRuleId = new NodeId(Opc.Ua.Objects.ModellingRule_Mandatory);
+            }
+
+            return variable;
+        }
+
+        /// <summary>
+        /// This creates the InputArguments property of the revoked audit event type. With
+        /// forInstance false it is a type declaration and carries a modelling rule. With
+        /// forInstance true it is built for an event instance and has none.
+        /// </summary>
+        internal static PropertyState<ArrayOf<Variant>> CreateKeyCredentialRevokedAuditEventType_InputArguments(
+            this ISystemContext context,
+            NodeState parent,
+            bool forInstance = false)
+        {
+            // The parent is given at construction, yet the caller still has to add the result as a
+            // child, as the object type method below does.
+            PropertyState<ArrayOf<Variant>> variable = PropertyState<ArrayOf<Variant>>.With<VariantBuilder>(
+                parent);
+
+            variable.SymbolicName = Opc.Ua.BrowseNames.InputArguments;
+            // The identifier is numeric within the GDS namespace. NodeId.Create turns the
+            // namespace URI into this context's index, so the resulting NodeId is right whatever
+            // index that URI has. The number must not collide with any other GDS node. The
+            // delivered and revoked event types each declare their own copy of a shared property
+            // under a separate number.
+            variable.NodeId = NodeId.Create(
+                1000193u,
+                "http://opcfoundation.org/UA/GDS/",
+                context.NamespaceUris);
+            variable.TypeDefinitionId = NodeId.Create(
+                Opc.Ua.VariableTypes.PropertyType,
+                "http://opcfoundation.org/UA/",
+                context.NamespaceUris);
+            // This repeats the identifier of the NodeId set above, and the two must be changed
+            // together.
+            variable.NumericId = 1000193u;
+            // The browse name is qualified with the base namespace while the NodeId sits in the
+            // GDS namespace. The property is one the event type inherits, and clients select event
+            // fields by that standard qualified name. GetIndexOrAppend adds the URI when it is
+            // missing, so this call can grow the context's namespace table as a side effect.
+            variable.BrowseName = new QualifiedName(Opc.Ua.BrowseNames.InputArguments, context.NamespaceUris.GetIndexOrAppend("http://opcfoundation.org/UA/"));
+            // The first argument is a resource key named after the type that declares
+            // InputArguments, not after this type. The third argument is the text used when no
+            // translation exists for that key. An empty locale leaves the language of that text
+            // unspecified.
+            variable.DisplayName = new LocalizedText("AuditUpdateMethodEventType_InputArguments_DisplayName", string.Empty, "InputArguments");
+            // Zero write masks leave every attribute of this node unwritable by any client.
+            variable.WriteMask = 0;
+            variable.UserWriteMask = 0;
+            variable.ReferenceTypeId = NodeId.Create(Opc.Ua.ReferenceTypes.HasProperty, "http://opcfoundation.org/UA/", context.NamespaceUris);
+            variable.DataType = NodeId.Create(Opc.Ua.DataTypes.BaseDataType, "http://opcfoundation.org/UA/", context.NamespaceUris);
+            // One dimension with an ArrayDimensions length of 0 means the array length is not
+            // fixed. A BaseDataType data type lets each element hold any type, which matches the
+            // Variant element type.
+            variable.ValueRank = ValueRanks.OneDimension;
+            variable.ArrayDimensions = [0];
+            // Only the current value is readable. History reads are not offered, in line with
+            // Historizing being false.
+            variable.AccessLevel = (byte)AccessLevels.CurrentRead;
+            variable.UserAccessLevel = (byte)AccessLevels.CurrentRead;
+            // Continuous sets no lower bound on how fast a client may sample this value.
+            variable.MinimumSamplingInterval = MinimumSamplingIntervals.Continuous;
+            variable.Historizing = false;
+            // This starts as an empty array rather than null, so a read before an event fills it
+            // returns zero elements.
+            variable.WrappedValue = Variant.From(ArrayOf.Empty<Variant>());
+
+            // A modelling rule belongs only on the declaration inside a type, so it is left off
+            // when the property is built for an event instance. Mandatory on the type means every
+            // instance of the type must carry this property.
+            if (!forInstance)
+            {
+                variable.ModellingRuleId = Opc.Ua.ObjectIds.ModellingRule_Mandatory;
+            }
+
+            return variable;
+        }
+
+        /// <summary>
+        /// This creates the ResourceUri property of the revoked audit event type. It follows the
+        /// same forInstance rule as InputArguments.
+        /// </summary>
+        internal static PropertyState<string> CreateKeyCredentialRevokedAuditEventType_ResourceUri(
+            this ISystemContext context,
+            NodeState parent,
+            bool forInstance = false)
+        {
+            PropertyState<string> variable = PropertyState<string>.With<VariantBuilder>(
+                parent);
+
+            variable.SymbolicName = Opc.Ua.BrowseNames.ResourceUri;
+            variable.NodeId = NodeId.Create(
+                1000195u,
+                "http://opcfoundation.org/UA/GDS/",
+                context.NamespaceUris);
+            variable.TypeDefinitionId = NodeId.Create(
+                Opc.Ua.VariableTypes.PropertyType,
+                "http://opcfoundation.org/UA/",
+                context.NamespaceUris);
+            variable.NumericId = 1000195u;
+            variable.BrowseName = new QualifiedName(Opc.Ua.BrowseNames.ResourceUri, context.NamespaceUris.GetIndexOrAppend("http://opcfoundation.org/UA/"));
+            // The resource key names the key credential audit type, which declares ResourceUri.
+            // The text "ResourceUri" is used when the key has no translation.
+            variable.DisplayName = new LocalizedText("KeyCredentialAuditEventType_ResourceUri_DisplayName", string.Empty, "ResourceUri");
+            variable.WriteMask = 0;
+            variable.UserWriteMask = 0;
+            variable.ReferenceTypeId = NodeId.Create(Opc.Ua.ReferenceTypes.HasProperty, "http://opcfoundation.org/UA/", context.NamespaceUris);
+            variable.DataType = NodeId.Create(Opc.Ua.DataTypes.String, "http://opcfoundation.org/UA/", context.NamespaceUris);
+            variable.ValueRank = ValueRanks.Scalar;
+            variable.AccessLevel = (byte)AccessLevels.CurrentRead;
+            variable.UserAccessLevel = (byte)AccessLevels.CurrentRead;
+            variable.MinimumSamplingInterval = MinimumSamplingIntervals.Continuous;
+            variable.Historizing = false;
+            // default(string) is null, not empty, so ResourceUri has no value until an event sets
+            // it.
+            variable.WrappedValue = Variant.From(default(string));
+
+            if (!forInstance)
+            {
+                variable.ModellingRuleId = Opc.Ua.ObjectIds.ModellingRule_Mandatory;
+            }
+
+            return variable;
+        }
+
+        /// <summary>
+        /// Creates the GetApplication method of the DirectoryType.
+        /// </summary>
+        internal static GetApplicationMethodState CreateDirectoryType_GetApplication(this ISystemContext context, NodeState parent, bool forInstance = false)
+        {
+            GetApplicationMethodState method = new GetApplicationMethodState(parent)
+            {
+                SymbolicName = "GetApplication",
+                NodeId = NodeId.Create(210u, Namespaces.OpcUaGds, context.NamespaceUris),
+                MethodDeclarationId = NodeId.Create(210u, Namespaces.OpcUaGds, context.NamespaceUris),
+                BrowseName = new QualifiedName("GetApplication", context.NamespaceUris.GetIndexOrAppend(Namespaces.OpcUaGds)),
+                DisplayName = new LocalizedText("DirectoryType_GetApplication_DisplayName", string.Empty, "GetApplication"),
+                NumericId = 210u,
+                WriteMask = AttributeWriteMask.None,
+                UserWriteMask = AttributeWriteMask.None,
+                ReferenceTypeId = NodeId.Create(Opc.Ua.ReferenceTypes.HasComponent, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                Executable = true,
+                UserExecutable = true
+            };
+
+            method.CreateOrReplaceInputArguments(context, CreateDirectoryType_GetApplication_InputArguments(context, method, forInstance), false);
+            method.CreateOrReplaceOutputArguments(context, CreateDirectoryType_GetApplication_OutputArguments(context, method, forInstance), false);
+
+            if (!forInstance)
+            {
+                method.ModellingRuleId = new NodeId(Opc.Ua.Objects.ModellingRule_Mandatory);
+            }
+
+            return method;
+        }
+
+        /// <summary>
+        /// Creates the input arguments of the GetApplication method.
+        /// </summary>
+        internal static PropertyState<ArrayOf<Argument>> CreateDirectoryType_GetApplication_InputArguments(this ISystemContext context, NodeState parent, bool forInstance = false)
+        {
+            PropertyState<ArrayOf<Argument>> propertyState = PropertyState<ArrayOf<Argument>>.With<StructureBuilder<Argument>>(parent);
+            propertyState.SymbolicName = "InputArguments";
+            propertyState.NodeId = NodeId.Create(211u, Namespaces.OpcUaGds, context.NamespaceUris);
+            propertyState.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.NumericId = 211u;
+            propertyState.BrowseName = new QualifiedName("InputArguments", context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
+            propertyState.DisplayName = new LocalizedText(string.Empty, string.Empty, "InputArguments");
+            propertyState.WriteMask = AttributeWriteMask.None;
+            propertyState.UserWriteMask = AttributeWriteMask.None;
+            propertyState.ReferenceTypeId = NodeId.Create(Opc.Ua.ReferenceTypes.HasProperty, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.DataType = NodeId.Create(Opc.Ua.DataTypes.Argument, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.ValueRank = ValueRanks.OneDimension;
+            propertyState.ArrayDimensions = ArrayOf.ToArrayOf(new uint[] { 1 });
+            propertyState.AccessLevel = AccessLevels.CurrentRead;
+            propertyState.UserAccessLevel = AccessLevels.CurrentRead;
+            propertyState.MinimumSamplingInterval = MinimumSamplingIntervals.Continuous;
+            propertyState.Historizing = false;
+            propertyState.WrappedValue = Variant.FromStructure<Argument>(ArrayOf.ToArrayOf(new Argument[]
+            {
+                new Argument()
+                {
+                    Name = "ApplicationId",
+                    DataType = NodeId.Create(Opc.Ua.DataTypes.NodeId, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    ValueRank = ValueRanks.Scalar,
+                    ArrayDimensions = default,
+                    Description = LocalizedText.Null
+                }
+            }), false);
+
+            if (!forInstance)
+            {
+                propertyState.ModellingRuleId = new NodeId(Opc.Ua.Objects.ModellingRule_Mandatory);
+            }
+
+            return propertyState;
+        }
+
+        /// <summary>
+        /// Creates the output arguments of the GetApplication method.
+        /// </summary>
+        internal static PropertyState<ArrayOf<Argument>> CreateDirectoryType_GetApplication_OutputArguments(this ISystemContext context, NodeState parent, bool forInstance = false)
+        {
+            PropertyState<ArrayOf<Argument>> propertyState = PropertyState<ArrayOf<Argument>>.With<StructureBuilder<Argument>>(parent);
+            propertyState.SymbolicName = "OutputArguments";
+            propertyState.NodeId = NodeId.Create(212u, Namespaces.OpcUaGds, context.NamespaceUris);
+            propertyState.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.NumericId = 212u;
+            propertyState.BrowseName = new QualifiedName("OutputArguments", context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
+            propertyState.DisplayName = new LocalizedText(string.Empty, string.Empty, "OutputArguments");
+            propertyState.WriteMask = AttributeWriteMask.None;
+            propertyState.UserWriteMask = AttributeWriteMask.None;
+            propertyState.ReferenceTypeId = NodeId.Create(Opc.Ua.ReferenceTypes.HasProperty, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.DataType = NodeId.Create(Opc.Ua.DataTypes.Argument, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.ValueRank = ValueRanks.OneDimension;
+            propertyState.ArrayDimensions = ArrayOf.ToArrayOf(new uint[] { 1 });
+            propertyState.AccessLevel = AccessLevels.CurrentRead;
+            propertyState.UserAccessLevel = AccessLevels.CurrentRead;
+            propertyState.MinimumSamplingInterval = MinimumSamplingIntervals.Continuous;
+            propertyState.Historizing = false;
+            propertyState.WrappedValue = Variant.FromStructure<Argument>(ArrayOf.ToArrayOf(new Argument[]
+            {
+                new Argument()
+                {
+                    Name = "Application",
+                    DataType = NodeId.Create(1u, Namespaces.OpcUaGds, context.NamespaceUris),
+                    ValueRank = ValueRanks.Scalar,
+                    ArrayDimensions = default,
+                    Description = LocalizedText.Null
+                }
+            }), false);
+
+            if (!forInstance)
+            {
+                propertyState.ModellingRuleId = new NodeId(Opc.Ua.Objects.ModellingRule_Mandatory);
+            }
+
+            return propertyState;
+        }
+
+        /// <summary>
+        /// Creates the QueryApplications method of the DirectoryType.
+        /// </summary>
+        internal static QueryApplicationsMethodState CreateDirectoryType_QueryApplications(this ISystemContext context, NodeState parent, bool forInstance = false)
+        {
+            QueryApplicationsMethodState method = new QueryApplicationsMethodState(parent)
+            {
+                SymbolicName = "QueryApplications",
+                NodeId = NodeId.Create(868u, Namespaces.OpcUaGds, context.NamespaceUris),
+                MethodDeclarationId = NodeId.Create(868u, Namespaces.OpcUaGds, context.NamespaceUris),
+                BrowseName = new QualifiedName("QueryApplications", context.NamespaceUris.GetIndexOrAppend(Namespaces.OpcUaGds)),
+                DisplayName = new LocalizedText("DirectoryType_QueryApplications_DisplayName", string.Empty, "QueryApplications"),
+                NumericId = 868u,
+                WriteMask = AttributeWriteMask.None,
+                UserWriteMask = AttributeWriteMask.None,
+                ReferenceTypeId = NodeId.Create(Opc.Ua.ReferenceTypes.HasComponent, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                Executable = true,
+                UserExecutable = true
+            };
+
+            method.CreateOrReplaceInputArguments(context, CreateDirectoryType_QueryApplications_InputArguments(context, method, forInstance), false);
+            method.CreateOrReplaceOutputArguments(context, CreateDirectoryType_QueryApplications_OutputArguments(context, method, forInstance), false);
+
+            if (!forInstance)
+            {
+                method.ModellingRuleId = new NodeId(Opc.Ua.Objects.ModellingRule_Mandatory);
+            }
+
+            return method;
+        }
+
+        /// <summary>
+        /// Creates the input arguments of the QueryApplications method.
+        /// </summary>
+        internal static PropertyState<ArrayOf<Argument>> CreateDirectoryType_QueryApplications_InputArguments(this ISystemContext context, NodeState parent, bool forInstance = false)
+        {
+            PropertyState<ArrayOf<Argument>> propertyState = PropertyState<ArrayOf<Argument>>.With<StructureBuilder<Argument>>(parent);
+            propertyState.SymbolicName = "InputArguments";
+            propertyState.NodeId = NodeId.Create(869u, Namespaces.OpcUaGds, context.NamespaceUris);
+            propertyState.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.NumericId = 869u;
+            propertyState.BrowseName = new QualifiedName("InputArguments", context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
+            propertyState.DisplayName = new LocalizedText(string.Empty, string.Empty, "InputArguments");
+            propertyState.WriteMask = AttributeWriteMask.None;
+            propertyState.UserWriteMask = AttributeWriteMask.None;
+            propertyState.ReferenceTypeId = NodeId.Create(Opc.Ua.ReferenceTypes.HasProperty, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.DataType = NodeId.Create(Opc.Ua.DataTypes.Argument, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.ValueRank = ValueRanks.OneDimension;
+            propertyState.ArrayDimensions = ArrayOf.ToArrayOf(new uint[] { 7 });
+            propertyState.AccessLevel = AccessLevels.CurrentRead;
+            propertyState.UserAccessLevel = AccessLevels.CurrentRead;
+            propertyState.MinimumSamplingInterval = MinimumSamplingIntervals.Continuous;
+            propertyState.Historizing = false;
+            propertyState.WrappedValue = Variant.FromStructure<Argument>(ArrayOf.ToArrayOf(new Argument[]
+            {
+                new Argument()
+                {
+                    Name = "StartingRecordId",
+                    DataType = NodeId.Create(Opc.Ua.DataTypes.UInt32, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    ValueRank = ValueRanks.Scalar,
+                    ArrayDimensions = default,
+                    Description = LocalizedText.Null
+                },
+                new Argument()
+                {
+                    Name = "MaxRecordsToReturn",
+                    DataType = NodeId.Create(Opc.Ua.DataTypes.UInt32, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    ValueRank = ValueRanks.Scalar,
+                    ArrayDimensions = default,
+                    Description = LocalizedText.Null
+                },
+                new Argument()
+                {
+                    Name = "ApplicationName",
+                    DataType = NodeId.Create(Opc.Ua.DataTypes.String, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    ValueRank = ValueRanks.Scalar,
+                    ArrayDimensions = default,
+                    Description = LocalizedText.Null
+                },
+                new Argument()
+                {
+                    Name = "ApplicationUri",
+                    DataType = NodeId.Create(Opc.Ua.DataTypes.String, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    ValueRank = ValueRanks.Scalar,
+                    ArrayDimensions = default,
+                    Description = LocalizedText.Null
+                },
+                new Argument()
+                {
+                    Name = "ApplicationType",
+                    DataType = NodeId.Create(Opc.Ua.DataTypes.UInt32, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    ValueRank = ValueRanks.Scalar,
+                    ArrayDimensions = default,
+                    Description = LocalizedText.Null
+                },
+                new Argument()
+                {
+                    Name = "ProductUri",
+                    DataType = NodeId.Create(Opc.Ua.DataTypes.String, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    ValueRank = ValueRanks.Scalar,
+                    ArrayDimensions = default,
+                    Description = LocalizedText.Null
+                },
+                new Argument()
+                {
+                    Name = "Capabilities",
+                    DataType = NodeId.Create(Opc.Ua.DataTypes.String, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    ValueRank = ValueRanks.OneDimension,
+                    ArrayDimensions = ArrayOf.ToArrayOf(new uint[] { 0 }),
+                    Description = LocalizedText.Null
+                }
+            }), false);
+
+            if (!forInstance)
+            {
+                propertyState.ModellingRuleId = new NodeId(Opc.Ua.Objects.ModellingRule_Mandatory);
+            }
+
+            return propertyState;
+        }
+
+        /// <summary>
+        /// Creates the output arguments of the QueryApplications method.
+        /// </summary>
+        internal static PropertyState<ArrayOf<Argument>> CreateDirectoryType_QueryApplications_OutputArguments(this ISystemContext context, NodeState parent, bool forInstance = false)
+        {
+            PropertyState<ArrayOf<Argument>> propertyState = PropertyState<ArrayOf<Argument>>.With<StructureBuilder<Argument>>(parent);
+            propertyState.SymbolicName = "OutputArguments";
+            propertyState.NodeId = NodeId.Create(870u, Namespaces.OpcUaGds, context.NamespaceUris);
+            propertyState.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.NumericId = 870u;
+            propertyState.BrowseName = new QualifiedName("OutputArguments", context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
+            propertyState.DisplayName = new LocalizedText(string.Empty, string.Empty, "OutputArguments");
+            propertyState.WriteMask = AttributeWriteMask.None;
+            propertyState.UserWriteMask = AttributeWriteMask.None;
+            propertyState.ReferenceTypeId = NodeId.Create(Opc.Ua.ReferenceTypes.HasProperty, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.DataType = NodeId.Create(Opc.Ua.DataTypes.Argument, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.ValueRank = ValueRanks.OneDimension;
+            propertyState.ArrayDimensions = ArrayOf.ToArrayOf(new uint[] { 3 });
+            propertyState.AccessLevel = AccessLevels.CurrentRead;
+            propertyState.UserAccessLevel = AccessLevels.CurrentRead;
+            propertyState.MinimumSamplingInterval = MinimumSamplingIntervals.Continuous;
+            propertyState.Historizing = false;
+            propertyState.WrappedValue = Variant.FromStructure<Argument>(ArrayOf.ToArrayOf(new Argument[]
+            {
+                new Argument()
+                {
+                    Name = "LastCounterResetTime",
+                    DataType = NodeId.Create(Opc.Ua.DataTypes.UtcTime, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    ValueRank = ValueRanks.Scalar,
+                    ArrayDimensions = default,
+                    Description = LocalizedText.Null
+                },
+                new Argument()
+                {
+                    Name = "NextRecordId",
+                    DataType = NodeId.Create(Opc.Ua.DataTypes.UInt32, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    ValueRank = ValueRanks.Scalar,
+                    ArrayDimensions = default,
+                    Description = LocalizedText.Null
+                },
+                new Argument()
+                {
+                    Name = "Applications",
+                    DataType = NodeId.Create(Opc.Ua.DataTypes.ApplicationDescription, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    ValueRank = ValueRanks.OneDimension,
+                    ArrayDimensions = ArrayOf.ToArrayOf(new uint[] { 0 }),
+                    Description = LocalizedText.Null
+                }
+            }), false);
+
+            if (!forInstance)
+            {
+                propertyState.ModellingRuleId = new NodeId(Opc.Ua.Objects.ModellingRule_Mandatory);
+            }
+
+            return propertyState;
+        }
+
+        /// <summary>
+        /// Creates the QueryServers method of the DirectoryType.
+        /// </summary>
+        internal static QueryServersMethodState CreateDirectoryType_QueryServers(this ISystemContext context, NodeState parent, bool forInstance = false)
+        {
+            QueryServersMethodState method = new QueryServersMethodState(parent)
+            {
+                SymbolicName = "QueryServers",
+                NodeId = NodeId.Create(23u, Namespaces.OpcUaGds, context.NamespaceUris),
+                MethodDeclarationId = NodeId.Create(23u, Namespaces.OpcUaGds, context.NamespaceUris),
+                BrowseName = new QualifiedName("QueryServers", context.NamespaceUris.GetIndexOrAppend(Namespaces.OpcUaGds)),
+                DisplayName = new LocalizedText("DirectoryType_QueryServers_DisplayName", string.Empty, "QueryServers"),
+                NumericId = 23u,
+                WriteMask = AttributeWriteMask.None,
+                UserWriteMask = AttributeWriteMask.None,
+                ReferenceTypeId = NodeId.Create(Opc.Ua.ReferenceTypes.HasComponent, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                Executable = true,
+                UserExecutable = true
+            };
+
+            method.CreateOrReplaceInputArguments(context, CreateDirectoryType_QueryServers_InputArguments(context, method, forInstance), false);
+            method.CreateOrReplaceOutputArguments(context, CreateDirectoryType_QueryServers_OutputArguments(context, method, forInstance), false);
+
+            if (!forInstance)
+            {
+                method.ModellingRuleId = new NodeId(Opc.Ua.Objects.ModellingRule_Mandatory);
+            }
+
+            return method;
+        }
+
+        /// <summary>
+        /// Creates the input arguments of the QueryServers method.
+        /// </summary>
+        internal static PropertyState<ArrayOf<Argument>> CreateDirectoryType_QueryServers_InputArguments(this ISystemContext context, NodeState parent, bool forInstance = false)
+        {
+            PropertyState<ArrayOf<Argument>> propertyState = PropertyState<ArrayOf<Argument>>.With<StructureBuilder<Argument>>(parent);
+            propertyState.SymbolicName = "InputArguments";
+            propertyState.NodeId = NodeId.Create(24u, Namespaces.OpcUaGds, context.NamespaceUris);
+            propertyState.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.NumericId = 24u;
+            propertyState.BrowseName = new QualifiedName("InputArguments", context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
+            propertyState.DisplayName = new LocalizedText(string.Empty, string.Empty, "InputArguments");
+            propertyState.WriteMask = AttributeWriteMask.None;
+            propertyState.UserWriteMask = AttributeWriteMask.None;
+            propertyState.ReferenceTypeId = NodeId.Create(Opc.Ua.ReferenceTypes.HasProperty, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.DataType = NodeId.Create(Opc.Ua.DataTypes.Argument, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.ValueRank = ValueRanks.OneDimension;
+            propertyState.ArrayDimensions = ArrayOf.ToArrayOf(new uint[] { 6 });
+            propertyState.AccessLevel = AccessLevels.CurrentRead;
+            propertyState.UserAccessLevel = AccessLevels.CurrentRead;
+            propertyState.MinimumSamplingInterval = MinimumSamplingIntervals.Continuous;
+            propertyState.Historizing = false;
+            propertyState.WrappedValue = Variant.FromStructure<Argument>(ArrayOf.ToArrayOf(new Argument[]
+            {
+                new Argument()
+                {
+                    Name = "StartingRecordId",
+                    DataType = NodeId.Create(Opc.Ua.DataTypes.UInt32, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    ValueRank = ValueRanks.Scalar,
+                    ArrayDimensions = default,
+                    Description = LocalizedText.Null
+                },
+                new Argument()
+                {
+                    Name = "MaxRecordsToReturn",
+                    DataType = NodeId.Create(Opc.Ua.DataTypes.UInt32, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    ValueRank = ValueRanks.Scalar,
+                    ArrayDimensions = default,
+                    Description = LocalizedText.Null
+                },
+                new Argument()
+                {
+                    Name = "ApplicationName",
+                    DataType = NodeId.Create(Opc.Ua.DataTypes.String, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    ValueRank = ValueRanks.Scalar,
+                    ArrayDimensions = default,
+                    Description = LocalizedText.Null
+                },
+                new Argument()
+                {
+                    Name = "ApplicationUri",
+                    DataType = NodeId.Create(Opc.Ua.DataTypes.String, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    ValueRank = ValueRanks.Scalar,
+                    ArrayDimensions = default,
+                    Description = LocalizedText.Null
+                },
+                new Argument()
+                {
+                    Name = "ProductUri",
+                    DataType = NodeId.Create(Opc.Ua.DataTypes.String, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    ValueRank = ValueRanks.Scalar,
+                    ArrayDimensions = default,
+                    Description = LocalizedText.Null
+                },
+                new Argument()
+                {
+                    Name = "ServerCapabilities",
+                    DataType = NodeId.Create(Opc.Ua.DataTypes.String, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    ValueRank = ValueRanks.OneDimension,
+                    ArrayDimensions = ArrayOf.ToArrayOf(new uint[] { 0 }),
+                    Description = LocalizedText.Null
+                }
+            }), false);
+
+            if (!forInstance)
+            {
+                propertyState.ModellingRuleId = new NodeId(Opc.Ua.Objects.ModellingRule_Mandatory);
+            }
+
+            return propertyState;
+        }
+
+        /// <summary>
+        /// Creates the output arguments of the QueryServers method.
+        /// </summary>
+        internal static PropertyState<ArrayOf<Argument>> CreateDirectoryType_QueryServers_OutputArguments(this ISystemContext context, NodeState parent, bool forInstance = false)
+        {
+            PropertyState<ArrayOf<Argument>> propertyState = PropertyState<ArrayOf<Argument>>.With<StructureBuilder<Argument>>(parent);
+            propertyState.SymbolicName = "OutputArguments";
+            propertyState.NodeId = NodeId.Create(25u, Namespaces.OpcUaGds, context.NamespaceUris);
+            propertyState.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.NumericId = 25u;
+            propertyState.BrowseName = new QualifiedName("OutputArguments", context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
+            propertyState.DisplayName = new LocalizedText(string.Empty, string.Empty, "OutputArguments");
+            propertyState.WriteMask = AttributeWriteMask.None;
+            propertyState.UserWriteMask = AttributeWriteMask.None;
+            propertyState.ReferenceTypeId = NodeId.Create(Opc.Ua.ReferenceTypes.HasProperty, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.DataType = NodeId.Create(Opc.Ua.DataTypes.Argument, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.ValueRank = ValueRanks.OneDimension;
+            propertyState.ArrayDimensions = ArrayOf.ToArrayOf(new uint[] { 2 });
+            propertyState.AccessLevel = AccessLevels.CurrentRead;
+            propertyState.UserAccessLevel = AccessLevels.CurrentRead;
+            propertyState.MinimumSamplingInterval = MinimumSamplingIntervals.Continuous;
+            propertyState.Historizing = false;
+            propertyState.WrappedValue = Variant.FromStructure<Argument>(ArrayOf.ToArrayOf(new Argument[]
+            {
+                new Argument()
+                {
+                    Name = "LastCounterResetTime",
+                    DataType = NodeId.Create(Opc.Ua.DataTypes.UtcTime, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    ValueRank = ValueRanks.Scalar,
+                    ArrayDimensions = default,
+                    Description = LocalizedText.Null
+                },
+                new Argument()
+                {
+                    Name = "Servers",
+                    DataType = NodeId.Create(Opc.Ua.DataTypes.ServerOnNetwork, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    ValueRank = ValueRanks.OneDimension,
+                    ArrayDimensions = ArrayOf.ToArrayOf(new uint[] { 0 }),
+                    Description = LocalizedText.Null
+                }
+            }), false);
+
+            if (!forInstance)
+            {
+                propertyState.ModellingRuleId = new NodeId(Opc.Ua.Objects.ModellingRule_Mandatory);
+            }
+
+            return propertyState;
+        }
+
+        /// <summary>
+        /// Creates the output arguments of the UnregisterApplication method.
+        /// </summary>
+        internal static PropertyState<ArrayOf<Argument>> CreateDirectoryType_UnregisterApplication_OutputArguments(this ISystemContext context, NodeState parent, bool forInstance = false)
+        {
+            PropertyState<ArrayOf<Argument>> propertyState = PropertyState<ArrayOf<Argument>>.With<StructureBuilder<Argument>>(parent);
+            propertyState.SymbolicName = "OutputArguments";
+            propertyState.NodeId = NodeId.Create(250u, Namespaces.OpcUaGds, context.NamespaceUris);
+            propertyState.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.NumericId = 250u;
+            propertyState.BrowseName = new QualifiedName("OutputArguments", context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
+            propertyState.DisplayName = new LocalizedText(string.Empty, string.Empty, "OutputArguments");
+            propertyState.WriteMask = AttributeWriteMask.None;
+            propertyState.UserWriteMask = AttributeWriteMask.None;
+            propertyState.ReferenceTypeId = NodeId.Create(Opc.Ua.ReferenceTypes.HasProperty, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.DataType = NodeId.Create(Opc.Ua.DataTypes.Argument, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.ValueRank = ValueRanks.OneDimension;
+            propertyState.ArrayDimensions = ArrayOf.ToArrayOf(new uint[] { 0 });
+            propertyState.AccessLevel = AccessLevels.CurrentRead;
+            propertyState.UserAccessLevel = AccessLevels.CurrentRead;
+            propertyState.MinimumSamplingInterval = MinimumSamplingIntervals.Continuous;
+            propertyState.Historizing = false;
+            propertyState.WrappedValue = Variant.FromStructure<Argument>(ArrayOf.ToArrayOf(new Argument[0]), false);
+
+            if (!forInstance)
+            {
+                propertyState.ModellingRuleId = new NodeId(Opc.Ua.Objects.ModellingRule_Mandatory);
+            }
+
+            return propertyState;
+        }
+
+        /// <summary>
+        /// Creates the input arguments of the GetCertificateGroups method.
+        /// </summary>
+        internal static PropertyState<ArrayOf<Argument>> CreateGetCertificateGroupsMethodType_InputArguments(this ISystemContext context, NodeState parent, bool forInstance = false)
+        {
+            PropertyState<ArrayOf<Argument>> propertyState = PropertyState<ArrayOf<Argument>>.With<StructureBuilder<Argument>>(parent);
+            propertyState.SymbolicName = "InputArguments";
+            propertyState.NodeId = NodeId.Create(231u, Namespaces.OpcUaGds, context.NamespaceUris);
+            propertyState.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.NumericId = 231u;
+            propertyState.BrowseName = new QualifiedName("InputArguments", context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
+            propertyState.DisplayName = new LocalizedText(string.Empty, string.Empty, "InputArguments");
+            propertyState.WriteMask = AttributeWriteMask.None;
+            propertyState.UserWriteMask = AttributeWriteMask.None;
+            propertyState.ReferenceTypeId = NodeId.Create(Opc.Ua.ReferenceTypes.HasProperty, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.DataType = NodeId.Create(Opc.Ua.DataTypes.Argument, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.ValueRank = ValueRanks.OneDimension;
+            propertyState.ArrayDimensions = ArrayOf.ToArrayOf(new uint[] { 1 });
+            propertyState.AccessLevel = AccessLevels.CurrentRead;
+            propertyState.UserAccessLevel = AccessLevels.CurrentRead;
+            propertyState.MinimumSamplingInterval = MinimumSamplingIntervals.Continuous;
+            propertyState.Historizing = false;
+            propertyState.WrappedValue = Variant.FromStructure<Argument>(ArrayOf.ToArrayOf(new Argument[]
+            {
+                new Argument()
+                {
+                    Name = "ApplicationId",
+                    DataType = NodeId.Create(Opc.Ua.DataTypes.NodeId, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    ValueRank = ValueRanks.Scalar,
+                    ArrayDimensions = default,
+                    Description = LocalizedText.Null
+                }
+            }), false);
+
+            if (!forInstance)
+            {
+                propertyState.ModellingRuleId = new NodeId(Opc.Ua.Objects.ModellingRule_Mandatory);
+            }
+
+            return propertyState;
+        }
+
+        /// <summary>
+        /// Creates the output arguments of the GetCertificateGroups method.
+        /// </summary>
+        internal static PropertyState<ArrayOf<Argument>> CreateGetCertificateGroupsMethodType_OutputArguments(this ISystemContext context, NodeState parent, bool forInstance = false)
+        {
+            PropertyState<ArrayOf<Argument>> propertyState = PropertyState<ArrayOf<Argument>>.With<StructureBuilder<Argument>>(parent);
+            propertyState.SymbolicName = "OutputArguments";
+            propertyState.NodeId = NodeId.Create(232u, Namespaces.OpcUaGds, context.NamespaceUris);
+            propertyState.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.NumericId = 232u;
+            propertyState.BrowseName = new QualifiedName("OutputArguments", context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
+            propertyState.DisplayName = new LocalizedText(string.Empty, string.Empty, "OutputArguments");
+            propertyState.WriteMask = AttributeWriteMask.None;
+            propertyState.UserWriteMask = AttributeWriteMask.None;
+            propertyState.ReferenceTypeId = NodeId.Create(Opc.Ua.ReferenceTypes.HasProperty, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.DataType = NodeId.Create(Opc.Ua.DataTypes.Argument, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.ValueRank = ValueRanks.OneDimension;
+            propertyState.ArrayDimensions = ArrayOf.ToArrayOf(new uint[] { 1 });
+            propertyState.AccessLevel = AccessLevels.CurrentRead;
+            propertyState.UserAccessLevel = AccessLevels.CurrentRead;
+            propertyState.MinimumSamplingInterval = MinimumSamplingIntervals.Continuous;
+            propertyState.Historizing = false;
+            propertyState.WrappedValue = Variant.FromStructure<Argument>(ArrayOf.ToArrayOf(new Argument[]
+            {
+                new Argument()
+                {
+                    Name = "CertificateGroupIds",
+                    DataType = NodeId.Create(Opc.Ua.DataTypes.NodeId, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    ValueRank = ValueRanks.OneDimension,
+                    ArrayDimensions = ArrayOf.ToArrayOf(new uint[] { 0 }),
+                    Description = LocalizedText.Null
+                }
+            }), false);
+
+            if (!forInstance)
+            {
+                propertyState.ModellingRuleId = new NodeId(Opc.Ua.Objects.ModellingRule_Mandatory);
+            }
+
+            return propertyState;
+        }
+
+        /// <summary>
+        /// Creates the input arguments of the GetTrustList method.
+        /// </summary>
+        internal static PropertyState<ArrayOf<Argument>> CreateGetTrustListMethodType_InputArguments(this ISystemContext context, NodeState parent, bool forInstance = false)
+        {
+            PropertyState<ArrayOf<Argument>> propertyState = PropertyState<ArrayOf<Argument>>.With<StructureBuilder<Argument>>(parent);
+            propertyState.SymbolicName = "InputArguments";
+            propertyState.NodeId = NodeId.Create(191u, Namespaces.OpcUaGds, context.NamespaceUris);
+            propertyState.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.NumericId = 191u;
+            propertyState.BrowseName = new QualifiedName("InputArguments", context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
+            propertyState.DisplayName = new LocalizedText(string.Empty, string.Empty, "InputArguments");
+            propertyState.WriteMask = AttributeWriteMask.None;
+            propertyState.UserWriteMask = AttributeWriteMask.None;
+            propertyState.ReferenceTypeId = NodeId.Create(Opc.Ua.ReferenceTypes.HasProperty, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.DataType = NodeId.Create(Opc.Ua.DataTypes.Argument, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.ValueRank = ValueRanks.OneDimension;
+            propertyState.ArrayDimensions = ArrayOf.ToArrayOf(new uint[] { 2 });
+            propertyState.AccessLevel = AccessLevels.CurrentRead;
+            propertyState.UserAccessLevel = AccessLevels.CurrentRead;
+            propertyState.MinimumSamplingInterval = MinimumSamplingIntervals.Continuous;
+            propertyState.Historizing = false;
+            propertyState.WrappedValue = Variant.FromStructure<Argument>(ArrayOf.ToArrayOf(new Argument[]
+            {
+                new Argument()
+                {
+                    Name = "ApplicationId",
+                    DataType = NodeId.Create(Opc.Ua.DataTypes.NodeId, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    ValueRank = ValueRanks.Scalar,
+                    ArrayDimensions = default,
+                    Description = LocalizedText.Null
+                },
+                new Argument()
+                {
+                    Name = "CertificateGroupId",
+                    DataType = NodeId.Create(Opc.Ua.DataTypes.NodeId, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    ValueRank = ValueRanks.Scalar,
+                    ArrayDimensions = default,
+                    Description = LocalizedText.Null
+                }
+            }), false);
+
+            if (!forInstance)
+            {
+                propertyState.ModellingRuleId = new NodeId(Opc.Ua.Objects.ModellingRule_Mandatory);
+            }
+
+            return propertyState;
+        }
+
+        /// <summary>
+        /// Creates the output arguments of the GetTrustList method.
+        /// </summary>
+        internal static PropertyState<ArrayOf<Argument>> CreateGetTrustListMethodType_OutputArguments(this ISystemContext context, NodeState parent, bool forInstance = false)
+        {
+            PropertyState<ArrayOf<Argument>> propertyState = PropertyState<ArrayOf<Argument>>.With<StructureBuilder<Argument>>(parent);
+            propertyState.SymbolicName = "OutputArguments";
+            propertyState.NodeId = NodeId.Create(192u, Namespaces.OpcUaGds, context.NamespaceUris);
+            propertyState.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.NumericId = 192u;
+            propertyState.BrowseName = new QualifiedName("OutputArguments", context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
+            propertyState.DisplayName = new LocalizedText(string.Empty, string.Empty, "OutputArguments");
+            propertyState.WriteMask = AttributeWriteMask.None;
+            propertyState.UserWriteMask = AttributeWriteMask.None;
+            propertyState.ReferenceTypeId = NodeId.Create(Opc.Ua.ReferenceTypes.HasProperty, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.DataType = NodeId.Create(Opc.Ua.DataTypes.Argument, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.ValueRank = ValueRanks.OneDimension;
+            propertyState.ArrayDimensions = ArrayOf.ToArrayOf(new uint[] { 1 });
+            propertyState.AccessLevel = AccessLevels.CurrentRead;
+            propertyState.UserAccessLevel = AccessLevels.CurrentRead;
+            propertyState.MinimumSamplingInterval = MinimumSamplingIntervals.Continuous;
+            propertyState.Historizing = false;
+            propertyState.WrappedValue = Variant.FromStructure<Argument>(ArrayOf.ToArrayOf(new Argument[]
+            {
+                new Argument()
+                {
+                    Name = "TrustListId",
+                    DataType = NodeId.Create(Opc.Ua.DataTypes.NodeId, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    ValueRank = ValueRanks.Scalar,
+                    ArrayDimensions = default,
+                    Description = LocalizedText.Null
+                }
+            }), false);
+
+            if (!forInstance)
+            {
+                propertyState.ModellingRuleId = new NodeId(Opc.Ua.Objects.ModellingRule_Mandatory);
+            }
+
+            return propertyState;
+        }
+
+        /// <summary>
+        /// Creates the input arguments of the RevokeCertificate method.
+        /// </summary>
+        internal static PropertyState<ArrayOf<Argument>> CreateRevokeCertificateMethodType_InputArguments(this ISystemContext context, NodeState parent, bool forInstance = false)
+        {
+            PropertyState<ArrayOf<Argument>> propertyState = PropertyState<ArrayOf<Argument>>.With<StructureBuilder<Argument>>(parent);
+            propertyState.SymbolicName = "InputArguments";
+            propertyState.NodeId = NodeId.Create(15002u, Namespaces.OpcUaGds, context.NamespaceUris);
+            propertyState.TypeDefinitionId = NodeId.Create(Opc.Ua.VariableTypes.PropertyType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.NumericId = 15002u;
+            propertyState.BrowseName = new QualifiedName("InputArguments", context.NamespaceUris.GetIndexOrAppend(Opc.Ua.Namespaces.OpcUa));
+            propertyState.DisplayName = new LocalizedText(string.Empty, string.Empty, "InputArguments");
+            propertyState.WriteMask = AttributeWriteMask.None;
+            propertyState.UserWriteMask = AttributeWriteMask.None;
+            propertyState.ReferenceTypeId = NodeId.Create(Opc.Ua.ReferenceTypes.HasProperty, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.DataType = NodeId.Create(Opc.Ua.DataTypes.Argument, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            propertyState.ValueRank = ValueRanks.OneDimension;
+            propertyState.ArrayDimensions = ArrayOf.ToArrayOf(new uint[] { 2 });
+            propertyState.AccessLevel = AccessLevels.CurrentRead;
+            propertyState.UserAccessLevel = AccessLevels.CurrentRead;
+            propertyState.MinimumSamplingInterval = MinimumSamplingIntervals.Continuous;
+            propertyState.Historizing = false;
+            propertyState.WrappedValue = Variant.FromStructure<Argument>(ArrayOf.ToArrayOf(new Argument[]
+            {
+                new Argument()
+                {
+                    Name = "ApplicationId",
+                    DataType = NodeId.Create(Opc.Ua.DataTypes.NodeId, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    ValueRank = ValueRanks.Scalar,
+                    ArrayDimensions = default,
+                    Description = LocalizedText.Null
+                },
+                new Argument()
+                {
+                    Name = "Certificate",
+                    DataType = NodeId.Create(Opc.Ua.DataTypes.ByteString, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    ValueRank = ValueRanks.Scalar,
+                    ArrayDimensions = default,
+                    Description = LocalizedText.Null
+                }
+            }), false);
+
+            if (!forInstance)
+            {
+                propertyState.ModellingRuleId = new NodeId(Opc.Ua.Objects.ModellingRule_Mandatory);
+            }
+
+            return propertyState;
+        }
+
+            /// <summary>
+            /// Builds the ApplicationRegistrationChangedAuditEventType object type node with its role
+            /// permissions and fifteen property declarations. With forInstance false the result
+            /// is a type definition: every child gets the Mandatory modelling rule and the node is
+            /// flagged as part of the type hierarchy.
+            /// </summary>
+            internal static BaseObjectTypeState CreateApplicationRegistrationChangedAuditEventType(
+                this ISystemContext context,
+                bool forInstance = false)
+            {
+                BaseObjectTypeState target = new BaseObjectTypeState();
+                target.SymbolicName = "ApplicationRegistrationChangedAuditEventType";
+                target.NodeId = NodeId.Create(26u, "http://opcfoundation.org/UA/GDS/", context.NamespaceUris);
+                target.BrowseName = new QualifiedName("ApplicationRegistrationChangedAuditEventType", context.NamespaceUris.GetIndexOrAppend("http://opcfoundation.org/UA/GDS/"));
+                target.DisplayName = new LocalizedText("ApplicationRegistrationChangedAuditEventType_DisplayName", string.Empty, "ApplicationRegistrationChangedAuditEventType");
+                target.WriteMask = (AttributeWriteMask)0u;
+                target.UserWriteMask = (AttributeWriteMask)0u;
+                // The supertype is resolved in the core UA namespace. The children added below
+                // repeat the fields that this supertype chain supplies.
+                target.SuperTypeId = NodeId.Create(2127u, "http://opcfoundation.org/UA/", context.NamespaceUris);
+                // Marked abstract, so the type describes events but is not meant to be
+                // instantiated directly under this exact type definition.
+                target.IsAbstract = true;
+                // There are two role entries. The first grants Browse and Read; the second adds
+                // ReceiveEvents, so of the listed roles only the second may receive events of this
+                // type. Permissions is a uint, hence the cast of the combined flags.
+                target.RolePermissions = ArrayOf.Create(new RolePermissionType[]
+                {
+                    new RolePermissionType()
+                    {
+                        // This uses new NodeId with an explicit index instead of NodeId.Create,
+                        // but it resolves the core UA namespace the same way; the role ids belong
+                        // to that namespace, not the GDS one.
+                        RoleId = new NodeId(15644u, context.NamespaceUris.GetIndexOrAppend("http://opcfoundation.org/UA/")),
+                        Permissions = (uint)(Opc.Ua.PermissionType.Browse | Opc.Ua.PermissionType.Read),
+                    },
+                    new RolePermissionType()
+                    {
+                        RoleId = new NodeId(15704u, context.NamespaceUris.GetIndexOrAppend("http://opcfoundation.org/UA/")),
+                        Permissions = (uint)(Opc.Ua.PermissionType.Browse | Opc.Ua.PermissionType.Read | Opc.Ua.PermissionType.ReceiveEvents),
+                    },
+                });
+                // Every child gets this node as parent and the same forInstance flag, so the
+                // properties and the type agree on whether modelling rules apply. The order runs
+                // from base event fields through audit fields to the method fields.
+                target.AddChild(CreateApplicationRegistrationChangedAuditEventType_EventId(context, target, forInstance));
+                target.AddChild(CreateApplicationRegistrationChangedAuditEventType_EventType(context, target, forInstance));
+                target.AddChild(CreateApplicationRegistrationChangedAuditEventType_SourceNode(context, target, forInstance));
+                target.AddChild(CreateApplicationRegistrationChangedAuditEventType_SourceName(context, target, forInstance));
+                target.AddChild(CreateApplicationRegistrationChangedAuditEventType_Time(context, target, forInstance));
+                target.AddChild(CreateApplicationRegistrationChangedAuditEventType_ReceiveTime(context, target, forInstance));
+                target.AddChild(CreateApplicationRegistrationChangedAuditEventType_Message(context, target, forInstance));
+                target.AddChild(CreateApplicationRegistrationChangedAuditEventType_Severity(context, target, forInstance));
+                target.AddChild(CreateApplicationRegistrationChangedAuditEventType_ActionTimeStamp(context, target, forInstance));
+                target.AddChild(CreateApplicationRegistrationChangedAuditEventType_Status(context, target, forInstance));
+                target.AddChild(CreateApplicationRegistrationChangedAuditEventType_ServerId(context, target, forInstance));
+                target.AddChild(CreateApplicationRegistrationChangedAuditEventType_ClientAuditEntryId(context, target, forInstance));
+                target.AddChild(CreateApplicationRegistrationChangedAuditEventType_ClientUserId(context, target, forInstance));
+                target.AddChild(CreateApplicationRegistrationChangedAuditEventType_MethodId(context, target, forInstance));
+                target.AddChild(CreateApplicationRegistrationChangedAuditEventType_InputArguments(context, target, forInstance));
+                // Only the type-definition build is flagged as part of the type hierarchy; an
+                // instance build leaves the flag at its default.
+                if (!forInstance)
+                {
+                    target.IsPartOfTypeHierarchy = true;
+                }
+                return target;
+            }
+
+        /// <summary>
+        /// Builds the AuthorizationServicesFolderType object type node (id 233) with its
+        /// &lt;ServiceName&gt; placeholder.
+        /// </summary>
+        internal static BaseObjectTypeState CreateAuthorizationServicesFolderType(this ISystemContext context, bool forInstance = false)
+        {
+            BaseObjectTypeState type = new BaseObjectTypeState();
+            type.SymbolicName = "AuthorizationServicesFolderType";
+            type.NodeId = NodeId.Create(233u, Namespaces.OpcUaGds, context.NamespaceUris);
+            type.BrowseName = new QualifiedName("AuthorizationServicesFolderType", context.NamespaceUris.GetIndexOrAppend(Namespaces.OpcUaGds));
+            type.DisplayName = new LocalizedText("AuthorizationServicesFolderType_DisplayName", string.Empty, "AuthorizationServicesFolderType");
+            type.WriteMask = AttributeWriteMask.None;
+            type.UserWriteMask = AttributeWriteMask.None;
+            type.SuperTypeId = NodeId.Create(Opc.Ua.ObjectTypes.FolderType, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            type.IsAbstract = false;
+            type.AddChild(CreateAuthorizationServicesFolderType_ServiceName_Placeholder(context, type, default, forInstance));
+
+            if (!forInstance)
+            {
+                type.IsPartOfTypeHierarchy = true;
+            }
+
+            return type;
+        }
+
+        /// <summary>
+        /// Builds one authorization service object. Without a browseName it is the
+        /// "&lt;ServiceName&gt;" placeholder declaration (id 234) of the folder type; with a
+        /// browseName it is a concrete named service.
+        /// </summary>
+        internal static AuthorizationServiceState CreateAuthorizationServicesFolderType_ServiceName_Placeholder(this ISystemContext context, NodeState parent, QualifiedName browseName = default, bool forInstance = false)
+        {
+            AuthorizationServiceState instance = new AuthorizationServiceState(parent);
+            instance.NodeId = NodeId.Create(234u, Namespaces.OpcUaGds, context.NamespaceUris);
+
+            if (!browseName.IsNull)
+            {
+                instance.SymbolicName = browseName.Name;
+                instance.BrowseName = browseName;
+                instance.DisplayName = new LocalizedText(browseName.Name);
+                forInstance = true;
+            }
+            else
+            {
+                instance.SymbolicName = "ServiceName_Placeholder";
+                instance.BrowseName = new QualifiedName("<ServiceName>", context.NamespaceUris.GetIndexOrAppend(Namespaces.OpcUaGds));
+                instance.DisplayName = new LocalizedText("AuthorizationServicesFolderType_ServiceName_Placeholder_DisplayName", string.Empty, "<ServiceName>");
+            }
+
+            instance.NumericId = 234u;
+            instance.WriteMask = AttributeWriteMask.None;
+            instance.UserWriteMask = AttributeWriteMask.None;
+            instance.TypeDefinitionId = NodeId.Create(966u, Namespaces.OpcUaGds, context.NamespaceUris);
+            instance.ReferenceTypeId = NodeId.Create(Opc.Ua.ReferenceTypes.HasComponent, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris);
+            instance.EventNotifier = EventNotifiers.None;
+            // the mandatory members of the service type; the factories give them the placeholder's
+            // member ids when their parent is this node.
+            instance.CreateOrReplaceServiceUri(context, CreateAuthorizationServiceType_ServiceUri(context, instance, forInstance), false);
+            instance.CreateOrReplaceServiceCertificate(context, CreateAuthorizationServiceType_ServiceCertificate(context, instance, forInstance), false);
+            instance.CreateOrReplaceGetServiceDescription(context, CreateAuthorizationServiceType_GetServiceDescription(context, instance, forInstance), false);
+
+            if (!forInstance)
+            {
+                instance.ModellingRuleId = Opc.Ua.ObjectIds.ModellingRule_OptionalPlaceholder;
+            }
+
+            return instance;
+        }
+
+        /// <summary>
+        /// Builds the OutputArguments property of GetServiceDescription: service URI, service
+        /// certificate and user token policies.
+        /// </summary>
+        internal static PropertyState<ArrayOf<Argument>> CreateAuthorizationServicesFolderType_ServiceName_Placeholder_GetServiceDescription_OutputArguments(this Opc.Ua.ISystemContext context, NodeState parent, bool forInstance = false)
+		{
+			PropertyState<ArrayOf<Argument>> parameter = PropertyState<ArrayOf<Argument>>.With<StructureBuilder<Argument>>(parent);
+			NodeState node = parameter;
+			BaseVariableState ctrlnode = parameter;
+
+			node.SymbolicName="OutputArguments";
+			// Id 239 is the OutputArguments property of the placeholder service's
+			// GetServiceDescription method.
+			node.NodeId = NodeId.Create(239u, "http://opcfoundation.org/UA/GDS/", context.NamespaceUris);
+			ctrlnode.TypeDefinitionId = Opc.Ua.VariableTypeIds.PropertyType;
+			ctrlnode.NumericId = 239u;
+			// Argument properties take their BrowseName from the core UA namespace, while the
+			// methods use the GDS namespace. Clients find the standard InputArguments and
+			// OutputArguments properties by that core qualified name, so changing the namespace
+			// hides the argument lists from them.
+			node.BrowseName = new QualifiedName("OutputArguments", context.NamespaceUris.GetIndexOrAppend("http://opcfoundation.org/UA/"));
+			node.DisplayName = new LocalizedText("", "", "OutputArguments");
+			node.WriteMask = AttributeWriteMask.None;
+			node.UserWriteMask = AttributeWriteMask.None;
+			ctrlnode.ReferenceTypeId = Opc.Ua.ReferenceTypeIds.HasProperty;
+			ctrlnode.DataType = Opc.Ua.DataTypeIds.Argument;
+			ctrlnode.ValueRank = Opc.Ua.ValueRanks.OneDimension;
+			// The single dimension must equal the number of Argument entries below. There are
+			// three entries here, so the value is {3}. Adding or removing an argument means
+			// updating this value too.
+			ctrlnode.ArrayDimensions = new uint[]{3};
+			// The property is readable only: the argument list is fixed when the node is built and
+			// cannot be written through the address space.
+			ctrlnode.AccessLevel = Opc.Ua.AccessLevels.CurrentRead;
+			ctrlnode.UserAccessLevel = Opc.Ua.AccessLevels.CurrentRead;
+			// The value does not change after construction, so a minimum sampling interval of 0
+			// sets no lower bound on sampling.
+			ctrlnode.MinimumSamplingInterval = 0;
+			ctrlnode.Historizing = false;
+			ctrlnode.WrappedValue = Variant.FromStructure<Argument>(
+				ArrayOf.ToArrayOf(new Argument[] {
+					new Argument
+					{
+						// Entries are positional, and callers receive outputs in exactly this
+						// order. Reordering changes the method signature. UserTokenPolicies is a
+						// one-dimensional array whose dimension 0 leaves its length open.
+						Name = "ServiceUri",
+						DataType = Opc.Ua.DataTypeIds.String,
+						ValueRank = Opc.Ua.ValueRanks.Scalar,
+						ArrayDimensions = default,
+						Description = LocalizedText.Null
+					},
+					new Argument
+					{
+						Name = "ServiceCertificate",
+						DataType = Opc.Ua.DataTypeIds.ByteString,
+						ValueRank = Opc.Ua.ValueRanks.Scalar,
+						ArrayDimensions = default,
+						Description = LocalizedText.Null
+					},
+					new Argument
+					{
+						Name = "UserTokenPolicies",
+						DataType = Opc.Ua.DataTypeIds.UserTokenPolicy,
+						ValueRank = Opc.Ua.ValueRanks.OneDimension,
+						ArrayDimensions = new uint[]{0},
+						Description = LocalizedText.Null
+					}
+				}),
+				false
+			);
+
+			if (!forInstance)
+			{
+				ctrlnode.ModellingRuleId = Opc.Ua.ObjectIds.ModellingRule_Mandatory;
+			}
+			return parameter;
+		}
+
+        /// <summary>
+        /// Builds the Write method. Its inputs are a handle and the bytes to write.
+        /// </summary>
+        internal static WriteMethodState CreateDirectory_CertificateGroups_DefaultHttpsGroup_TrustList_Write(this ISystemContext context, NodeState parent, bool forInstance = false)
+        {
+            WriteMethodState variable = new WriteMethodState(parent);
+
+            variable.SymbolicName = "Write";
+            variable.NodeId = NodeId.Create(664u, Namespaces.OpcUaGds, context.NamespaceUris);
+            variable.MethodDeclarationId = NodeId.Create(11588u, Namespaces.OpcUa, context.NamespaceUris);
+            variable.BrowseName = new QualifiedName("Write", context.NamespaceUris.GetIndexOrAppend(Namespaces.OpcUa));
+            variable.DisplayName = new LocalizedText("FileType_Write_DisplayName", string.Empty, "Write");
+            variable.NumericId = 664u;
+            variable.WriteMask = 0;
+            variable.UserWriteMask = 0;
+            variable.ReferenceTypeId = NodeId.Create(47u, Namespaces.OpcUa, context.NamespaceUris);
+            variable.Executable = true;
+            variable.UserExecutable = true;
+            // Input and output arguments are built with the method node as their parent, using the
+            // same forInstance flag.
+            variable.CreateOrReplaceInputArguments(context, CreateDirectory_CertificateGroups_DefaultHttpsGroup_TrustList_Write_InputArguments(context, variable, forInstance), false);
+            variable.CreateOrReplaceOutputArguments(context, CreateDirectory_CertificateGroups_DefaultHttpsGroup_TrustList_Write_OutputArguments(context, variable, forInstance), false);
+            
+            if (!forInstance)
+            {
+                variable.ModellingRuleId = new NodeId(78u);
+            }
+
+            return variable;
+        }
+
+        /// <summary>
+        /// Declares two inputs in order: a UInt32 FileHandle, then the Data ByteString.
+        /// </summary>
+        internal static PropertyState<ArrayOf<Argument>> CreateDirectory_CertificateGroups_DefaultHttpsGroup_TrustList_Write_InputArguments(this ISystemContext context, NodeState parent, bool forInstance = false)
+        {
+            PropertyState<ArrayOf<Argument>> variable = PropertyState<ArrayOf<Argument>>.With<StructureBuilder<Argument>>(parent);
+
+            variable.SymbolicName = "InputArguments";
+            variable.NodeId = NodeId.Create(665u, Namespaces.OpcUaGds, context.NamespaceUris);
+            variable.TypeDefinitionId = NodeId.Create(68u, Namespaces.OpcUa, context.NamespaceUris);
+            variable.NumericId = 665u;
+            variable.BrowseName = new QualifiedName("InputArguments", context.NamespaceUris.GetIndexOrAppend(Namespaces.OpcUa));
+            variable.DisplayName = new LocalizedText(string.Empty, string.Empty, "InputArguments");
+            variable.WriteMask = 0;
+            variable.UserWriteMask = 0;
+            variable.ReferenceTypeId = NodeId.Create(46u, Namespaces.OpcUa, context.NamespaceUris);
+            variable.DataType = NodeId.Create(296u, Namespaces.OpcUa, context.NamespaceUris);
+            variable.ValueRank = 1;
+            // The dimension of 2 matches the two Argument entries in the value below. Adding or
+            // removing an argument means updating this count.
+            variable.ArrayDimensions = (ArrayOf<uint>)new uint[] { 2 };
+            variable.AccessLevel = 1;
+            variable.UserAccessLevel = 1;
+            variable.MinimumSamplingInterval = 0d;
+            variable.Historizing = false;
+            variable.WrappedValue = Variant.FromStructure(ArrayOf.ToArrayOf(new Argument[]
+            {
+                new Argument()
+                {
+                    Name = "FileHandle",
+                    DataType = Opc.Ua.DataTypeIds.UInt32,
+                    ValueRank = Opc.Ua.ValueRanks.Scalar,
+                    ArrayDimensions = default,
+                    Description = LocalizedText.Null
+                },
+                new Argument()
+                {
+                    Name = "Data",
+                    DataType = Opc.Ua.DataTypeIds.ByteString,
+                    ValueRank = Opc.Ua.ValueRanks.Scalar,
+                    ArrayDimensions = default,
+                    Description = LocalizedText.Null
+                }
+            }), false);
+            variable.Specification = "Part5";
+            
+            if (!forInstance)
+            {
+                variable.ModellingRuleId = new NodeId(78u);
+            }
+
+            return variable;
+        }
+
+        /// <summary>
+        /// Builds the OutputArguments property for the trust list's Write method. It declares an
+        /// empty argument list, so Write returns no values.
+        /// </summary>
+        internal static PropertyState<ArrayOf<Argument>> CreateDirectory_CertificateGroups_DefaultHttpsGroup_TrustList_Write_OutputArguments(
+            this ISystemContext context,
+            NodeState parent,
+            bool forInstance = false)
+        {
+            // The structure builder is used because the value is an array of Argument structures,
+            // not a built-in scalar.
+            PropertyState<ArrayOf<Argument>> variable = PropertyState<ArrayOf<Argument>>.With<StructureBuilder<Argument>>(parent);
+            variable.SymbolicName = "OutputArguments";
+            // The node id is resolved against the server's namespace table, so the namespace index
+            // can differ between servers while the numeric part stays fixed.
+            variable.NodeId = NodeId.Create(1077, "http://opcfoundation.org/UA/GDS/", context.NamespaceUris);
+            variable.TypeDefinitionId = NodeId.Create(68, Namespaces.OpcUa, context.NamespaceUris);
+            // NumericId must equal the numeric part of NodeId above. If you change one, change the
+            // other.
+            variable.NumericId = 1077;
+            // The browse name takes its namespace from the core OPC UA namespace rather than the
+            // GDS namespace. GetIndexOrAppend adds that namespace to the table if it is absent, so
+            // this never fails for lack of an entry.
+            variable.BrowseName = new QualifiedName("OutputArguments", context.NamespaceUris.GetIndexOrAppend(Namespaces.OpcUa));
+            variable.DisplayName = new LocalizedText("FileType_Write_OutputArguments_(1)_DisplayName", "", "OutputArguments");
+            variable.WriteMask = AttributeWriteMask.None;
+            variable.UserWriteMask = AttributeWriteMask.None;
+            variable.ReferenceTypeId = NodeId.Create(46, Namespaces.OpcUa, context.NamespaceUris);
+            variable.DataType = NodeId.Create(296, Namespaces.OpcUa, context.NamespaceUris);
+            variable.ValueRank = 1;
+            // A single dimension of 0 matches the empty array assigned to the value below. Keep
+            // the two in step if arguments are ever added.
+            variable.ArrayDimensions = new uint[] { 0 };
+            variable.AccessLevel = AccessLevels.CurrentRead;
+            variable.UserAccessLevel = AccessLevels.CurrentRead;
+            variable.MinimumSamplingInterval = 0;
+            variable.Historizing = false;
+            // An empty array is stored here rather than null, so readers always get a zero-length
+            // list.
+            variable.WrappedValue = Variant.FromStructure<Argument>(ArrayOf.ToArrayOf<Argument>(new Argument[0]), false);
+            // When the node is built as part of an instance, no modelling rule is set. The rule is
+            // only set on the node as it appears in the type declaration.
+            if (!forInstance)
+            {
+                variable.ModellingRuleId = new NodeId(78);
+            }
+            return variable;
+        }
+
+        /// <summary>
+        /// Builds the GetPosition method node of the trust list together with its input and output
+        /// argument properties.
+        /// </summary>
+        internal static GetPositionMethodState CreateDirectory_CertificateGroups_DefaultHttpsGroup_TrustList_GetPosition(
+            this ISystemContext context,
+            NodeState parent,
+            bool forInstance = false)
+        {
+            GetPositionMethodState method = new GetPositionMethodState(parent);
+            method.SymbolicName = "GetPosition";
+            method.NodeId = NodeId.Create(666, "http://opcfoundation.org/UA/GDS/", context.NamespaceUris);
+            // This links the node back to its declaration on the standard type, so callers can
+            // resolve the method through either id.
+            method.MethodDeclarationId = NodeId.Create(11590, Namespaces.OpcUa, context.NamespaceUris);
+            method.BrowseName = new QualifiedName("GetPosition", context.NamespaceUris.GetIndexOrAppend(Namespaces.OpcUa));
+            method.DisplayName = new LocalizedText("FileType_GetPosition_DisplayName", "", "GetPosition");
+            method.NumericId = 666;
+            method.WriteMask = AttributeWriteMask.None;
+            method.UserWriteMask = AttributeWriteMask.None;
+            method.ReferenceTypeId = NodeId.Create(47, Namespaces.OpcUa, context.NamespaceUris);
+            // Both the generic and the per-user executable flags are set. A client checks the user
+            // flag, so leaving it false would block calls even with Executable true.
+            method.Executable = true;
+            method.UserExecutable = true;
+            // The argument properties get this method as their parent and receive the same
+            // forInstance flag. Their modelling rule therefore follows the method's own.
+            method.CreateOrReplaceInputArguments(context, CreateDirectory_CertificateGroups_DefaultHttpsGroup_TrustList_GetPosition_InputArguments(context, method, forInstance), false);
+            method.CreateOrReplaceOutputArguments(context, CreateDirectory_CertificateGroups_DefaultHttpsGroup_TrustList_GetPosition_OutputArguments(context, method, forInstance), false);
+            if (!forInstance)
+            {
+                method.ModellingRuleId = new NodeId(78);
+            }
+            return method;
+        }
     }
 }
