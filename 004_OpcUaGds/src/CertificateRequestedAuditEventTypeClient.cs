@@ -12,7 +12,7 @@ namespace Opc.Ua.Gds
     public class CertificateRequestedAuditEventTypeClient : AuditUpdateMethodEventTypeClient
     {
         #region Constructors
-        public CertificateRequestedAuditEventTypeClient(Opc.Ua.Client.ISessionClient session, Opc.Ua.NodeId objectId, Opc.Ua.ITelemetryContext telemetry) : 
+        public CertificateRequestedAuditEventTypeClient(Opc.Ua.ISessionClient session, Opc.Ua.NodeId objectId, Opc.Ua.ITelemetryContext telemetry) : 
                 base(session, objectId, telemetry)
         {
         }

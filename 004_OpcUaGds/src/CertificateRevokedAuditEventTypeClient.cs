@@ -12,7 +12,7 @@ namespace Opc.Ua.Gds
     public class CertificateRevokedAuditEventTypeClient : AuditUpdateMethodEventTypeClient
     {
         #region Constructors
-        public CertificateRevokedAuditEventTypeClient(Opc.Ua.Client.ISessionClient session, Opc.Ua.NodeId objectId, Opc.Ua.ITelemetryContext telemetry) : 
+        public CertificateRevokedAuditEventTypeClient(Opc.Ua.ISessionClient session, Opc.Ua.NodeId objectId, Opc.Ua.ITelemetryContext telemetry) : 
                 base(session, objectId, telemetry)
         {
         }

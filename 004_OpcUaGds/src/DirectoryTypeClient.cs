@@ -15,7 +15,7 @@ namespace Opc.Ua.Gds
     public class DirectoryTypeClient : FolderTypeClient
     {
         #region Constructors
-        public DirectoryTypeClient(Opc.Ua.Client.ISessionClient session, Opc.Ua.NodeId objectId, Opc.Ua.ITelemetryContext telemetry) : 
+        public DirectoryTypeClient(Opc.Ua.ISessionClient session, Opc.Ua.NodeId objectId, Opc.Ua.ITelemetryContext telemetry) : 
                 base(session, objectId, telemetry)
         {
         }
@@ -44,7 +44,7 @@ namespace Opc.Ua.Gds
             }
 
             var result0 = default(Opc.Ua.ArrayOf<Opc.Ua.Gds.ApplicationRecordDataType>);
-            if (!outputArguments[0].IsNull && !outputArguments[0].TryGetValue<Opc.Ua.Gds.ApplicationRecordDataType>(out result0, ((IClientBase)this.Session).MessageContext))
+            if (!outputArguments[0].IsNull && !outputArguments[0].TryGetValue(out result0, ((IClientBase)this.Session).MessageContext))
             {
                 throw new Opc.Ua.ServiceResultException(Opc.Ua.StatusCodes.BadUnexpectedError, "Method 'FindApplications' returned an unexpected value for output 'Applications'.");
             }
@@ -137,7 +137,7 @@ namespace Opc.Ua.Gds
             }
 
             var result2 = default(Opc.Ua.ArrayOf<ApplicationDescription>);
-            if (!outputArguments[2].IsNull && !outputArguments[2].TryGetValue<ApplicationDescription>(out result2, ((IClientBase)this.Session).MessageContext))
+            if (!outputArguments[2].IsNull && !outputArguments[2].TryGetValue(out result2, ((IClientBase)this.Session).MessageContext))
             {
                 throw new Opc.Ua.ServiceResultException(Opc.Ua.StatusCodes.BadUnexpectedError, "Method 'QueryApplications' returned an unexpected value for output 'Applications'.");
             }
@@ -191,7 +191,7 @@ namespace Opc.Ua.Gds
             }
 
             var result1 = default(Opc.Ua.ArrayOf<ServerOnNetwork>);
-            if (!outputArguments[1].IsNull && !outputArguments[1].TryGetValue<ServerOnNetwork>(out result1, ((IClientBase)this.Session).MessageContext))
+            if (!outputArguments[1].IsNull && !outputArguments[1].TryGetValue(out result1, ((IClientBase)this.Session).MessageContext))
             {
                 throw new Opc.Ua.ServiceResultException(Opc.Ua.StatusCodes.BadUnexpectedError, "Method 'QueryServers' returned an unexpected value for output 'Servers'.");
             }

@@ -12,7 +12,7 @@ namespace Opc.Ua.Gds
     public class KeyCredentialDeliveredAuditEventTypeClient : KeyCredentialAuditEventTypeClient
     {
         #region Constructors
-        public KeyCredentialDeliveredAuditEventTypeClient(Opc.Ua.Client.ISessionClient session, Opc.Ua.NodeId objectId, Opc.Ua.ITelemetryContext telemetry) : 
+        public KeyCredentialDeliveredAuditEventTypeClient(Opc.Ua.ISessionClient session, Opc.Ua.NodeId objectId, Opc.Ua.ITelemetryContext telemetry) : 
                 base(session, objectId, telemetry)
         {
         }

@@ -15,7 +15,7 @@ namespace Opc.Ua.Gds
     public class KeyCredentialManagementFolderTypeClient : FolderTypeClient
     {
         #region Constructors
-        public KeyCredentialManagementFolderTypeClient(Opc.Ua.Client.ISessionClient session, Opc.Ua.NodeId objectId, Opc.Ua.ITelemetryContext telemetry) : 
+        public KeyCredentialManagementFolderTypeClient(Opc.Ua.ISessionClient session, Opc.Ua.NodeId objectId, Opc.Ua.ITelemetryContext telemetry) : 
                 base(session, objectId, telemetry)
         {
         }

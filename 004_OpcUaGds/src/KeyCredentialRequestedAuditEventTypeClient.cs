@@ -12,7 +12,7 @@ namespace Opc.Ua.Gds
     public class KeyCredentialRequestedAuditEventTypeClient : KeyCredentialAuditEventTypeClient
     {
         #region Constructors
-        public KeyCredentialRequestedAuditEventTypeClient(Opc.Ua.Client.ISessionClient session, Opc.Ua.NodeId objectId, Opc.Ua.ITelemetryContext telemetry) : 
+        public KeyCredentialRequestedAuditEventTypeClient(Opc.Ua.ISessionClient session, Opc.Ua.NodeId objectId, Opc.Ua.ITelemetryContext telemetry) : 
                 base(session, objectId, telemetry)
         {
         }

@@ -12,7 +12,7 @@ namespace Opc.Ua.Gds
     public class KeyCredentialRevokedAuditEventTypeClient : KeyCredentialAuditEventTypeClient
     {
         #region Constructors
-        public KeyCredentialRevokedAuditEventTypeClient(Opc.Ua.Client.ISessionClient session, Opc.Ua.NodeId objectId, Opc.Ua.ITelemetryContext telemetry) : 
+        public KeyCredentialRevokedAuditEventTypeClient(Opc.Ua.ISessionClient session, Opc.Ua.NodeId objectId, Opc.Ua.ITelemetryContext telemetry) : 
                 base(session, objectId, telemetry)
         {
         }
