@@ -213,7 +213,7 @@ namespace Opc.Ua
         /// </summary>
         public PropertyState<ArrayOf<Argument>> CreateOrReplaceInputArguments(
             ISystemContext context,
-            BaseInstanceState replacement,
+            BaseInstanceState replacement = null,
             bool assignInstanceNodeIds = true)
         {
             return CreateOrReplaceChild(context, BrowseNames.InputArguments, replacement, assignInstanceNodeIds, NewArgumentsProperty);
@@ -224,10 +224,40 @@ namespace Opc.Ua
         /// </summary>
         public PropertyState<ArrayOf<Argument>> CreateOrReplaceOutputArguments(
             ISystemContext context,
-            BaseInstanceState replacement,
+            BaseInstanceState replacement = null,
             bool assignInstanceNodeIds = true)
         {
             return CreateOrReplaceChild(context, BrowseNames.OutputArguments, replacement, assignInstanceNodeIds, NewArgumentsProperty);
+        }
+
+        /// <summary>
+        /// Declares the arguments the method's type gives it, unless it has them.
+        /// </summary>
+        public void DeclareArguments(ISystemContext context, ArrayOf<Argument> inputArguments, ArrayOf<Argument> outputArguments)
+        {
+            if (!inputArguments.IsEmpty && InputArguments == null)
+            {
+                CreateOrReplaceInputArguments(context, null, false).Value = inputArguments;
+            }
+            if (!outputArguments.IsEmpty && OutputArguments == null)
+            {
+                CreateOrReplaceOutputArguments(context, null, false).Value = outputArguments;
+            }
+        }
+
+        /// <summary>
+        /// An argument declaration.
+        /// </summary>
+        public static Argument NewArgument(string name, NodeId dataTypeId, int valueRank = ValueRanks.Scalar)
+        {
+            return new Argument
+            {
+                Name = name,
+                DataType = dataTypeId,
+                ValueRank = valueRank,
+                ArrayDimensions = valueRank >= ValueRanks.OneDimension ? new ArrayOf<uint>(new uint[valueRank]) : default,
+                Description = LocalizedText.Null
+            };
         }
 
         private PropertyState<ArrayOf<Argument>> NewArgumentsProperty()

@@ -83,24 +83,24 @@ namespace Opc.Ua
         }
 
         /// <summary>Creates or replaces Deletable.</summary>
-        public PropertyState<bool> CreateOrReplaceDeletable(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<bool> CreateOrReplaceDeletable(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Deletable", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean));
 
         /// <summary>Creates or replaces AutoDelete.</summary>
-        public PropertyState<bool> CreateOrReplaceAutoDelete(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<bool> CreateOrReplaceAutoDelete(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "AutoDelete", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean));
 
         /// <summary>Creates or replaces RecycleCount.</summary>
-        public PropertyState<int> CreateOrReplaceRecycleCount(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public PropertyState<int> CreateOrReplaceRecycleCount(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "RecycleCount", replacement, assignInstanceNodeIds, () => NewProperty<int>((uint)BuiltInType.Int32));
 
         /// <summary>Creates or replaces ProgramDiagnostic.</summary>
-        public ProgramDiagnostic2State CreateOrReplaceProgramDiagnostic(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public ProgramDiagnostic2State CreateOrReplaceProgramDiagnostic(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "ProgramDiagnostic", replacement, assignInstanceNodeIds,
                 () => DeclareVariable(new ProgramDiagnostic2State(this), ProgramDiagnostic2State.DataTypeId, ValueRanks.Scalar, new NodeId(ProgramDiagnostic2State.TypeId), ReferenceTypeIds.HasComponent));
 
         /// <summary>Creates or replaces FinalResultData.</summary>
-        public BaseObjectState CreateOrReplaceFinalResultData(ISystemContext context, BaseInstanceState replacement, bool assignInstanceNodeIds = true)
+        public BaseObjectState CreateOrReplaceFinalResultData(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "FinalResultData", replacement, assignInstanceNodeIds,
                 () => DeclareInstance(new BaseObjectState(this), ObjectTypeIds.BaseObjectType, ReferenceTypeIds.HasComponent));
 
@@ -322,5 +322,48 @@ namespace Opc.Ua.Programs
     internal static class ProgramsNamespace
     {
         public const string Uri = "http://opcfoundation.org/UA/SDK/Programs/";
+    }
+
+    /// <summary>
+    /// The ids of the object types of the programs model.
+    /// </summary>
+    public static partial class ObjectTypeIds
+    {
+        private const string kNamespaceUri = "http://opcfoundation.org/UA/SDK/Programs/";
+
+        /// <summary>The ManagedProgramType.</summary>
+        public static readonly ExpandedNodeId ManagedProgramType = new(1001u, kNamespaceUri);
+
+        /// <summary>The ManagedProgramTransitionEventType.</summary>
+        public static readonly ExpandedNodeId ManagedProgramTransitionEventType = new(1002u, kNamespaceUri);
+
+        /// <summary>The ManagedProgramAuditEventType.</summary>
+        public static readonly ExpandedNodeId ManagedProgramAuditEventType = new(1003u, kNamespaceUri);
+    }
+
+    /// <summary>
+    /// The ids of the methods of the programs model.
+    /// </summary>
+    public static partial class MethodIds
+    {
+        private const string kNamespaceUri = "http://opcfoundation.org/UA/SDK/Programs/";
+
+        /// <summary>ManagedProgramType Start.</summary>
+        public static readonly ExpandedNodeId ManagedProgramType_Start = new(2001u, kNamespaceUri);
+
+        /// <summary>ManagedProgramType Suspend.</summary>
+        public static readonly ExpandedNodeId ManagedProgramType_Suspend = new(2002u, kNamespaceUri);
+
+        /// <summary>ManagedProgramType Resume.</summary>
+        public static readonly ExpandedNodeId ManagedProgramType_Resume = new(2003u, kNamespaceUri);
+
+        /// <summary>ManagedProgramType Halt.</summary>
+        public static readonly ExpandedNodeId ManagedProgramType_Halt = new(2004u, kNamespaceUri);
+
+        /// <summary>ManagedProgramType Reset.</summary>
+        public static readonly ExpandedNodeId ManagedProgramType_Reset = new(2005u, kNamespaceUri);
+
+        /// <summary>ManagedProgramType Create.</summary>
+        public static readonly ExpandedNodeId ManagedProgramType_Create = new(2006u, kNamespaceUri);
     }
 }
