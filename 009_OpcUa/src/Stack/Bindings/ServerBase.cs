@@ -8,11 +8,28 @@ using Opc.Ua.Bindings;
 namespace Opc.Ua
 {
     /// <summary>
+    /// A server as its host sees it: the context its messages are encoded in and the error that
+    /// stopped it, if any.
+    /// </summary>
+    public partial interface IServerBase
+    {
+        /// <summary>
+        /// The context the server encodes and decodes messages in.
+        /// </summary>
+        IServiceMessageContext MessageContext { get; }
+
+        /// <summary>
+        /// Set while the server is stopped or failed; requests are refused with it.
+        /// </summary>
+        ServiceResult? ServerError { get; }
+    }
+
+    /// <summary>
     /// The base of a server: it opens the transport listeners for its endpoints and has the
     /// endpoint from <see cref="GetEndpointInstance"/> dispatch the requests that arrive to the
     /// server's service methods.
     /// </summary>
-    public partial class ServerBase : IDisposable
+    public partial class ServerBase : IServerBase, IDisposable
     {
         private readonly ILogger m_logger;
         private readonly List<TcpServiceHost> m_hosts = [];
