@@ -654,7 +654,7 @@ namespace Opc.Ua.Gds.Client
             }
         }
 
-        public async ValueTask<(ByteString PrivateKey, ByteString Certificate, ArrayOf<ByteString> Issuers)>
+        public async ValueTask<(ByteString Certificate, ByteString PrivateKey, ArrayOf<ByteString> Issuers)>
             FinishRecoverableNewKeyPairAsync(
                 PullDcaNewKeyPairRecoveryBinding binding,
                 CancellationToken ct)
@@ -695,7 +695,7 @@ namespace Opc.Ua.Gds.Client
                 context.Session,
                 m_selectedRegistrar.CertificateDirectoryId,
                 m_telemetry);
-            (ByteString privateKey, ByteString certificate, ArrayOf<ByteString> issuers) =
+            (ByteString certificate, ByteString privateKey, ArrayOf<ByteString> issuers) =
                 await directory.FinishRequestAsync(
                     expected.ApplicationId,
                     binding.RequestId,
@@ -706,7 +706,7 @@ namespace Opc.Ua.Gds.Client
             {
                 m_installedKeyPairBinding = requestBinding;
             }
-            return (privateKey, certificate, issuers);
+            return (certificate, privateKey, issuers);
         }
 
         public async ValueTask ValidateNewKeyPairRecoveryBindingAsync(
@@ -904,7 +904,7 @@ namespace Opc.Ua.Gds.Client
             }
         }
 
-        public async ValueTask<(ArrayOf<NodeId> CertificateGroups, ArrayOf<ByteString>
+        public async ValueTask<(ArrayOf<NodeId> CertificateTypeIds, ArrayOf<ByteString>
             Certificates)> GetCertificatesAsync(
                 NodeId applicationId,
                 NodeId certificateGroupId,
