@@ -654,7 +654,7 @@ namespace Opc.Ua.Gds.Client
             }
         }
 
-        public async ValueTask<(ByteString Certificate, ByteString PrivateKey, ArrayOf<ByteString> Issuers)>
+        public async ValueTask<(ByteString PrivateKey, ByteString Certificate, ArrayOf<ByteString> Issuers)>
             FinishRecoverableNewKeyPairAsync(
                 PullDcaNewKeyPairRecoveryBinding binding,
                 CancellationToken ct)
@@ -695,7 +695,7 @@ namespace Opc.Ua.Gds.Client
                 context.Session,
                 m_selectedRegistrar.CertificateDirectoryId,
                 m_telemetry);
-            (ByteString certificate, ByteString privateKey, ArrayOf<ByteString> issuers) =
+            (ByteString privateKey, ByteString certificate, ArrayOf<ByteString> issuers) =
                 await directory.FinishRequestAsync(
                     expected.ApplicationId,
                     binding.RequestId,
@@ -706,7 +706,7 @@ namespace Opc.Ua.Gds.Client
             {
                 m_installedKeyPairBinding = requestBinding;
             }
-            return (certificate, privateKey, issuers);
+            return (privateKey, certificate, issuers);
         }
 
         public async ValueTask ValidateNewKeyPairRecoveryBindingAsync(

@@ -197,7 +197,7 @@ namespace Opc.Ua.Gds.Client
         /// <summary>
         /// Finishes a started request; both outputs empty means it is not issued yet.
         /// </summary>
-        ValueTask<(ByteString Certificate, ByteString PrivateKey, ArrayOf<ByteString> Issuers)>
+        ValueTask<(ByteString PrivateKey, ByteString Certificate, ArrayOf<ByteString> Issuers)>
             FinishRecoverableNewKeyPairAsync(
                 PullDcaNewKeyPairRecoveryBinding binding,
                 CancellationToken ct);
