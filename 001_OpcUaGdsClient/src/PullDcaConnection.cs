@@ -904,7 +904,7 @@ namespace Opc.Ua.Gds.Client
             }
         }
 
-        public async ValueTask<(ArrayOf<NodeId> CertificateGroups, ArrayOf<ByteString>
+        public async ValueTask<(ArrayOf<NodeId> CertificateTypeIds, ArrayOf<ByteString>
             Certificates)> GetCertificatesAsync(
                 NodeId applicationId,
                 NodeId certificateGroupId,
