@@ -108,6 +108,90 @@ namespace Opc.Ua.Server.Tests
             }
         }
 
+        [Fact]
+        public async Task CallTranslateAndBrowseNextReachTheNodeManager()
+        {
+            var server = new StandardServer(TelemetryContext.Null);
+            await server.StartAsync(CreateConfiguration());
+            try
+            {
+                RequestHeader header = await OpenSessionAsync(server);
+                await server.NodeManagerLifecycle.AddAsync(new TestNodeManagerFactory(1));
+                ushort ns = (ushort)server.CurrentInstance.NamespaceUris.GetIndex(TestNamespace);
+
+                CallResponse called = await server.CallAsync(
+                    null,
+                    header,
+                    [new CallMethodRequest
+                    {
+                        ObjectId = new NodeId("Device", ns),
+                        MethodId = new NodeId("Device.Double", ns),
+                        InputArguments = [new Variant(21)]
+                    }]);
+                Assert.True(StatusCode.IsGood(called.Results[0].StatusCode), called.Results[0].StatusCode.ToString());
+                Assert.True(called.Results[0].OutputArguments[0].TryGetValue(out int doubled));
+                Assert.Equal(42, doubled);
+
+                TranslateBrowsePathsToNodeIdsResponse translated = await server.TranslateBrowsePathsToNodeIdsAsync(
+                    null,
+                    header,
+                    [new BrowsePath
+                    {
+                        StartingNode = ObjectIds.ObjectsFolder,
+                        RelativePath = new RelativePath
+                        {
+                            Elements =
+                            [
+                                new RelativePathElement { ReferenceTypeId = ReferenceTypeIds.Organizes, TargetName = new QualifiedName("Device", ns) },
+                                new RelativePathElement { ReferenceTypeId = ReferenceTypeIds.HasComponent, TargetName = new QualifiedName("Double", ns) }
+                            ]
+                        }
+                    }]);
+                Assert.True(StatusCode.IsGood(translated.Results[0].StatusCode), translated.Results[0].StatusCode.ToString());
+                Assert.Equal((ExpandedNodeId)new NodeId("Device.Double", ns), translated.Results[0].Targets[0].TargetId);
+
+                // One reference per page: the Objects folder is walked through continuation points.
+                var found = new List<ExpandedNodeId>();
+                BrowseResponse browsed = await server.BrowseAsync(
+                    null,
+                    header,
+                    null,
+                    1,
+                    [new BrowseDescription
+                    {
+                        NodeId = ObjectIds.ObjectsFolder,
+                        BrowseDirection = BrowseDirection.Forward,
+                        ReferenceTypeId = ReferenceTypeIds.Organizes,
+                        IncludeSubtypes = true,
+                        ResultMask = (uint)BrowseResultMask.All
+                    }]);
+                BrowseResult page = browsed.Results[0];
+                int pages = 1;
+                foreach (ReferenceDescription reference in page.References)
+                {
+                    found.Add(reference.NodeId);
+                }
+                while (!page.ContinuationPoint.IsNull && pages < 10)
+                {
+                    Assert.True(page.References.Count <= 1);
+                    BrowseNextResponse next = await server.BrowseNextAsync(null, header, false, [page.ContinuationPoint]);
+                    page = next.Results[0];
+                    pages++;
+                    foreach (ReferenceDescription reference in page.References)
+                    {
+                        found.Add(reference.NodeId);
+                    }
+                }
+                Assert.True(pages >= 2);
+                Assert.Contains((ExpandedNodeId)new NodeId("Value", ns), found);
+                Assert.Contains((ExpandedNodeId)new NodeId("Device", ns), found);
+            }
+            finally
+            {
+                await server.StopAsync();
+            }
+        }
+
         private static ApplicationConfiguration CreateConfiguration()
         {
             return new ApplicationConfiguration
@@ -222,7 +306,47 @@ namespace Opc.Ua.Server.Tests
                     Value = new Variant(generation)
                 };
                 variable.AddReference(ReferenceTypeIds.Organizes, true, ObjectIds.ObjectsFolder);
-                return [variable];
+
+                var device = new BaseObjectState(null)
+                {
+                    NodeId = new NodeId("Device", NamespaceIndex),
+                    BrowseName = new QualifiedName("Device", NamespaceIndex),
+                    DisplayName = new LocalizedText("Device"),
+                    TypeDefinitionId = ObjectTypeIds.BaseObjectType
+                };
+                device.AddReference(ReferenceTypeIds.Organizes, true, ObjectIds.ObjectsFolder);
+                var method = new MethodState(device)
+                {
+                    NodeId = new NodeId("Device.Double", NamespaceIndex),
+                    BrowseName = new QualifiedName("Double", NamespaceIndex),
+                    DisplayName = new LocalizedText("Double"),
+                    ReferenceTypeId = ReferenceTypeIds.HasComponent,
+                    Executable = true,
+                    UserExecutable = true,
+                    OnCallMethod2 = (ISystemContext _, MethodState _, NodeId _, ArrayOf<Variant> inputs, List<Variant> outputs) =>
+                    {
+                        if (inputs.Count != 1 || !inputs[0].TryGetValue(out int number))
+                        {
+                            return new ServiceResult(StatusCodes.BadInvalidArgument);
+                        }
+                        var result = new Variant(number * 2 + generation - 1);
+                        if (outputs.Count > 0)
+                        {
+                            outputs[0] = result;
+                        }
+                        else
+                        {
+                            outputs.Add(result);
+                        }
+                        return ServiceResult.Good;
+                    }
+                };
+                method.CreateOrReplaceInputArguments(context).Value =
+                    [new Argument { Name = "Number", DataType = DataTypeIds.Int32, ValueRank = ValueRanks.Scalar }];
+                method.CreateOrReplaceOutputArguments(context).Value =
+                    [new Argument { Name = "Doubled", DataType = DataTypeIds.Int32, ValueRank = ValueRanks.Scalar }];
+                device.AddChild(method);
+                return [variable, device];
             }
         }
     }
