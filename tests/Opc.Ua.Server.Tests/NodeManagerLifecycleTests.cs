@@ -192,6 +192,69 @@ namespace Opc.Ua.Server.Tests
             }
         }
 
+        [Fact]
+        public async Task ReportedEventReachesAnEventSubscriptionOnTheServerObject()
+        {
+            var server = new StandardServer(TelemetryContext.Null);
+            await server.StartAsync(CreateConfiguration());
+            try
+            {
+                RequestHeader header = await OpenSessionAsync(server);
+                CreateSubscriptionResponse subscription = await server.CreateSubscriptionAsync(null, header, 50, 100, 10, 0, true, 0);
+                var filter = new EventFilter
+                {
+                    SelectClauses =
+                    [
+                        new SimpleAttributeOperand { TypeDefinitionId = ObjectTypeIds.BaseEventType, BrowsePath = [new QualifiedName("Message")], AttributeId = Attributes.Value },
+                        new SimpleAttributeOperand { TypeDefinitionId = ObjectTypeIds.BaseEventType, BrowsePath = [new QualifiedName("SourceName")], AttributeId = Attributes.Value }
+                    ]
+                };
+                CreateMonitoredItemsResponse items = await server.CreateMonitoredItemsAsync(
+                    null,
+                    header,
+                    subscription.SubscriptionId,
+                    TimestampsToReturn.Neither,
+                    [new MonitoredItemCreateRequest
+                    {
+                        ItemToMonitor = new ReadValueId { NodeId = ObjectIds.Server, AttributeId = Attributes.EventNotifier },
+                        MonitoringMode = MonitoringMode.Reporting,
+                        RequestedParameters = new MonitoringParameters { ClientHandle = 9, QueueSize = 10, Filter = new ExtensionObject(filter) }
+                    }]);
+                Assert.True(StatusCode.IsGood(items.Results[0].StatusCode), items.Results[0].StatusCode.ToString());
+
+                ISystemContext context = server.CurrentInstance.DefaultSystemContext;
+                var e = new BaseEventState(null);
+                e.Initialize(context, null, EventSeverity.Medium, new LocalizedText("Hello"));
+                e.CreateOrReplaceSourceName(context, null, false).Value = "Test";
+                server.CurrentInstance.ReportEvent(context, e);
+
+                var messages = new List<string?>();
+                for (int ii = 0; ii < 20 && messages.Count == 0; ii++)
+                {
+                    PublishResponse published = await server.PublishAsync(null, header, default);
+                    foreach (ExtensionObject data in published.NotificationMessage.NotificationData)
+                    {
+                        if (data.TryGetValue(out EventNotificationList list))
+                        {
+                            foreach (EventFieldList fields in list.Events)
+                            {
+                                Assert.Equal(9u, fields.ClientHandle);
+                                Assert.True(fields.EventFields[0].TryGetValue(out LocalizedText message));
+                                messages.Add(message.Text);
+                                Assert.True(fields.EventFields[1].TryGetValue(out string source));
+                                Assert.Equal("Test", source);
+                            }
+                        }
+                    }
+                }
+                Assert.Equal(["Hello"], messages);
+            }
+            finally
+            {
+                await server.StopAsync();
+            }
+        }
+
         private static ApplicationConfiguration CreateConfiguration()
         {
             return new ApplicationConfiguration

@@ -280,6 +280,67 @@ namespace Opc.Ua.Server
         }
 
         /// <summary>
+        /// Takes the queued events that pass the where clause (its OfType elements) and turns
+        /// each into the fields its select clauses name.
+        /// </summary>
+        public void Publish(IList<EventFieldList> events)
+        {
+            var targets = new List<IFilterTarget>();
+            Publish(targets);
+            EventFilter? filter = EventFilter;
+            if (targets.Count == 0 || filter == null)
+            {
+                return;
+            }
+
+            var context = new FilterContext(m_server.NamespaceUris, m_server.TypeTree, null, m_server.Telemetry);
+            foreach (IFilterTarget target in targets)
+            {
+                if (!MatchesWhereClause(context, filter, target))
+                {
+                    continue;
+                }
+
+                var fields = new Variant[filter.SelectClauses.Count];
+                for (int ii = 0; ii < fields.Length; ii++)
+                {
+                    SimpleAttributeOperand select = filter.SelectClauses[ii];
+                    if (select == null)
+                    {
+                        continue;
+                    }
+                    NodeId typeDefinitionId = select.TypeDefinitionId.IsNull ? ObjectTypeIds.BaseEventType : select.TypeDefinitionId;
+                    fields[ii] = target.GetAttributeValue(
+                        context,
+                        typeDefinitionId,
+                        select.BrowsePath.ToArray() ?? [],
+                        select.AttributeId == 0 ? Attributes.Value : select.AttributeId);
+                }
+
+                events.Add(new EventFieldList { ClientHandle = ClientHandle, EventFields = fields });
+            }
+        }
+
+        private static bool MatchesWhereClause(FilterContext context, EventFilter filter, IFilterTarget target)
+        {
+            ArrayOf<ContentFilterElement> elements = filter.WhereClause?.Elements ?? default;
+            foreach (ContentFilterElement element in elements)
+            {
+                if (element == null || element.FilterOperator != FilterOperator.OfType || element.FilterOperands.Count != 1)
+                {
+                    continue;
+                }
+                if (element.FilterOperands[0].TryGetValue(out LiteralOperand literal) &&
+                    literal.Value.TryGetValue(out NodeId eventTypeId) &&
+                    !target.IsTypeOf(context, eventTypeId))
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
         /// Takes the queued events.
         /// </summary>
         public void Publish(IList<IFilterTarget> events)

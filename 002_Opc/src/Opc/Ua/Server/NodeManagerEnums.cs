@@ -155,6 +155,9 @@ namespace Opc.Ua.Server
     /// </summary>
     internal enum GenerationEventBindingState
     {
+        /// <summary>The record is new: nothing was dispatched for it yet.</summary>
+        Unbound,
+
         /// <summary>A subscribe call is running.</summary>
         Subscribing,
 

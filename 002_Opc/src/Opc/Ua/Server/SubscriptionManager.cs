@@ -139,23 +139,31 @@ namespace Opc.Ua.Server
             using (m_lock.EnterScope())
             {
                 var dataChanges = new List<MonitoredItemNotification>();
+                var events = new List<EventFieldList>();
                 if (PublishingEnabled)
                 {
                     foreach (IMonitoredItem item in m_items.Values)
                     {
                         if (item is MonitoredItem monitoredItem)
                         {
-                            monitoredItem.Publish(dataChanges);
+                            if ((monitoredItem.MonitoredItemType & MonitoredItemTypeMask.Events) != 0)
+                            {
+                                monitoredItem.Publish(events);
+                            }
+                            else
+                            {
+                                monitoredItem.Publish(dataChanges);
+                            }
                         }
 
-                        if (MaxNotificationsPerPublish > 0 && dataChanges.Count >= MaxNotificationsPerPublish)
+                        if (MaxNotificationsPerPublish > 0 && dataChanges.Count + events.Count >= MaxNotificationsPerPublish)
                         {
                             break;
                         }
                     }
                 }
 
-                if (dataChanges.Count == 0)
+                if (dataChanges.Count == 0 && events.Count == 0)
                 {
                     if (!force && ++m_keepAliveCounter < MaxKeepAliveCount)
                     {
@@ -175,11 +183,17 @@ namespace Opc.Ua.Server
                 {
                     SequenceNumber = ++m_sequenceNumber,
                     PublishTime = DateTimeUtc.Now,
-                    NotificationData =
-                    [
-                        new ExtensionObject(new DataChangeNotification { MonitoredItems = dataChanges.ToArray() })
-                    ]
                 };
+                var notifications = new List<ExtensionObject>();
+                if (dataChanges.Count > 0)
+                {
+                    notifications.Add(new ExtensionObject(new DataChangeNotification { MonitoredItems = dataChanges.ToArray() }));
+                }
+                if (events.Count > 0)
+                {
+                    notifications.Add(new ExtensionObject(new EventNotificationList { Events = events.ToArray() }));
+                }
+                message.NotificationData = notifications.ToArray();
                 m_sent[message.SequenceNumber] = message;
                 return message;
             }
