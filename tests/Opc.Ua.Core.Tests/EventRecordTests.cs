@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Microsoft.Extensions.Logging.Abstractions;
 
 namespace Opc.Ua.Core.Tests
 {
@@ -82,6 +83,29 @@ namespace Opc.Ua.Core.Tests
             EventFilter decoded = Assert.IsType<EventFilter>(decoder.ReadExtensionObject(null).Body);
             Assert.True(filter.IsEqual(decoded));
             Assert.Equal(AuditEventTypeRecord.Decoder.StandardFields.Length, decoded.SelectClauses.Count);
+        }
+
+        [Fact]
+        public void ValidateReportsABadSelectClauseButRejectsABadWhereClause()
+        {
+            var typeTree = new TypeTable(new NamespaceTable());
+            typeTree.AddSubtype(ObjectTypeIds.BaseEventType, ObjectTypeIds.BaseObjectType);
+            var context = new FilterContext(new NamespaceTable(), typeTree, null, TelemetryContext.Null);
+            EventFilter filter = AuditEventTypeRecord.EventFilters.Build();
+            filter.SelectClauses = filter.SelectClauses.AddItem(new SimpleAttributeOperand
+            {
+                TypeDefinitionId = new NodeId(4711u, 2),
+                BrowsePath = [QualifiedName.From("Unknown")],
+                AttributeId = Attributes.Value
+            });
+
+            EventFilter.Result result = filter.Validate(context);
+            Assert.True(ServiceResult.IsGood(result.Status));
+            EventFilterResult filterResult = result.ToEventFilterResult(DiagnosticsMasks.None, new StringTable(), NullLogger.Instance);
+            Assert.Equal(StatusCodes.BadTypeDefinitionInvalid, filterResult.SelectClauseResults[^1].Code);
+
+            filter.WhereClause.Push(FilterOperator.Between, [Variant.From(1)]);
+            Assert.Equal(StatusCodes.BadEventFilterInvalid, filter.Validate(context).Status.Code);
         }
     }
 }
