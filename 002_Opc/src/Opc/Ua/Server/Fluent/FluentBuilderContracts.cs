@@ -10,11 +10,6 @@ namespace Opc.Ua.Server.Fluent
     /// </summary>
     public interface IFluentDispatcher
     {
-        /// <summary>Runs a callback of a node of the manager.</summary>
-        ValueTask<ServiceResult> DispatchAsync(
-            NodeState node,
-            Func<CancellationToken, ValueTask<ServiceResult>> callback,
-            CancellationToken cancellationToken = default);
     }
 
     /// <summary>
@@ -157,15 +152,6 @@ namespace Opc.Ua.Server.Fluent
 
         /// <summary>The variable.</summary>
         BaseVariableState Node { get; }
-
-        /// <summary>Sets the value.</summary>
-        IVariableBuilder<TValue> WithValue(TValue value);
-
-        /// <summary>Reads the value from the callback whenever a client reads it.</summary>
-        IVariableBuilder<TValue> OnRead(Func<TValue> read);
-
-        /// <summary>Passes values clients write to the callback; a bad result rejects the write.</summary>
-        IVariableBuilder<TValue> OnWrite(Func<TValue, ServiceResult> write);
     }
 
     /// <summary>
@@ -248,49 +234,5 @@ namespace Opc.Ua.Server.Fluent
 
         /// <inheritdoc/>
         public BaseVariableState Node { get; }
-
-        /// <inheritdoc/>
-        public IVariableBuilder<TValue> WithValue(TValue value)
-        {
-            Node.Value = VariantOf(value);
-            return this;
-        }
-
-        /// <inheritdoc/>
-        public IVariableBuilder<TValue> OnRead(Func<TValue> read)
-        {
-            ArgumentNullException.ThrowIfNull(read);
-            Node.OnSimpleReadValue = (ISystemContext context, NodeState node, ref Variant value) =>
-            {
-                value = VariantOf(read());
-                return ServiceResult.Good;
-            };
-            return this;
-        }
-
-        /// <inheritdoc/>
-        public IVariableBuilder<TValue> OnWrite(Func<TValue, ServiceResult> write)
-        {
-            ArgumentNullException.ThrowIfNull(write);
-            Node.OnSimpleWriteValue = (ISystemContext context, NodeState node, ref Variant value) =>
-            {
-                if (!value.TryGetValue(out TValue typed))
-                {
-                    return new ServiceResult(StatusCodes.BadTypeMismatch);
-                }
-                return write(typed);
-            };
-            return this;
-        }
-
-        private static Variant VariantOf(TValue value)
-        {
-            return value switch
-            {
-                null => Variant.Null,
-                Variant variant => variant,
-                _ => new Variant((object)value)
-            };
-        }
     }
 }
