@@ -52,6 +52,12 @@ namespace Opc.Ua.Server
         /// <inheritdoc/>
         public string SessionName { get; }
 
+        /// <summary>The description the client gave of itself when it created the session.</summary>
+        public ApplicationDescription? ClientDescription { get; internal set; }
+
+        /// <summary>The endpoint URL the client asked for when it created the session.</summary>
+        public string? EndpointUrl { get; internal set; }
+
         /// <inheritdoc/>
         public bool Activated { get; private set; }
 

@@ -283,6 +283,8 @@ namespace Opc.Ua.Server
                     clientCertificate,
                     requestedSessionTimeout,
                     out double revisedSessionTimeout);
+                session.ClientDescription = clientDescription;
+                session.EndpointUrl = endpointUrl;
                 m_logger.ServerSESSIONCREATEDSessionIdSessionId(session.Id);
                 AuditEvents.ReportAuditCreateSessionEvent(
                     server,
