@@ -255,7 +255,7 @@ namespace Opc.Ua.Server.Tests
             }
         }
 
-        private static ApplicationConfiguration CreateConfiguration()
+        internal static ApplicationConfiguration CreateConfiguration()
         {
             return new ApplicationConfiguration
             {
@@ -269,7 +269,7 @@ namespace Opc.Ua.Server.Tests
             };
         }
 
-        private static async Task<RequestHeader> OpenSessionAsync(StandardServer server)
+        internal static async Task<RequestHeader> OpenSessionAsync(StandardServer server)
         {
             CreateSessionResponse created = await server.CreateSessionAsync(
                 null,

@@ -1348,11 +1348,21 @@ internal sealed class ChangePreparer
 
         /// <summary>
         /// Rebinds all four tables to the serving ones, then ends staging and drops staged and
-        /// prepared references and pending root notifiers. Withdrawn root notifier ids are kept and
-        /// remain readable through GetWithdrawnRootNotifierReferences.
+        /// prepared references and pending root notifiers. The strings staged so far are added to
+        /// the serving tables first, so a load that appends its own namespaces keeps the indexes
+        /// the node manager was created with. Withdrawn root notifier ids are kept and remain
+        /// readable through GetWithdrawnRootNotifierReferences.
         /// </summary>
         internal void Bind()
         {
+            foreach (string value in NamespaceUris.ToArray())
+            {
+                m_servingNamespaceUris.GetIndexOrAppend(value);
+            }
+            foreach (string value in ServerUris.ToArray())
+            {
+                m_servingServerUris.GetIndexOrAppend(value);
+            }
             NamespaceUris.BindTo(m_servingNamespaceUris);
             ServerUris.BindTo(m_servingServerUris);
             TypeTree.BindTo(m_servingTypes);

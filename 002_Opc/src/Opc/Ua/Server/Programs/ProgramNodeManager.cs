@@ -11,7 +11,7 @@ namespace Opc.Ua.Server.Programs;
 /// unambiguous concrete type. Application models register their Create method
 /// through an adapter, so the manager does not need to understand a model.
 /// </summary>
-public sealed class ProgramNodeManager : AsyncCustomNodeManager
+public sealed partial class ProgramNodeManager : AsyncCustomNodeManager
 {
     public const string DefaultInstanceNamespaceUri =
         "http://opcfoundation.org/UA/Server/Programs/";
@@ -119,13 +119,14 @@ public sealed class ProgramNodeManager : AsyncCustomNodeManager
 
         lock (PredefinedNodes)
         {
-            List<NodeState> nodes = [FindPredefinedNode(Opc.Ua.ObjectIds.Server)];
+            List<NodeState> nodes = [.. PredefinedNodes.Values.Where(node => node is not BaseInstanceState { Parent: not null })];
 
-            // Breadth-first walk from the Server object. The list grows as children are appended.
+            // Breadth-first walk from the loaded top-level nodes. The list grows as children are
+            // appended.
             for (int i = 0; i < nodes.Count; i++)
             {
                 NodeState node = nodes[i];
-                if (node.NodeId.NamespaceIndex != NamespaceIndex)
+                if (!IsNodeIdInNamespace(node.NodeId))
                 {
                     nodes.AddRange(node.GetPredefinedChildren(SystemContext));
                     continue;
@@ -133,7 +134,7 @@ public sealed class ProgramNodeManager : AsyncCustomNodeManager
 
                 Opc.Ua.Server.Programs.ProgramDefinition? definition =
                     m_definitions.FirstOrDefault(item =>
-                        item!.TypeId == node.NodeId);
+                        ExpandedNodeId.ToNodeId(item!.TypeId, Server.NamespaceUris) == node.NodeId);
 
                 if (definition == null)
                 {
@@ -145,6 +146,8 @@ public sealed class ProgramNodeManager : AsyncCustomNodeManager
                 // object type.
                 var typeNode = (BaseObjectTypeState)node;
                 TypeRegistration registration = ConfigureType(typeNode, definition);
+                // The properties and the Create method added to the type get ids and are indexed.
+                AddPredefinedNode(SystemContext, typeNode);
                 // Registering the same type node twice is a configuration error.
                 if (!m_types.TryAdd(node.NodeId, registration))
                 {
@@ -160,15 +163,15 @@ public sealed class ProgramNodeManager : AsyncCustomNodeManager
         // If the folder is missing or is not a FolderState, m_root stays null and every
         // registration is refused with BadServerHalted.
         var root = (FolderState?)FindPredefinedNode(
-            Opc.Ua.ObjectIds.ProgramInstanceFolder,
+            ProgramInstanceFolderId,
             typeof(FolderState));
         m_root = root;
 
         AddReferences(
-            Opc.Ua.ObjectIds.ProgramInstanceFolder,
+            Opc.Ua.ObjectIds.ObjectsFolder,
             Opc.Ua.ReferenceTypeIds.Organizes,
             false,
-            Opc.Ua.ObjectIds.ObjectsFolder,
+            ProgramInstanceFolderId,
             externalReferences);
     }
 
@@ -803,18 +806,26 @@ public sealed class ProgramNodeManager : AsyncCustomNodeManager
     {
         try
         {
+            // Only the types registered for AddNodes may be created through it.
+            NodeId typeId = ExpandedNodeId.ToNodeId(item.TypeDefinition, Server.NamespaceUris);
+            if (!m_addNodesTypes.Any(type =>
+                    ExpandedNodeId.ToNodeId(type, Server.NamespaceUris) == typeId))
+            {
+                return (StatusCodes.BadTypeDefinitionInvalid, NodeId.Null);
+            }
+
             // Uses the manager's SystemContext rather than the request's context, and marks the
             // request as coming from a client.
             ProgramRuntime runtime = await RegisterInvocationAsync(
                 (ServerSystemContext)SystemContext,
-                (NodeId)item.TypeDefinition,
-                (NodeId)item.ParentId,
+                typeId,
+                ExpandedNodeId.ToNodeId(item.ParentNodeId, Server.NamespaceUris),
                 item.BrowseName!,
                 null,
                 NodeId.Null,
                 true,
                 cancellationToken,
-                item.Attributes).ConfigureAwait(false);
+                item.NodeAttributes.Body as ObjectAttributes).ConfigureAwait(false);
             return (ServiceResult.Good, runtime.Node.NodeId);
         }
         catch (ServiceResultException ex)
