@@ -139,17 +139,17 @@ public sealed class ApplicationConfigurationPushBinding : IAsyncDisposable
                 configuration,
                 server.Telemetry.CreateLogger<ConfigurationNodeManager>(),
                 context,
-                revocationManager: null,
-                certificateGroupProvider: null,
+                timeProvider: null!,
+                coordinator: null!,
                 pendingKeyStore: keys,
-                pushKeyGenerator: keyGenerator,
-                certificateStore: null,
+                keyGenerator: keyGenerator!,
+                trustListEffectHandler: null!,
                 options: new ServerConfigurationOptions
                 {
                     PushAuthorization = authorization,
                     ConfigurationFileProvider = configurationFileProvider,
                 },
-                restartTarget: target);
+                applicationTarget: target);
             // Only a permission owner created here is stored in the shared reservation, so only
             // that one is disposed by the last holder; a caller-supplied owner is left alone.
             ownedPermissionOwner = permissionOwner == null

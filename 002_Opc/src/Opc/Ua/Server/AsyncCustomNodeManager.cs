@@ -814,13 +814,24 @@ namespace Opc.Ua.Server
 
                 var argumentErrors = new List<ServiceResult>();
                 var outputArguments = new List<Variant>();
-                ServiceResult result = await method.CallAsync(
-                    systemContext,
-                    request.ObjectId,
-                    request.InputArguments,
-                    argumentErrors,
-                    outputArguments,
-                    cancellationToken).ConfigureAwait(false);
+                ServiceResult result;
+                try
+                {
+                    result = await method.CallAsync(
+                        systemContext,
+                        request.ObjectId,
+                        request.InputArguments,
+                        argumentErrors,
+                        outputArguments,
+                        cancellationToken).ConfigureAwait(false);
+                }
+                catch (ServiceResultException ex)
+                {
+                    // A handler that refuses the call throws; the refusal is the result of this
+                    // call only.
+                    result = new ServiceResult(ex);
+                    outputArguments.Clear();
+                }
                 errors[ii] = result;
                 results[ii] = new CallMethodResult
                 {

@@ -406,7 +406,7 @@ namespace Opc.Ua.Server
                 {
                     await m_engine.AuthorizePushMutationAsync(
                         context,
-                        requireAllGroups: false,
+                        requireEncryptedChannel: false,
                         ct).ConfigureAwait(false);
                     return await action().ConfigureAwait(false);
                 },
@@ -523,7 +523,7 @@ namespace Opc.Ua.Server
         {
             await m_engine.AuthorizePushMutationAsync(
                 context,
-                requireAllGroups: false,
+                requireEncryptedChannel: false,
                 cancellationToken).ConfigureAwait(false);
             // These start empty and are filled through ref. The service result is returned
             // unchanged, even when it is not Good.
@@ -550,7 +550,7 @@ namespace Opc.Ua.Server
         {
             await m_engine.AuthorizePushMutationAsync(
                 context,
-                requireAllGroups: false,
+                requireEncryptedChannel: false,
                 cancellationToken).ConfigureAwait(false);
             var certificates = new List<ByteString>();
             // Without a rejected store, this returns Good with an empty certificate list.

@@ -96,7 +96,7 @@ namespace Opc.Ua.Server
                 () => Configuration.CertificateManager);
             m_backgroundWork = new BackgroundTaskScope(
                 "ServerPushConfiguration",
-                AmbientMessageContext.Telemetry);
+                server.Telemetry);
             // Applications is built before TrustMaterial and ApplyChanges because both receive it,
             // and TrustMaterial is built before ApplyChanges for the same reason.
             Applications = applicationTarget is null
@@ -360,6 +360,19 @@ namespace Opc.Ua.Server
         {
             // initialize with the group's certificate types
             groupNode.CertificateTypes.Value = certGroup.CertificateTypes;
+            // The optional update methods of the trust list are served too.
+            if (groupNode.TrustList.CloseAndUpdate == null)
+            {
+                groupNode.TrustList.CreateOrReplaceCloseAndUpdate(systemContext);
+            }
+            if (groupNode.TrustList.AddCertificate == null)
+            {
+                groupNode.TrustList.CreateOrReplaceAddCertificate(systemContext);
+            }
+            if (groupNode.TrustList.RemoveCertificate == null)
+            {
+                groupNode.TrustList.CreateOrReplaceRemoveCertificate(systemContext);
+            }
             TrustList? trustList = null;
             // Ownership moves to the node only after every setter has run; the handle is then
             // nulled, so the finally block disposes the trust list only when construction or
@@ -1171,7 +1184,7 @@ namespace Opc.Ua.Server
                 // Certificate types are de-duplicated, but every certificate is still added. For
                 // example, two certificates of the same type give one type entry and two
                 // ApplicationCertificates.
-                if (!((NodeId[])certificateGroup.CertificateTypes).Contains(certificateIdentifier.CertificateType))
+                if (!certificateGroup.CertificateTypes.Contains(certificateIdentifier.CertificateType))
                 {
                     certificateGroup.CertificateTypes = [.. certificateGroup.CertificateTypes, certificateIdentifier.CertificateType];
                 }

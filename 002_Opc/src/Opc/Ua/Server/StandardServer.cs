@@ -129,6 +129,14 @@ namespace Opc.Ua.Server
             var core = new CoreNodeManager(server, configuration);
             server.BoundCoreNodeManager = core;
             var nodeManagers = new List<IAsyncNodeManager> { core };
+            // The ServerConfiguration object is served when the application has certificates to
+            // push to.
+            if (configuration.CertificateManager != null)
+            {
+                var serverConfiguration = new ConfigurationNodeManager(server, configuration);
+                server.BoundConfigurationNodeManager = serverConfiguration;
+                nodeManagers.Add(serverConfiguration);
+            }
             foreach (IAsyncNodeManagerFactory factory in m_factories)
             {
                 nodeManagers.Add(await factory.CreateAsync(server, configuration, cancellationToken).ConfigureAwait(false));
