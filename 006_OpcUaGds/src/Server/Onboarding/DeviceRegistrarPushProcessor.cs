@@ -1237,14 +1237,14 @@ namespace Opc.Ua.Gds.Server.Onboarding
             }
             var snapshot = target with
             {
-                DiscoveryUrls = ArrayOf.ToArrayOf(target.DiscoveryUrls.ToArray())
+                DiscoveryUrls = ArrayOf.ToArrayOf(target.DiscoveryUrls.ToArray()),
+                ServerCapabilities = ArrayOf.ToArrayOf(target.ServerCapabilities.Span.ToArray()),
+                InstalledCertificate = ByteString.From(target.InstalledCertificate.Span),
+                HttpsServerCertificate = ByteString.From(target.HttpsServerCertificate.Span),
+                Endpoint = SessionDeviceRegistrarManagedApplicationChannelVerifier.SnapshotEndpoint(
+                    target.Endpoint),
+                UserIdentity = target.UserIdentity
             };
-            snapshot.ServerCapabilities = ArrayOf.ToArrayOf(target.ServerCapabilities.Span.ToArray());
-            snapshot.InstalledCertificate = [.. target.InstalledCertificate.Span];
-            snapshot.HttpsServerCertificate = [.. target.HttpsServerCertificate.Span];
-            snapshot.Endpoint = SessionDeviceRegistrarManagedApplicationChannelVerifier.SnapshotEndpoint(
-                target.Endpoint);
-            snapshot.UserIdentity = target.UserIdentity;
             return snapshot;
         }
 
@@ -1397,7 +1397,7 @@ namespace Opc.Ua.Gds.Server.Onboarding
                     throw new ServiceResultException(StatusCodes.BadTypeMismatch);
                 }
             }
-            if (names.Count == 0 || names[0].IsNullOrEmpty)
+            if (names.Count == 0 || LocalizedText.IsNullOrEmpty(names[0]))
             {
                 LocalizedText fallback = new(applicationUri);
                 names = ArrayOf.Create([fallback]);

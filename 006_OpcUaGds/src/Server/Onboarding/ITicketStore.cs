@@ -53,5 +53,14 @@ namespace Opc.Ua.Gds.Server.Onboarding
         ValueTask<TicketRecord> FindByProductInstanceUriAsync(
             string productInstanceUri,
             CancellationToken cancellationToken = default);
+
+        /// <summary>
+        /// Hands out an onboarding ticket recorded for the device and marks it as claimed.
+        /// </summary>
+        /// <param name="ticketId">The ticket identifier.</param>
+        /// <param name="cancellationToken">A token used to cancel the operation.</param>
+        ValueTask<TicketRecord> ClaimAsync(
+            string ticketId,
+            CancellationToken cancellationToken = default);
     }
 }

@@ -108,6 +108,11 @@ public sealed class OnboardingIdentitySelection
     }
 
     /// <summary>
+    /// Gets the raw DER form of the selected application identity.
+    /// </summary>
+    public ByteString SelectedIdentity => m_selectedIdentity;
+
+    /// <summary>
     /// Gets the copied ticket after exact-certificate matching succeeds.
     /// </summary>
     public Opc.Ua.Onboarding.BaseTicketType MatchingTicket =>

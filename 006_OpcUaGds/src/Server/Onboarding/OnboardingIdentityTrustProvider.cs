@@ -144,9 +144,9 @@ namespace Opc.Ua.Gds.Server.Onboarding
                 var options = new CertificateValidationOptions
                 {
                     TrustScope = new CertificateValidationScope(
-                        trustAnchors: authorities.ToArrayOf(),
-                        intermediateCertificates: intermediates.ToArrayOf(),
-                        currentIssuers: currentIssuers.ToArrayOf()),
+                        authorities.ToArrayOf(),
+                        intermediates.ToArrayOf(),
+                        currentIssuers.ToArrayOf()),
                     AutoAcceptUntrustedCertificates = false,
                     RejectSHA1SignedCertificates = true,
                     RejectUnknownRevocationStatus = hasRevocationData,

@@ -25,7 +25,7 @@ namespace Opc.Ua.Gds.Server.Onboarding
             // Any other source value throws instead of returning false, so a new source cannot
             // silently take either branch.
             if (source != OnboardingTicketSource.Device
-                && source != OnboardingTicketSource.Server)
+                && source != OnboardingTicketSource.OutOfBand)
             {
                 throw new ArgumentOutOfRangeException(nameof(source));
             }

@@ -33,7 +33,7 @@ public sealed class OnboardingTicketValidator : IOnboardingTicketValidator
         {
             throw new ArgumentNullException(nameof(encodedTicket));
         }
-        if (source is not OnboardingTicketSource.Application and not OnboardingTicketSource.Device)
+        if (source is not OnboardingTicketSource.OutOfBand and not OnboardingTicketSource.Device)
         {
             throw new ArgumentOutOfRangeException(nameof(source));
         }

@@ -58,7 +58,7 @@ public sealed partial class SecretStoreDeviceRegistrarPushEnrollmentProvider :
         m_scope = scope;
         m_groupId = certificateGroupId;
         m_typeId = certificateTypeId;
-        m_context = ServiceMessageContextExtensions.Create(telemetry ?? throw new ArgumentNullException(nameof(telemetry)));
+        m_context = TelemetryContextExtensions.Create(telemetry ?? throw new ArgumentNullException(nameof(telemetry)));
     }
         /// <summary>
         /// All checkpoint reads and writes in this instance are serialized through this gate. The

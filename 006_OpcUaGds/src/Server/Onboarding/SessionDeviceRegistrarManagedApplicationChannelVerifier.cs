@@ -3,6 +3,7 @@ using System.Linq;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Xml;
 using Opc.Ua.Client;
 
 namespace Opc.Ua.Gds.Server.Onboarding;
@@ -488,9 +489,9 @@ public sealed class SessionDeviceRegistrarManagedApplicationChannelVerifier
         var sourceApplication = source.Server ?? throw new ServiceResultException(
             StatusCodes.BadConfigurationError);
         var sourceName = sourceApplication.ApplicationName;
-        // Only Locale and Text are copied below, so names with translation data are refused rather
+        // Only Locale and Text are copied below, so names with a translation key are refused rather
         // than truncated.
-        if (sourceName.Translations is not null || !sourceName.TranslationInfo.IsNull)
+        if (sourceName.Key is not null)
         {
             throw new ServiceResultException(
                 StatusCodes.BadNotSupported,
@@ -545,11 +546,7 @@ public sealed class SessionDeviceRegistrarManagedApplicationChannelVerifier
                 : ArrayOf.ToArrayOf(tokens),
             TransportProfileUri = source.TransportProfileUri,
             SecurityLevel = source.SecurityLevel,
-            ProxyUrl = proxyUrl is null
-                ? null
-                : new Uri(
-                    proxyUrl.OriginalString,
-                    UriKind.RelativeOrAbsolute)
+            ProxyUrl = proxyUrl
         };
     }
 

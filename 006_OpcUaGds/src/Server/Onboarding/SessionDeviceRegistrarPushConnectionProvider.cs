@@ -215,7 +215,7 @@ public sealed class SessionDeviceRegistrarPushConnectionProvider : IDeviceRegist
 
         // Returns a null NodeId instead of throwing when the URI is not in this session's
         // namespace table.
-        NodeId nodeId = ExpandedNodeId.ToNodeId(address, namespaces, throwOnError: false);
+        NodeId nodeId = ExpandedNodeId.ToNodeId(address, namespaces, useFallback: false);
         if (nodeId.IsNull)
         {
             throw new ServiceResultException(StatusCodes.BadNodeIdUnknown);

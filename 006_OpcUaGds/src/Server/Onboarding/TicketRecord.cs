@@ -13,4 +13,12 @@ public sealed record TicketRecord(
     string TicketId,
     byte[] EncodedTicket,
     TicketMetadata Metadata,
-    DateTimeOffset CreatedAt);
+    DateTimeOffset CreatedAt)
+{
+    private static readonly System.Text.UTF8Encoding s_utf8 = new(false, true);
+
+    /// <summary>
+    /// The encoded ticket as the text a device hands out; invalid UTF-8 throws.
+    /// </summary>
+    public string Ticket => EncodedTicket == null ? null : s_utf8.GetString(EncodedTicket);
+}

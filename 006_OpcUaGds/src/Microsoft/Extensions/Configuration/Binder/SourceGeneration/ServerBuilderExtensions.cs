@@ -9,10 +9,9 @@ namespace Microsoft.Extensions.Configuration.Binder.SourceGeneration;
 internal static partial class ServerBuilderExtensions
 {
     /// <summary>
-    /// The attribute routes one Bind call site here. No binder options are passed, so unknown keys
+    /// Binds the options from the configuration. No binder options are passed, so unknown keys
     /// are not rejected.
     /// </summary>
-    [global::System.Runtime.CompilerServices.InterceptsLocation(1, "jO/z6kbIrCjBCOeBjBr3nEQdAABPcGNVYUdkc1NlcnZlckJ1aWxkZXJFeHRlbnNpb25zLmNz")]
     public static OptionsBuilder<TOptions> Bind<TOptions>(this OptionsBuilder<TOptions> optionsBuilder, IConfiguration config) where TOptions : class
         => Bind<TOptions>(optionsBuilder, config, configureBinder: null);
 
