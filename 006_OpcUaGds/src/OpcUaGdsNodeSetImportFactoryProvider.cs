@@ -6,8 +6,7 @@ using Opc.Ua.Server.Nodes;
 
 namespace Opc.Ua.Gds
 {
-    [GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
-    public sealed class OpcUaGdsNodeSetImportFactoryProvider : INodeSetImportFactoryProvider
+    public sealed partial class OpcUaGdsNodeSetImportFactoryProvider : INodeSetImportFactoryProvider
     {
         public OpcUaGdsNodeSetImportFactoryProvider()
         {

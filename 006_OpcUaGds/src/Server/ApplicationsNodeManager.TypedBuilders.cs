@@ -231,7 +231,7 @@ namespace Opc.Ua.Gds.Server
                 // Asks the inner builder for the node at this identifier, typed as
                 // AuthorizationServicesFolderState. The result is then wrapped in the
                 // node-specific builder.
-                var innerBuilder = __inner.Node<global::Opc.Ua.Gds.Server.AuthorizationServicesFolderState>(nodeId);
+                var innerBuilder = __inner.Node<global::Opc.Ua.Gds.AuthorizationServicesFolderState>(nodeId);
                 return new AuthorizationServicesBuilder(innerBuilder);
             }
         }
@@ -246,7 +246,7 @@ namespace Opc.Ua.Gds.Server
                 // Resolve namespace index for http://eldedor.org/UA/GDS/
                 var nsIdx = __inner.Context.NamespaceUris.GetIndexOrAppend("http://eldedor.org/UA/GDS/");
                 var nodeId = new global::Opc.Ua.NodeId(141u, nsIdx);
-                var innerBuilder = __inner.Node<global::Opc.Ua.Gds.Server.CertificateDirectoryState>(nodeId);
+                var innerBuilder = __inner.Node<global::Opc.Ua.Gds.CertificateDirectoryState>(nodeId);
                 return new DirectoryBuilder(innerBuilder);
             }
         }
@@ -261,7 +261,7 @@ namespace Opc.Ua.Gds.Server
                 // Resolve namespace index for http://eldedor.org/UA/GDS/
                 var nsIdx = __inner.Context.NamespaceUris.GetIndexOrAppend("http://eldedor.org/UA/GDS/");
                 var nodeId = new global::Opc.Ua.NodeId(1008u, nsIdx);
-                var innerBuilder = __inner.Node<global::Opc.Ua.Gds.Server.KeyCredentialManagementFolderState>(nodeId);
+                var innerBuilder = __inner.Node<global::Opc.Ua.Gds.KeyCredentialManagementFolderState>(nodeId);
                 return new KeyCredentialManagementBuilder(innerBuilder);
             }
         }

@@ -4,7 +4,6 @@ namespace Opc.Ua.Gds.Server
 {
     using System;
     using Opc.Ua;
-    using Opc.Ua.Gds;
     using Opc.Ua.Server.Fluent;
     partial class DirectoryBuilder
     {

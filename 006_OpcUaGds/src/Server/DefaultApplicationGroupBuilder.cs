@@ -471,55 +471,7 @@ namespace Opc.Ua.Gds.Server
                     /// </summary>
                     internal sealed partial class RemoveFromService2MethodBuilder
                     {
-                        private readonly INodeBuilder<MethodState> __node;
-                        internal RemoveFromService2MethodBuilder(INodeBuilder<MethodState> node)
-                        {
-                            __node = node ?? throw new ArgumentNullException(nameof(node));
-                        }
-                        /// <summary>
-                        /// Underlying node builder for the method node.
-                        /// </summary>
-                        public INodeBuilder<MethodState> Builder => __node;
-                        /// <summary>
-                        /// Underlying method node.
-                        /// </summary>
-                        public MethodState Node => __node.Node;
 
-                        /// <summary>
-                        /// Registers an asynchronous handler invoked when
-                        /// the <c>RemoveFromService2</c> method is called
-                        /// on the node.
-                        /// </summary>
-                        /// <param name="handler">The body to invoke on
-                        /// call.
-                        /// </param>
-                        public RemoveFromService2MethodBuilder OnCall(Func<LocalizedText, CancellationToken, ValueTask> handler)
-                        {
-                            if (handler == null)
-                            {
-                                throw new ArgumentNullException(nameof(handler));
-                            }
-                            __node.OnCall(new global::Opc.Ua.GenericMethodCalledEventHandler2Async(
-                                async (global::Opc.Ua.ISystemContext __ctx,
-                                global::Opc.Ua.MethodState __m,
-                                global::Opc.Ua.NodeId __oid,
-                                global::Opc.Ua.ArrayOf<global::Opc.Ua.Variant> __inputs,
-                                System.Collections.Generic.List<global::Opc.Ua.Variant> __outputs,
-                                System.Threading.CancellationToken __ct) =>
-                            {
-                                if (__inputs.Count < 1)
-                                {
-                                    return new global::Opc.Ua.ServiceResult(global::Opc.Ua.StatusCodes.BadArgumentsMissing);
-                                }
-                                if (!__inputs[0].TryGetValue(out LocalizedText __a0))
-                                {
-                                    return new global::Opc.Ua.ServiceResult(global::Opc.Ua.StatusCodes.BadInvalidArgument);
-                                }
-                                await handler(__a0, __ct).ConfigureAwait(false);
-                                return global::Opc.Ua.ServiceResult.Good;
-                            }));
-                            return this;
-                        }
                     }
                 }
             }

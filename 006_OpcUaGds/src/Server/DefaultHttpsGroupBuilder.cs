@@ -42,7 +42,7 @@ namespace Opc.Ua.Gds.Server
                                     return new ServiceResult(StatusCodes.BadArgumentsMissing);
                                 }
 
-                                if (!__inputs[0].TryGetValue(out LocalizedText? m))
+                                if (!__inputs[0].TryGetValue(out LocalizedText m))
                                 {
                                     return new ServiceResult(StatusCodes.BadInvalidArgument);
                                 }
@@ -68,7 +68,7 @@ namespace Opc.Ua.Gds.Server
                                     return new ServiceResult(StatusCodes.BadArgumentsMissing);
                                 }
 
-                                if (!__inputs[0].TryGetValue(out LocalizedText? m))
+                                if (!__inputs[0].TryGetValue(out LocalizedText m))
                                 {
                                     return new ServiceResult(StatusCodes.BadInvalidArgument);
                                 }
@@ -154,7 +154,7 @@ namespace Opc.Ua.Gds.Server
                                     return new ServiceResult(StatusCodes.BadArgumentsMissing);
                                 }
 
-                                if (!__inputs[0].TryGetValue(out LocalizedText? m))
+                                if (!__inputs[0].TryGetValue(out LocalizedText m))
                                 {
                                     return new ServiceResult(StatusCodes.BadInvalidArgument);
                                 }
@@ -180,7 +180,7 @@ namespace Opc.Ua.Gds.Server
                                     return new ServiceResult(StatusCodes.BadArgumentsMissing);
                                 }
 
-                                if (!__inputs[0].TryGetValue(out LocalizedText? m))
+                                if (!__inputs[0].TryGetValue(out LocalizedText m))
                                 {
                                     return new ServiceResult(StatusCodes.BadInvalidArgument);
                                 }

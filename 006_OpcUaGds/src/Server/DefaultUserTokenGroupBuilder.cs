@@ -14,8 +14,6 @@ namespace Opc.Ua.Gds.Server
             {
                 internal sealed partial class TrustListOutOfDateBuilder
                 {
-                    private readonly global::Opc.Ua.Server.Fluent.INodeBuilder<global::Opc.Ua.TrustListOutOfDateAlarmState> __node;
-                    public global::Opc.Ua.Server.Fluent.INodeBuilder<global::Opc.Ua.TrustListOutOfDateAlarmState> Builder => __node;
                     public global::Opc.Ua.Server.Fluent.IVariableBuilder<global::Opc.Ua.LocalizedText> ConfirmedState
                     {
                         get

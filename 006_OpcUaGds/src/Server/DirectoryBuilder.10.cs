@@ -9,7 +9,6 @@ namespace Opc.Ua.Gds.Server
     using System.Threading.Tasks;
     using Microsoft.Extensions.Logging;
     using Opc.Ua;
-    using Opc.Ua.Models;
     using Opc.Ua.Server;
     using Opc.Ua.Server.Fluent;
     /// <summary>

@@ -3,10 +3,8 @@
 
 namespace Opc.Ua.Gds.Server
 {
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
     internal sealed partial class DirectoryBuilder
     {
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
         internal sealed partial class CertificateGroupsBuilder
         {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
@@ -15,7 +13,6 @@ namespace Opc.Ua.Gds.Server
                 [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
                 internal sealed partial class TrustListOutOfDateBuilder
                 {
-                    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
                     internal sealed partial class UnsuppressMethodBuilder
                     {
                         /// <summary>

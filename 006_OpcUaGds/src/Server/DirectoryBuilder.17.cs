@@ -20,22 +20,6 @@ internal sealed partial class DirectoryBuilder
             {
                 internal sealed partial class PlaceInService2MethodBuilder
                 {
-                    /// <summary>
-                    /// OnCall with async handler taking typed input.
-                    /// </summary>
-                    public DirectoryBuilder.CertificateGroupsBuilder.DefaultHttpsGroupBuilder.CertificateExpiredBuilder.PlaceInService2MethodBuilder OnCall(
-                        Func<global::Opc.Ua.LocalizedText, CancellationToken, ValueTask> handler)
-                    {
-                        if (handler is null) throw new ArgumentNullException(nameof(handler));
-                        __node.OnCall(async (ISystemContext __ctx, MethodState __m, NodeId __oid, ArrayOf<Variant> __inputs, List<Variant> __outputs, CancellationToken __ct) =>
-                        {
-                            if (__inputs.Count < 1) return new ServiceResult(StatusCodes.BadArgumentsMissing);
-                            if (!__inputs[0].TryGetValue(out global::Opc.Ua.LocalizedText __testRejectionInfoArg)) return new ServiceResult(StatusCodes.BadInvalidArgument);
-                            await handler(__testRejectionInfoArg, __ct).ConfigureAwait(false);
-                            return ServiceResult.Good;
-                        });
-                        return this;
-                    }
                 }
 
                 [GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]

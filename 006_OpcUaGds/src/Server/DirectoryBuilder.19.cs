@@ -212,38 +212,6 @@ namespace Opc.Ua.Gds.Server
 
                     internal sealed partial class AddCommentMethodBuilder
                     {
-                        public AddCommentMethodBuilder OnCall(
-                            Func<ByteString, LocalizedText, CancellationToken, ValueTask> handler)
-                        {
-                            if (handler == null) throw new ArgumentNullException(nameof(handler));
-                            ((INodeBuilder)__node).OnCall(new GenericMethodCalledEventHandler2Async(async (
-                                __ctx,
-                                __m,
-                                __oid,
-                                __inputs,
-                                __outputs,
-                                __ct) =>
-                            {
-                                if (__inputs.Count < 2)
-                                {
-                                    return new ServiceResult(StatusCodes.BadArgumentsMissing);
-                                }
-
-                                if (!__inputs[0].TryGetValue(out ByteString certificate))
-                                {
-                                    return new ServiceResult(StatusCodes.BadInvalidArgument);
-                                }
-
-                                if (!__inputs[1].TryGetValue(out LocalizedText comment))
-                                {
-                                    return new ServiceResult(StatusCodes.BadInvalidArgument);
-                                }
-
-                                await handler(certificate, comment, __ct).ConfigureAwait(false);
-                                return ServiceResult.Good;
-                            }));
-                            return this;
-                        }
                     }
 
                     [GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]

@@ -326,39 +326,6 @@ namespace Opc.Ua.Gds.Server
 
         internal sealed partial class FinishRequestMethodBuilder
         {
-            public FinishRequestMethodBuilder OnCall(Func<NodeId, NodeId, CancellationToken, ValueTask<(ByteString certificate, ByteString privateKey, ArrayOf<ByteString> issuerCertificates)>> handler)
-            {
-                if (handler == null) throw new ArgumentNullException(nameof(handler));
-
-                ((INodeBuilder)__node).OnCall(HandleCallAsync);
-
-                async ValueTask<ServiceResult> HandleCallAsync(ISystemContext __ctx, MethodState __m, NodeId __oid, ArrayOf<Variant> __inputs, System.Collections.Generic.List<Variant> __outputs, CancellationToken __ct)
-                {
-                    if (__inputs.Count < 2)
-                    {
-                        return new ServiceResult(StatusCodes.BadArgumentsMissing);
-                    }
-
-                    NodeId applicationId;
-                    if (!__inputs[0].TryGetValue(out applicationId))
-                    {
-                        return new ServiceResult(StatusCodes.BadInvalidArgument);
-                    }
-
-                    NodeId requestId;
-                    if (!__inputs[1].TryGetValue(out requestId))
-                    {
-                        return new ServiceResult(StatusCodes.BadInvalidArgument);
-                    }
-
-                    var res2 = await handler(applicationId, requestId, __ct).ConfigureAwait(false);
-                    __outputs[0] = Variant.From(res2.certificate);
-                    __outputs[1] = Variant.From(res2.privateKey);
-                    __outputs[2] = Variant.From(res2.issuerCertificates);
-                    return ServiceResult.Good;
-                }
-                return this;
-            }
 
         }
 

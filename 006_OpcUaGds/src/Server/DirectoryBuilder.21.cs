@@ -4,7 +4,6 @@ namespace Opc.Ua.Gds.Server
     using System.CodeDom.Compiler;
     using System.Threading.Tasks;
     using Opc.Ua;
-    using Opc.Ua.Gds;
     using Opc.Ua.Server.Fluent;
 
     internal sealed partial class DirectoryBuilder
@@ -19,77 +18,12 @@ namespace Opc.Ua.Gds.Server
                     {
                         internal sealed partial class Unshelve2MethodBuilder
                         {
-                            /// <summary>
-                            /// Set the handler invoked when this method is called
-                            /// by a client.
-                            /// </summary>
-                            public Unshelve2MethodBuilder OnCall(
-                                Action<LocalizedText> handler)
-                            {
-                                if (handler == null)
-                                {
-                                    throw new ArgumentNullException(nameof(handler));
-                                }
 
-                                Builder.OnCall(
-                                    (__ctx, __m, __oid, __inputs, __outputs) =>
-                                    {
-                                        if (__inputs.Count < 1)
-                                        {
-                                            return new ServiceResult(
-                                                StatusCodes.BadArgumentsMissing);
-                                        }
-
-                                        if (!__inputs[0].TryGetValue(out LocalizedText reason))
-                                        {
-                                            return new ServiceResult(
-                                                StatusCodes.BadInvalidArgument);
-                                        }
-
-                                        handler(reason);
-                                        return ServiceResult.Good;
-                                    });
-                                return this;
-                            }
-
-                            /// <summary>
-                            /// Set the handler invoked when this method is called
-                            /// by a client (asynchronous).
-                            /// </summary>
-                            public Unshelve2MethodBuilder OnCall(
-                                Func<LocalizedText, System.Threading.CancellationToken, ValueTask> handler)
-                            {
-                                if (handler == null)
-                                {
-                                    throw new ArgumentNullException(nameof(handler));
-                                }
-
-                                Builder.OnCall(
-                                    async (__ctx, __m, __oid, __inputs, __outputs, __ct) =>
-                                    {
-                                        if (__inputs.Count < 1)
-                                        {
-                                            return new ServiceResult(
-                                                StatusCodes.BadArgumentsMissing);
-                                        }
-
-                                        if (!__inputs[0].TryGetValue(out LocalizedText reason))
-                                        {
-                                            return new ServiceResult(
-                                                StatusCodes.BadInvalidArgument);
-                                        }
-
-                                        await handler(reason, __ct).ConfigureAwait(false);
-                                        return ServiceResult.Good;
-                                    });
-                                return this;
-                            }
                         }
                     }
                 }
             }
 
-            [GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
             internal sealed partial class DefaultUserTokenGroupBuilder
             {
                 private readonly INodeBuilder<CertificateGroupState> __node;
@@ -320,27 +254,8 @@ namespace Opc.Ua.Gds.Server
                     }
                 }
 
-                [GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
                 internal sealed partial class CertificateExpiredBuilder
                 {
-                    private readonly INodeBuilder<CertificateExpirationAlarmState> __node;
-
-                    internal CertificateExpiredBuilder(INodeBuilder<CertificateExpirationAlarmState> node)
-                    {
-                        __node = node ?? throw new ArgumentNullException(nameof(node));
-                    }
-
-                    /// <summary>
-                    /// Gets the underlying node builder.
-                    /// </summary>
-                    public INodeBuilder<CertificateExpirationAlarmState> Builder
-                    {
-                        get
-                        {
-                            return __node;
-                        }
-                    }
-
                     /// <summary>
                     /// Gets the node being built.
                     /// </summary>

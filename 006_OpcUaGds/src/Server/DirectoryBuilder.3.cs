@@ -1,4 +1,5 @@
 #nullable enable
+using System;
 
 namespace Opc.Ua.Gds.Server;
 
@@ -12,110 +13,7 @@ internal sealed partial class DirectoryBuilder
     /// </summary>
     internal sealed partial class GetCertificatesMethodBuilder
     {
-        /// <summary>
-        /// Register a handler for method calls.
-        /// </summary>
-        /// <param name="handler">The synchronous call handler.</param>
-        /// <returns>This builder for chaining.</returns>
-        public GetCertificatesMethodBuilder OnCall(global::System.Func<global::Opc.Ua.NodeId, global::Opc.Ua.NodeId, (global::Opc.Ua.ArrayOf<global::Opc.Ua.NodeId>, global::Opc.Ua.ArrayOf<global::Opc.Ua.ByteString>)> handler)
-        {
-            // The null check runs at registration, so a missing handler fails during setup rather
-            // than on the first method call.
-            ArgumentNullException.ThrowIfNull(handler);
-            // The builder returned by the node's OnCall is discarded. Returning this keeps
-            // chaining on the typed method builder.
-            _ = __node.OnCall((global::Opc.Ua.ISystemContext? __ctx,
-                global::Opc.Ua.MethodState __m,
-                global::Opc.Ua.NodeId? __oid,
-                global::Opc.Ua.ArrayOf<global::Opc.Ua.Variant> __inputs,
-                global::System.Collections.Generic.List<global::Opc.Ua.Variant> __outputs) =>
-            {
-                // Only too few inputs is rejected, with BadArgumentsMissing. Extra inputs after
-                // the second are ignored. This check also guards the indexing of inputs 0 and 1
-                // below, so it must grow with any added argument.
-                if (__inputs.Count < 2)
-                {
-                    return new global::Opc.Ua.ServiceResult(global::Opc.Ua.StatusCodes.BadArgumentsMissing);
-                }
 
-                // Checks run in argument order and stop at the first input whose Variant does not
-                // hold a NodeId. In that case the handler is never called and no output is
-                // written. BadInvalidArgument does not say which argument failed.
-                if (!__inputs[0].TryGetValue(out global::Opc.Ua.NodeId __v0))
-                {
-                    return new global::Opc.Ua.ServiceResult(global::Opc.Ua.StatusCodes.BadInvalidArgument);
-                }
-
-                if (!__inputs[1].TryGetValue(out global::Opc.Ua.NodeId __v1))
-                {
-                    return new global::Opc.Ua.ServiceResult(global::Opc.Ua.StatusCodes.BadInvalidArgument);
-                }
-
-                (global::Opc.Ua.ArrayOf<global::Opc.Ua.NodeId>, global::Opc.Ua.ArrayOf<global::Opc.Ua.ByteString>) __result = handler(__v0, __v1);
-
-                // Indexed assignment replaces an existing slot and never appends. The outputs list
-                // must already hold at least two entries when the call arrives. A shorter list
-                // throws ArgumentOutOfRangeException here, after the handler has already run.
-                __outputs[0] = global::Opc.Ua.Variant.From(__result.Item1);
-                __outputs[1] = global::Opc.Ua.Variant.From(__result.Item2);
-
-                // Exceptions from the handler are not caught in this lambda, so they leave it
-                // before either output is set. Good is returned only after both outputs are
-                // written.
-                return global::Opc.Ua.ServiceResult.Good;
-            });
-            return this;
-        }
-
-        /// <summary>
-        /// Register an async handler for method calls that returns a result.
-        /// </summary>
-        /// <param name="handler">The asynchronous call handler returning a result.</param>
-        /// <returns>This builder for chaining.</returns>
-        public GetCertificatesMethodBuilder OnCall(global::System.Func<global::Opc.Ua.NodeId, global::Opc.Ua.NodeId, global::System.Threading.CancellationToken, global::System.Threading.Tasks.ValueTask<(global::Opc.Ua.ArrayOf<global::Opc.Ua.NodeId>, global::Opc.Ua.ArrayOf<global::Opc.Ua.ByteString>)>> handler)
-        {
-            ArgumentNullException.ThrowIfNull(handler);
-            // The wrapper passes the call's cancellation token through to the handler. The
-            // argument checks themselves do not observe it.
-            _ = __node.OnCall(async (global::Opc.Ua.ISystemContext? __ctx,
-                global::Opc.Ua.MethodState __m,
-                global::Opc.Ua.NodeId? __oid,
-                global::Opc.Ua.ArrayOf<global::Opc.Ua.Variant> __inputs,
-                global::System.Collections.Generic.List<global::Opc.Ua.Variant> __outputs,
-                global::System.Threading.CancellationToken __ct) =>
-            {
-                // The same rules apply as in the synchronous path: fewer than two inputs gives
-                // BadArgumentsMissing, and surplus inputs are ignored.
-                if (__inputs.Count < 2)
-                {
-                    return new global::Opc.Ua.ServiceResult(global::Opc.Ua.StatusCodes.BadArgumentsMissing);
-                }
-
-                // A type mismatch returns before the handler is awaited, so no asynchronous work
-                // starts for a malformed call.
-                if (!__inputs[0].TryGetValue(out global::Opc.Ua.NodeId __v0))
-                {
-                    return new global::Opc.Ua.ServiceResult(global::Opc.Ua.StatusCodes.BadInvalidArgument);
-                }
-
-                if (!__inputs[1].TryGetValue(out global::Opc.Ua.NodeId __v1))
-                {
-                    return new global::Opc.Ua.ServiceResult(global::Opc.Ua.StatusCodes.BadInvalidArgument);
-                }
-
-                (global::Opc.Ua.ArrayOf<global::Opc.Ua.NodeId>, global::Opc.Ua.ArrayOf<global::Opc.Ua.ByteString>) __result
-                    = await handler(__v0, __v1, __ct).ConfigureAwait(false);
-
-                // The outputs list must already have two slots, as in the synchronous path.
-                // Because of ConfigureAwait(false), this write may run on a thread-pool thread
-                // instead of the caller's context.
-                __outputs[0] = global::Opc.Ua.Variant.From(__result.Item1);
-                __outputs[1] = global::Opc.Ua.Variant.From(__result.Item2);
-
-                return global::Opc.Ua.ServiceResult.Good;
-            });
-            return this;
-        }
     }
 
     /// <summary>
@@ -150,7 +48,7 @@ internal sealed partial class DirectoryBuilder
             ArgumentNullException.ThrowIfNull(handler);
             _ = __node.OnCall((global::Opc.Ua.ISystemContext? __ctx,
                 global::Opc.Ua.MethodState __m,
-                global::Opc.Ua.NodeId? __oid,
+                global::Opc.Ua.NodeId __oid,
                 global::Opc.Ua.ArrayOf<global::Opc.Ua.Variant> __inputs,
                 global::System.Collections.Generic.List<global::Opc.Ua.Variant> __outputs) =>
             {
@@ -191,7 +89,7 @@ internal sealed partial class DirectoryBuilder
             ArgumentNullException.ThrowIfNull(handler);
             _ = __node.OnCall(async (global::Opc.Ua.ISystemContext? __ctx,
                 global::Opc.Ua.MethodState __m,
-                global::Opc.Ua.NodeId? __oid,
+                global::Opc.Ua.NodeId __oid,
                 global::Opc.Ua.ArrayOf<global::Opc.Ua.Variant> __inputs,
                 global::System.Collections.Generic.List<global::Opc.Ua.Variant> __outputs,
                 global::System.Threading.CancellationToken __ct) =>
@@ -252,7 +150,7 @@ internal sealed partial class DirectoryBuilder
             ArgumentNullException.ThrowIfNull(handler);
             _ = __node.OnCall((global::Opc.Ua.ISystemContext? __ctx,
                 global::Opc.Ua.MethodState __m,
-                global::Opc.Ua.NodeId? __oid,
+                global::Opc.Ua.NodeId __oid,
                 global::Opc.Ua.ArrayOf<global::Opc.Ua.Variant> __inputs,
                 global::System.Collections.Generic.List<global::Opc.Ua.Variant> __outputs) =>
             {
@@ -325,7 +223,7 @@ internal sealed partial class DirectoryBuilder
             ArgumentNullException.ThrowIfNull(handler);
             _ = __node.OnCall(async (global::Opc.Ua.ISystemContext? __ctx,
                 global::Opc.Ua.MethodState __m,
-                global::Opc.Ua.NodeId? __oid,
+                global::Opc.Ua.NodeId __oid,
                 global::Opc.Ua.ArrayOf<global::Opc.Ua.Variant> __inputs,
                 global::System.Collections.Generic.List<global::Opc.Ua.Variant> __outputs,
                 global::System.Threading.CancellationToken __ct) =>
@@ -421,7 +319,7 @@ internal sealed partial class DirectoryBuilder
             ArgumentNullException.ThrowIfNull(handler);
             _ = __node.OnCall((global::Opc.Ua.ISystemContext? __ctx,
                 global::Opc.Ua.MethodState __m,
-                global::Opc.Ua.NodeId? __oid,
+                global::Opc.Ua.NodeId __oid,
                 global::Opc.Ua.ArrayOf<global::Opc.Ua.Variant> __inputs,
                 global::System.Collections.Generic.List<global::Opc.Ua.Variant> __outputs) =>
             {
@@ -466,10 +364,10 @@ internal sealed partial class DirectoryBuilder
 
                 (global::Opc.Ua.DateTimeUtc, global::Opc.Ua.ArrayOf<global::Opc.Ua.ServerOnNetwork>) __result = handler(__v0, __v1, __v2, __v3, __v4, __v5);
 
-                // Two outputs are written, both with From, so the outputs list needs at least two
-                // slots. Item1 goes to output 0 and Item2 to output 1.
+                // Two outputs are written, the array of structures with FromStructure, so the outputs
+                // list needs at least two slots. Item1 goes to output 0 and Item2 to output 1.
                 __outputs[0] = global::Opc.Ua.Variant.From(__result.Item1);
-                __outputs[1] = global::Opc.Ua.Variant.From(__result.Item2);
+                __outputs[1] = global::Opc.Ua.Variant.FromStructure(__result.Item2);
 
                 return global::Opc.Ua.ServiceResult.Good;
             });
@@ -486,7 +384,7 @@ internal sealed partial class DirectoryBuilder
             ArgumentNullException.ThrowIfNull(handler);
             _ = __node.OnCall(async (global::Opc.Ua.ISystemContext? __ctx,
                 global::Opc.Ua.MethodState __m,
-                global::Opc.Ua.NodeId? __oid,
+                global::Opc.Ua.NodeId __oid,
                 global::Opc.Ua.ArrayOf<global::Opc.Ua.Variant> __inputs,
                 global::System.Collections.Generic.List<global::Opc.Ua.Variant> __outputs,
                 global::System.Threading.CancellationToken __ct) =>
@@ -534,7 +432,7 @@ internal sealed partial class DirectoryBuilder
                 // These writes happen only after the awaited handler succeeds. They follow the
                 // same tuple-to-slot order as the synchronous handler.
                 __outputs[0] = global::Opc.Ua.Variant.From(__result.Item1);
-                __outputs[1] = global::Opc.Ua.Variant.From(__result.Item2);
+                __outputs[1] = global::Opc.Ua.Variant.FromStructure(__result.Item2);
 
                 return global::Opc.Ua.ServiceResult.Good;
             });

@@ -7,13 +7,11 @@ using Opc.Ua.Server.Fluent;
 
 namespace Opc.Ua.Gds.Server
 {
-    [GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
     internal sealed partial class DirectoryBuilder
     {
         /// <summary>
         /// Fluent builder helper for CertificateGroupsObject.
         /// </summary>
-        [GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
         internal sealed partial class CertificateGroupsBuilder
         {
             private readonly INodeBuilder<CertificateGroupFolderState> __node;
@@ -44,7 +42,6 @@ namespace Opc.Ua.Gds.Server
             /// <summary>
             /// Fluent builder helper for DefaultApplicationGroup.
             /// </summary>
-            [GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
             internal sealed partial class DefaultApplicationGroupBuilder
             {
                 private readonly INodeBuilder<CertificateGroupState> __node;

@@ -303,7 +303,7 @@ namespace Opc.Ua.Gds.Server
                         }
 
                         [global::System.CodeDom.Compiler.GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
-                        internal sealed class TimedShelve2MethodBuilder
+                        internal sealed partial class TimedShelve2MethodBuilder
                         {
                             private readonly global::Opc.Ua.Server.Fluent.INodeBuilder<global::Opc.Ua.MethodState> __node;
 

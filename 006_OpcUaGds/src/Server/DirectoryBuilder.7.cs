@@ -8,16 +8,12 @@ using Opc.Ua.Server;
 using Opc.Ua.Server.Fluent;
 namespace Opc.Ua.Gds.Server
 {
-    [GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
     internal sealed partial class DirectoryBuilder
     {
-        [GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
         internal sealed partial class CertificateGroupsBuilder
         {
-            [GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
             internal sealed partial class DefaultApplicationGroupBuilder
             {
-                [GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
                 internal sealed partial class CertificateExpiredBuilder
                 {
                     public RemoveFromServiceMethodBuilder RemoveFromService

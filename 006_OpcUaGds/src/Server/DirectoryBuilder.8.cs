@@ -21,23 +21,6 @@ namespace Opc.Ua.Gds.Server
 /// </summary>
                     internal sealed partial class ConfirmMethodBuilder
                     {
-                        /// <summary>
-                        /// Sets the handler for Confirm.
-                        /// </summary>
-                        /// <param name="handler">The handler delegate.</param>
-                        public ConfirmMethodBuilder OnCall(Func<ByteString, Opc.Ua.LocalizedText, CancellationToken, ValueTask> handler)
-                        {
-                            if (handler == null) { throw new ArgumentNullException(nameof(handler)); }
-                            __node.OnCall(async (__ctx, __m, __oid, __inputs, __outputs, __ct) =>
-                            {
-                                if (__inputs.Count < 2) { return new ServiceResult(StatusCodes.BadArgumentsMissing); }
-                                if (!__inputs[0].TryGetValue(out ByteString certificate)) { return new ServiceResult(StatusCodes.BadInvalidArgument); }
-                                if (!__inputs[1].TryGetValue(out Opc.Ua.LocalizedText reason)) { return new ServiceResult(StatusCodes.BadInvalidArgument); }
-                                await handler(certificate, reason, __ct).ConfigureAwait(false);
-                                return ServiceResult.Good;
-                            });
-                            return this;
-                        }
                     }
 
                     /// <summary>

@@ -16,8 +16,6 @@ namespace Opc.Ua.Gds.Server
                 {
                     internal sealed partial class PlaceInServiceMethodBuilder
                     {
-                        private readonly global::Opc.Ua.Server.Fluent.INodeBuilder<global::Opc.Ua.MethodState> __node;
-
                         public global::Opc.Ua.Server.Fluent.INodeBuilder<global::Opc.Ua.MethodState> Builder => __node;
 
                         public global::Opc.Ua.MethodState Node => __node.Node;

@@ -627,7 +627,6 @@ namespace Opc.Ua.Gds.Server
                 /// <summary>
                 /// Builder for the TrustListOutOfDate Node (alarm).
                 /// </summary>
-                [System.CodeDom.Compiler.GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
                 internal sealed partial class TrustListOutOfDateBuilder
                 {
                     readonly INodeBuilder<TrustListOutOfDateAlarmState> __node;

@@ -526,47 +526,6 @@ namespace Opc.Ua.Gds.Server
 
                         internal sealed partial class TimedShelve2MethodBuilder
                         {
-                            /// <summary>
-                            ///     Sets handler to execute for 'Call' request.
-                            /// </summary>
-                            public TimedShelve2MethodBuilder OnCall(Func<Double, LocalizedText, CancellationToken, ValueTask> handler)
-                            {
-                                // A null handler is rejected when it is registered, not later on
-                                // the first call.
-                                if (handler == null) throw new ArgumentNullException(nameof(handler));
-
-                                // Registers an asynchronous call handler on the wrapped method
-                                // node. The system context, method, object id and output list are
-                                // not passed to the user handler.
-                                __node.OnCall(
-                                    async (ISystemContext __ctx, MethodState __m, NodeId __oid, ArrayOf<Variant> __inputs, List<Variant> __outputs, CancellationToken __ct) =>
-                                    {
-                                        // Both inputs must be present before either is converted.
-                                        // With fewer than two, the call ends with
-                                        // BadArgumentsMissing and the handler is never run. Inputs
-                                        // past the second are ignored.
-                                        if (__inputs.Count < 2) return new ServiceResult(StatusCodes.BadArgumentsMissing);
-                                        double shelvingTime;
-                                        // The first input must hold a Double. Any other content
-                                        // ends the call with BadInvalidArgument before the second
-                                        // input is looked at.
-                                        if (!__inputs[0].TryGetValue(out shelvingTime)) return new ServiceResult(StatusCodes.BadInvalidArgument);
-                                        LocalizedText shelvingTimes = default;
-                                        // The second input is read as LocalizedText into a
-                                        // default-initialised local. A failed read also yields
-                                        // BadInvalidArgument, so the handler only ever receives
-                                        // two converted values.
-                                        if (!__inputs[1].TryGetValue(ref shelvingTimes)) return new ServiceResult(StatusCodes.BadInvalidArgument);
-                                        // The request's cancellation token is passed through. An
-                                        // exception from the handler is not caught in this lambda,
-                                        // and Good is returned only after the handler completes.
-                                        // No outputs are written.
-                                        await handler(shelvingTime, shelvingTimes, __ct).ConfigureAwait(false);
-                                        return Opc.Ua.ServiceResult.Good;
-                                    });
-
-                                return this;
-                            }
 
                         }
                     }

@@ -152,7 +152,7 @@ namespace Opc.Ua.Gds.Server
                                     {
                                         return new ServiceResult(StatusCodes.BadArgumentsMissing);
                                     }
-                                    if (!__inputs[0].TryGetValue(out LocalizedText? reason))
+                                    if (!__inputs[0].TryGetValue(out LocalizedText reason))
                                     {
                                         return new ServiceResult(StatusCodes.BadInvalidArgument);
                                     }
@@ -186,7 +186,7 @@ namespace Opc.Ua.Gds.Server
                                     {
                                         return new ServiceResult(StatusCodes.BadArgumentsMissing);
                                     }
-                                    if (!__inputs[0].TryGetValue(out LocalizedText? reason))
+                                    if (!__inputs[0].TryGetValue(out LocalizedText reason))
                                     {
                                         return new ServiceResult(StatusCodes.BadInvalidArgument);
                                     }
@@ -316,7 +316,7 @@ namespace Opc.Ua.Gds.Server
                                     {
                                         return new ServiceResult(StatusCodes.BadArgumentsMissing);
                                     }
-                                    if (!__inputs[0].TryGetValue(out LocalizedText? reason))
+                                    if (!__inputs[0].TryGetValue(out LocalizedText reason))
                                     {
                                         return new ServiceResult(StatusCodes.BadInvalidArgument);
                                     }
@@ -350,7 +350,7 @@ namespace Opc.Ua.Gds.Server
                                     {
                                         return new ServiceResult(StatusCodes.BadArgumentsMissing);
                                     }
-                                    if (!__inputs[0].TryGetValue(out LocalizedText? reason))
+                                    if (!__inputs[0].TryGetValue(out LocalizedText reason))
                                     {
                                         return new ServiceResult(StatusCodes.BadInvalidArgument);
                                     }

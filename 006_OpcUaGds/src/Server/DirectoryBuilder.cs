@@ -4,7 +4,6 @@ namespace Opc.Ua.Gds.Server;
 /// <summary>
 /// Fluent builder for <see cref="CertificateDirectoryState"/> node.
 /// </summary>
-[global::System.CodeDom.Compiler.GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
 internal sealed partial class DirectoryBuilder
 {
     /// <summary>
@@ -12,7 +11,7 @@ internal sealed partial class DirectoryBuilder
     /// </summary>
     /// <param name="node">The node builder to wrap.</param>
     /// <exception cref="global::System.ArgumentNullException"><paramref name="node"/> is null.</exception>
-    internal DirectoryBuilder(global::Opc.Ua.Server.Fluent.INodeBuilder<global::Opc.Ua.Gds.Server.CertificateDirectoryState> node)
+    internal DirectoryBuilder(global::Opc.Ua.Server.Fluent.INodeBuilder<global::Opc.Ua.Gds.CertificateDirectoryState> node)
     {
         // Every property dereferences __node, so this check is the only guard against wrapping a
         // null builder.
@@ -22,17 +21,17 @@ internal sealed partial class DirectoryBuilder
     /// <summary>
     /// The field is readonly, so a builder always wraps the same node for its whole lifetime.
     /// </summary>
-    private readonly global::Opc.Ua.Server.Fluent.INodeBuilder<global::Opc.Ua.Gds.Server.CertificateDirectoryState> __node;
+    private readonly global::Opc.Ua.Server.Fluent.INodeBuilder<global::Opc.Ua.Gds.CertificateDirectoryState> __node;
 
     /// <summary>
     /// Gets the underlying node builder.
     /// </summary>
-    public global::Opc.Ua.Server.Fluent.INodeBuilder<global::Opc.Ua.Gds.Server.CertificateDirectoryState> Builder => __node;
+    public global::Opc.Ua.Server.Fluent.INodeBuilder<global::Opc.Ua.Gds.CertificateDirectoryState> Builder => __node;
 
     /// <summary>
     /// Gets the underlying typed node.
     /// </summary>
-    public global::Opc.Ua.Gds.Server.CertificateDirectoryState Node => __node.Node;
+    public global::Opc.Ua.Gds.CertificateDirectoryState Node => __node.Node;
 
     /// <summary>
     /// Gets a builder for the 'Applications' child node.

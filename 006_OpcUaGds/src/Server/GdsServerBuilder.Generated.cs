@@ -23,7 +23,6 @@ namespace Opc.Ua.Gds.Server
     /// Provides fluent configuration of the node with automatic
     /// bindings to ICertificateGroupsMethods if implemented.
     /// </summary>
-    [System.CodeDom.Compiler.GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
     internal sealed partial class DirectoryBuilder
     {
         /// <summary>
@@ -31,7 +30,6 @@ namespace Opc.Ua.Gds.Server
         /// Provides fluent configuration of the node with automatic
         /// bindings to ICertificateGroupsMethods if implemented.
         /// </summary>
-        [System.CodeDom.Compiler.GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
         internal sealed partial class CertificateGroupsBuilder
         {
             /// <summary>
@@ -39,7 +37,6 @@ namespace Opc.Ua.Gds.Server
             /// Provides fluent configuration of the node with automatic
             /// bindings to IDefaultApplicationGroupMethods if implemented.
             /// </summary>
-            [System.CodeDom.Compiler.GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
             internal sealed partial class DefaultApplicationGroupBuilder
             {
                 /// <summary>
@@ -47,7 +44,6 @@ namespace Opc.Ua.Gds.Server
                 /// Provides fluent configuration of the method node with automatic
                 /// bindings to IDefaultApplicationGroupMethods if implemented.
                 /// </summary>
-                [System.CodeDom.Compiler.GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
                 internal sealed partial class TrustListOutOfDateBuilder
                 {
                     /// <summary>
@@ -653,7 +649,6 @@ namespace Opc.Ua.Gds.Server
                     /// Provides fluent configuration of the Method with automatic
                     /// bindings to IDefaultApplicationGroupMethods if implemented.
                     /// </summary>
-                    [System.CodeDom.Compiler.GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
                     internal sealed partial class ConfirmMethodBuilder
                     {
                         /// <summary>

@@ -11,88 +11,38 @@ namespace Opc.Ua.Gds.Server
     /// <summary>
     /// A builder for a DirectoryType instance.
     /// </summary>
-    [global::System.CodeDom.Compiler.GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
     internal sealed partial class DirectoryBuilder
     {
         #region CertificateGroupsBuilder Sub-Type
         /// <summary>
         /// A builder for a CertificateGroupFolderType instance.
         /// </summary>
-        [global::System.CodeDom.Compiler.GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
         internal sealed partial class CertificateGroupsBuilder
         {
             #region DefaultHttpsGroupBuilder Sub-Type
             /// <summary>
             /// A builder for a CertificateGroupType instance.
             /// </summary>
-            [global::System.CodeDom.Compiler.GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
             internal sealed partial class DefaultHttpsGroupBuilder
             {
                 #region CertificateExpiredBuilder Sub-Type
                 /// <summary>
                 /// A builder for a CertificateExpirationAlarmType instance.
                 /// </summary>
-                [global::System.CodeDom.Compiler.GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
                 internal sealed partial class CertificateExpiredBuilder
                 {
                     #region ShelvingStateBuilder Sub-Type
                     /// <summary>
                     /// A builder for a ShelvedStateMachineType instance.
                     /// </summary>
-                    [global::System.CodeDom.Compiler.GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
                     internal sealed partial class ShelvingStateBuilder
                     {
                         #region Unshelve2MethodBuilder Sub-Type
                         /// <summary>
                         /// A builder for a MethodState instance.
                         /// </summary>
-                        [global::System.CodeDom.Compiler.GeneratedCode("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
                         internal sealed partial class Unshelve2MethodBuilder
                         {
-                            /// <summary>
-                            /// Wires an asynchronous handler for this method and passes the
-                            /// server's cancellation token straight through to it. Returns the same
-                            /// builder so that further configuration can be chained.
-                            /// </summary>
-                            public DirectoryBuilder.CertificateGroupsBuilder.DefaultHttpsGroupBuilder.CertificateExpiredBuilder.ShelvingStateBuilder.Unshelve2MethodBuilder OnCall(Func<global::Opc.Ua.LocalizedText, CancellationToken, ValueTask> handler)
-
-                            {
-                                // A missing handler fails here, when the method is wired, rather
-                                // than on the first client call.
-                                if (handler == null) { throw new ArgumentNullException(nameof(handler)); }
-
-                                __node.OnCall(async (__ctx, __m, __oid, __inputs, __outputs, __ct) =>
-                                {
-                                    // Only a lower bound is checked. A call with no inputs is
-                                    // rejected before any indexing, and inputs after the first are
-                                    // accepted but never read.
-                                    if (__inputs.Count < 1)
-                                    {
-                                        return new ServiceResult(StatusCodes.BadArgumentsMissing);
-                                    }
-
-                                    Variant __value0 = __inputs[0];
-                                    // If the first input does not hold a LocalizedText, the call
-                                    // ends with BadInvalidArgument and the handler is not run.
-                                    if (!__value0.TryGetValue(out global::Opc.Ua.LocalizedText? shelvingTime))
-                                    {
-                                        return new ServiceResult(StatusCodes.BadInvalidArgument);
-                                    }
-
-                                    // The null-forgiving operator only quiets the compiler's
-                                    // nullable analysis and adds no run-time check. The handler
-                                    // receives whatever value TryGetValue produced. An exception
-                                    // thrown by the handler is not caught in this lambda.
-                                    await handler(shelvingTime!, __ct).ConfigureAwait(false);
-                                    // Good is reported only after the handler's task has
-                                    // completed. The handler can change the outcome only by
-                                    // throwing.
-                                    return ServiceResult.Good;
-                                }
-                                );
-
-                                return this;
-                            }
                         }
                         #endregion
                     }
@@ -313,7 +263,7 @@ namespace Opc.Ua.Gds.Server
                                 // type returns BadInvalidArgument before the flag at index 1 is
                                 // examined.
                                 Variant __value0 = __inputs[0];
-                                if (!__value0.TryGetValue(out global::Opc.Ua.ByteString? certificateData))
+                                if (!__value0.TryGetValue(out global::Opc.Ua.ByteString certificateData))
                                 {
                                     return new ServiceResult(StatusCodes.BadInvalidArgument);
                                 }
@@ -361,7 +311,7 @@ namespace Opc.Ua.Gds.Server
                                 }
 
                                 Variant __value0 = __inputs[0];
-                                if (!__value0.TryGetValue(out global::Opc.Ua.ByteString? certificateData))
+                                if (!__value0.TryGetValue(out global::Opc.Ua.ByteString certificateData))
                                 {
                                     return new ServiceResult(StatusCodes.BadInvalidArgument);
                                 }

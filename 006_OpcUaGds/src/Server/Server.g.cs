@@ -18,39 +18,6 @@ namespace Opc.Ua.Gds.Server
                 {
                     internal sealed partial class AddCommentMethodBuilder
                     {
-                        /// <summary>
-                        /// Sets the handler called for <see cref="global::Opc.Ua.CertificateExpiredState.AddComment"/>.
-                        /// </summary>
-                        /// <param name="handler">Handler implementing the method logic.</param>
-                        public AddCommentMethodBuilder OnCall(global::System.Func<global::Opc.Ua.ByteString, global::Opc.Ua.LocalizedText, global::System.Threading.CancellationToken, global::System.Threading.Tasks.ValueTask> handler)
-                        {
-                            if (handler == null)
-                            {
-                                throw new global::System.ArgumentNullException(nameof(handler));
-                            }
-
-                            async global::System.Threading.Tasks.ValueTask<global::Opc.Ua.ServiceResult> OnMethodCalledAsync(global::Opc.Ua.ISystemContext __ctx, global::Opc.Ua.MethodState __m, global::Opc.Ua.NodeId __oid, global::Opc.Ua.ArrayOf<global::Opc.Ua.Variant> __inputs, global::System.Collections.Generic.List<global::Opc.Ua.Variant> __outputs, global::System.Threading.CancellationToken __ct)
-                            {
-                                if (__inputs.Count < 2)
-                                {
-                                    return new global::Opc.Ua.ServiceResult(global::Opc.Ua.StatusCodes.BadArgumentsMissing);
-                                }
-                                if (!__inputs[0].TryGetValue(out global::Opc.Ua.ByteString cert))
-                                {
-                                    return new global::Opc.Ua.ServiceResult(global::Opc.Ua.StatusCodes.BadInvalidArgument);
-                                }
-                                if (!__inputs[1].TryGetValue(out global::Opc.Ua.LocalizedText comment))
-                                {
-                                    return new global::Opc.Ua.ServiceResult(global::Opc.Ua.StatusCodes.BadInvalidArgument);
-                                }
-
-                                await handler(cert, comment, __ct).ConfigureAwait(false);
-                                return global::Opc.Ua.ServiceResult.Good;
-                            };
-
-                            ((INodeBuilder)__node).OnCall(new global::Opc.Ua.GenericMethodCalledEventHandler2Async(OnMethodCalledAsync));
-                            return this;
-                        }
                     }
 
                     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Opc.Ua.SourceGeneration.Core", "2.0.3.0")]
