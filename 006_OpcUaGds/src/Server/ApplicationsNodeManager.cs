@@ -86,6 +86,7 @@ namespace Opc.Ua.Gds.Server
             CertificateDirectoryState directory = nodes.OfType<CertificateDirectoryState>().Single(n => n.NodeId == directoryId);
             BindDirectory(directory);
             BindCertificateGroups(context, directory);
+            BindCredentialServices(context, nodes);
             m_directory = directory;
             return nodes;
         }
