@@ -16,7 +16,8 @@ namespace Opc.Ua.Server
         ITimeProviderProvider,
         IServerEndpointRegistryProvider,
         IServerServiceLevelControl,
-        IServerServiceLevelControlRevocation
+        IServerServiceLevelControlRevocation,
+        AliasNames.IAliasNameStoreRegistryProvider
     {
         private readonly Lock m_lock = new();
         private Action<byte>? m_serviceLevelWriter;
@@ -75,6 +76,9 @@ namespace Opc.Ua.Server
 
         /// <inheritdoc/>
         public TimeProvider TimeProvider { get; } = TimeProvider.System;
+
+        /// <inheritdoc/>
+        public AliasNames.IAliasNameStoreRegistry AliasNameStoreRegistry { get; } = new AliasNames.AliasNameStoreRegistry();
 
         /// <inheritdoc/>
         public ArrayOf<EndpointDescription> ServerEndpoints { get; internal set; }

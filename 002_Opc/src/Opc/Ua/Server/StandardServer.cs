@@ -152,9 +152,21 @@ namespace Opc.Ua.Server
             ArrayOf<string> baseAddresses = configuration.ServerConfiguration?.BaseAddresses ?? default;
             if (baseAddresses.Count > 0)
             {
+                // Secured channels take the application certificate (the listeners keep this
+                // reference) and check client certificates against the peer trust list.
+                CertificateEntry? certificate = configuration.CertificateManager?.AcquireApplicationCertificateByType(NodeId.Null);
+                var validator = configuration.CertificateManager as ICertificateValidatorEx;
+                ArrayOf<EndpointDescription> descriptions = CreateEndpointDescriptions(configuration, baseAddresses);
+                foreach (EndpointDescription description in descriptions)
+                {
+                    description.ServerCertificate = certificate == null ? ByteString.Null : ByteString.From(certificate.Certificate.RawData);
+                }
                 server.ServerEndpoints = StartListeners(new TransportListenerSettings
                 {
-                    Descriptions = CreateEndpointDescriptions(configuration, baseAddresses),
+                    Descriptions = descriptions,
+                    Quotas = configuration.TransportQuotas ?? new TransportQuotas(),
+                    ServerCertificate = certificate?.Certificate.AsX509Certificate2(),
+                    CertificateValidator = validator == null ? null : (client, ct) => new ValueTask(validator.ValidateAsync(Opc.Ua.Security.Certificates.Certificate.FromRawData(client.RawData), ct)),
                     MessageContext = messageContext,
                     MaxChannelCount = configuration.ServerConfiguration?.MaxChannelCount ?? 0
                 });
