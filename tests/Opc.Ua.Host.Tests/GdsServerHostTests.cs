@@ -1,0 +1,70 @@
+using System;
+using System.IO;
+using System.Threading.Tasks;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
+using Opc.Ua.Client;
+using Opc.Ua.Configuration;
+using Opc.Ua.Gds.Server.Host;
+using StandardServer = Opc.Ua.Server.StandardServer;
+
+namespace Opc.Ua.Host.Tests
+{
+    /// <summary>
+    /// The server program's host, started in-process, serves a session over opc.tcp.
+    /// </summary>
+    public sealed class GdsServerHostTests : IDisposable
+    {
+        private readonly string m_root = Path.Combine(Path.GetTempPath(), "host-tests-" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose()
+        {
+            Directory.Delete(m_root, true);
+        }
+
+        [Fact]
+        public async Task SecuredSessionReadsTheServerStatusOfTheHostedServer()
+        {
+            using IHost host = GdsServerHost.CreateBuilder(
+            [
+                "--OpcUa:EndpointUrls:0=opc.tcp://localhost:0",
+                "--OpcUa:PkiRoot=" + Path.Combine(m_root, "server")
+            ]).Build();
+            await host.StartAsync();
+            try
+            {
+                Uri url = host.Services.GetRequiredService<StandardServer>().TransportListeners[0].EndpointUrl;
+                var client = new ApplicationInstance(TelemetryContext.Null) { ApplicationName = "Host tests", ApplicationType = ApplicationType.Client };
+                ApplicationConfiguration configuration = client.CreateApplicationConfiguration("urn:localhost:host-tests", Path.Combine(m_root, "client"));
+                configuration.SecurityConfiguration.AutoAcceptUntrustedCertificates = true;
+                Assert.True(await client.CheckApplicationInstanceCertificatesAsync(true));
+
+                ISession session = await new DefaultSessionFactory(TelemetryContext.Null).CreateAsync(
+                    configuration,
+                    new ConfiguredEndpoint(null, new EndpointDescription
+                    {
+                        EndpointUrl = url.ToString(),
+                        SecurityMode = MessageSecurityMode.SignAndEncrypt,
+                        SecurityPolicyUri = SecurityPolicies.Basic256Sha256
+                    }),
+                    true,
+                    false,
+                    "Host tests",
+                    60000,
+                    null,
+                    default);
+                await using (session)
+                {
+                    DataValue value = await session.ReadValueAsync(VariableIds.Server_ServerStatus);
+                    Assert.True(value.WrappedValue.TryGetStructure(out ServerStatusDataType status));
+                    Assert.Equal(ServerState.Running, status.State);
+                    await session.CloseAsync(5000, true);
+                }
+            }
+            finally
+            {
+                await host.StopAsync();
+            }
+        }
+    }
+}
