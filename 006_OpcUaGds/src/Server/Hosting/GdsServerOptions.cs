@@ -72,16 +72,20 @@ namespace Opc.Ua.Gds.Server.Hosting
         public IList<OpcUaUserTokenPolicy> UserTokenPolicies { get; set; } = new List<OpcUaUserTokenPolicy>();
 
         /// <summary>
-        /// Copies the server settings to the options of the server the GDS runs in.
+        /// Copies the server settings to the options of the server the GDS runs in; names, paths
+        /// and lists the GDS settings leave unset keep the server's values.
         /// </summary>
         internal void ApplyTo(OpcUaServerOptions server)
         {
-            server.ApplicationName = ApplicationName;
-            server.ApplicationUri = ApplicationUri;
-            server.ProductUri = ProductUri;
-            server.SubjectName = SubjectName;
-            server.EndpointUrls = new List<string>(EndpointUrls);
-            server.PkiRoot = PkiRoot;
+            server.ApplicationName = ApplicationName ?? server.ApplicationName;
+            server.ApplicationUri = ApplicationUri ?? server.ApplicationUri;
+            server.ProductUri = ProductUri ?? server.ProductUri;
+            server.SubjectName = SubjectName ?? server.SubjectName;
+            if (EndpointUrls.Count > 0)
+            {
+                server.EndpointUrls = new List<string>(EndpointUrls);
+            }
+            server.PkiRoot = PkiRoot ?? server.PkiRoot;
             server.AutoAcceptUntrustedCertificates = AutoAcceptUntrustedCertificates;
             server.DiagnosticsEnabled = DiagnosticsEnabled;
             server.ServeClientsDuringStartupTasks = ServeClientsDuringStartupTasks;
@@ -89,8 +93,11 @@ namespace Opc.Ua.Gds.Server.Hosting
             server.MaxArrayLength = MaxArrayLength;
             server.IncludeSignAndEncryptPolicies = IncludeSignAndEncryptPolicies;
             server.IncludeUnsecurePolicyNone = IncludeUnsecurePolicyNone;
-            server.ReverseConnect = ReverseConnect;
-            server.UserTokenPolicies = new List<OpcUaUserTokenPolicy>(UserTokenPolicies);
+            server.ReverseConnect = ReverseConnect ?? server.ReverseConnect;
+            if (UserTokenPolicies.Count > 0)
+            {
+                server.UserTokenPolicies = new List<OpcUaUserTokenPolicy>(UserTokenPolicies);
+            }
         }
     }
 

@@ -22,7 +22,8 @@ public static class OpcUaGdsServerBuilderExtensions
 {
     /// <summary>
     /// Adds an OPC UA server that runs the GDS, with its settings bound from a configuration
-    /// section, and returns the builder that GDS features register into.
+    /// section, and returns the builder that GDS features register into. The section holds the
+    /// server settings as well, so it takes the place of <c>AddOpcUaServer</c>.
     /// </summary>
     public static IGdsServerBuilder AddOpcUaGdsServer(
         this IServiceCollection services,
