@@ -24,20 +24,6 @@ namespace Opc.Ua.Gds.Server.Onboarding
     }
 
     /// <summary>
-    /// Copies of the encodeable values the onboarding code keeps.
-    /// </summary>
-    internal static class CoreUtils
-    {
-        /// <summary>
-        /// A deep copy of a cloneable value; null stays null.
-        /// </summary>
-        public static T Clone<T>(T value) where T : class
-        {
-            return value is ICloneable cloneable ? (T)cloneable.Clone() : value;
-        }
-    }
-
-    /// <summary>
     /// Random nonces.
     /// </summary>
     internal static class Nonce
