@@ -805,7 +805,12 @@ namespace Opc.Ua.Server
                 }
 
                 request.Processed = true;
-                if (Find(request.MethodId) is not MethodState method)
+                // A method id of the type's declaration calls the object's method of that
+                // declaration.
+                var children = new List<BaseInstanceState>();
+                objectNode.GetChildren(systemContext, children);
+                if ((children.OfType<MethodState>().FirstOrDefault(child => child.MethodDeclarationId == request.MethodId) ??
+                    Find(request.MethodId)) is not MethodState method)
                 {
                     errors[ii] = StatusCodes.BadMethodInvalid;
                     results[ii] = new CallMethodResult { StatusCode = StatusCodes.BadMethodInvalid };
