@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Configuration;
@@ -8,6 +7,7 @@ using Microsoft.Extensions.DependencyInjection.Extensions;
 using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
 using Opc.Ua.Configuration;
+using Opc.Ua.Gds.Server.Hosting;
 using Opc.Ua.Server.Hosting;
 
 namespace Opc.Ua.Gds.Server.Host
@@ -19,26 +19,29 @@ namespace Opc.Ua.Gds.Server.Host
     public static class GdsServerHost
     {
         /// <summary>
-        /// Creates the host builder with the server, its opc.tcp transport and the application
-        /// configuration registered; settings come from appsettings.json and the command line.
+        /// Creates the host builder with the GDS server, its applications database, onboarding
+        /// tickets, the opc.tcp transport, the application configuration and its certificate
+        /// manager registered; settings come from appsettings.json and the command line.
         /// </summary>
         public static HostApplicationBuilder CreateBuilder(string[] args)
         {
             HostApplicationBuilder builder = Microsoft.Extensions.Hosting.Host.CreateApplicationBuilder(
                 new HostApplicationBuilderSettings { Args = args, ContentRootPath = AppContext.BaseDirectory });
             IServiceCollection services = builder.Services;
-            string contentRoot = builder.Environment.ContentRootPath;
 
             services.TryAddSingleton<ITelemetryContext>(
                 provider => new TelemetryContext(provider.GetRequiredService<ILoggerFactory>()));
-            services.AddOpcUaServer(builder.Configuration.GetSection("OpcUa")).AddOpcTcpTransport();
-
-            // GDS parts (006), to be added once 006 builds:
-            //   AddOpcUaGdsServer, AddJsonApplicationsDatabase, AddDeviceRegistrar,
-            //   AddOnboardingTickets, AddDeviceRegistrarPushEnrollments.
+            IConfiguration settings = builder.Configuration;
+            services.AddOpcUaGdsServer(settings.GetSection("Gds"))
+                .AddJsonApplicationsDatabase(settings["ApplicationsDatabase"]!)
+                .AddOnboardingTickets(settings["Onboarding:TicketTrustedStore"]!, settings["Onboarding:TicketIssuerStore"])
+                .AddOpcTcpTransport();
+            // Not yet: AddDeviceRegistrar (its extensions are not in 006's build yet) and
+            // AddDeviceRegistrarPushEnrollments, which needs the registrar's services.
 
             services.TryAddSingleton(provider =>
-                CreateApplicationConfigurationAsync(provider, contentRoot, CancellationToken.None).GetAwaiter().GetResult());
+                CreateApplicationConfigurationAsync(provider, CancellationToken.None).GetAwaiter().GetResult());
+            services.TryAddSingleton(provider => provider.GetRequiredService<ApplicationConfiguration>().CertificateManager!);
             return builder;
         }
 
@@ -48,7 +51,6 @@ namespace Opc.Ua.Gds.Server.Host
         /// </summary>
         private static async Task<ApplicationConfiguration> CreateApplicationConfigurationAsync(
             IServiceProvider provider,
-            string contentRoot,
             CancellationToken ct)
         {
             var application = new OpcUaApplicationOptions();
@@ -66,7 +68,7 @@ namespace Opc.Ua.Gds.Server.Host
             };
             ApplicationConfiguration configuration = instance.CreateApplicationConfiguration(
                 application.ApplicationUri!,
-                Path.GetFullPath(application.PkiRoot ?? "pki", contentRoot));
+                application.PkiRoot ?? "pki");
             configuration.ProductUri = application.ProductUri ?? configuration.ProductUri;
             SecurityConfiguration security = configuration.SecurityConfiguration;
             security.ApplicationCertificate.SubjectName = application.SubjectName ?? security.ApplicationCertificate.SubjectName;

@@ -11,7 +11,7 @@ using StandardServer = Opc.Ua.Server.StandardServer;
 namespace Opc.Ua.Host.Tests
 {
     /// <summary>
-    /// The server program's host, started in-process, serves a session over opc.tcp.
+    /// The server program's host, started in-process, serves a session over opc.tcp with the GDS.
     /// </summary>
     public sealed class GdsServerHostTests : IDisposable
     {
@@ -23,12 +23,17 @@ namespace Opc.Ua.Host.Tests
         }
 
         [Fact]
-        public async Task SecuredSessionReadsTheServerStatusOfTheHostedServer()
+        public async Task SecuredSessionReadsTheServerStatusAndCallsTheDirectoryOfTheHostedServer()
         {
             using IHost host = GdsServerHost.CreateBuilder(
             [
-                "--OpcUa:EndpointUrls:0=opc.tcp://localhost:0",
-                "--OpcUa:PkiRoot=" + Path.Combine(m_root, "server")
+                "--Gds:EndpointUrls:0=opc.tcp://localhost:0",
+                "--Gds:PkiRoot=" + Path.Combine(m_root, "server"),
+                "--Gds:BaseCertificateGroupStorePath=" + Path.Combine(m_root, "CA"),
+                "--Gds:AuthoritiesStorePath=" + Path.Combine(m_root, "authorities"),
+                "--Gds:ApplicationCertificatesStorePath=" + Path.Combine(m_root, "applications"),
+                "--ApplicationsDatabase=" + Path.Combine(m_root, "gds.json"),
+                "--Onboarding:TicketTrustedStore=" + Path.Combine(m_root, "tickets")
             ]).Build();
             await host.StartAsync();
             try
@@ -58,6 +63,11 @@ namespace Opc.Ua.Host.Tests
                     DataValue value = await session.ReadValueAsync(VariableIds.Server_ServerStatus);
                     Assert.True(value.WrappedValue.TryGetStructure(out ServerStatusDataType status));
                     Assert.Equal(ServerState.Running, status.State);
+
+                    // The GDS Directory answers the call addressed through its type's method.
+                    var directory = new Opc.Ua.Gds.DirectoryTypeClient(
+                        session, ExpandedNodeId.ToNodeId(Opc.Ua.Gds.ObjectIds.Directory, session.NamespaceUris), TelemetryContext.Null);
+                    Assert.Empty(await directory.FindApplicationsAsync("urn:localhost:nothing-registered"));
                     await session.CloseAsync(5000, true);
                 }
             }
