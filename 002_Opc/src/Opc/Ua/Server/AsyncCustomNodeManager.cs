@@ -104,13 +104,23 @@ namespace Opc.Ua.Server
         }
 
         /// <inheritdoc/>
-        public virtual ValueTask LoadPredefinedNodesAsync(
+        async ValueTask IAsyncNodeManager.LoadPredefinedNodesAsync(
+            ISystemContext context,
+            CancellationToken cancellationToken)
+        {
+            cancellationToken.ThrowIfCancellationRequested();
+            AddPredefinedNodes(context, await LoadPredefinedNodesAsync(context, cancellationToken).ConfigureAwait(false));
+        }
+
+        /// <summary>
+        /// Returns the nodes the node manager starts with; by default those of
+        /// <see cref="LoadPredefinedNodes(ISystemContext)"/>.
+        /// </summary>
+        protected virtual ValueTask<NodeStateCollection> LoadPredefinedNodesAsync(
             ISystemContext context,
             CancellationToken cancellationToken = default)
         {
-            cancellationToken.ThrowIfCancellationRequested();
-            AddPredefinedNodes(context, LoadPredefinedNodes(context));
-            return default;
+            return new ValueTask<NodeStateCollection>(LoadPredefinedNodes(context));
         }
 
         /// <summary>
@@ -207,6 +217,17 @@ namespace Opc.Ua.Server
         }
 
         /// <summary>
+        /// A snapshot of the nodes of the address space.
+        /// </summary>
+        internal NodeState[] GetPredefinedNodes()
+        {
+            lock (PredefinedNodes)
+            {
+                return [.. PredefinedNodes.Values];
+            }
+        }
+
+        /// <summary>
         /// Finds a node of the address space that is of the given type.
         /// </summary>
         public NodeState? FindPredefinedNode(NodeId nodeId, Type? type = null)
@@ -254,7 +275,7 @@ namespace Opc.Ua.Server
 
             if (empty)
             {
-                await LoadPredefinedNodesAsync(SystemContext, cancellationToken).ConfigureAwait(false);
+                await ((IAsyncNodeManager)this).LoadPredefinedNodesAsync(SystemContext, cancellationToken).ConfigureAwait(false);
             }
 
             lock (PredefinedNodes)

@@ -128,6 +128,17 @@ internal sealed class ChangePreparer
                         handoffPredecessor,
                         cancellationToken).ConfigureAwait(false);
             }
+            else if (factory is INodeManagerHandoffFactory handoffFactory && handoffPredecessor != null)
+            {
+                // The replacement is prepared from the live predecessor, which it pauses when the
+                // batch commits.
+                handoffCandidate = await handoffFactory.PrepareReplacementAsync(
+                    server,
+                    configuration,
+                    handoffPredecessor,
+                    cancellationToken).ConfigureAwait(false);
+                manager = handoffCandidate.NodeManager;
+            }
             else
             {
                 manager = await factory.CreateAsync(server, configuration,

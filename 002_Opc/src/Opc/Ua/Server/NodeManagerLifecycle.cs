@@ -423,7 +423,11 @@ namespace Opc.Ua.Server
         {
             PublishStrings(m_server.NamespaceUris, preparation.NamespaceUris, preparation.NamespaceRevision, batch);
             PublishStrings(m_server.ServerUris, preparation.ServerUris, preparation.ServerRevision, batch);
-            preparation.OriginalTypes.BeginPublication(preparation.TypeRevision).Complete(preparation.TypeTree);
+            // The loads of the candidates run against the serving type tree (see
+            // ChangePreparer.Bind), so it may have changed since the snapshot; the staged types
+            // are added to it as it stands.
+            preparation.OriginalTypes.CaptureSnapshot(out TypeTable servingTypes, out long typeRevision);
+            servingTypes.BeginPublication(typeRevision).Complete(preparation.TypeTree);
             preparation.OriginalFactory.BeginPublication(preparation.FactoryRevision).Complete(preparation.Factory);
         }
 
@@ -550,6 +554,7 @@ namespace Opc.Ua.Server
             private readonly LifecycleWriter.OperationLifetime m_operation;
             private readonly LifecycleWriter.Mutation m_mutation;
             private readonly NodeManagerRoutingTable.RoutingSnapshot m_revision;
+            private readonly List<Func<INodeManagerHandoffPause>> m_pausePredecessors = [];
             private ArrayOf<INodeManagerReadImage> m_readImages;
             private int m_committed;
             private int m_disposed;
@@ -612,7 +617,7 @@ namespace Opc.Ua.Server
                         continue;
                     }
 
-                    (IAsyncNodeManager nodeManager, NodeManagerHandoffCandidate _) = await preparation
+                    (IAsyncNodeManager nodeManager, NodeManagerHandoffCandidate handoff) = await preparation
                         .CreateNodeManagerAsync(
                             change.Factory,
                             m_owner.m_configuration,
@@ -636,6 +641,10 @@ namespace Opc.Ua.Server
                         generation,
                         ArrayOf.ToArrayOf(nodeManager.NamespaceUris ?? []));
                     created.Add(nodeManager);
+                    if (handoff.PausePredecessor != null)
+                    {
+                        m_pausePredecessors.Add(handoff.PausePredecessor);
+                    }
                 }
 
                 await m_owner.m_master.CreateAddressSpacesAsync(created, cancellationToken).ConfigureAwait(false);
@@ -685,8 +694,34 @@ namespace Opc.Ua.Server
                     publishCommittedState?.Invoke();
                 }
 
-                Volatile.Write(ref m_committed, 1);
-                return await m_owner.PublishAsync(this, cancellationToken).ConfigureAwait(false);
+                // The predecessors of handed-off replacements stop taking calls and finish the
+                // running ones before the replacements are published; an aborted publication
+                // lets them serve again.
+                var pauses = new List<INodeManagerHandoffPause>();
+                bool published = false;
+                try
+                {
+                    foreach (Func<INodeManagerHandoffPause> pause in m_pausePredecessors)
+                    {
+                        pauses.Add(pause());
+                    }
+                    foreach (INodeManagerHandoffPause pause in pauses)
+                    {
+                        await pause.DrainAsync(cancellationToken).ConfigureAwait(false);
+                    }
+
+                    Volatile.Write(ref m_committed, 1);
+                    NodeManagerBatchResult result = await m_owner.PublishAsync(this, cancellationToken).ConfigureAwait(false);
+                    published = true;
+                    return result;
+                }
+                finally
+                {
+                    foreach (INodeManagerHandoffPause pause in pauses)
+                    {
+                        pause.Finish(!published);
+                    }
+                }
             }
 
             public async ValueTask DisposeAsync()

@@ -165,7 +165,7 @@ namespace Opc.Ua.Server
         /// <summary>
         /// Initializes a candidate that takes over the predecessor's node ids.
         /// </summary>
-        public NodeManagerHandoffCandidate(IAsyncNodeManager nodeManager, Action? pausePredecessor)
+        public NodeManagerHandoffCandidate(IAsyncNodeManager nodeManager, Func<INodeManagerHandoffPause>? pausePredecessor)
         {
             NodeManager = nodeManager ?? throw new ArgumentNullException(nameof(nodeManager));
             PausePredecessor = pausePredecessor;
@@ -181,7 +181,7 @@ namespace Opc.Ua.Server
         public IAsyncNodeManager NodeManager { get; }
 
         /// <summary>Pauses the predecessor in favour of the candidate, or null.</summary>
-        public Action? PausePredecessor { get; }
+        public Func<INodeManagerHandoffPause>? PausePredecessor { get; }
 
         /// <summary>Whether the candidate takes over its predecessor's node ids.</summary>
         public bool IsAccepted { get; }
@@ -191,6 +191,28 @@ namespace Opc.Ua.Server
         {
             return new(nodeManager);
         }
+    }
+
+    /// <summary>
+    /// A node manager that serves node ids outside its namespaces (for example standard
+    /// instance ids of namespace 0); requests for them are routed to it.
+    /// </summary>
+    public interface INodeManagerNodeOverrides
+    {
+        /// <summary>The node ids the node manager serves besides its namespaces.</summary>
+        ArrayOf<NodeId> OverriddenNodeIds { get; }
+    }
+
+    /// <summary>
+    /// The paused calls of a predecessor while its replacement takes over.
+    /// </summary>
+    public interface INodeManagerHandoffPause
+    {
+        /// <summary>Waits until the calls that were running when the pause began have ended.</summary>
+        ValueTask DrainAsync(CancellationToken cancellationToken);
+
+        /// <summary>Ends the pause; reopen lets calls in again, otherwise they stay refused.</summary>
+        void Finish(bool reopen);
     }
 
     /// <summary>

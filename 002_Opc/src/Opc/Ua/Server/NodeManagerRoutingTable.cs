@@ -208,7 +208,7 @@ namespace Opc.Ua.Server
                 VisibleNamespaceManagers = namespaceManagers.ToDictionary(
                     entry => entry.Key,
                     entry => (IReadOnlyList<IAsyncNodeManager>)entry.Value.ToArray());
-                NodeOverrides = nodeOverrides ?? new Dictionary<NodeId, IAsyncNodeManager>();
+                NodeOverrides = nodeOverrides ?? CollectNodeOverrides(generations);
                 ReadImages = readImages ??
                     new Dictionary<IAsyncNodeManager, INodeManagerReadImage>(ReferenceEqualityComparer.Instance);
             }
@@ -227,6 +227,27 @@ namespace Opc.Ua.Server
 
             /// <summary>Nodes whose owner is not the node manager of their namespace.</summary>
             public IReadOnlyDictionary<NodeId, IAsyncNodeManager> NodeOverrides { get; }
+
+            /// <summary>
+            /// The node ids outside their namespaces that node managers claim; a later generation
+            /// wins over an earlier one.
+            /// </summary>
+            private static Dictionary<NodeId, IAsyncNodeManager> CollectNodeOverrides(
+                IReadOnlyList<NodeManagerGeneration> generations)
+            {
+                var overrides = new Dictionary<NodeId, IAsyncNodeManager>();
+                foreach (NodeManagerGeneration generation in generations)
+                {
+                    if (generation.NodeManager is INodeManagerNodeOverrides claims)
+                    {
+                        foreach (NodeId nodeId in claims.OverriddenNodeIds)
+                        {
+                            overrides[nodeId] = generation.NodeManager;
+                        }
+                    }
+                }
+                return overrides;
+            }
 
             /// <summary>The read images of the node managers of this revision.</summary>
             public IReadOnlyDictionary<IAsyncNodeManager, INodeManagerReadImage> ReadImages { get; }

@@ -30,6 +30,9 @@ namespace Opc.Ua.Server.Fluent
         /// <summary>The index of the default namespace of the node manager.</summary>
         ushort DefaultNamespaceIndex { get; }
 
+        /// <summary>Adds the nodes of a NodeSet2 node set; the factories choose their state classes.</summary>
+        void Import(Opc.Ua.Export.UANodeSet nodeSet, Opc.Ua.Server.Nodes.INodeSetImportFactoryProvider? factoryProvider = null);
+
         /// <summary>The node at a browse path (browse names separated by '/').</summary>
         INodeBuilder Node(string browsePath);
 
