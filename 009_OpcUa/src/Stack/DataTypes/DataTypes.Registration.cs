@@ -61,6 +61,7 @@ namespace Opc.Ua
             Add<CreateSessionResponse>(types);
             Add<CreateSubscriptionRequest>(types);
             Add<CreateSubscriptionResponse>(types);
+            Add<DataChangeFilter>(types);
             Add<DataChangeNotification>(types);
             Add<DataSetMetaDataType>(types);
             Add<DataSetReaderDataType>(types);
@@ -87,6 +88,7 @@ namespace Opc.Ua
             Add<EnumDescription>(types);
             Add<EnumField>(types);
             Add<EnumValueType>(types);
+            Add<EphemeralKeyType>(types);
             Add<EventFieldList>(types);
             Add<EventFilterResult>(types);
             Add<EventNotificationList>(types);

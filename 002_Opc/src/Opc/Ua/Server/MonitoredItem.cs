@@ -445,15 +445,14 @@ namespace Opc.Ua.Server
                 return true;
             }
 
-            // The trigger of a DataChangeFilter: 0 Status, 1 StatusValue (the default),
-            // 2 StatusValueTimestamp.
-            int trigger = GetDataChangeTrigger(Filter);
+            // Without a DataChangeFilter the trigger is StatusValue.
+            DataChangeTrigger trigger = (Filter as DataChangeFilter)?.Trigger ?? DataChangeTrigger.StatusValue;
             if (value.StatusCode != m_lastValue.StatusCode)
             {
                 return true;
             }
 
-            if (trigger == 0)
+            if (trigger == DataChangeTrigger.Status)
             {
                 return false;
             }
@@ -463,22 +462,8 @@ namespace Opc.Ua.Server
                 return true;
             }
 
-            return trigger == 2 &&
+            return trigger == DataChangeTrigger.StatusValueTimestamp &&
                 value.SourceTimestamp != m_lastValue.SourceTimestamp;
-        }
-
-        /// <summary>
-        /// Reads the Trigger of a data change filter by name, so monitored items do not depend on
-        /// how the generated filter type spells its enumeration.
-        /// </summary>
-        private static int GetDataChangeTrigger(MonitoringFilter? filter)
-        {
-            if (filter == null)
-            {
-                return 1;
-            }
-            object? trigger = filter.GetType().GetProperty("Trigger")?.GetValue(filter);
-            return trigger != null ? Convert.ToInt32(trigger, System.Globalization.CultureInfo.InvariantCulture) : 1;
         }
 
         private void TrimQueue()

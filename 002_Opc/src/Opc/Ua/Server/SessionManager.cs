@@ -17,7 +17,7 @@ namespace Opc.Ua.Server
         private readonly TimeProvider m_timeProvider;
         private long m_lastContactTicks;
         private int m_closing;
-        private IEncodeable? m_unsentEphemeralKey;
+        private EphemeralKeyType? m_unsentEphemeralKey;
 
         internal Session(
             NodeId id,
@@ -121,16 +121,16 @@ namespace Opc.Ua.Server
         /// <summary>
         /// Takes the ephemeral key that still has to be sent to the client, or null.
         /// </summary>
-        internal IEncodeable? TakeUnsentEphemeralKey()
+        internal EphemeralKeyType? TakeUnsentEphemeralKey()
         {
             return Interlocked.Exchange(ref m_unsentEphemeralKey, null);
         }
 
         /// <summary>
-        /// Keeps the ephemeral key (an EphemeralKeyType made by an ECC security policy) that the
+        /// Keeps the ephemeral key (made by an ECC security policy) that the
         /// next session response carries to the client.
         /// </summary>
-        internal void SetUnsentEphemeralKey(IEncodeable? key)
+        internal void SetUnsentEphemeralKey(EphemeralKeyType? key)
         {
             Volatile.Write(ref m_unsentEphemeralKey, key);
         }
