@@ -39,6 +39,13 @@ public static class OpcUaServerServiceCollectionExtensions
             ServiceDescriptor.Singleton<IServerPreStartupTask, OpcUaServerAliasNameStartupTask>());
         services.TryAddSingleton<IOpcUaApplicationConfigurationFeature,
             OpcUaServerApplicationConfigurationFeature>();
+        // The push configuration keeps the keys of its signing requests and activates installed
+        // certificates through these, unless the application registers its own.
+        services.TryAddSingleton<IPendingCertificateKeyStore>(_ => new DirectoryPendingCertificateKeyStore());
+        services.TryAddSingleton<IServerApplicationCertificateActivator>(provider =>
+            new ServerApplicationCertificateActivator(
+                provider.GetRequiredService<ApplicationConfiguration>(),
+                provider.GetService<ITelemetryContext>()));
         return new OpcUaServerBuilder(services);
     }
 
