@@ -6,14 +6,13 @@ namespace Opc.Ua.Gds.Server
     {
         internal sealed partial class QueryServersMethodBuilder
         {
-            /// <summary>
-            /// Calls the QueryServers handler with the decoded inputs.
-            /// </summary>
-            internal sealed partial class SyncHandlerBinding(
-                Func<uint, uint, string, string, string, ArrayOf<string>, (DateTimeUtc LastCounterResetTime, ArrayOf<ServerOnNetwork> Servers)> handler)
+            internal sealed partial class SyncHandlerBinding
             {
-                private readonly Func<uint, uint, string, string, string, ArrayOf<string>, (DateTimeUtc LastCounterResetTime, ArrayOf<ServerOnNetwork> Servers)> handler =
-                    handler ?? throw new ArgumentNullException(nameof(handler));
+                /// <summary>
+                /// The QueryServers handler the binding calls with the decoded inputs; set like
+                /// the one of <see cref="AsyncHandlerBinding"/>.
+                /// </summary>
+                public Func<uint, uint, string, string, string, ArrayOf<string>, (DateTimeUtc LastCounterResetTime, ArrayOf<ServerOnNetwork> Servers)> handler;
             }
         }
     }
