@@ -151,7 +151,7 @@ namespace Opc.Ua.Gds.Server.Onboarding
                 ICertificateManager certificateManager,
                 HostedDeviceRegistrarAuditReporter hostedAudit,
                 FileSystemDeviceRegistrarLifecycle hostedLifecycle)
-                : base(server, configuration, server.Telemetry.CreateLogger<RegistrarNodeManager>())
+                : base(server, configuration, "http://opcfoundation.org/UA/Onboarding/")
             {
                 m_runtime = runtime;
                 m_ticketStore = ticketStore;
@@ -159,8 +159,6 @@ namespace Opc.Ua.Gds.Server.Onboarding
                 m_certificateManager = certificateManager;
                 m_hostedAudit = hostedAudit;
                 m_hostedLifecycle = hostedLifecycle;
-                // Kept identical to the factory's NamespacesUris.
-                NamespaceUris = ["http://opcfoundation.org/UA/Onboarding/"];
 
                 // Register the GDS and onboarding types with the server
                 // factory and the message context factory.
@@ -169,11 +167,8 @@ namespace Opc.Ua.Gds.Server.Onboarding
             }
 
             /// <inheritdoc/>
-            protected override ValueTask<NodeStateCollection> LoadPredefinedNodesAsync(
-                ISystemContext context,
-                CancellationToken cancellationToken = default)
+            protected override NodeStateCollection LoadPredefinedNodes(ISystemContext context)
             {
-                cancellationToken.ThrowIfCancellationRequested();
                 // This runs before the model is built and is given the same namespace table that
                 // the predefined nodes resolve against.
                 m_hostedLifecycle?.BindNamespaceTable(context.NamespaceUris);
@@ -209,7 +204,7 @@ namespace Opc.Ua.Gds.Server.Onboarding
                 // The same reporter instance is kept so that disposal detaches exactly what was
                 // attached.
                 m_audit = audit;
-                return new ValueTask<NodeStateCollection>(predefinedNodes);
+                return predefinedNodes;
             }
 
             /// <inheritdoc/>

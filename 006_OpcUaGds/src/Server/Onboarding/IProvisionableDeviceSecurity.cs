@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using Opc.Ua;
 using Opc.Ua.Client;
 using Opc.Ua.Server;
+using ISession = Opc.Ua.Client.ISession;
 
 /// <summary>
 /// Also a server configuration reset provider, so it can be passed wherever that reset contract is

@@ -112,7 +112,7 @@ namespace Opc.Ua.Gds.Server.Onboarding
                 base(
                     server,
                     configuration,
-                    server.Telemetry.CreateLogger<ProvisionableDeviceNodeManager>())
+                    NamespaceUri)
             {
                 m_runtime = runtime;
                 m_applicationsProvider = applicationsProvider;
@@ -125,7 +125,6 @@ namespace Opc.Ua.Gds.Server.Onboarding
                 // reads the predecessor's device node, so the predecessor must have loaded its
                 // predefined nodes.
                 m_calls = new DeviceCalls(this, server, runtime, predecessor?.Singleton);
-                NamespaceUris = [NamespaceUri];
             }
 
             public ArrayOf<NodeId> OverriddenNodeIds => s_nodeOverrides;
@@ -138,18 +137,15 @@ namespace Opc.Ua.Gds.Server.Onboarding
                 base.IsNodeIdInNamespace(nodeId) ||
                 OverriddenNodeIds.Contains(nodeId);
 
-            protected override ValueTask<NodeStateCollection> LoadPredefinedNodesAsync(
-                ISystemContext context,
-                CancellationToken cancellationToken = default)
+            protected override NodeStateCollection LoadPredefinedNodes(ISystemContext context)
             {
-                cancellationToken.ThrowIfCancellationRequested();
                 // Building the device on m_calls sends every device method call through the
                 // admission gate.
                 var device = CreateProvisionableDevice(context, m_calls);
                 m_device = device;
                 var predefinedNodes = new NodeStateCollection();
                 predefinedNodes.Add(device);
-                return ValueTask.FromResult(predefinedNodes);
+                return predefinedNodes;
             }
 
             public override async ValueTask SessionClosingAsync(

@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using Opc.Ua.Client;
 using Opc.Ua.Security.Certificates;
 using Opc.Ua.Server;
+using ISession = Opc.Ua.Client.ISession;
 
 namespace Opc.Ua.Gds.Server.Onboarding
 {
