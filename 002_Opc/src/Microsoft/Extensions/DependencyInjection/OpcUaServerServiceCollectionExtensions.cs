@@ -39,6 +39,8 @@ public static class OpcUaServerServiceCollectionExtensions
             ServiceDescriptor.Singleton<IServerPreStartupTask, OpcUaServerAliasNameStartupTask>());
         services.TryAddSingleton<IOpcUaApplicationConfigurationFeature,
             OpcUaServerApplicationConfigurationFeature>();
+        services.TryAddSingleton<HostedNodeManagerLifecycle>();
+        services.TryAddSingleton<INodeManagerLifecycle>(provider => provider.GetRequiredService<HostedNodeManagerLifecycle>());
         // The push configuration keeps the keys of its signing requests and activates installed
         // certificates through these, unless the application registers its own.
         services.TryAddSingleton<IPendingCertificateKeyStore>(_ => new DirectoryPendingCertificateKeyStore());

@@ -183,6 +183,16 @@ namespace Opc.Ua.Server
         }
 
         /// <summary>
+        /// Adds a node and its children to the address space.
+        /// </summary>
+        protected ValueTask AddPredefinedNodeAsync(NodeState node, CancellationToken cancellationToken = default)
+        {
+            cancellationToken.ThrowIfCancellationRequested();
+            AddPredefinedNode(SystemContext, node);
+            return default;
+        }
+
+        /// <summary>
         /// Gives every node of the subtree without a node id one of this node manager.
         /// </summary>
         protected void PrepareAuthoredNodeIdsForRegistration(NodeState node)

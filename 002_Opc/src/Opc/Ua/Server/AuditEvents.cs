@@ -61,7 +61,7 @@ namespace Opc.Ua.Server
         /// Reports a method call.
         /// </summary>
         public static void ReportAuditUpdateMethodEvent(
-            IServerInternal server,
+            IAuditEventServer server,
             ISystemContext context,
             NodeId objectId,
             NodeId methodId,
@@ -106,7 +106,7 @@ namespace Opc.Ua.Server
         }
 
         private static void Report(
-            IServerInternal? server,
+            IAuditEventServer? server,
             ISystemContext? context,
             NodeId eventType,
             NodeId sourceNode,
@@ -136,7 +136,7 @@ namespace Opc.Ua.Server
                 e.Severity.Value = (ushort)(failure == null ? 100 : 500);
                 e.ActionTimeStamp.Value = DateTimeUtc.Now;
                 e.Status.Value = failure == null;
-                e.ServerId.Value = server.ServerUris.GetString(0);
+                e.ServerId.Value = (server as IServerInternal)?.ServerUris.GetString(0);
                 e.ClientAuditEntryId.Value = auditEntryId;
                 server.ReportAuditEvent(systemContext, e);
             }

@@ -127,6 +127,17 @@ namespace Opc.Ua.Server
         }
 
         /// <summary>
+        /// Whether the generation is the one its slot serves and the host routes.
+        /// </summary>
+        internal static bool IsSelected(IDynamicNodeManagerHost host, NodeManagerGeneration generation)
+        {
+            ArgumentNullException.ThrowIfNull(host);
+            ArgumentNullException.ThrowIfNull(generation);
+            return ReferenceEquals(generation.Slot.Current, generation) &&
+                host.RoutingRevision.Generations.Contains(generation);
+        }
+
+        /// <summary>
         /// Queues the replacement of a node manager by a factory that takes over from the live
         /// predecessor; the next commit of the lifecycle carries it out.
         /// </summary>

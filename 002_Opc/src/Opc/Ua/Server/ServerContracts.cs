@@ -49,7 +49,26 @@ namespace Opc.Ua.Server
             ISystemContext context,
             ServerAuthorizationDecision decision,
             CancellationToken cancellationToken = default);
+
+        /// <summary>
+        /// Decides a request: the decision of the policy, then the rule of the request.
+        /// </summary>
+        ServiceResult Authorize(ISystemContext context, ServerAuthorizationRequest request)
+        {
+            ArgumentNullException.ThrowIfNull(request);
+            ServiceResult result = Authorize(context, request.Decision);
+            return ServiceResult.IsBad(result) || request.Rule == null ? result : request.Rule(context);
+        }
     }
+
+    /// <summary>
+    /// An authorization the server is asked for: the kind of operation, the node it concerns
+    /// (or null) and an extra rule of the caller (or null).
+    /// </summary>
+    public sealed record ServerAuthorizationRequest(
+        ServerAuthorizationDecision Decision,
+        NodeId NodeId,
+        Func<ISystemContext, ServiceResult>? Rule = null);
 
     /// <summary>
     /// The default server authorization policy: security operations need the SecurityAdmin
@@ -66,6 +85,14 @@ namespace Opc.Ua.Server
         public static IServerAuthorizationPolicy ResolveServer(IServerInternal server)
         {
             return (server as IServerAuthorizationPolicyProvider)?.AuthorizationPolicy ?? Default;
+        }
+
+        /// <summary>
+        /// The policy of the server the context belongs to, else the default.
+        /// </summary>
+        public static IServerAuthorizationPolicy Resolve(ISystemContext context)
+        {
+            return context is ServerSystemContext { Server: { } server } ? ResolveServer(server) : Default;
         }
 
         /// <inheritdoc/>

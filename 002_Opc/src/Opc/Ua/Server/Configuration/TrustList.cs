@@ -10,11 +10,18 @@ using Opc.Ua.Security.Certificates;
 namespace Opc.Ua.Server
 {
     /// <summary>
-    /// Decides whether the caller may read or write a trust list; throws when it may not.
+    /// Checks whether the caller may read or write the trust list kept in the store; throws when
+    /// it may not.
+    /// </summary>
+    public delegate void TrustListAccessCheck(ISystemContext context, CertificateStoreIdentifier trustedStore);
+
+    /// <summary>
+    /// Decides asynchronously whether the caller may read or write the trust list kept in the
+    /// store; throws when it may not.
     /// </summary>
     public delegate ValueTask TrustListAuthorization(
         ISystemContext context,
-        TrustList trustList,
+        CertificateStoreIdentifier trustedStore,
         CancellationToken cancellationToken);
 
     /// <summary>
@@ -40,7 +47,9 @@ namespace Opc.Ua.Server
         private TrustListAuthorization m_readAuthorization;
         private TrustListAuthorization m_writeAuthorization;
         private SecurityConfiguration? m_validation;
-        private IServerInternal? m_auditServer;
+        private IAuditEventServer? m_auditServer;
+        private ICertificateManager? m_changeNotifier;
+        private TrustListIdentifier? m_changeScope;
         private uint m_lastHandle;
         private bool m_disposed;
 
@@ -51,10 +60,10 @@ namespace Opc.Ua.Server
             TrustListState node,
             CertificateStoreIdentifier trustedStore,
             CertificateStoreIdentifier issuerStore,
-            TrustListAuthorization readAuthorization,
-            TrustListAuthorization writeAuthorization,
+            TrustListAccessCheck readAccess,
+            TrustListAccessCheck writeAccess,
             ITelemetryContext telemetry,
-            IPushConfigurationTransactionCoordinator coordinator,
+            IPushConfigurationTransactionCoordinator? coordinator,
             int maxTrustListSize,
             int maxTrustListSizeSafetyCeiling,
             ICertificateStoreResolver? storeResolver)
@@ -62,11 +71,14 @@ namespace Opc.Ua.Server
             m_node = node ?? throw new ArgumentNullException(nameof(node));
             m_trustedStore = trustedStore ?? throw new ArgumentNullException(nameof(trustedStore));
             m_issuerStore = issuerStore ?? throw new ArgumentNullException(nameof(issuerStore));
-            m_readAuthorization = readAuthorization ?? throw new ArgumentNullException(nameof(readAuthorization));
-            m_writeAuthorization = writeAuthorization ?? throw new ArgumentNullException(nameof(writeAuthorization));
+            ArgumentNullException.ThrowIfNull(readAccess);
+            ArgumentNullException.ThrowIfNull(writeAccess);
+            m_readAuthorization = (context, store, _) => { readAccess(context, store); return default; };
+            m_writeAuthorization = (context, store, _) => { writeAccess(context, store); return default; };
             m_telemetry = telemetry;
             m_logger = telemetry.CreateLogger<TrustList>();
-            m_coordinator = coordinator ?? throw new ArgumentNullException(nameof(coordinator));
+            // A trust list outside a push configuration has a transaction of its own.
+            m_coordinator = coordinator ?? new PushConfigurationTransactionCoordinator(telemetry, null);
             m_storeResolver = storeResolver;
             m_maxTrustListSize = ComputeEffectiveMaxTrustListSize(maxTrustListSize, maxTrustListSizeSafetyCeiling);
 
@@ -107,15 +119,15 @@ namespace Opc.Ua.Server
         }
 
         /// <summary>Reading is authorized by the server authorization policy.</summary>
-        public static ValueTask AuthorizeReadByPolicy(ISystemContext context, TrustList trustList, CancellationToken cancellationToken)
+        public static void AuthorizeReadByPolicy(ISystemContext context, CertificateStoreIdentifier trustedStore)
         {
-            return AuthorizeByPolicyAsync(context, ServerAuthorizationDecision.TrustListRead, cancellationToken);
+            AuthorizeByPolicy(context, ServerAuthorizationDecision.TrustListRead);
         }
 
         /// <summary>Writing is authorized by the server authorization policy.</summary>
-        public static ValueTask AuthorizeWriteByPolicy(ISystemContext context, TrustList trustList, CancellationToken cancellationToken)
+        public static void AuthorizeWriteByPolicy(ISystemContext context, CertificateStoreIdentifier trustedStore)
         {
-            return AuthorizeByPolicyAsync(context, ServerAuthorizationDecision.TrustListWrite, cancellationToken);
+            AuthorizeByPolicy(context, ServerAuthorizationDecision.TrustListWrite);
         }
 
         /// <summary>Replaces the authorization of writes.</summary>
@@ -137,9 +149,19 @@ namespace Opc.Ua.Server
         }
 
         /// <summary>The server the changes are reported to as audit events.</summary>
-        public void SetAuditEventServer(IServerInternal server)
+        public void SetAuditEventServer(IAuditEventServer server)
         {
             m_auditServer = server;
+        }
+
+        /// <summary>
+        /// The certificate manager told of every change of the trust list, for the trust list it
+        /// knows it by.
+        /// </summary>
+        public void SetTrustListChangeNotifier(ICertificateManager certificateManager, TrustListIdentifier identifier)
+        {
+            m_changeNotifier = certificateManager ?? throw new ArgumentNullException(nameof(certificateManager));
+            m_changeScope = identifier ?? throw new ArgumentNullException(nameof(identifier));
         }
 
         /// <summary>Releases the handles a closed session left open.</summary>
@@ -178,15 +200,9 @@ namespace Opc.Ua.Server
             }
         }
 
-        private static async ValueTask AuthorizeByPolicyAsync(
-            ISystemContext context,
-            ServerAuthorizationDecision decision,
-            CancellationToken cancellationToken)
+        private static void AuthorizeByPolicy(ISystemContext context, ServerAuthorizationDecision decision)
         {
-            IServerAuthorizationPolicy policy = context is ServerSystemContext server
-                ? ServerAuthorizationPolicy.ResolveServer(server.Server)
-                : ServerAuthorizationPolicy.Default;
-            ServiceResult result = await policy.AuthorizeAsync(context, decision, cancellationToken).ConfigureAwait(false);
+            ServiceResult result = ServerAuthorizationPolicy.Resolve(context).Authorize(context, decision);
             if (ServiceResult.IsBad(result))
             {
                 throw new ServiceResultException(result);
@@ -225,7 +241,7 @@ namespace Opc.Ua.Server
             TrustListMasks masks,
             CancellationToken cancellationToken)
         {
-            await m_readAuthorization(context, this, cancellationToken).ConfigureAwait(false);
+            await m_readAuthorization(context, m_trustedStore, cancellationToken).ConfigureAwait(false);
             using (m_lock.EnterScope())
             {
                 if (m_handles.Values.Any(handle => handle.Write))
@@ -245,7 +261,7 @@ namespace Opc.Ua.Server
 
         private async ValueTask<OpenMethodStateResult> OpenForWriteAsync(ISystemContext context, CancellationToken cancellationToken)
         {
-            await m_writeAuthorization(context, this, cancellationToken).ConfigureAwait(false);
+            await m_writeAuthorization(context, m_trustedStore, cancellationToken).ConfigureAwait(false);
             NodeId sessionId = GetSessionId(context);
             m_coordinator.RequireOwnerOrIdle(sessionId);
             using (m_lock.EnterScope())
@@ -374,7 +390,7 @@ namespace Opc.Ua.Server
             {
                 return new CloseAndUpdateMethodStateResult { ServiceResult = handle == null ? StatusCodes.BadInvalidArgument : StatusCodes.BadInvalidState };
             }
-            await m_writeAuthorization(context, this, cancellationToken).ConfigureAwait(false);
+            await m_writeAuthorization(context, m_trustedStore, cancellationToken).ConfigureAwait(false);
             byte[] content;
             using (handle.Lock.EnterScope())
             {
@@ -412,7 +428,7 @@ namespace Opc.Ua.Server
             bool isTrustedCertificate,
             CancellationToken cancellationToken)
         {
-            await m_writeAuthorization(context, this, cancellationToken).ConfigureAwait(false);
+            await m_writeAuthorization(context, m_trustedStore, cancellationToken).ConfigureAwait(false);
             m_coordinator.RequireOwnerOrIdle(GetSessionId(context));
             if (HasOpenHandles)
             {
@@ -454,7 +470,7 @@ namespace Opc.Ua.Server
                 }
             }
 
-            Changed(isTrustedCertificate ? TrustListMasks.TrustedCertificates : TrustListMasks.IssuerCertificates);
+            await ChangedAsync(isTrustedCertificate ? TrustListMasks.TrustedCertificates : TrustListMasks.IssuerCertificates).ConfigureAwait(false);
             Audit(context, method, objectId, "AddCertificate", StatusCodes.Good);
             return new AddCertificateMethodStateResult { ServiceResult = ServiceResult.Good };
         }
@@ -467,7 +483,7 @@ namespace Opc.Ua.Server
             bool isTrustedCertificate,
             CancellationToken cancellationToken)
         {
-            await m_writeAuthorization(context, this, cancellationToken).ConfigureAwait(false);
+            await m_writeAuthorization(context, m_trustedStore, cancellationToken).ConfigureAwait(false);
             m_coordinator.RequireOwnerOrIdle(GetSessionId(context));
             if (HasOpenHandles)
             {
@@ -503,7 +519,7 @@ namespace Opc.Ua.Server
                 await store.DeleteAsync(thumbprint, cancellationToken).ConfigureAwait(false);
             }
 
-            Changed(masks);
+            await ChangedAsync(masks).ConfigureAwait(false);
             Audit(context, method, objectId, "RemoveCertificate", StatusCodes.Good);
             return new RemoveCertificateMethodStateResult { ServiceResult = ServiceResult.Good };
         }
@@ -564,6 +580,7 @@ namespace Opc.Ua.Server
             }
             m_node.LastUpdateTime.Value = DateTimeUtc.Now;
             m_node.ClearChangeMasks(null, true);
+            await NotifyChangeAsync().ConfigureAwait(false);
         }
 
         private async ValueTask ReplaceAsync(TrustListDataType trustList, TrustListMasks masks, CancellationToken cancellationToken)
@@ -626,11 +643,33 @@ namespace Opc.Ua.Server
             }
         }
 
-        private void Changed(TrustListMasks masks)
+        private async ValueTask ChangedAsync(TrustListMasks masks)
         {
             m_node.LastUpdateTime.Value = DateTimeUtc.Now;
             m_node.ClearChangeMasks(null, true);
             m_coordinator.ReportTrustListChanged(new TrustListChangeEffect(m_node.NodeId, masks, m_trustedStore, m_issuerStore));
+            await NotifyChangeAsync().ConfigureAwait(false);
+        }
+
+        /// <summary>
+        /// Tells the certificate manager that the trust list changed: an empty write reports the
+        /// change to its observers without touching the stores.
+        /// </summary>
+        private async ValueTask NotifyChangeAsync()
+        {
+            if (m_changeNotifier == null || m_changeScope == null)
+            {
+                return;
+            }
+            try
+            {
+                using var nothing = new TrustListData();
+                await m_changeNotifier.WriteTrustListAsync(m_changeScope, nothing, TrustListMasks.None).ConfigureAwait(false);
+            }
+            catch (Exception ex)
+            {
+                m_logger.TrustListChangeNotifierFailed(ex, m_changeScope.Name);
+            }
         }
 
         private void Audit(ISystemContext context, MethodState method, NodeId objectId, string operation, StatusCode status)

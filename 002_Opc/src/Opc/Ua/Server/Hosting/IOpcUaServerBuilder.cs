@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.DependencyInjection.Extensions;
 
 namespace Opc.Ua
 {
@@ -41,6 +42,18 @@ namespace Opc.Ua.Server.Hosting
         /// Adds a node manager factory whose node manager is registered when the server starts.
         /// </summary>
         IOpcUaServerBuilder AddNodeManager(IAsyncNodeManagerFactory factory);
+
+        /// <summary>
+        /// Adds a node manager factory the service provider creates (with its dependencies) when
+        /// the server starts.
+        /// </summary>
+        IOpcUaServerBuilder AddNodeManager<TFactory>()
+            where TFactory : class, IAsyncNodeManagerFactory
+        {
+            Services.TryAddSingleton<TFactory>();
+            return AddNodeManagers((services, _) => ArrayOf.Create<IAsyncNodeManagerFactory>(
+                services.GetRequiredService<TFactory>()));
+        }
 
         /// <summary>
         /// Adds node manager factories that are resolved when the server starts.
