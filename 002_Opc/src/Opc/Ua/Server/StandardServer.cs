@@ -84,6 +84,18 @@ namespace Opc.Ua.Server
             m_lifecycle ?? throw new ServiceResultException(StatusCodes.BadServerHalted);
 
         /// <summary>
+        /// The options of the push configuration of the ServerConfiguration object; read when
+        /// the server starts.
+        /// </summary>
+        public ServerConfigurationOptions? ServerConfigurationOptions { get; set; }
+
+        /// <summary>
+        /// Where the push configuration keeps the keys of its signing requests; read when the
+        /// server starts.
+        /// </summary>
+        public IPendingCertificateKeyStore? PendingCertificateKeyStore { get; set; }
+
+        /// <summary>
         /// Adds a node manager the server creates when it starts.
         /// </summary>
         public void AddNodeManager(IAsyncNodeManagerFactory factory)
@@ -133,7 +145,11 @@ namespace Opc.Ua.Server
             // push to.
             if (configuration.CertificateManager != null)
             {
-                var serverConfiguration = new ConfigurationNodeManager(server, configuration);
+                var serverConfiguration = new ConfigurationNodeManager(
+                    server,
+                    configuration,
+                    ServerConfigurationOptions,
+                    PendingCertificateKeyStore);
                 server.BoundConfigurationNodeManager = serverConfiguration;
                 nodeManagers.Add(serverConfiguration);
             }

@@ -21,6 +21,7 @@ namespace Opc.Ua.Server
         private static readonly NodeId s_serverConfigurationId = new(12637u);
 
         private readonly ServerConfigurationOptions m_options;
+        private readonly IPendingCertificateKeyStore? m_pendingKeyStore;
         private ServerPushConfiguration? m_engine;
 
         /// <summary>
@@ -29,10 +30,12 @@ namespace Opc.Ua.Server
         public ConfigurationNodeManager(
             IServerInternal server,
             ApplicationConfiguration configuration,
-            ServerConfigurationOptions? options = null)
+            ServerConfigurationOptions? options = null,
+            IPendingCertificateKeyStore? pendingKeyStore = null)
             : base(server, configuration, Namespaces.OpcUa)
         {
             m_options = options ?? new ServerConfigurationOptions();
+            m_pendingKeyStore = pendingKeyStore;
         }
 
         /// <summary>The ServerConfiguration node, once the address space exists.</summary>
@@ -95,6 +98,23 @@ namespace Opc.Ua.Server
                 .AddProductUri(context)
                 .AddApplicationType(context)
                 .AddApplicationNames(context);
+            // The optional members the options make use of are served too.
+            if (m_options.ResetProvider != null)
+            {
+                node.AddResetToServerDefaults(context);
+            }
+            if (m_options.ConfigurationFileProvider != null)
+            {
+                node.AddConfigurationFile(context);
+            }
+            if (m_options.HasSecureElement != null)
+            {
+                node.AddHasSecureElement(context);
+            }
+            if (m_options.InApplicationSetup != null)
+            {
+                node.AddInApplicationSetup(context);
+            }
             CertificateGroupFolderState folder = node.CertificateGroups;
             SecurityConfiguration security = Configuration!.SecurityConfiguration;
             if (security.UserIssuerCertificates != null && security.TrustedUserCertificates != null)
@@ -127,7 +147,7 @@ namespace Opc.Ua.Server
                 SystemContext,
                 null!,
                 null!,
-                null!,
+                m_pendingKeyStore!,
                 null!,
                 null!,
                 m_options);

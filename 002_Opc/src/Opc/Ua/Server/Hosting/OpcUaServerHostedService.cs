@@ -40,6 +40,15 @@ namespace Opc.Ua.Server.Hosting
                 m_server.AddNodeManager(registration.Factory);
             }
 
+            // The push configuration of the server uses what the host registers for it.
+            m_server.PendingCertificateKeyStore = m_services.GetService<IPendingCertificateKeyStore>();
+            m_server.ServerConfigurationOptions = new ServerConfigurationOptions
+            {
+                PushAuthorization = m_services.GetService<IPushConfigurationAuthorization>(),
+                ResetProvider = m_services.GetService<IServerConfigurationResetProvider>(),
+                ConfigurationFileProvider = m_services.GetService<IApplicationConfigurationFileProvider>()
+            };
+
             await m_server.StartAsync(configuration, cancellationToken).ConfigureAwait(false);
             IServerInternal server = m_server.CurrentInstance;
 
