@@ -167,8 +167,11 @@ namespace Opc.Ua.Gds.Server.Onboarding
             }
 
             /// <inheritdoc/>
-            protected override NodeStateCollection LoadPredefinedNodes(ISystemContext context)
+            protected override ValueTask<NodeStateCollection> LoadPredefinedNodesAsync(
+                ISystemContext context,
+                CancellationToken cancellationToken = default)
             {
+                cancellationToken.ThrowIfCancellationRequested();
                 // This runs before the model is built and is given the same namespace table that
                 // the predefined nodes resolve against.
                 m_hostedLifecycle?.BindNamespaceTable(context.NamespaceUris);
@@ -204,7 +207,7 @@ namespace Opc.Ua.Gds.Server.Onboarding
                 // The same reporter instance is kept so that disposal detaches exactly what was
                 // attached.
                 m_audit = audit;
-                return predefinedNodes;
+                return new ValueTask<NodeStateCollection>(predefinedNodes);
             }
 
             /// <inheritdoc/>

@@ -137,15 +137,18 @@ namespace Opc.Ua.Gds.Server.Onboarding
                 base.IsNodeIdInNamespace(nodeId) ||
                 OverriddenNodeIds.Contains(nodeId);
 
-            protected override NodeStateCollection LoadPredefinedNodes(ISystemContext context)
+            protected override ValueTask<NodeStateCollection> LoadPredefinedNodesAsync(
+                ISystemContext context,
+                CancellationToken cancellationToken = default)
             {
+                cancellationToken.ThrowIfCancellationRequested();
                 // Building the device on m_calls sends every device method call through the
                 // admission gate.
                 var device = CreateProvisionableDevice(context, m_calls);
                 m_device = device;
                 var predefinedNodes = new NodeStateCollection();
                 predefinedNodes.Add(device);
-                return predefinedNodes;
+                return ValueTask.FromResult(predefinedNodes);
             }
 
             public override async ValueTask SessionClosingAsync(
@@ -311,8 +314,7 @@ namespace Opc.Ua.Gds.Server.Onboarding
                             m_calls.Exit);
                     }
 
-                    await AddPredefinedNodeAsync(node, cancellationToken)
-                        .ConfigureAwait(false);
+                    AddPredefinedNode(SystemContext, node);
                     // The inverse HasComponent sits on the application node, and the forward
                     // reference from the device is collected in externalReferences.
                     node.AddReference(
@@ -651,7 +653,8 @@ namespace Opc.Ua.Gds.Server.Onboarding
                     .GetHost(owner, out NodeManagerGeneration generation);
                 if (host != null)
                 {
-                    return NodeManagerLifecycle.IsSelected(host, generation);
+                    // The selected generation is the one its slot currently routes to.
+                    return ReferenceEquals(generation.Slot.Current, generation);
                 }
                 return server is not ChangePreparer.StagingServer;
             }
@@ -803,14 +806,12 @@ namespace Opc.Ua.Gds.Server.Onboarding
         {
             ArgumentNullException.ThrowIfNull(lifecycle);
             ArgumentNullException.ThrowIfNull(predecessor);
-            // Only these two lifecycle types can queue a handoff; any other lifecycle gets
+            // Only the server's lifecycle can queue a handoff; any other lifecycle gets
             // BadNotSupported.
             return lifecycle switch
             {
                 NodeManagerLifecycle deferred =>
                     deferred.QueueHandoff(predecessor, this, cancellationToken),
-                HostedNodeManagerLifecycle hosted =>
-                    hosted.QueueHandoff(predecessor, this, cancellationToken),
                 _ => StatusCodes.BadNotSupported
             };
         }

@@ -57,7 +57,22 @@ public static class OpcUaDeviceRegistrarBuilderExtensions
         // The runtime is registered first. A non-GDS server exposes the registrar through the node
         // manager factory list.
         AddDeviceRegistrarRuntime(builder.Services, configureProviders);
+        bool registered = builder.Services.Any(descriptor =>
+            !descriptor.IsKeyedService &&
+            descriptor.ServiceType == typeof(IAsyncNodeManagerFactory) &&
+            descriptor.ImplementationType == typeof(DeviceRegistrarNodeManagerFactory));
         AddNodeManagerFactory(builder.Services, isGds: false);
+        if (!registered)
+        {
+            // The server creates node managers from the builder's registrations, so the factory
+            // entry is handed to the builder once.
+            builder.AddNodeManagers((provider, _) =>
+            [
+                .. provider.GetServices<IAsyncNodeManagerFactory>()
+                    .OfType<DeviceRegistrarNodeManagerFactory>()
+            ]);
+        }
+
         return builder;
     }
 
@@ -1269,6 +1284,17 @@ public static class OpcUaDeviceRegistrarBuilderExtensions
         // second node manager.
         services.TryAddEnumerable(ServiceDescriptor
             .Singleton<IAsyncNodeManagerFactory, DeviceRegistrarNodeManagerFactory>());
+    }
+
+    /// <summary>
+    /// Registers the node manager factory as a singleton and adds it to the node managers the
+    /// server creates.
+    /// </summary>
+    private static IOpcUaServerBuilder AddNodeManager<TFactory>(this IOpcUaServerBuilder builder)
+        where TFactory : class, IAsyncNodeManagerFactory
+    {
+        builder.Services.TryAddSingleton<TFactory>();
+        return builder.AddNodeManagers((provider, _) => [provider.GetRequiredService<TFactory>()]);
     }
 
     /// <summary>
