@@ -84,6 +84,15 @@ namespace Opc.Ua.Gds.Server.Tests
             Assert.True(X509Utils.VerifySignature(certificate, authority));
             Assert.Contains("urn:localhost:Gds.Tests:App", X509Utils.GetApplicationUrisFromCertificate(certificate));
             Assert.Equal(key.ExportSubjectPublicKeyInfo(), certificate.PublicKey.ExportSubjectPublicKeyInfo());
+
+            // The trust list GetTrustList names is read as a file and holds the issuing authority.
+            Assert.True((await CallAsync(m_manager.Directory.GetTrustList, Variant.From(applicationId), Variant.From(NodeId.Null)))[0]
+                .TryGetValue(out NodeId trustListId));
+            TrustListState trustList = m_manager.FindPredefinedNode<TrustListState>(trustListId);
+            Assert.True((await CallAsync(trustList.Open, trustListId, Variant.From((byte)1)))[0].TryGetValue(out uint handle));
+            Assert.True((await CallAsync(trustList.Read, trustListId, Variant.From(handle), Variant.From(1 << 20)))[0].TryGetValue(out ByteString content));
+            var data = BinaryDecoder.DecodeObject<TrustListDataType>(content.ToArray(), m_admin.AsMessageContext());
+            Assert.Contains(data.TrustedCertificates, raw => raw.Span.SequenceEqual(authority.RawData));
         }
 
         private async Task<NodeId> RegisterAsync()
@@ -101,10 +110,15 @@ namespace Opc.Ua.Gds.Server.Tests
             return applicationId;
         }
 
-        private async Task<List<Variant>> CallAsync(MethodState method, params Variant[] inputs)
+        private Task<List<Variant>> CallAsync(MethodState method, params Variant[] inputs)
+        {
+            return CallAsync(method, m_manager.Directory.NodeId, inputs);
+        }
+
+        private async Task<List<Variant>> CallAsync(MethodState method, NodeId objectId, params Variant[] inputs)
         {
             var outputs = new List<Variant>();
-            ServiceResult result = await method.CallAsync(m_admin, m_manager.Directory.NodeId, inputs, new List<ServiceResult>(), outputs);
+            ServiceResult result = await method.CallAsync(m_admin, objectId, inputs, new List<ServiceResult>(), outputs);
             Assert.True(ServiceResult.IsGood(result), result?.ToString());
             return outputs;
         }

@@ -23,12 +23,14 @@ namespace Opc.Ua.Gds.Server
         private const uint kDiscoveryAdmin = 1661u;
         private const uint kCertificateAuthorityAdmin = 1680u;
         private const uint kRegistrationAuthorityAdmin = 1699u;
+        private const int kMaxTrustListSize = 16 * 1024 * 1024;
         private readonly IApplicationsDatabase m_database;
         private readonly GdsServerOptions m_options;
         private readonly IReadOnlyList<CertificateGroup> m_groups;
         private readonly ICertificateRequestIssuanceStore? m_issuances;
         private readonly IDeviceRegistrarCertificateAuthorization? m_registrar;
         private readonly ITelemetryContext m_telemetry;
+        private readonly List<TrustList> m_trustLists = [];
         private CertificateDirectoryState? m_directory;
 
         /// <summary>
@@ -140,7 +142,65 @@ namespace Opc.Ua.Gds.Server
                 {
                     node.CertificateTypes.Value = group.CertificateTypes;
                 }
+                if (node?.TrustList != null)
+                {
+                    BindTrustList(node.TrustList, group);
+                }
             }
+        }
+
+        /// <summary>
+        /// Serves the trust list of a group from its trusted and issuer stores: any session (and
+        /// certificate authority administrators) read it, as GetTrustList hands it to applications;
+        /// certificate authority administrators write it; a write is applied at once.
+        /// </summary>
+        private void BindTrustList(TrustListState node, CertificateGroup group)
+        {
+            var trustList = new TrustList(
+                node,
+                group.TrustedStore,
+                group.IssuerStore,
+                RequireSessionAsync,
+                RequireCertificateAuthorityAdminAsync,
+                m_telemetry,
+                new ImmediateTrustListCoordinator(),
+                0,
+                kMaxTrustListSize,
+                null);
+            trustList.SetAuditEventServer(Server);
+            m_trustLists.Add(trustList);
+        }
+
+        /// <inheritdoc/>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                foreach (TrustList trustList in m_trustLists)
+                {
+                    trustList.Dispose();
+                }
+                m_trustLists.Clear();
+            }
+            base.Dispose(disposing);
+        }
+
+        private ValueTask RequireSessionAsync(ISystemContext context, TrustList trustList, CancellationToken ct)
+        {
+            if (context is SessionSystemContext { OperationContext: OperationContext { Session: null } })
+            {
+                RequireRole(context, kCertificateAuthorityAdmin);
+            }
+            return default;
+        }
+
+        private ValueTask RequireCertificateAuthorityAdminAsync(ISystemContext context, TrustList trustList, CancellationToken ct)
+        {
+            if (context is SessionSystemContext { OperationContext: not null })
+            {
+                RequireRole(context, kCertificateAuthorityAdmin);
+            }
+            return default;
         }
 
         private static CertificateGroupState? FindGroupNode(CertificateGroupFolderState? folder, NodeId groupId)
