@@ -160,8 +160,8 @@ namespace Opc.Ua.Gds.Server
                 node,
                 group.TrustedStore,
                 group.IssuerStore,
-                RequireSessionAsync,
-                RequireCertificateAuthorityAdminAsync,
+                RequireSession,
+                RequireCertificateAuthorityAdmin,
                 m_telemetry,
                 new ImmediateTrustListCoordinator(),
                 0,
@@ -185,22 +185,20 @@ namespace Opc.Ua.Gds.Server
             base.Dispose(disposing);
         }
 
-        private ValueTask RequireSessionAsync(ISystemContext context, TrustList trustList, CancellationToken ct)
+        private void RequireSession(ISystemContext context, CertificateStoreIdentifier trustedStore)
         {
             if (context is SessionSystemContext { OperationContext: OperationContext { Session: null } })
             {
                 RequireRole(context, kCertificateAuthorityAdmin);
             }
-            return default;
         }
 
-        private ValueTask RequireCertificateAuthorityAdminAsync(ISystemContext context, TrustList trustList, CancellationToken ct)
+        private void RequireCertificateAuthorityAdmin(ISystemContext context, CertificateStoreIdentifier trustedStore)
         {
             if (context is SessionSystemContext { OperationContext: not null })
             {
                 RequireRole(context, kCertificateAuthorityAdmin);
             }
-            return default;
         }
 
         private static CertificateGroupState? FindGroupNode(CertificateGroupFolderState? folder, NodeId groupId)

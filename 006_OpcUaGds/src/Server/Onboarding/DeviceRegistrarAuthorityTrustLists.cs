@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Threading;
-using System.Threading.Tasks;
 using Opc.Ua;
 using Opc.Ua.Onboarding;
 using Opc.Ua.Security.Certificates;
@@ -19,16 +17,17 @@ namespace Opc.Ua.Gds.Server.Onboarding
         private readonly TrustList m_ticketAuthorities;
         private readonly TrustList m_identityAuthorities;
         /// <summary>
-        /// One delegate instance authorizes both reads and writes of both lists.
+        /// One shared delegate instance is passed as the custom rule in every registrar-admin
+        /// authorization request.
         /// </summary>
-        private static readonly TrustListAuthorization s_requireRegistrarAdmin =
-            RequireRegistrarAdminAsync;
+        private static readonly Func<ISystemContext, ServiceResult> s_registrarAdminRule =
+            EvaluateRegistrarAdmin;
 
         public DeviceRegistrarAuthorityTrustLists(
             DeviceRegistrarAdminState administration,
             ISystemContext context,
             ICertificateManager certificateManager,
-            IServerInternal auditServer,
+            IAuditEventServer auditServer,
             ITelemetryContext telemetry)
         {
             if (administration == null) throw new ArgumentNullException(nameof(administration));
@@ -100,7 +99,7 @@ namespace Opc.Ua.Gds.Server.Onboarding
             ICertificateManager certificateManager,
             TrustListIdentifier identifier,
             ICertificateStoreResolver resolver,
-            IServerInternal auditServer,
+            IAuditEventServer auditServer,
             ITelemetryContext telemetry)
         {
             // Both flags are raised at the end of Bind, so a node model without them cannot be
@@ -130,17 +129,16 @@ namespace Opc.Ua.Gds.Server.Onboarding
                 node,
                 new CertificateStoreIdentifier(trusted.StorePath, trusted.StoreType, true),
                 new CertificateStoreIdentifier(issuer.StorePath, issuer.StoreType, true),
-                s_requireRegistrarAdmin,
-                s_requireRegistrarAdmin,
+                RequireRegistrarAdmin,
+                RequireRegistrarAdmin,
                 telemetry,
-                // The authorities are not part of the server configuration: a written list is
-                // applied at once, there is no ApplyChanges for it. The certificate manager opens
-                // the stores anew on each use, so it sees the change without a notice.
+                // The authorities have no ApplyChanges: a written list is applied at once.
                 new ImmediateTrustListCoordinator(),
                 0,
                 1048576,
                 resolver);
             list.SetAuditEventServer(auditServer);
+            list.SetTrustListChangeNotifier(certificateManager, identifier);
             node.Handle = list;
             node.Writable.Value = true;
             node.UserWritable.Value = true;
@@ -156,24 +154,40 @@ namespace Opc.Ua.Gds.Server.Onboarding
             }
         }
 
-        private static ValueTask RequireRegistrarAdminAsync(
+        private static void RequireRegistrarAdmin(
             ISystemContext context,
-            TrustList trustList,
-            CancellationToken cancellationToken)
+            CertificateStoreIdentifier identifier)
         {
-            // There is no target node. The server policy decides first (a custom decision), then
-            // the registrar-admin test.
-            IServerAuthorizationPolicy policy = context is ServerSystemContext server
-                ? ServerAuthorizationPolicy.ResolveServer(server.Server)
-                : ServerAuthorizationPolicy.Default;
-            var result = policy.Authorize(context, ServerAuthorizationDecision.Custom);
+            // There is no target node. The server policy makes the decision, and
+            // s_registrarAdminRule supplies the registrar-admin test.
+            var result = ServerAuthorizationPolicy.Resolve(context).Authorize(
+                context,
+                new ServerAuthorizationRequest(
+                    ServerAuthorizationDecision.Custom,
+                    NodeId.Null,
+                    s_registrarAdminRule));
             if (ServiceResult.IsBad(result))
             {
                 throw new ServiceResultException(result);
             }
+        }
 
-            RequireRegistrarAdminCore(context);
-            return default;
+        /// <summary>
+        /// The policy rule returns a ServiceResult instead of throwing, so the throwing check is
+        /// converted here. Only ServiceResultException is turned into a result; any other exception
+        /// propagates.
+        /// </summary>
+        private static ServiceResult EvaluateRegistrarAdmin(ISystemContext context)
+        {
+            try
+            {
+                RequireRegistrarAdminCore(context);
+                return ServiceResult.Good;
+            }
+            catch (ServiceResultException e)
+            {
+                return e.Result;
+            }
         }
 
         private static void RequireRegistrarAdminCore(ISystemContext context)

@@ -314,7 +314,8 @@ namespace Opc.Ua.Gds.Server.Onboarding
                             m_calls.Exit);
                     }
 
-                    AddPredefinedNode(SystemContext, node);
+                    await AddPredefinedNodeAsync(node, cancellationToken)
+                        .ConfigureAwait(false);
                     // The inverse HasComponent sits on the application node, and the forward
                     // reference from the device is collected in externalReferences.
                     node.AddReference(
@@ -653,8 +654,7 @@ namespace Opc.Ua.Gds.Server.Onboarding
                     .GetHost(owner, out NodeManagerGeneration generation);
                 if (host != null)
                 {
-                    // The selected generation is the one its slot currently routes to.
-                    return ReferenceEquals(generation.Slot.Current, generation);
+                    return NodeManagerLifecycle.IsSelected(host, generation);
                 }
                 return server is not ChangePreparer.StagingServer;
             }
@@ -806,12 +806,14 @@ namespace Opc.Ua.Gds.Server.Onboarding
         {
             ArgumentNullException.ThrowIfNull(lifecycle);
             ArgumentNullException.ThrowIfNull(predecessor);
-            // Only the server's lifecycle can queue a handoff; any other lifecycle gets
+            // Only these two lifecycle types can queue a handoff; any other lifecycle gets
             // BadNotSupported.
             return lifecycle switch
             {
                 NodeManagerLifecycle deferred =>
                     deferred.QueueHandoff(predecessor, this, cancellationToken),
+                HostedNodeManagerLifecycle hosted =>
+                    hosted.QueueHandoff(predecessor, this, cancellationToken),
                 _ => StatusCodes.BadNotSupported
             };
         }

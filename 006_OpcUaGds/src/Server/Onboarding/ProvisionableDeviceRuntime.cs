@@ -148,7 +148,7 @@ public sealed class ProvisionableDeviceRuntime : IProvisionableDeviceRuntime
         AuthorizationHelper.HasAuthorization(
             context,
             ServerAuthorizationDecision.UserWriteAndBrowseAllowed,
-            Role.SecurityAdmin);
+            new(Role.SecurityAdmin));
         ArrayOf<ApplicationDescription> detached = SnapshotRegistrars(registrars);
         if (m_registrarConfiguration is not null)
         {

@@ -1287,17 +1287,6 @@ public static class OpcUaDeviceRegistrarBuilderExtensions
     }
 
     /// <summary>
-    /// Registers the node manager factory as a singleton and adds it to the node managers the
-    /// server creates.
-    /// </summary>
-    private static IOpcUaServerBuilder AddNodeManager<TFactory>(this IOpcUaServerBuilder builder)
-        where TFactory : class, IAsyncNodeManagerFactory
-    {
-        builder.Services.TryAddSingleton<TFactory>();
-        return builder.AddNodeManagers((provider, _) => [provider.GetRequiredService<TFactory>()]);
-    }
-
-    /// <summary>
     /// Only the presence of an unkeyed descriptor for exactly T counts. Keyed registrations are
     /// ignored, and the implementation is not checked. The error names only the short type name.
     /// </summary>
