@@ -173,6 +173,11 @@ namespace Opc.Ua.Server
 
                 node.Handle ??= this;
                 PredefinedNodes[node.NodeId] = node;
+                // Type nodes join the server's type tree, so filters and type checks know them.
+                if (node is BaseTypeState type && !type.SuperTypeId.IsNull)
+                {
+                    Server.TypeTree.AddSubtype(type.NodeId, type.SuperTypeId);
+                }
                 var children = new List<BaseInstanceState>();
                 node.GetChildren(context, children);
                 foreach (BaseInstanceState child in children)

@@ -136,7 +136,8 @@ namespace Opc.Ua.Server
         }
 
         /// <summary>
-        /// Registers the hierarchy of the standard reference types.
+        /// Registers the hierarchy of the standard reference types, and of the standard event
+        /// types the server's events have, so event filters can name them.
         /// </summary>
         private static void RegisterReferenceTypes(TypeTable types)
         {
@@ -156,7 +157,14 @@ namespace Opc.Ua.Server
                 (ReferenceTypeIds.HasTypeDefinition, ReferenceTypeIds.NonHierarchicalReferences),
                 (ReferenceTypeIds.HasModellingRule, ReferenceTypeIds.NonHierarchicalReferences),
                 (ReferenceTypeIds.HasEncoding, ReferenceTypeIds.NonHierarchicalReferences),
-                (ReferenceTypeIds.GeneratesEvent, ReferenceTypeIds.NonHierarchicalReferences)
+                (ReferenceTypeIds.GeneratesEvent, ReferenceTypeIds.NonHierarchicalReferences),
+                (ObjectTypeIds.BaseEventType, ObjectTypeIds.BaseObjectType),
+                (ObjectTypeIds.AuditEventType, ObjectTypeIds.BaseEventType),
+                (ObjectTypeIds.AuditUpdateMethodEventType, ObjectTypeIds.AuditEventType),
+                (ObjectTypeIds.AuditUpdateStateEventType, ObjectTypeIds.AuditUpdateMethodEventType),
+                (ObjectTypeIds.AuditProgramTransitionEventType, ObjectTypeIds.AuditUpdateStateEventType),
+                (ObjectTypeIds.TransitionEventType, ObjectTypeIds.BaseEventType),
+                (ObjectTypeIds.ProgramTransitionEventType, ObjectTypeIds.TransitionEventType)
             ];
 
             if (!types.IsKnown(ReferenceTypeIds.References))

@@ -280,7 +280,7 @@ namespace Opc.Ua.Server
         }
 
         /// <summary>
-        /// Takes the queued events that pass the where clause (its OfType elements) and turns
+        /// Takes the queued events that pass the where clause and turns
         /// each into the fields its select clauses name.
         /// </summary>
         public void Publish(IList<EventFieldList> events)
@@ -324,20 +324,43 @@ namespace Opc.Ua.Server
         private static bool MatchesWhereClause(FilterContext context, EventFilter filter, IFilterTarget target)
         {
             ArrayOf<ContentFilterElement> elements = filter.WhereClause?.Elements ?? default;
-            foreach (ContentFilterElement element in elements)
+            return elements.Count == 0 || (Evaluate(context, elements, 0, target).TryGetValue(out bool match) && match);
+        }
+
+        /// <summary>
+        /// The value of an element of the where clause for an event, from the root down through
+        /// its element operands: OfType, Equals, And, Or and Not are evaluated; any other
+        /// operator does not restrict the events.
+        /// </summary>
+        private static Variant Evaluate(FilterContext context, ArrayOf<ContentFilterElement> elements, int index, IFilterTarget target)
+        {
+            ContentFilterElement element = elements[index];
+            Variant Operand(int ii)
             {
-                if (element == null || element.FilterOperator != FilterOperator.OfType || element.FilterOperands.Count != 1)
+                ExtensionObject operand = element.FilterOperands[ii];
+                if (operand.TryGetValue(out LiteralOperand literal))
                 {
-                    continue;
+                    return literal.Value;
                 }
-                if (element.FilterOperands[0].TryGetValue(out LiteralOperand literal) &&
-                    literal.Value.TryGetValue(out NodeId eventTypeId) &&
-                    !target.IsTypeOf(context, eventTypeId))
+                if (operand.TryGetValue(out SimpleAttributeOperand attribute))
                 {
-                    return false;
+                    NodeId typeDefinitionId = attribute.TypeDefinitionId.IsNull ? ObjectTypeIds.BaseEventType : attribute.TypeDefinitionId;
+                    return target.GetAttributeValue(context, typeDefinitionId, attribute.BrowsePath.ToArray() ?? [], attribute.AttributeId == 0 ? Attributes.Value : attribute.AttributeId);
                 }
+                return operand.TryGetValue(out ElementOperand reference) && reference.Index > index && reference.Index < elements.Count
+                    ? Evaluate(context, elements, (int)reference.Index, target)
+                    : Variant.Null;
             }
-            return true;
+            bool IsTrue(int ii) => Operand(ii).TryGetValue(out bool value) && value;
+            return element.FilterOperator switch
+            {
+                FilterOperator.OfType => Operand(0).TryGetValue(out NodeId eventTypeId) && target.IsTypeOf(context, eventTypeId),
+                FilterOperator.Equals => Operand(0) == Operand(1),
+                FilterOperator.And => IsTrue(0) && IsTrue(1),
+                FilterOperator.Or => IsTrue(0) || IsTrue(1),
+                FilterOperator.Not => !IsTrue(0),
+                _ => true
+            };
         }
 
         /// <summary>

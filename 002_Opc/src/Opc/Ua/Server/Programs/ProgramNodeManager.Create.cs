@@ -54,7 +54,10 @@ public sealed partial class ProgramNodeManager
             BrowseName = new QualifiedName("Programs", NamespaceIndex),
             DisplayName = new LocalizedText("Programs"),
             TypeDefinitionId = Opc.Ua.ObjectTypeIds.FolderType,
-            EventNotifier = EventNotifiers.SubscribeToEvents
+            EventNotifier = EventNotifiers.SubscribeToEvents,
+            // The invocations report their events through the folder, their notifier, to the
+            // event monitored items of this node manager and of the Server object.
+            OnReportEvent = (_, _, e) => ReportEvent(e)
         };
         folder.AddReference(Opc.Ua.ReferenceTypeIds.Organizes, true, Opc.Ua.ObjectIds.ObjectsFolder);
         return folder;

@@ -525,6 +525,11 @@ public sealed class ProgramRuntime : IAsyncDisposable
                 };
                 Node.AddChild(method);
             }
+            // Clients also call the control by its declaration in ProgramStateMachineType.
+            if (method.MethodDeclarationId.IsNull)
+            {
+                method.MethodDeclarationId = ProgramStateMachineModel.GetMethodId(control);
+            }
             // A method that already has an application handler is refused. An OnCallMethod whose
             // target is the node itself belongs to the model and is replaced.
             if (method.OnCallMethodWithResultAsync != null ||
