@@ -104,7 +104,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces Open.</summary>
         public OpenMethodState CreateOrReplaceOpen(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "Open", replacement, assignInstanceNodeIds, () => DeclareInstance(new OpenMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
+            => CreateOrReplaceChild(context, "Open", replacement, assignInstanceNodeIds, () => DeclareInstance(new OpenMethodState(this) { MethodDeclarationId = MethodIds.FileType_Open }, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Closes a handle.</summary>
         public CloseMethodState Close
@@ -115,7 +115,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces Close.</summary>
         public CloseMethodState CreateOrReplaceClose(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "Close", replacement, assignInstanceNodeIds, () => DeclareInstance(new CloseMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
+            => CreateOrReplaceChild(context, "Close", replacement, assignInstanceNodeIds, () => DeclareInstance(new CloseMethodState(this) { MethodDeclarationId = MethodIds.FileType_Close }, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Reads from the file.</summary>
         public ReadMethodState Read
@@ -126,7 +126,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces Read.</summary>
         public ReadMethodState CreateOrReplaceRead(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "Read", replacement, assignInstanceNodeIds, () => DeclareInstance(new ReadMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
+            => CreateOrReplaceChild(context, "Read", replacement, assignInstanceNodeIds, () => DeclareInstance(new ReadMethodState(this) { MethodDeclarationId = MethodIds.FileType_Read }, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Writes to the file.</summary>
         public WriteMethodState Write
@@ -137,7 +137,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces Write.</summary>
         public WriteMethodState CreateOrReplaceWrite(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "Write", replacement, assignInstanceNodeIds, () => DeclareInstance(new WriteMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
+            => CreateOrReplaceChild(context, "Write", replacement, assignInstanceNodeIds, () => DeclareInstance(new WriteMethodState(this) { MethodDeclarationId = MethodIds.FileType_Write }, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Returns the position of a handle.</summary>
         public GetPositionMethodState GetPosition
@@ -148,7 +148,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces GetPosition.</summary>
         public GetPositionMethodState CreateOrReplaceGetPosition(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "GetPosition", replacement, assignInstanceNodeIds, () => DeclareInstance(new GetPositionMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
+            => CreateOrReplaceChild(context, "GetPosition", replacement, assignInstanceNodeIds, () => DeclareInstance(new GetPositionMethodState(this) { MethodDeclarationId = MethodIds.FileType_GetPosition }, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Sets the position of a handle.</summary>
         public SetPositionMethodState SetPosition
@@ -159,7 +159,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces SetPosition.</summary>
         public SetPositionMethodState CreateOrReplaceSetPosition(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "SetPosition", replacement, assignInstanceNodeIds, () => DeclareInstance(new SetPositionMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
+            => CreateOrReplaceChild(context, "SetPosition", replacement, assignInstanceNodeIds, () => DeclareInstance(new SetPositionMethodState(this) { MethodDeclarationId = MethodIds.FileType_SetPosition }, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <inheritdoc/>
         protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => new NodeId(11575u);
