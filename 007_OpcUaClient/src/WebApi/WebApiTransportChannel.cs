@@ -3,6 +3,7 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
+using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;
@@ -32,7 +33,7 @@ namespace Opc.Ua.Client.WebApi
         /// <summary>
         /// The media type requests and responses are posted with.
         /// </summary>
-        public string MediaType { get; set; } = "application/octet-stream";
+        public string MediaType { get; set; } = "application/json";
 
         /// <summary>
         /// The name of the HTTP client taken from the HTTP client factory.
@@ -52,8 +53,9 @@ namespace Opc.Ua.Client.WebApi
     }
 
     /// <summary>
-    /// A channel that posts each request, binary encoded, to the server's HTTPS endpoint and
-    /// decodes the response from the reply.
+    /// A channel that posts each request, JSON encoded as an extension object (UaTypeId and
+    /// UaBody), to the server's HTTPS endpoint and decodes the response from the reply in the
+    /// same form; the binary HTTPS transport is another binding.
     /// </summary>
     public sealed class WebApiTransportChannel : ITransportChannel, IHttpsServerCertificateValidation
     {
@@ -152,15 +154,17 @@ namespace Opc.Ua.Client.WebApi
             IServiceMessageContext context = MessageContext;
             using var timeout = new CancellationTokenSource(TimeSpan.FromMilliseconds(OperationTimeout), m_timeProvider);
             using var linked = CancellationTokenSource.CreateLinkedTokenSource(ct, timeout.Token);
-            byte[] body = BinaryEncoder.EncodeMessage(request, context);
-            using var content = new ByteArrayContent(body);
-            content.Headers.ContentType = new MediaTypeHeaderValue(m_options.MediaType);
+            using var encoder = new JsonEncoder(context);
+            encoder.WriteExpandedNodeId("UaTypeId", request.TypeId);
+            encoder.WriteEncodeable("UaBody", request);
+            using var content = new StringContent(encoder.CloseAndReturnText(), Encoding.UTF8, m_options.MediaType);
             try
             {
                 using HttpResponseMessage reply = await client.PostAsync(m_url, content, linked.Token).ConfigureAwait(false);
                 reply.EnsureSuccessStatusCode();
-                byte[] buffer = await reply.Content.ReadAsByteArrayAsync(linked.Token).ConfigureAwait(false);
-                IEncodeable message = BinaryDecoder.DecodeMessage(buffer, null, context);
+                string text = await reply.Content.ReadAsStringAsync(linked.Token).ConfigureAwait(false);
+                using var decoder = new JsonDecoder(text, context);
+                object? message = decoder.ReadExtensionObject(null).Body;
                 if (message is ServiceFault fault)
                 {
                     throw new ServiceResultException(fault.ResponseHeader.ServiceResult);
