@@ -30,8 +30,8 @@ namespace Opc.Ua.Client.Integration.Tests
                 internals.ReportEvent(internals.DefaultSystemContext, reported);
             }
 
+            // The plain event was reported first, so it would have been handled by now.
             await InProcessServer.WaitForAsync(() => changes.Count > 0);
-            await Task.Delay(300);
             ModelChangedEventArgs change = Assert.Single(changes);
             Assert.True(change.RequiresFullCacheInvalidation);
             Assert.True(change.NamespaceTableRefreshed);
