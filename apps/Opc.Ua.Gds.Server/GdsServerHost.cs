@@ -7,7 +7,9 @@ using Microsoft.Extensions.DependencyInjection.Extensions;
 using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
 using Opc.Ua.Configuration;
+using Opc.Ua.Gds.Server.Database;
 using Opc.Ua.Gds.Server.Hosting;
+using Opc.Ua.Gds.Server.Onboarding;
 using Opc.Ua.Server.Hosting;
 
 namespace Opc.Ua.Gds.Server.Host
@@ -20,8 +22,9 @@ namespace Opc.Ua.Gds.Server.Host
     {
         /// <summary>
         /// Creates the host builder with the GDS server, its applications database, onboarding
-        /// tickets, the opc.tcp transport, the application configuration and its certificate
-        /// manager registered; settings come from appsettings.json and the command line.
+        /// tickets and identities, the device registrar with its push enrollments, the opc.tcp
+        /// transport, the application configuration and its certificate manager registered;
+        /// settings come from appsettings.json and the command line.
         /// </summary>
         public static HostApplicationBuilder CreateBuilder(string[] args)
         {
@@ -32,17 +35,79 @@ namespace Opc.Ua.Gds.Server.Host
             services.TryAddSingleton<ITelemetryContext>(
                 provider => new TelemetryContext(provider.GetRequiredService<ILoggerFactory>()));
             IConfiguration settings = builder.Configuration;
+            DeviceRegistrarOptions registrar = settings.GetSection("DeviceRegistrar").Get<DeviceRegistrarOptions>() ?? new DeviceRegistrarOptions();
+            var secrets = new DirectorySecretStore(settings["Onboarding:SecretStore"]!);
+            services.AddSingleton<ISecretStore>(secrets);
+            services.AddFileSystemOnboardingTicketStore(settings["Onboarding:TicketStore"]!);
             services.AddOpcUaGdsServer(settings.GetSection("Gds"))
                 .AddJsonApplicationsDatabase(settings["ApplicationsDatabase"]!)
                 .AddOnboardingTickets(settings["Onboarding:TicketTrustedStore"]!, settings["Onboarding:TicketIssuerStore"])
+                .AddOnboardingIdentities(settings["Onboarding:IdentityTrustedStore"]!, settings["Onboarding:IdentityIssuerStore"])
+                .AddSecretStoreCertificateRequestIssuanceStore(secrets, "issuance")
+                .AddDeviceRegistrarPushEnrollments(
+                    "enrollments",
+                    new ExpandedNodeId(Objects.Directory_CertificateGroups_DefaultApplicationGroup, Namespaces.OpcUaGds),
+                    Opc.Ua.ObjectTypeIds.RsaSha256ApplicationCertificateType)
+                .AddDeviceRegistrar(providers =>
+                {
+                    providers.AddHostedFileSystemDeviceRegistrarLifecycle(settings["Onboarding:RegistrarLifecycle"]);
+                    providers.AddFileSystemDeviceRegistrarPushWorkStore(settings["Onboarding:PushWork"]!);
+                    providers.AddDeviceRegistrarPushConnections(CreatePushConfiguration, SelectPushTargetAsync);
+                    providers.AddDeviceRegistrarPush();
+                    providers.AddHostedDeviceRegistrarAuditing();
+                    providers.AddSingleton(provider => new DeviceRegistrarProductPolicy(
+                        registrar,
+                        provider.GetRequiredService<IApplicationsDatabase>(),
+                        provider.GetRequiredService<IDeviceRegistrarCertificateLifecycle>()));
+                    providers.AddSingleton<IDeviceRegistrarOnboardingPolicy>(provider => provider.GetRequiredService<DeviceRegistrarProductPolicy>());
+                    providers.AddSingleton<IDeviceRegistrarManagerProvider>(provider => provider.GetRequiredService<DeviceRegistrarProductPolicy>());
+                    providers.AddSingleton<IDeviceRegistrarApplicationAuthorization>(provider => provider.GetRequiredService<DeviceRegistrarProductPolicy>());
+                })
                 .AddOpcTcpTransport();
-            // Not yet: AddDeviceRegistrar (its extensions are not in 006's build yet) and
-            // AddDeviceRegistrarPushEnrollments, which needs the registrar's services.
 
             services.TryAddSingleton(provider =>
                 CreateApplicationConfigurationAsync(provider, CancellationToken.None).GetAwaiter().GetResult());
             services.TryAddSingleton(provider => provider.GetRequiredService<ApplicationConfiguration>().CertificateManager!);
             return builder;
+        }
+
+        /// <summary>
+        /// The client configuration of pushes to devices: the server's own, except that a device's
+        /// certificate must be trusted, never accepted untrusted.
+        /// </summary>
+        private static ApplicationConfiguration CreatePushConfiguration(IServiceProvider provider)
+        {
+            ApplicationConfiguration server = provider.GetRequiredService<ApplicationConfiguration>();
+            var security = (SecurityConfiguration)server.SecurityConfiguration.Clone();
+            security.AutoAcceptUntrustedCertificates = false;
+            return new ApplicationConfiguration(server) { SecurityConfiguration = security };
+        }
+
+        /// <summary>
+        /// A device registered for pushes is reached, anonymously and encrypted, at its first
+        /// discovery URL as the application it was registered as; its nodes are those every
+        /// provisionable device has.
+        /// </summary>
+        private static ValueTask<DeviceRegistrarPushTarget> SelectPushTargetAsync(
+            ApplicationDescription device,
+            CancellationToken ct)
+        {
+            var endpoint = new ConfiguredEndpoint(null, new EndpointDescription
+            {
+                EndpointUrl = device.DiscoveryUrls[0],
+                SecurityMode = MessageSecurityMode.SignAndEncrypt,
+                SecurityPolicyUri = SecurityPolicies.Basic256Sha256,
+                Server = device
+            });
+            return new ValueTask<DeviceRegistrarPushTarget>(new DeviceRegistrarPushTarget(
+                endpoint,
+                new UserIdentity(),
+                29878u, // ProvisionableDevice
+                29879u, // ProvisionableDevice/IsSingleton
+                12637u, // ServerConfiguration
+                Opc.Ua.ObjectIds.ServerConfiguration_CertificateGroups_DefaultApplicationGroup,
+                Opc.Ua.ObjectTypeIds.RsaSha256ApplicationCertificateType,
+                12642u)); // ServerConfiguration/CertificateGroups/DefaultApplicationGroup/TrustList
         }
 
         /// <summary>
