@@ -25,39 +25,10 @@ namespace Opc.Ua.Host.Tests
         [Fact]
         public async Task SecuredSessionReadsTheServerStatusAndCallsTheDirectoryOfTheHostedServer()
         {
-            using IHost host = GdsServerHost.CreateBuilder(
-            [
-                "--Gds:EndpointUrls:0=opc.tcp://localhost:0",
-                "--Gds:PkiRoot=" + Path.Combine(m_root, "server"),
-                "--Gds:BaseCertificateGroupStorePath=" + Path.Combine(m_root, "CA"),
-                "--Gds:AuthoritiesStorePath=" + Path.Combine(m_root, "authorities"),
-                "--Gds:ApplicationCertificatesStorePath=" + Path.Combine(m_root, "applications"),
-                "--ApplicationsDatabase=" + Path.Combine(m_root, "gds.json"),
-                "--Onboarding:TicketTrustedStore=" + Path.Combine(m_root, "tickets")
-            ]).Build();
-            await host.StartAsync();
+            using IHost host = await StartAsync();
             try
             {
-                Uri url = host.Services.GetRequiredService<StandardServer>().TransportListeners[0].EndpointUrl;
-                var client = new ApplicationInstance(TelemetryContext.Null) { ApplicationName = "Host tests", ApplicationType = ApplicationType.Client };
-                ApplicationConfiguration configuration = client.CreateApplicationConfiguration("urn:localhost:host-tests", Path.Combine(m_root, "client"));
-                configuration.SecurityConfiguration.AutoAcceptUntrustedCertificates = true;
-                Assert.True(await client.CheckApplicationInstanceCertificatesAsync(true));
-
-                ISession session = await new DefaultSessionFactory(TelemetryContext.Null).CreateAsync(
-                    configuration,
-                    new ConfiguredEndpoint(null, new EndpointDescription
-                    {
-                        EndpointUrl = url.ToString(),
-                        SecurityMode = MessageSecurityMode.SignAndEncrypt,
-                        SecurityPolicyUri = SecurityPolicies.Basic256Sha256
-                    }),
-                    true,
-                    false,
-                    "Host tests",
-                    60000,
-                    null,
-                    default);
+                ISession session = await ConnectAsync(host, MessageSecurityMode.SignAndEncrypt, SecurityPolicies.Basic256Sha256);
                 await using (session)
                 {
                     DataValue value = await session.ReadValueAsync(VariableIds.Server_ServerStatus);
@@ -75,6 +46,92 @@ namespace Opc.Ua.Host.Tests
             {
                 await host.StopAsync();
             }
+        }
+
+        [Fact]
+        public async Task DeviceRegistrarOfTheHostedServerRefusesIdentitiesOverAnUnsecuredChannel()
+        {
+            using IHost host = await StartAsync();
+            try
+            {
+                ISession session = await ConnectAsync(host, MessageSecurityMode.None, SecurityPolicies.None);
+                await using (session)
+                {
+                    NodeId registrar = await FindChildAsync(session, ObjectIds.ObjectsFolder, "DeviceRegistrar");
+                    Assert.False((await FindChildAsync(session, registrar, "ProvideIdentities")).IsNull);
+
+                    // A device is identified by the certificate of its channel, so an unsigned
+                    // channel is refused before any identity is looked at.
+                    var client = new Opc.Ua.Onboarding.DeviceRegistrarTypeClient(session, registrar, TelemetryContext.Null);
+                    ServiceResultException error = await Assert.ThrowsAsync<ServiceResultException>(
+                        () => client.ProvideIdentitiesAsync([ByteString.From([1, 2, 3])], [], []).AsTask());
+                    Assert.Equal(StatusCodes.BadSecurityModeInsufficient, error.StatusCode);
+                    await session.CloseAsync(5000, true);
+                }
+            }
+            finally
+            {
+                await host.StopAsync();
+            }
+        }
+
+        private async Task<IHost> StartAsync()
+        {
+            IHost host = GdsServerHost.CreateBuilder(
+            [
+                "--Gds:EndpointUrls:0=opc.tcp://localhost:0",
+                "--Gds:PkiRoot=" + Path.Combine(m_root, "server"),
+                "--Gds:BaseCertificateGroupStorePath=" + Path.Combine(m_root, "CA"),
+                "--Gds:AuthoritiesStorePath=" + Path.Combine(m_root, "authorities"),
+                "--Gds:ApplicationCertificatesStorePath=" + Path.Combine(m_root, "applications"),
+                "--ApplicationsDatabase=" + Path.Combine(m_root, "gds.json"),
+                "--Onboarding:TicketTrustedStore=" + Path.Combine(m_root, "tickets", "trusted"),
+                "--Onboarding:TicketIssuerStore=" + Path.Combine(m_root, "tickets", "issuer"),
+                "--Onboarding:TicketStore=" + Path.Combine(m_root, "registrar", "tickets.json"),
+                "--Onboarding:IdentityTrustedStore=" + Path.Combine(m_root, "identities", "trusted"),
+                "--Onboarding:IdentityIssuerStore=" + Path.Combine(m_root, "identities", "issuer"),
+                "--Onboarding:SecretStore=" + Path.Combine(m_root, "registrar", "secrets"),
+                "--Onboarding:RegistrarLifecycle=" + Path.Combine(m_root, "registrar", "devices.json"),
+                "--Onboarding:PushWork=" + Path.Combine(m_root, "registrar", "push.json")
+            ]).Build();
+            await host.StartAsync();
+            return host;
+        }
+
+        private async Task<ISession> ConnectAsync(IHost host, MessageSecurityMode mode, string securityPolicyUri)
+        {
+            Uri url = host.Services.GetRequiredService<StandardServer>().TransportListeners[0].EndpointUrl;
+            var client = new ApplicationInstance(TelemetryContext.Null) { ApplicationName = "Host tests", ApplicationType = ApplicationType.Client };
+            ApplicationConfiguration configuration = client.CreateApplicationConfiguration("urn:localhost:host-tests", Path.Combine(m_root, "client"));
+            configuration.SecurityConfiguration.AutoAcceptUntrustedCertificates = true;
+            Assert.True(await client.CheckApplicationInstanceCertificatesAsync(true));
+
+            return await new DefaultSessionFactory(TelemetryContext.Null).CreateAsync(
+                configuration,
+                new ConfiguredEndpoint(null, new EndpointDescription
+                {
+                    EndpointUrl = url.ToString(),
+                    SecurityMode = mode,
+                    SecurityPolicyUri = securityPolicyUri
+                }),
+                true,
+                false,
+                "Host tests",
+                60000,
+                null,
+                default);
+        }
+
+        private static async Task<NodeId> FindChildAsync(ISession session, NodeId parent, string name)
+        {
+            await foreach (ReferenceDescription reference in session.EnumerateReferencesAsync(parent, ReferenceTypeIds.HierarchicalReferences))
+            {
+                if (reference.BrowseName.Name == name)
+                {
+                    return ExpandedNodeId.ToNodeId(reference.NodeId, session.NamespaceUris);
+                }
+            }
+            return NodeId.Null;
         }
     }
 }

@@ -275,14 +275,14 @@ namespace Opc.Ua.Server
 
         /// <summary>
         /// Turns the identity token into the identity of the session; only anonymous tokens
-        /// need no further validation.
+        /// need no further validation, and give the anonymous user.
         /// </summary>
         protected virtual IUserIdentity? ValidateIdentity(OperationContext? context, ExtensionObject userIdentityToken)
         {
             if (userIdentityToken.IsNull ||
                 userIdentityToken.TryGetValue(out AnonymousIdentityToken _))
             {
-                return null;
+                return new UserIdentity();
             }
 
             throw new ServiceResultException(StatusCodes.BadIdentityTokenRejected);
