@@ -280,8 +280,8 @@ namespace Opc.Ua.Server
         }
 
         /// <summary>
-        /// Takes the queued events that pass the where clause and turns
-        /// each into the fields its select clauses name.
+        /// Takes the queued events that pass the where clause and turns each into the fields its
+        /// select clauses name.
         /// </summary>
         public void Publish(IList<EventFieldList> events)
         {
