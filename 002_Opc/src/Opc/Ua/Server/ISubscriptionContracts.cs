@@ -332,16 +332,22 @@ namespace Opc.Ua.Server
 
         public IList<ServiceResult> Errors { get; }
 
-        /// <summary>Queues the deferred initial values, once.</summary>
-        public Action<MonitoredItemTransferTransaction>? OnCommit { get; init; }
-
         private int m_committed;
 
+        /// <summary>Queues the deferred initial values of the items taken over, once.</summary>
         public void Commit()
         {
-            if (Interlocked.Exchange(ref m_committed, 1) == 0)
+            if (Interlocked.Exchange(ref m_committed, 1) != 0 || !SendInitialValues)
             {
-                OnCommit?.Invoke(this);
+                return;
+            }
+
+            for (int ii = 0; ii < MonitoredItems.Count; ii++)
+            {
+                if (MonitoredItems[ii] is MonitoredItem item && ServiceResult.IsGood(Errors[ii]))
+                {
+                    item.QueueLastValue();
+                }
             }
         }
     }

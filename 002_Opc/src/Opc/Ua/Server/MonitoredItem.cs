@@ -237,6 +237,24 @@ namespace Opc.Ua.Server
             }
         }
 
+        /// <summary>
+        /// Queues the last sampled value again, as the initial value after a transfer.
+        /// </summary>
+        internal void QueueLastValue()
+        {
+            DataValue? value;
+            using (m_lock.EnterScope())
+            {
+                value = m_lastValue;
+                m_lastValue = null;
+            }
+
+            if (value != null)
+            {
+                QueueValue(value, null);
+            }
+        }
+
         /// <inheritdoc/>
         public void QueueEvent(IFilterTarget e)
         {

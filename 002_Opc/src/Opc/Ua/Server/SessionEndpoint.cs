@@ -5,7 +5,7 @@ namespace Opc.Ua.Server
 {
     /// <summary>
     /// The endpoint of a <see cref="StandardServer"/>: it dispatches the session, attribute,
-    /// view, method and subscription requests that arrive on the server's listeners to the
+    /// history, view, node management, method, monitored item and subscription requests that arrive on the server's listeners to the
     /// server's service methods.
     /// </summary>
     public class SessionEndpoint : EndpointBase
@@ -45,6 +45,30 @@ namespace Opc.Ua.Server
                 async (r, channel, lifetime) => (IServiceResponse)(await server.PublishAsync(channel, r.RequestHeader, r.SubscriptionAcknowledgements, lifetime).ConfigureAwait(false)));
             Register<DeleteSubscriptionsRequest>(
                 async (r, channel, lifetime) => (IServiceResponse)(await server.DeleteSubscriptionsAsync(channel, r.RequestHeader, r.SubscriptionIds, lifetime).ConfigureAwait(false)));
+            Register<ModifySubscriptionRequest>(
+                async (r, channel, lifetime) => (IServiceResponse)(await server.ModifySubscriptionAsync(channel, r.RequestHeader, r.SubscriptionId, r.RequestedPublishingInterval, r.RequestedLifetimeCount, r.RequestedMaxKeepAliveCount, r.MaxNotificationsPerPublish, r.Priority, lifetime).ConfigureAwait(false)));
+            Register<SetPublishingModeRequest>(
+                async (r, channel, lifetime) => (IServiceResponse)(await server.SetPublishingModeAsync(channel, r.RequestHeader, r.PublishingEnabled, r.SubscriptionIds, lifetime).ConfigureAwait(false)));
+            Register<RepublishRequest>(
+                async (r, channel, lifetime) => (IServiceResponse)(await server.RepublishAsync(channel, r.RequestHeader, r.SubscriptionId, r.RetransmitSequenceNumber, lifetime).ConfigureAwait(false)));
+            Register<TransferSubscriptionsRequest>(
+                async (r, channel, lifetime) => (IServiceResponse)(await server.TransferSubscriptionsAsync(channel, r.RequestHeader, r.SubscriptionIds, r.SendInitialValues, lifetime).ConfigureAwait(false)));
+            Register<ModifyMonitoredItemsRequest>(
+                async (r, channel, lifetime) => (IServiceResponse)(await server.ModifyMonitoredItemsAsync(channel, r.RequestHeader, r.SubscriptionId, r.TimestampsToReturn, r.ItemsToModify, lifetime).ConfigureAwait(false)));
+            Register<SetMonitoringModeRequest>(
+                async (r, channel, lifetime) => (IServiceResponse)(await server.SetMonitoringModeAsync(channel, r.RequestHeader, r.SubscriptionId, r.MonitoringMode, r.MonitoredItemIds, lifetime).ConfigureAwait(false)));
+            Register<HistoryReadRequest>(
+                async (r, channel, lifetime) => (IServiceResponse)(await server.HistoryReadAsync(channel, r.RequestHeader, r.HistoryReadDetails, r.TimestampsToReturn, r.ReleaseContinuationPoints, r.NodesToRead, lifetime).ConfigureAwait(false)));
+            Register<HistoryUpdateRequest>(
+                async (r, channel, lifetime) => (IServiceResponse)(await server.HistoryUpdateAsync(channel, r.RequestHeader, r.HistoryUpdateDetails, lifetime).ConfigureAwait(false)));
+            Register<AddNodesRequest>(
+                async (r, channel, lifetime) => (IServiceResponse)(await server.AddNodesAsync(channel, r.RequestHeader, r.NodesToAdd, lifetime).ConfigureAwait(false)));
+            Register<DeleteNodesRequest>(
+                async (r, channel, lifetime) => (IServiceResponse)(await server.DeleteNodesAsync(channel, r.RequestHeader, r.NodesToDelete, lifetime).ConfigureAwait(false)));
+            Register<AddReferencesRequest>(
+                async (r, channel, lifetime) => (IServiceResponse)(await server.AddReferencesAsync(channel, r.RequestHeader, r.ReferencesToAdd, lifetime).ConfigureAwait(false)));
+            Register<DeleteReferencesRequest>(
+                async (r, channel, lifetime) => (IServiceResponse)(await server.DeleteReferencesAsync(channel, r.RequestHeader, r.ReferencesToDelete, lifetime).ConfigureAwait(false)));
             Register<GetEndpointsRequest>(
                 async (r, channel, lifetime) => (IServiceResponse)(await server.GetEndpointsAsync(channel, r.RequestHeader, r.EndpointUrl, r.LocaleIds, r.ProfileUris, lifetime).ConfigureAwait(false)));
         }

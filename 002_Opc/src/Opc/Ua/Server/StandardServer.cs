@@ -797,6 +797,352 @@ namespace Opc.Ua.Server
         }
 
         /// <summary>
+        /// Revises the intervals and counts of a subscription.
+        /// </summary>
+        public virtual ValueTask<ModifySubscriptionResponse> ModifySubscriptionAsync(
+            SecureChannelContext? secureChannelContext,
+            RequestHeader requestHeader,
+            uint subscriptionId,
+            double requestedPublishingInterval,
+            uint requestedLifetimeCount,
+            uint requestedMaxKeepAliveCount,
+            uint maxNotificationsPerPublish,
+            byte priority,
+            RequestLifetime? requestLifetime = null)
+        {
+            return ServeAsync(secureChannelContext, requestHeader, RequestType.ModifySubscription, requestLifetime, (context, subscriptions, _) =>
+            {
+                Subscription subscription = subscriptions.ModifySubscription(
+                    context,
+                    subscriptionId,
+                    requestedPublishingInterval,
+                    requestedLifetimeCount,
+                    requestedMaxKeepAliveCount,
+                    maxNotificationsPerPublish,
+                    priority);
+                return new ValueTask<ModifySubscriptionResponse>(new ModifySubscriptionResponse
+                {
+                    ResponseHeader = CreateResponse(requestHeader, StatusCodes.Good),
+                    RevisedPublishingInterval = subscription.PublishingInterval,
+                    RevisedLifetimeCount = subscription.LifetimeCount,
+                    RevisedMaxKeepAliveCount = subscription.MaxKeepAliveCount
+                });
+            });
+        }
+
+        /// <summary>
+        /// Enables or disables the publishing of subscriptions.
+        /// </summary>
+        public virtual ValueTask<SetPublishingModeResponse> SetPublishingModeAsync(
+            SecureChannelContext? secureChannelContext,
+            RequestHeader requestHeader,
+            bool publishingEnabled,
+            ArrayOf<uint> subscriptionIds,
+            RequestLifetime? requestLifetime = null)
+        {
+            return ServeAsync(secureChannelContext, requestHeader, RequestType.SetPublishingMode, requestLifetime, (context, subscriptions, _) =>
+            {
+                ValidateOperationLimits(subscriptionIds.Count, null);
+                return new ValueTask<SetPublishingModeResponse>(new SetPublishingModeResponse
+                {
+                    ResponseHeader = CreateResponse(requestHeader, StatusCodes.Good),
+                    Results = subscriptions.SetPublishingMode(context, publishingEnabled, subscriptionIds)
+                });
+            });
+        }
+
+        /// <summary>
+        /// Returns a notification message that was not acknowledged yet.
+        /// </summary>
+        public virtual ValueTask<RepublishResponse> RepublishAsync(
+            SecureChannelContext? secureChannelContext,
+            RequestHeader requestHeader,
+            uint subscriptionId,
+            uint retransmitSequenceNumber,
+            RequestLifetime? requestLifetime = null)
+        {
+            return ServeAsync(secureChannelContext, requestHeader, RequestType.Republish, requestLifetime, (context, subscriptions, _) =>
+                new ValueTask<RepublishResponse>(new RepublishResponse
+                {
+                    ResponseHeader = CreateResponse(requestHeader, StatusCodes.Good),
+                    NotificationMessage = subscriptions.Republish(context, subscriptionId, retransmitSequenceNumber)
+                }));
+        }
+
+        /// <summary>
+        /// Moves subscriptions to the session of the request.
+        /// </summary>
+        public virtual ValueTask<TransferSubscriptionsResponse> TransferSubscriptionsAsync(
+            SecureChannelContext? secureChannelContext,
+            RequestHeader requestHeader,
+            ArrayOf<uint> subscriptionIds,
+            bool sendInitialValues,
+            RequestLifetime? requestLifetime = null)
+        {
+            return ServeAsync(secureChannelContext, requestHeader, RequestType.TransferSubscriptions, requestLifetime, async (context, subscriptions, cancellationToken) =>
+            {
+                ValidateOperationLimits(subscriptionIds.Count, null);
+                return new TransferSubscriptionsResponse
+                {
+                    ResponseHeader = CreateResponse(requestHeader, StatusCodes.Good),
+                    Results = await subscriptions.TransferSubscriptionsAsync(context, subscriptionIds, sendInitialValues, cancellationToken).ConfigureAwait(false)
+                };
+            });
+        }
+
+        /// <summary>
+        /// Applies new parameters to monitored items of a subscription.
+        /// </summary>
+        public virtual ValueTask<ModifyMonitoredItemsResponse> ModifyMonitoredItemsAsync(
+            SecureChannelContext? secureChannelContext,
+            RequestHeader requestHeader,
+            uint subscriptionId,
+            TimestampsToReturn timestampsToReturn,
+            ArrayOf<MonitoredItemModifyRequest> itemsToModify,
+            RequestLifetime? requestLifetime = null)
+        {
+            return ServeAsync(secureChannelContext, requestHeader, RequestType.ModifyMonitoredItems, requestLifetime, async (context, subscriptions, cancellationToken) =>
+            {
+                ValidateOperationLimits(itemsToModify.Count, m_configuration?.ServerConfiguration?.OperationLimits?.MaxMonitoredItemsPerCall);
+                return new ModifyMonitoredItemsResponse
+                {
+                    ResponseHeader = CreateResponse(requestHeader, StatusCodes.Good),
+                    Results = await subscriptions.ModifyMonitoredItemsAsync(context, subscriptionId, timestampsToReturn, itemsToModify, cancellationToken).ConfigureAwait(false)
+                };
+            });
+        }
+
+        /// <summary>
+        /// Changes the monitoring mode of monitored items of a subscription.
+        /// </summary>
+        public virtual ValueTask<SetMonitoringModeResponse> SetMonitoringModeAsync(
+            SecureChannelContext? secureChannelContext,
+            RequestHeader requestHeader,
+            uint subscriptionId,
+            MonitoringMode monitoringMode,
+            ArrayOf<uint> monitoredItemIds,
+            RequestLifetime? requestLifetime = null)
+        {
+            return ServeAsync(secureChannelContext, requestHeader, RequestType.SetMonitoringMode, requestLifetime, async (context, subscriptions, cancellationToken) =>
+            {
+                ValidateOperationLimits(monitoredItemIds.Count, m_configuration?.ServerConfiguration?.OperationLimits?.MaxMonitoredItemsPerCall);
+                return new SetMonitoringModeResponse
+                {
+                    ResponseHeader = CreateResponse(requestHeader, StatusCodes.Good),
+                    Results = await subscriptions.SetMonitoringModeAsync(context, subscriptionId, monitoringMode, monitoredItemIds, cancellationToken).ConfigureAwait(false)
+                };
+            });
+        }
+
+        /// <summary>
+        /// Reads the history of nodes through the node managers that keep it.
+        /// </summary>
+        public virtual ValueTask<HistoryReadResponse> HistoryReadAsync(
+            SecureChannelContext? secureChannelContext,
+            RequestHeader requestHeader,
+            ExtensionObject historyReadDetails,
+            TimestampsToReturn timestampsToReturn,
+            bool releaseContinuationPoints,
+            ArrayOf<HistoryReadValueId> nodesToRead,
+            RequestLifetime? requestLifetime = null)
+        {
+            return ServeAsync(secureChannelContext, requestHeader, RequestType.HistoryRead, requestLifetime, async (context, _, cancellationToken) =>
+            {
+                ValidateOperationLimits(nodesToRead.Count, null);
+                // The context stands for the request: the continuation points it saved and did
+                // not hand out are released when it ends.
+                (ArrayOf<HistoryReadResult> results, ArrayOf<DiagnosticInfo> diagnosticInfos) = await ((MasterNodeManager)CurrentInstance.NodeManager).Dispatcher
+                    .HistoryReadAsync(
+                        context,
+                        historyReadDetails,
+                        timestampsToReturn,
+                        releaseContinuationPoints,
+                        nodesToRead,
+                        [],
+                        [.. nodesToRead.Select(node => node.ContinuationPoint).Where(point => !point.IsEmpty)],
+                        context,
+                        cancellationToken)
+                    .ConfigureAwait(false);
+                (context.Session?.ContinuationPoints as SessionContinuationPoints)?.ReleaseSavedHistory(context);
+                return new HistoryReadResponse
+                {
+                    ResponseHeader = CreateResponse(requestHeader, StatusCodes.Good),
+                    Results = results,
+                    DiagnosticInfos = diagnosticInfos
+                };
+            });
+        }
+
+        /// <summary>
+        /// Updates the history of nodes through the node managers that keep it.
+        /// </summary>
+        public virtual ValueTask<HistoryUpdateResponse> HistoryUpdateAsync(
+            SecureChannelContext? secureChannelContext,
+            RequestHeader requestHeader,
+            ArrayOf<ExtensionObject> historyUpdateDetails,
+            RequestLifetime? requestLifetime = null)
+        {
+            return ServeAsync(secureChannelContext, requestHeader, RequestType.HistoryUpdate, requestLifetime, async (context, _, cancellationToken) =>
+            {
+                ValidateOperationLimits(historyUpdateDetails.Count, null);
+                (ArrayOf<HistoryUpdateResult> results, ArrayOf<DiagnosticInfo> diagnosticInfos) = await ((MasterNodeManager)CurrentInstance.NodeManager).Dispatcher
+                    .HistoryUpdateAsync(context, historyUpdateDetails, cancellationToken)
+                    .ConfigureAwait(false);
+                return new HistoryUpdateResponse
+                {
+                    ResponseHeader = CreateResponse(requestHeader, StatusCodes.Good),
+                    Results = results,
+                    DiagnosticInfos = diagnosticInfos
+                };
+            });
+        }
+
+        /// <summary>
+        /// Adds nodes through the node managers of their parents.
+        /// </summary>
+        public virtual ValueTask<AddNodesResponse> AddNodesAsync(
+            SecureChannelContext? secureChannelContext,
+            RequestHeader requestHeader,
+            ArrayOf<AddNodesItem> nodesToAdd,
+            RequestLifetime? requestLifetime = null)
+        {
+            return ServeAsync(secureChannelContext, requestHeader, RequestType.AddNodes, requestLifetime, async (context, _, cancellationToken) => new AddNodesResponse
+            {
+                ResponseHeader = CreateResponse(requestHeader, StatusCodes.Good),
+                Results = await ManageNodesAsync(
+                    context,
+                    nodesToAdd,
+                    item => ExpandedNodeId.ToNodeId(item.ParentNodeId, CurrentInstance.NamespaceUris),
+                    async (nodeManager, item) =>
+                    {
+                        (ServiceResult result, NodeId addedNodeId) = await nodeManager.AddNodeAsync(context, item, cancellationToken).ConfigureAwait(false);
+                        return new AddNodesResult { StatusCode = result.StatusCode, AddedNodeId = addedNodeId };
+                    },
+                    statusCode => new AddNodesResult { StatusCode = statusCode },
+                    StatusCodes.BadParentNodeIdInvalid,
+                    cancellationToken).ConfigureAwait(false)
+            });
+        }
+
+        /// <summary>
+        /// Deletes nodes through the node managers that own them.
+        /// </summary>
+        public virtual ValueTask<DeleteNodesResponse> DeleteNodesAsync(
+            SecureChannelContext? secureChannelContext,
+            RequestHeader requestHeader,
+            ArrayOf<DeleteNodesItem> nodesToDelete,
+            RequestLifetime? requestLifetime = null)
+        {
+            return ServeAsync(secureChannelContext, requestHeader, RequestType.DeleteNodes, requestLifetime, async (context, _, cancellationToken) => new DeleteNodesResponse
+            {
+                ResponseHeader = CreateResponse(requestHeader, StatusCodes.Good),
+                Results = await ManageNodesAsync(
+                    context,
+                    nodesToDelete,
+                    item => item.NodeId,
+                    async (nodeManager, item) => (await nodeManager.DeleteNodeAsync(context, item, cancellationToken).ConfigureAwait(false)).StatusCode,
+                    statusCode => statusCode,
+                    StatusCodes.BadNodeIdUnknown,
+                    cancellationToken).ConfigureAwait(false)
+            });
+        }
+
+        /// <summary>
+        /// Adds references through the node managers of their source nodes.
+        /// </summary>
+        public virtual ValueTask<AddReferencesResponse> AddReferencesAsync(
+            SecureChannelContext? secureChannelContext,
+            RequestHeader requestHeader,
+            ArrayOf<AddReferencesItem> referencesToAdd,
+            RequestLifetime? requestLifetime = null)
+        {
+            return ServeAsync(secureChannelContext, requestHeader, RequestType.AddReferences, requestLifetime, async (context, _, cancellationToken) => new AddReferencesResponse
+            {
+                ResponseHeader = CreateResponse(requestHeader, StatusCodes.Good),
+                Results = await ManageNodesAsync(
+                    context,
+                    referencesToAdd,
+                    item => item.SourceNodeId,
+                    async (nodeManager, item) => (await nodeManager.AddReferenceAsync(context, item, cancellationToken).ConfigureAwait(false)).StatusCode,
+                    statusCode => statusCode,
+                    StatusCodes.BadSourceNodeIdInvalid,
+                    cancellationToken).ConfigureAwait(false)
+            });
+        }
+
+        /// <summary>
+        /// Deletes references through the node managers of their source nodes.
+        /// </summary>
+        public virtual ValueTask<DeleteReferencesResponse> DeleteReferencesAsync(
+            SecureChannelContext? secureChannelContext,
+            RequestHeader requestHeader,
+            ArrayOf<DeleteReferencesItem> referencesToDelete,
+            RequestLifetime? requestLifetime = null)
+        {
+            return ServeAsync(secureChannelContext, requestHeader, RequestType.DeleteReferences, requestLifetime, async (context, _, cancellationToken) => new DeleteReferencesResponse
+            {
+                ResponseHeader = CreateResponse(requestHeader, StatusCodes.Good),
+                Results = await ManageNodesAsync(
+                    context,
+                    referencesToDelete,
+                    item => item.SourceNodeId,
+                    async (nodeManager, item) => (await nodeManager.DeleteReferenceAsync(context, item, cancellationToken).ConfigureAwait(false)).StatusCode,
+                    statusCode => statusCode,
+                    StatusCodes.BadSourceNodeIdInvalid,
+                    cancellationToken).ConfigureAwait(false)
+            });
+        }
+
+        /// <summary>
+        /// Hands each item of a node management request to the node manager that owns the node
+        /// it names, when that node manager allows node management; an item whose node no node
+        /// manager holds gets the given unknown code.
+        /// </summary>
+        private async ValueTask<ArrayOf<TResult>> ManageNodesAsync<TItem, TResult>(
+            OperationContext context,
+            ArrayOf<TItem> items,
+            Func<TItem, NodeId> nodeOf,
+            Func<AsyncCustomNodeManager, TItem, ValueTask<TResult>> manage,
+            Func<StatusCode, TResult> fail,
+            StatusCode unknown,
+            CancellationToken cancellationToken)
+        {
+            ValidateOperationLimits(items.Count, m_configuration?.ServerConfiguration?.OperationLimits?.MaxNodesPerNodeManagement);
+            var routing = (IRequestRouting)CurrentInstance.NodeManager;
+            var results = new TResult[items.Count];
+            for (int ii = 0; ii < results.Length; ii++)
+            {
+                (object handle, IAsyncNodeManager manager) = await routing.GetManagerHandleAsync(context, nodeOf(items[ii]), cancellationToken).ConfigureAwait(false);
+                results[ii] = manager is AsyncCustomNodeManager { AllowNodeManagement: true } nodeManager
+                    ? await manage(nodeManager, items[ii]).ConfigureAwait(false)
+                    : fail(handle == null ? unknown : StatusCodes.BadUserAccessDenied);
+            }
+
+            return results;
+        }
+
+        /// <summary>
+        /// Serves a request on its validated context with the server's subscription manager.
+        /// </summary>
+        private async ValueTask<TResponse> ServeAsync<TResponse>(
+            SecureChannelContext? secureChannelContext,
+            RequestHeader requestHeader,
+            RequestType requestType,
+            RequestLifetime? requestLifetime,
+            Func<OperationContext, SubscriptionManager, CancellationToken, ValueTask<TResponse>> serve)
+        {
+            OperationContext context = await ValidateRequestAsync(secureChannelContext, requestHeader, requestType, requestLifetime).ConfigureAwait(false);
+            try
+            {
+                return await serve(context, ((ServerInternalData)CurrentInstance).BoundSubscriptionManager, requestLifetime?.CancellationToken ?? default).ConfigureAwait(false);
+            }
+            finally
+            {
+                OnRequestComplete(context);
+            }
+        }
+
+        /// <summary>
         /// Returns the endpoints of the server.
         /// </summary>
         public virtual ValueTask<GetEndpointsResponse> GetEndpointsAsync(

@@ -44,7 +44,7 @@ namespace Opc.Ua.Server
         public uint Id { get; }
 
         /// <inheritdoc/>
-        public ISession? Session { get; }
+        public ISession? Session { get; internal set; }
 
         /// <inheritdoc/>
         public double PublishingInterval { get; internal set; }
@@ -277,11 +277,7 @@ namespace Opc.Ua.Server
                 throw new ServiceResultException(StatusCodes.BadTooManySubscriptions);
             }
 
-            double minInterval = configuration?.MinPublishingInterval > 0 ? configuration.MinPublishingInterval : 50;
-            double maxInterval = configuration?.MaxPublishingInterval > 0 ? configuration.MaxPublishingInterval : 3600000;
-            double interval = Math.Clamp(requestedPublishingInterval, minInterval, maxInterval);
-            uint keepAlive = Math.Max(1, requestedMaxKeepAliveCount);
-            uint lifetime = Math.Max(requestedLifetimeCount, keepAlive * 3);
+            (double interval, uint lifetime, uint keepAlive) = Revise(requestedPublishingInterval, requestedLifetimeCount, requestedMaxKeepAliveCount);
             var subscription = new Subscription(
                 (uint)Interlocked.Increment(ref m_lastSubscriptionId),
                 session,
@@ -296,18 +292,128 @@ namespace Opc.Ua.Server
         }
 
         /// <summary>
+        /// Revises a requested publishing interval to the server's limits, the keep-alive count
+        /// to at least 1 and the lifetime count to at least three keep-alive counts.
+        /// </summary>
+        private (double PublishingInterval, uint LifetimeCount, uint MaxKeepAliveCount) Revise(
+            double requestedPublishingInterval,
+            uint requestedLifetimeCount,
+            uint requestedMaxKeepAliveCount)
+        {
+            ServerConfiguration? configuration = m_configuration?.ServerConfiguration;
+            double minInterval = configuration?.MinPublishingInterval > 0 ? configuration.MinPublishingInterval : 50;
+            double maxInterval = configuration?.MaxPublishingInterval > 0 ? configuration.MaxPublishingInterval : 3600000;
+            uint keepAlive = Math.Max(1, requestedMaxKeepAliveCount);
+            return (Math.Clamp(requestedPublishingInterval, minInterval, maxInterval), Math.Max(requestedLifetimeCount, keepAlive * 3), keepAlive);
+        }
+
+        /// <summary>
+        /// Revises the intervals and counts of a subscription of the request's session.
+        /// </summary>
+        public Subscription ModifySubscription(
+            OperationContext context,
+            uint subscriptionId,
+            double requestedPublishingInterval,
+            uint requestedLifetimeCount,
+            uint requestedMaxKeepAliveCount,
+            uint maxNotificationsPerPublish,
+            byte priority)
+        {
+            Subscription subscription = GetSubscription(context, subscriptionId);
+            (subscription.PublishingInterval, subscription.LifetimeCount, subscription.MaxKeepAliveCount) =
+                Revise(requestedPublishingInterval, requestedLifetimeCount, requestedMaxKeepAliveCount);
+            subscription.MaxNotificationsPerPublish = maxNotificationsPerPublish;
+            subscription.Priority = priority;
+            return subscription;
+        }
+
+        /// <summary>
+        /// Enables or disables publishing of subscriptions of the request's session.
+        /// </summary>
+        public ArrayOf<StatusCode> SetPublishingMode(OperationContext context, bool publishingEnabled, ArrayOf<uint> subscriptionIds)
+        {
+            var results = new StatusCode[subscriptionIds.Count];
+            for (int ii = 0; ii < results.Length; ii++)
+            {
+                Subscription? subscription = FindSubscription(context, subscriptionIds[ii]);
+                if (subscription != null)
+                {
+                    subscription.PublishingEnabled = publishingEnabled;
+                }
+
+                results[ii] = subscription == null ? StatusCodes.BadSubscriptionIdInvalid : StatusCodes.Good;
+            }
+
+            return results;
+        }
+
+        /// <summary>
+        /// Moves subscriptions of the same user to the request's session; each result carries
+        /// the sequence numbers of the messages the subscription still keeps for republishing.
+        /// </summary>
+        public async ValueTask<ArrayOf<TransferResult>> TransferSubscriptionsAsync(
+            OperationContext context,
+            ArrayOf<uint> subscriptionIds,
+            bool sendInitialValues,
+            CancellationToken cancellationToken = default)
+        {
+            ISession session = context?.Session ?? throw new ServiceResultException(StatusCodes.BadSessionIdInvalid);
+            var results = new TransferResult[subscriptionIds.Count];
+            for (int ii = 0; ii < results.Length; ii++)
+            {
+                if (!m_subscriptions.TryGetValue(subscriptionIds[ii], out Subscription? subscription))
+                {
+                    results[ii] = new TransferResult { StatusCode = StatusCodes.BadSubscriptionIdInvalid };
+                    continue;
+                }
+
+                IUserIdentity? owner = subscription.Session?.EffectiveIdentity;
+                if (owner?.TokenType != session.EffectiveIdentity?.TokenType ||
+                    owner?.DisplayName != session.EffectiveIdentity?.DisplayName)
+                {
+                    results[ii] = new TransferResult { StatusCode = StatusCodes.BadUserAccessDenied };
+                    continue;
+                }
+
+                subscription.Session = session;
+                IList<IMonitoredItem> items = subscription.MonitoredItems;
+                foreach (MonitoredItem item in items.OfType<MonitoredItem>())
+                {
+                    item.Session = session;
+                    item.EffectiveIdentity = session.EffectiveIdentity;
+                }
+
+                await ((MasterNodeManager)m_server.NodeManager).Dispatcher.TransferMonitoredItemsAsync(
+                    context,
+                    sendInitialValues,
+                    items,
+                    new ServiceResult[items.Count],
+                    cancellationToken: cancellationToken).ConfigureAwait(false);
+                results[ii] = new TransferResult
+                {
+                    StatusCode = StatusCodes.Good,
+                    AvailableSequenceNumbers = subscription.AvailableSequenceNumbers
+                };
+            }
+
+            return results;
+        }
+
+        /// <summary>
         /// Returns a subscription of the request's session.
         /// </summary>
         public Subscription GetSubscription(OperationContext context, uint subscriptionId)
         {
-            if (!m_subscriptions.TryGetValue(subscriptionId, out Subscription? subscription) ||
-                context?.Session == null ||
-                subscription.Session?.Id != context.Session.Id)
-            {
-                throw new ServiceResultException(StatusCodes.BadSubscriptionIdInvalid);
-            }
+            return FindSubscription(context, subscriptionId) ?? throw new ServiceResultException(StatusCodes.BadSubscriptionIdInvalid);
+        }
 
-            return subscription;
+        private Subscription? FindSubscription(OperationContext? context, uint subscriptionId)
+        {
+            return m_subscriptions.TryGetValue(subscriptionId, out Subscription? subscription) &&
+                context?.Session != null &&
+                subscription.Session?.Id == context.Session.Id
+                ? subscription
+                : null;
         }
 
         /// <inheritdoc/>
@@ -372,14 +478,7 @@ namespace Opc.Ua.Server
             CancellationToken cancellationToken = default)
         {
             Subscription subscription = GetSubscription(context, subscriptionId);
-            var items = new IMonitoredItem[monitoredItemIds.Count];
-            var errors = new ServiceResult[monitoredItemIds.Count];
-            for (int ii = 0; ii < monitoredItemIds.Count; ii++)
-            {
-                items[ii] = subscription.FindItem(monitoredItemIds[ii]);
-                errors[ii] = items[ii] == null ? StatusCodes.BadMonitoredItemIdInvalid : ServiceResult.Good;
-            }
-
+            (IMonitoredItem[] items, ServiceResult[] errors) = FindItems(subscription, monitoredItemIds);
             await ((MasterNodeManager)m_server.NodeManager).DeleteMonitoredItemsAsync(
                 context,
                 subscriptionId,
@@ -398,6 +497,69 @@ namespace Opc.Ua.Server
             }
 
             return results;
+        }
+
+        /// <summary>
+        /// Applies new parameters to monitored items of a subscription through the master node
+        /// manager.
+        /// </summary>
+        public async ValueTask<ArrayOf<MonitoredItemModifyResult>> ModifyMonitoredItemsAsync(
+            OperationContext context,
+            uint subscriptionId,
+            TimestampsToReturn timestampsToReturn,
+            ArrayOf<MonitoredItemModifyRequest> itemsToModify,
+            CancellationToken cancellationToken = default)
+        {
+            (IMonitoredItem[] items, ServiceResult[] errors) = FindItems(
+                GetSubscription(context, subscriptionId),
+                itemsToModify.Select(item => item.MonitoredItemId));
+            var filterResults = new MonitoringFilterResult[items.Length];
+            await ((MasterNodeManager)m_server.NodeManager).ModifyMonitoredItemsAsync(
+                context,
+                timestampsToReturn,
+                items,
+                itemsToModify,
+                errors,
+                filterResults,
+                cancellationToken).ConfigureAwait(false);
+            return items.Select((item, ii) => new MonitoredItemModifyResult
+            {
+                StatusCode = errors[ii]?.StatusCode ?? StatusCodes.Good,
+                RevisedSamplingInterval = (item as MonitoredItem)?.SamplingInterval ?? 0,
+                RevisedQueueSize = (item as MonitoredItem)?.QueueSize ?? 0,
+                FilterResult = filterResults[ii] == null ? default : new ExtensionObject(filterResults[ii])
+            }).ToArray();
+        }
+
+        /// <summary>
+        /// Changes the monitoring mode of monitored items of a subscription through the master
+        /// node manager.
+        /// </summary>
+        public async ValueTask<ArrayOf<StatusCode>> SetMonitoringModeAsync(
+            OperationContext context,
+            uint subscriptionId,
+            MonitoringMode monitoringMode,
+            ArrayOf<uint> monitoredItemIds,
+            CancellationToken cancellationToken = default)
+        {
+            (IMonitoredItem[] items, ServiceResult[] errors) = FindItems(GetSubscription(context, subscriptionId), monitoredItemIds);
+            await ((MasterNodeManager)m_server.NodeManager).SetMonitoringModeAsync(
+                context,
+                monitoringMode,
+                items,
+                errors,
+                cancellationToken).ConfigureAwait(false);
+            return errors.Select(error => error?.StatusCode ?? StatusCodes.Good).ToArray();
+        }
+
+        /// <summary>
+        /// The items of a subscription with the given ids, and BadMonitoredItemIdInvalid for
+        /// each id the subscription does not hold.
+        /// </summary>
+        private static (IMonitoredItem[] Items, ServiceResult[] Errors) FindItems(Subscription subscription, IEnumerable<uint> monitoredItemIds)
+        {
+            IMonitoredItem[] items = monitoredItemIds.Select(id => subscription.FindItem(id)!).ToArray();
+            return (items, items.Select(item => item == null ? (ServiceResult)StatusCodes.BadMonitoredItemIdInvalid : ServiceResult.Good).ToArray());
         }
 
         /// <summary>
