@@ -1,0 +1,137 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace Opc.Ua.Client.Integration.Tests
+{
+    /// <summary>
+    /// Job 1: the server's subscription and monitored item services over opc.tcp, with event
+    /// items on the server's notifier.
+    /// </summary>
+    public class SubscriptionServicesTests
+    {
+        [Fact]
+        public async Task PublishingDisabledHoldsEventsUntilReenabledAndModifyRevisesTheInterval()
+        {
+            await using InProcessServer server = await InProcessServer.StartAsync();
+            await using Session session = await server.ConnectAsync();
+            (Subscription subscription, _, List<object> events) = await CreateEventItemAsync(session);
+
+            await subscription.SetPublishingModeAsync(false);
+            Report(server);
+            await Task.Delay(400);
+            Assert.Empty(events);
+            await subscription.SetPublishingModeAsync(true);
+            await InProcessServer.WaitForAsync(() => events.Count == 1);
+
+            // Revised to the server's maximum publishing interval.
+            subscription.PublishingInterval = 7200000;
+            await subscription.ModifyAsync();
+            Assert.Equal(3600000, subscription.CurrentPublishingInterval);
+        }
+
+        [Fact]
+        public async Task DisabledItemReportsNoEvents()
+        {
+            await using InProcessServer server = await InProcessServer.StartAsync();
+            await using Session session = await server.ConnectAsync();
+            (Subscription subscription, MonitoredItem item, List<object> events) = await CreateEventItemAsync(session);
+
+            item.MonitoringMode = MonitoringMode.Disabled;
+            await subscription.ApplyChangesAsync();
+            Assert.Equal(MonitoringMode.Disabled, item.CurrentMonitoringMode);
+            Report(server);
+            await Task.Delay(400);
+            Assert.Empty(events);
+        }
+
+        [Fact]
+        public async Task TransferredSubscriptionDeliversToTheSecondSession()
+        {
+            await using InProcessServer server = await InProcessServer.StartAsync();
+            await using Session first = await server.ConnectAsync();
+            await using Session second = await server.ConnectAsync();
+            uint subscriptionId = await CreateRawEventSubscriptionAsync(first);
+
+            TransferSubscriptionsResponse transfer = await second.TransferSubscriptionsAsync(null, [subscriptionId], false);
+            Assert.Equal(StatusCodes.Good, transfer.Results[0].StatusCode);
+            Report(server);
+            PublishResponse published = await PublishEventAsync(second);
+            Assert.Equal(subscriptionId, published.SubscriptionId);
+            ServiceResultException e = await Assert.ThrowsAsync<ServiceResultException>(() => first.PublishAsync(null, default).AsTask());
+            Assert.Equal(StatusCodes.BadNoSubscription, e.StatusCode);
+        }
+
+        [Fact]
+        public async Task RepublishOfAnAcknowledgedMessageIsNotAvailable()
+        {
+            await using InProcessServer server = await InProcessServer.StartAsync();
+            await using Session session = await server.ConnectAsync();
+            uint subscriptionId = await CreateRawEventSubscriptionAsync(session);
+            Report(server);
+            uint sequenceNumber = (await PublishEventAsync(session)).NotificationMessage.SequenceNumber;
+            RepublishResponse retained = await session.RepublishAsync(null, subscriptionId, sequenceNumber);
+            Assert.Equal(sequenceNumber, retained.NotificationMessage.SequenceNumber);
+
+            PublishResponse next = await session.PublishAsync(null, [new SubscriptionAcknowledgement { SubscriptionId = subscriptionId, SequenceNumber = sequenceNumber }]);
+            Assert.Equal(StatusCodes.Good, next.Results[0]);
+            ServiceResultException e = await Assert.ThrowsAsync<ServiceResultException>(() => session.RepublishAsync(null, subscriptionId, sequenceNumber).AsTask());
+            Assert.Equal(StatusCodes.BadMessageNotAvailable, e.StatusCode);
+        }
+
+        private static EventFilter MessageFilter() => new()
+        {
+            SelectClauses = [new SimpleAttributeOperand { TypeDefinitionId = ObjectTypeIds.BaseEventType, BrowsePath = [new QualifiedName("Message")], AttributeId = Attributes.Value }]
+        };
+
+        private static async Task<(Subscription, MonitoredItem, List<object>)> CreateEventItemAsync(Session session)
+        {
+            var subscription = new Subscription { PublishingInterval = 100, KeepAliveCount = 2 };
+            session.AddSubscription(subscription);
+            await subscription.CreateAsync();
+            var item = new MonitoredItem { StartNodeId = ObjectIds.Server, AttributeId = Attributes.EventNotifier, Filter = MessageFilter() };
+            var events = new List<object>();
+            item.Notification += (_, e) => { lock (events) { events.Add(e); } };
+            subscription.AddItem(item);
+            await subscription.ApplyChangesAsync();
+            Assert.True(item.Created, item.Error.ToString());
+            return (subscription, item, events);
+        }
+
+        private static async Task<uint> CreateRawEventSubscriptionAsync(Session session)
+        {
+            CreateSubscriptionResponse created = await session.CreateSubscriptionAsync(null, 100, 30, 2, 0, true, 0);
+            CreateMonitoredItemsResponse items = await session.CreateMonitoredItemsAsync(null, created.SubscriptionId, TimestampsToReturn.Both, [new MonitoredItemCreateRequest
+            {
+                ItemToMonitor = new ReadValueId { NodeId = ObjectIds.Server, AttributeId = Attributes.EventNotifier },
+                MonitoringMode = MonitoringMode.Reporting,
+                RequestedParameters = new MonitoringParameters { QueueSize = 10, Filter = new ExtensionObject(MessageFilter()) }
+            }]);
+            Assert.Equal(StatusCodes.Good, items.Results[0].StatusCode);
+            return created.SubscriptionId;
+        }
+
+        /// <summary>
+        /// Publishes until a message with notifications arrives, skipping keep-alives.
+        /// </summary>
+        private static async Task<PublishResponse> PublishEventAsync(Session session)
+        {
+            for (int ii = 0; ; ii++)
+            {
+                PublishResponse response = await session.PublishAsync(null, default);
+                if (response.NotificationMessage.NotificationData.Count > 0 || ii == 20)
+                {
+                    Assert.True(response.NotificationMessage.NotificationData.Count > 0);
+                    return response;
+                }
+            }
+        }
+
+        private static void Report(InProcessServer server)
+        {
+            Opc.Ua.Server.IServerInternal internals = server.Server.CurrentInstance;
+            var reported = new BaseEventState(null);
+            reported.Initialize(internals.DefaultSystemContext, null, EventSeverity.Medium, new LocalizedText("Pumped"));
+            internals.ReportEvent(internals.DefaultSystemContext, reported);
+        }
+    }
+}
