@@ -13,7 +13,7 @@ namespace Opc.Ua.Client.Integration.Tests
 {
     /// <summary>
     /// Job 13: a Program of the server's Program node manager created, started and observed
-    /// through ProgramClient, and its state machine read as a snapshot.
+    /// through ProgramClient, its state machine read as a snapshot, then halted and deleted.
     /// </summary>
     public class ProgramTests
     {
@@ -29,7 +29,7 @@ namespace Opc.Ua.Client.Integration.Tests
                 [ProgramControlMethod.Start, ProgramControlMethod.Halt],
                 ProgramState.Ready,
                 10,
-                10) { Creatable = true };
+                10) { Creatable = true, Deletable = true };
             await using InProcessServer server = await InProcessServer.StartAsync(builder => builder.AddPrograms([definition], kNamespace));
             await using Session session = await server.ConnectAsync();
             await using var streaming = new StreamingSubscription(session, new SubscriptionOptions { PublishingInterval = 100, KeepAliveCount = 10, LifetimeCount = 100, PublishingEnabled = true });
@@ -51,6 +51,11 @@ namespace Opc.Ua.Client.Integration.Tests
             FiniteStateSnapshot snapshot = await session.ReadFiniteStateMachineAsync(invocationId);
             Assert.Equal("Running", snapshot.CurrentState.Text);
             Assert.Equal(ProgramStateMachineModel.GetStateId(ProgramState.Running), snapshot.CurrentStateId);
+
+            // Halted, the invocation is deleted through DeleteNodes.
+            await program.HaltAsync();
+            await programs.DeleteAsync(invocationId);
+            Assert.Equal(StatusCodes.BadNodeIdUnknown, (await session.ReadValueAsync(invocationId)).StatusCode);
         }
 
         /// <summary>

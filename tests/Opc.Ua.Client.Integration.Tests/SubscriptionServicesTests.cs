@@ -5,7 +5,7 @@ namespace Opc.Ua.Client.Integration.Tests
 {
     /// <summary>
     /// Job 1: the server's subscription and monitored item services over opc.tcp, with event
-    /// items on the server's notifier.
+    /// items on the server's notifier, and its history read through the node managers.
     /// </summary>
     public class SubscriptionServicesTests
     {
@@ -76,6 +76,21 @@ namespace Opc.Ua.Client.Integration.Tests
             Assert.Equal(StatusCodes.Good, next.Results[0]);
             ServiceResultException e = await Assert.ThrowsAsync<ServiceResultException>(() => session.RepublishAsync(null, subscriptionId, sequenceNumber).AsTask());
             Assert.Equal(StatusCodes.BadMessageNotAvailable, e.StatusCode);
+        }
+
+        [Fact]
+        public async Task HistoryReadAnswersPerNodeWithoutAHistorian()
+        {
+            await using InProcessServer server = await InProcessServer.StartAsync();
+            await using Session session = await server.ConnectAsync();
+            HistoryReadResponse response = await session.HistoryReadAsync(
+                null,
+                new ExtensionObject(new ReadRawModifiedDetails { StartTime = DateTimeUtc.Now, NumValuesPerNode = 10 }),
+                TimestampsToReturn.Both,
+                false,
+                [new HistoryReadValueId { NodeId = VariableIds.Server_ServerStatus_State }, new HistoryReadValueId { NodeId = new NodeId("None", 0) }]);
+            Assert.Equal(StatusCodes.BadHistoryOperationUnsupported, response.Results[0].StatusCode);
+            Assert.Equal(StatusCodes.BadNodeIdUnknown, response.Results[1].StatusCode);
         }
 
         private static EventFilter MessageFilter() => new()
