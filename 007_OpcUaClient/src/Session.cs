@@ -373,14 +373,14 @@ namespace Opc.Ua.Client
         private async ValueTask ActivateAsync(IUserIdentity? identity, ArrayOf<string> preferredLocales, CancellationToken ct)
         {
             EndpointDescription endpoint = Endpoint;
-            (UserIdentityToken token, string? policyId) = CreateIdentityToken(identity, endpoint);
+            (UserIdentityToken token, string? policyId, string? securityPolicyUri) = CreateIdentityToken(identity, endpoint);
             string? previous = m_userIdentityTokenPolicy;
             var request = new ActivateSessionRequest
             {
                 ClientSignature = CreateClientSignature(endpoint),
                 LocaleIds = preferredLocales,
                 UserIdentityToken = new ExtensionObject(token),
-                UserTokenSignature = new SignatureData()
+                UserTokenSignature = CreateUserTokenSignature(identity as UserIdentity, securityPolicyUri)
             };
             ActivateSessionResponse response = await SendAsync<ActivateSessionResponse>(request, ct).ConfigureAwait(false);
             for (int ii = 0; ii < response.Results.Count; ii++)
@@ -396,9 +396,10 @@ namespace Opc.Ua.Client
         }
 
         /// <summary>
-        /// Creates the identity token for the endpoint's matching user token policy.
+        /// Creates the identity token for the endpoint's matching user token policy; returns it
+        /// with the policy id and the security policy the token is secured with.
         /// </summary>
-        private (UserIdentityToken Token, string? PolicyId) CreateIdentityToken(IUserIdentity? identity, EndpointDescription endpoint)
+        private (UserIdentityToken Token, string? PolicyId, string? SecurityPolicyUri) CreateIdentityToken(IUserIdentity? identity, EndpointDescription endpoint)
         {
             // The token is copied, as the identity hands out its own and the policy id and the
             // encrypted password below are for this activation only.
@@ -422,14 +423,36 @@ namespace Opc.Ua.Client
                     tokenType);
             }
             token.PolicyId = policy?.PolicyId;
+            string? securityPolicyUri = string.IsNullOrEmpty(policy?.SecurityPolicyUri)
+                ? endpoint.SecurityPolicyUri
+                : policy!.SecurityPolicyUri;
             if (token is UserNameIdentityToken userName && !userName.Password.IsNull)
             {
-                string? securityPolicyUri = string.IsNullOrEmpty(policy?.SecurityPolicyUri)
-                    ? endpoint.SecurityPolicyUri
-                    : policy!.SecurityPolicyUri;
                 EncryptPassword(userName, securityPolicyUri);
             }
-            return (token, policy?.PolicyId);
+            return (token, policy?.PolicyId, securityPolicyUri);
+        }
+
+        /// <summary>
+        /// Signs the server certificate and nonce with the key of an X509 user, as the token's
+        /// security policy asks; other identities send no signature.
+        /// </summary>
+        private SignatureData CreateUserTokenSignature(UserIdentity? identity, string? securityPolicyUri)
+        {
+            if (identity?.Certificate is not { HasPrivateKey: true } certificate ||
+                !SecurityPolicies.Default.TryGet(securityPolicyUri, out SecurityPolicyInfo? policy) ||
+                policy == null || policy.IsNone)
+            {
+                return new SignatureData();
+            }
+            using RSA rsa = certificate.GetRSAPrivateKey() ??
+                throw new ServiceResultException(StatusCodes.BadCertificateInvalid, "The user certificate has no RSA key.");
+            byte[] data = [.. m_serverCertificate ?? [], .. m_serverNonce.ToArray() ?? []];
+            return new SignatureData
+            {
+                Algorithm = SignatureAlgorithm(policy),
+                Signature = ByteString.From(policy.AsymmetricSign(rsa, data))
+            };
         }
 
         /// <summary>
@@ -556,6 +579,9 @@ namespace Opc.Ua.Client
             if (response.Results[0].WrappedValue.TryGetValue(out ArrayOf<string> namespaces) && !namespaces.IsNull)
             {
                 m_ownContext.NamespaceUris.Update(namespaces);
+                // The channel encodes the requests: structures of other namespaces need the
+                // server's indexes there too.
+                m_channel?.MessageContext.NamespaceUris.Update(namespaces);
             }
             if (StatusCode.IsBad(response.Results[1].StatusCode))
             {

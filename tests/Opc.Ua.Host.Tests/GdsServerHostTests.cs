@@ -13,7 +13,7 @@ namespace Opc.Ua.Host.Tests
     /// <summary>
     /// The server program's host, started in-process, serves a session over opc.tcp with the GDS.
     /// </summary>
-    public sealed class GdsServerHostTests : IDisposable
+    public sealed partial class GdsServerHostTests : IDisposable
     {
         private readonly string m_root = Path.Combine(Path.GetTempPath(), "host-tests-" + Guid.NewGuid().ToString("N"));
 
@@ -75,7 +75,7 @@ namespace Opc.Ua.Host.Tests
             }
         }
 
-        private async Task<IHost> StartAsync()
+        private async Task<IHost> StartAsync(params string[] settings)
         {
             IHost host = GdsServerHost.CreateBuilder(
             [
@@ -92,13 +92,14 @@ namespace Opc.Ua.Host.Tests
                 "--Onboarding:IdentityIssuerStore=" + Path.Combine(m_root, "identities", "issuer"),
                 "--Onboarding:SecretStore=" + Path.Combine(m_root, "registrar", "secrets"),
                 "--Onboarding:RegistrarLifecycle=" + Path.Combine(m_root, "registrar", "devices.json"),
-                "--Onboarding:PushWork=" + Path.Combine(m_root, "registrar", "push.json")
+                "--Onboarding:PushWork=" + Path.Combine(m_root, "registrar", "push.json"),
+                .. settings
             ]).Build();
             await host.StartAsync();
             return host;
         }
 
-        private async Task<ISession> ConnectAsync(IHost host, MessageSecurityMode mode, string securityPolicyUri)
+        private async Task<ISession> ConnectAsync(IHost host, MessageSecurityMode mode, string securityPolicyUri, IUserIdentity? identity = null)
         {
             Uri url = host.Services.GetRequiredService<StandardServer>().TransportListeners[0].EndpointUrl;
             var client = new ApplicationInstance(TelemetryContext.Null) { ApplicationName = "Host tests", ApplicationType = ApplicationType.Client };
@@ -118,7 +119,7 @@ namespace Opc.Ua.Host.Tests
                 false,
                 "Host tests",
                 60000,
-                null,
+                identity,
                 default);
         }
 

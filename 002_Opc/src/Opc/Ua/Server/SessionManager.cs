@@ -3,9 +3,11 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;
+using Opc.Ua.Security.Certificates;
 
 namespace Opc.Ua.Server
 {
@@ -158,15 +160,18 @@ namespace Opc.Ua.Server
         private readonly ConcurrentDictionary<NodeId, Session> m_sessions = new();
         private readonly ILogger m_logger;
         private readonly TimeProvider m_timeProvider;
+        private readonly RoleConfigurationOptions? m_roles;
         private int m_lastSessionId;
 
         /// <summary>
-        /// Creates the session manager of a server.
+        /// Creates the session manager of a server; sessions are granted the configured roles
+        /// whose identity mapping rules they match.
         /// </summary>
-        public SessionManager(IServerInternal server, ApplicationConfiguration configuration)
+        public SessionManager(IServerInternal server, ApplicationConfiguration configuration, RoleConfigurationOptions? roles = null)
         {
             m_server = server ?? throw new ArgumentNullException(nameof(server));
             m_configuration = configuration;
+            m_roles = roles;
             m_logger = server.Telemetry.CreateLogger<SessionManager>();
             m_timeProvider = (server as ITimeProviderProvider)?.TimeProvider ?? TimeProvider.System;
         }
@@ -237,7 +242,7 @@ namespace Opc.Ua.Server
         }
 
         /// <inheritdoc/>
-        public virtual ValueTask<(bool Succeeded, ByteString ServerNonce, ServiceResult? Error)> ActivateSessionAsync(
+        public virtual async ValueTask<(bool Succeeded, ByteString ServerNonce, ServiceResult? Error)> ActivateSessionAsync(
             OperationContext context,
             NodeId authenticationToken,
             SignatureData clientSignature,
@@ -266,27 +271,178 @@ namespace Opc.Ua.Server
                 m_logger.LogDebug("Session {SessionId} moves to another secure channel.", session.Id);
             }
 
-            IUserIdentity? identity = ValidateIdentity(context, userIdentityToken);
+            IUserIdentity identity = await ValidateIdentityAsync(context, session, userIdentityToken, userTokenSignature, cancellationToken).ConfigureAwait(false);
             ByteString serverNonce = RandomNumberGenerator.GetBytes(32);
             session.Activate(context?.ChannelContext?.SecureChannelId, identity, localeIds, serverNonce);
             SessionActivated?.Invoke(session, SessionEventReason.Activated);
-            return new ValueTask<(bool, ByteString, ServiceResult?)>((true, serverNonce, null));
+            return (true, serverNonce, null);
         }
 
         /// <summary>
-        /// Turns the identity token into the identity of the session; only anonymous tokens
-        /// need no further validation, and give the anonymous user.
+        /// Turns the identity token into the identity of the session. The token must follow a
+        /// user token policy of the endpoint. An X509 token must be signed with the key of its
+        /// certificate over the server certificate and nonce, and the certificate must be
+        /// trusted by the user trust list. User names and issued tokens are refused: the server
+        /// has no user database to check passwords against and no token issuer.
         /// </summary>
-        protected virtual IUserIdentity? ValidateIdentity(OperationContext? context, ExtensionObject userIdentityToken)
+        protected virtual async ValueTask<IUserIdentity> ValidateIdentityAsync(
+            OperationContext? context,
+            Session session,
+            ExtensionObject userIdentityToken,
+            SignatureData userTokenSignature,
+            CancellationToken cancellationToken)
         {
-            if (userIdentityToken.IsNull ||
-                userIdentityToken.TryGetValue(out AnonymousIdentityToken _))
+            UserIdentityToken? token = new AnonymousIdentityToken();
+            if (!userIdentityToken.IsNull && !userIdentityToken.TryGetValue(out token, m_server.MessageContext))
             {
-                return new UserIdentity();
+                throw new ServiceResultException(StatusCodes.BadIdentityTokenInvalid);
             }
 
-            throw new ServiceResultException(StatusCodes.BadIdentityTokenRejected);
+            EndpointDescription? endpoint = context?.ChannelContext?.EndpointDescription ?? session.Endpoint;
+            UserTokenType tokenType = new UserIdentity(token).TokenType;
+            UserTokenPolicy? policy = endpoint?.UserIdentityTokens.FirstOrDefault(candidate => candidate?.TokenType == tokenType &&
+                (string.IsNullOrEmpty(token.PolicyId) || candidate.PolicyId == token.PolicyId));
+            if (endpoint != null && policy == null)
+            {
+                throw new ServiceResultException(StatusCodes.BadIdentityTokenInvalid, "The endpoint has no user token policy for the token.");
+            }
+
+            using Certificate? user = token is X509IdentityToken x509 ? Certificate.FromRawData(x509.CertificateData.Span) : null;
+            if (user != null)
+            {
+                string? securityPolicyUri = string.IsNullOrEmpty(policy?.SecurityPolicyUri) ? endpoint?.SecurityPolicyUri : policy.SecurityPolicyUri;
+                if (!SecurityPolicies.Default.TryGet(securityPolicyUri, out SecurityPolicyInfo? securityPolicy) || securityPolicy == null || securityPolicy.IsNone)
+                {
+                    throw new ServiceResultException(StatusCodes.BadIdentityTokenRejected, "A certificate token needs a security policy.");
+                }
+
+                byte[] data = [.. endpoint!.ServerCertificate.ToArray() ?? [], .. session.ServerNonce.ToArray() ?? []];
+                using RSA? key = user.GetRSAPublicKey();
+                if (key == null || userTokenSignature == null || userTokenSignature.Signature.IsEmpty ||
+                    !securityPolicy.AsymmetricVerify(key, data, userTokenSignature.Signature.Span))
+                {
+                    throw new ServiceResultException(StatusCodes.BadUserSignatureInvalid);
+                }
+
+                // A user certificate is trusted only through the user trust list, never accepted
+                // as an untrusted application certificate may be.
+                CertificateValidationOptions options = CertificateValidationOptions.From(m_configuration.SecurityConfiguration);
+                options.AutoAcceptUntrustedCertificates = false;
+                using var chain = new CertificateCollection { user };
+                CertificateValidationResult result = await (m_configuration.CertificateManager ?? throw new ServiceResultException(StatusCodes.BadIdentityTokenRejected))
+                    .ValidateAsync(chain, TrustListIdentifier.Users, options, cancellationToken).ConfigureAwait(false);
+                if (!result.IsValid)
+                {
+                    throw new ServiceResultException(StatusCodes.BadIdentityTokenRejected, "The user certificate is not trusted.");
+                }
+            }
+            else if (tokenType != UserTokenType.Anonymous)
+            {
+                throw new ServiceResultException(StatusCodes.BadIdentityTokenRejected);
+            }
+
+            return new UserIdentity(token, GrantRoles(context, endpoint, token, user));
         }
+
+        /// <summary>
+        /// The configured roles whose identity mapping rules the identity matches and whose
+        /// application and endpoint limits admit the session (an empty list limits nothing).
+        /// </summary>
+        private ArrayOf<NodeId> GrantRoles(OperationContext? context, EndpointDescription? endpoint, UserIdentityToken token, Certificate? user)
+        {
+            if (m_roles == null || m_roles.Roles.Count == 0)
+            {
+                return default;
+            }
+
+            // A client application is known by the URIs of the certificate of its channel.
+            ByteString channelCertificate = context?.ChannelContext?.ClientChannelCertificate ?? default;
+            using Certificate? application = channelCertificate.IsEmpty ? null : Certificate.FromRawData(channelCertificate.Span);
+            IReadOnlyList<string> applicationUris = application == null ? [] : X509Utils.GetApplicationUrisFromCertificate(application);
+            var granted = new List<NodeId>();
+            foreach (RoleDefinitionOptions role in m_roles.Roles)
+            {
+                if (!role.Identities.Any(rule => Matches(rule, token, user, applicationUris)) ||
+                    (role.Applications.Count > 0 && role.Applications.Any(applicationUris.Contains) == role.ApplicationsExclude) ||
+                    (role.Endpoints.Count > 0 && role.Endpoints.Any(limit => Matches(limit, endpoint)) == role.EndpointsExclude))
+                {
+                    continue;
+                }
+
+                NodeId roleId = ResolveRole(role);
+                if (!roleId.IsNull)
+                {
+                    granted.Add(roleId);
+                }
+            }
+
+            return granted.ToArray();
+        }
+
+        /// <summary>
+        /// Whether an identity mapping rule matches; Role, GroupId and UserName rules name the
+        /// claims of issued tokens and the users of user-name tokens, which the server refuses.
+        /// </summary>
+        private static bool Matches(RoleIdentityMappingOptions rule, UserIdentityToken token, Certificate? user, IReadOnlyList<string> applicationUris)
+        {
+            return rule.CriteriaType switch
+            {
+                IdentityCriteriaType.Anonymous => token is AnonymousIdentityToken,
+                IdentityCriteriaType.AuthenticatedUser => token is not AnonymousIdentityToken,
+                IdentityCriteriaType.Thumbprint => string.Equals(user?.Thumbprint, rule.Criteria, StringComparison.OrdinalIgnoreCase),
+                IdentityCriteriaType.X509Subject => user != null && !string.IsNullOrEmpty(rule.Criteria) &&
+                    user.SubjectName.Name == new X500DistinguishedName(rule.Criteria).Name,
+                IdentityCriteriaType.Application => rule.Criteria != null && applicationUris.Contains(rule.Criteria),
+                _ => false
+            };
+        }
+
+        /// <summary>
+        /// Whether the endpoint of the session is the one a limit names; parts the limit leaves
+        /// empty match any endpoint.
+        /// </summary>
+        private static bool Matches(EndpointType limit, EndpointDescription? endpoint)
+        {
+            return endpoint != null &&
+                (string.IsNullOrEmpty(limit.EndpointUrl) || string.Equals(limit.EndpointUrl, endpoint.EndpointUrl, StringComparison.OrdinalIgnoreCase)) &&
+                (limit.SecurityMode == MessageSecurityMode.Invalid || limit.SecurityMode == endpoint.SecurityMode) &&
+                (string.IsNullOrEmpty(limit.SecurityPolicyUri) || limit.SecurityPolicyUri == endpoint.SecurityPolicyUri) &&
+                (string.IsNullOrEmpty(limit.TransportProfileUri) || limit.TransportProfileUri == endpoint.TransportProfileUri);
+        }
+
+        /// <summary>
+        /// The node id of a configured role: the role node of the address space with the role's
+        /// name in its namespace (the GDS and Onboarding roles), else the well-known role of
+        /// that name; null when there is none.
+        /// </summary>
+        private NodeId ResolveRole(RoleDefinitionOptions role)
+        {
+            int namespaceIndex = m_server.NamespaceUris.GetIndex(role.NamespaceUri ?? Namespaces.OpcUa);
+            if (namespaceIndex < 0 || string.IsNullOrEmpty(role.Name))
+            {
+                return NodeId.Null;
+            }
+
+            var browseName = new QualifiedName(role.Name, (ushort)namespaceIndex);
+            RoleState? node = m_server.FindNodeManagers<AsyncCustomNodeManager>()
+                .SelectMany(manager => manager.GetPredefinedNodes())
+                .OfType<RoleState>()
+                .FirstOrDefault(candidate => candidate.BrowseName == browseName);
+            return node?.NodeId ??
+                (namespaceIndex == 0 && s_wellKnownRoles.TryGetValue(role.Name, out NodeId roleId) ? roleId : NodeId.Null);
+        }
+
+        private static readonly Dictionary<string, NodeId> s_wellKnownRoles = new()
+        {
+            ["Anonymous"] = ObjectIds.WellKnownRole_Anonymous,
+            ["AuthenticatedUser"] = ObjectIds.WellKnownRole_AuthenticatedUser,
+            ["Observer"] = ObjectIds.WellKnownRole_Observer,
+            ["Operator"] = ObjectIds.WellKnownRole_Operator,
+            ["Engineer"] = ObjectIds.WellKnownRole_Engineer,
+            ["Supervisor"] = ObjectIds.WellKnownRole_Supervisor,
+            ["ConfigureAdmin"] = ObjectIds.WellKnownRole_ConfigureAdmin,
+            ["SecurityAdmin"] = ObjectIds.WellKnownRole_SecurityAdmin
+        };
 
         /// <summary>
         /// Returns the activated session of a request's authentication token.

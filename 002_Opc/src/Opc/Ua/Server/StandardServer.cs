@@ -96,6 +96,11 @@ namespace Opc.Ua.Server
         public IPendingCertificateKeyStore? PendingCertificateKeyStore { get; set; }
 
         /// <summary>
+        /// The roles sessions are granted by their identities; read when the server starts.
+        /// </summary>
+        public RoleConfigurationOptions? RoleConfiguration { get; set; }
+
+        /// <summary>
         /// Adds a node manager the server creates when it starts.
         /// </summary>
         public void AddNodeManager(IAsyncNodeManagerFactory factory)
@@ -135,7 +140,7 @@ namespace Opc.Ua.Server
             server.BoundMainNodeManagerFactory = new MainNodeManagerFactory();
             server.BoundRequestManager = new RequestManager(server);
             server.BoundAggregateManager = new AggregateManager(server);
-            server.BoundSessionManager = new SessionManager(server, configuration);
+            server.BoundSessionManager = new SessionManager(server, configuration, RoleConfiguration);
             server.BoundSubscriptionManager = new SubscriptionManager(server, configuration);
 
             var core = new CoreNodeManager(server, configuration);

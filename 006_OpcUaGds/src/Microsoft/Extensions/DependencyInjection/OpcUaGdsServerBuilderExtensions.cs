@@ -34,6 +34,10 @@ public static class OpcUaGdsServerBuilderExtensions
         Microsoft.Extensions.Configuration.Binder.SourceGeneration.ServerBuilderExtensions.Bind(
             services.AddOptions<GdsServerOptions>(),
             configuration);
+        // The section's roles map the identities of sessions to the server's roles.
+        Microsoft.Extensions.Configuration.Binder.SourceGeneration.BindingExtensions.Bind(
+            services.AddOptions<RoleConfigurationOptions>(),
+            configuration);
         return builder;
     }
 

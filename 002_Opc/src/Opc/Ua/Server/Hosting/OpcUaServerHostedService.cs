@@ -4,6 +4,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
+using Microsoft.Extensions.Options;
 
 namespace Opc.Ua.Server.Hosting
 {
@@ -42,6 +43,7 @@ namespace Opc.Ua.Server.Hosting
 
             // The push configuration of the server uses what the host registers for it.
             m_server.PendingCertificateKeyStore = m_services.GetService<IPendingCertificateKeyStore>();
+            m_server.RoleConfiguration = m_services.GetService<IOptions<RoleConfigurationOptions>>()?.Value;
             m_server.ServerConfigurationOptions = new ServerConfigurationOptions
             {
                 PushAuthorization = m_services.GetService<IPushConfigurationAuthorization>(),

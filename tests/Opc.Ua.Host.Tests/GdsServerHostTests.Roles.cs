@@ -1,0 +1,68 @@
+using System;
+using System.IO;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using System.Threading.Tasks;
+using Microsoft.Extensions.Hosting;
+using Opc.Ua.Client;
+
+namespace Opc.Ua.Host.Tests
+{
+    public sealed partial class GdsServerHostTests
+    {
+        [Fact]
+        public async Task CertificateUserGetsTheConfiguredRoleAndAnUntrustedOneIsRefused()
+        {
+            // The program's settings offer certificate users and map the subject CN=Admin to the
+            // GDS DiscoveryAdmin role; the admin's certificate is in the server's user trust list.
+            using X509Certificate2 admin = CreateUserCertificate("CN=Admin");
+            Directory.CreateDirectory(Path.Combine(m_root, "server", "user", "trusted", "certs"));
+            await File.WriteAllBytesAsync(Path.Combine(m_root, "server", "user", "trusted", "certs", "admin.der"), admin.RawData);
+            using IHost host = await StartAsync(
+                "--Gds:UserTokenPolicies:0:TokenType=Anonymous",
+                "--Gds:UserTokenPolicies:1:TokenType=Certificate",
+                "--Gds:Roles:0:Name=DiscoveryAdmin",
+                "--Gds:Roles:0:NamespaceUri=" + Opc.Ua.Gds.Namespaces.OpcUaGds,
+                "--Gds:Roles:0:Identities:0:CriteriaType=X509Subject",
+                "--Gds:Roles:0:Identities:0:Criteria=CN=Admin");
+            try
+            {
+                ISession session = await ConnectAsync(host, MessageSecurityMode.SignAndEncrypt, SecurityPolicies.Basic256Sha256, new UserIdentity(admin));
+                await using (session)
+                {
+                    // Registering another application is open to the DiscoveryAdmin role only.
+                    var directory = new Opc.Ua.Gds.DirectoryTypeClient(
+                        session, ExpandedNodeId.ToNodeId(Opc.Ua.Gds.ObjectIds.Directory, session.NamespaceUris), TelemetryContext.Null);
+                    NodeId id = await directory.RegisterApplicationAsync(new Opc.Ua.Gds.ApplicationRecordDataType
+                    {
+                        ApplicationUri = "urn:localhost:registered-by-admin",
+                        ApplicationType = ApplicationType.Server,
+                        ApplicationNames = [new LocalizedText("Registered")],
+                        ProductUri = "urn:localhost:product",
+                        DiscoveryUrls = ["opc.tcp://localhost:4840"]
+                    });
+                    Assert.False(id.IsNull);
+                    await session.CloseAsync(5000, true);
+                }
+
+                // The same subject from a certificate the server does not trust is refused.
+                using X509Certificate2 impostor = CreateUserCertificate("CN=Admin");
+                ServiceResultException refused = await Assert.ThrowsAsync<ServiceResultException>(
+                    () => ConnectAsync(host, MessageSecurityMode.SignAndEncrypt, SecurityPolicies.Basic256Sha256, new UserIdentity(impostor)));
+                Assert.Equal(StatusCodes.BadIdentityTokenRejected, refused.StatusCode);
+            }
+            finally
+            {
+                await host.StopAsync();
+            }
+        }
+
+        private static X509Certificate2 CreateUserCertificate(string subject)
+        {
+            using RSA key = RSA.Create(2048);
+            var request = new CertificateRequest(subject, key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+            request.CertificateExtensions.Add(new X509KeyUsageExtension(X509KeyUsageFlags.DigitalSignature, true));
+            return request.CreateSelfSigned(DateTimeOffset.UtcNow.AddDays(-1), DateTimeOffset.UtcNow.AddDays(30));
+        }
+    }
+}
