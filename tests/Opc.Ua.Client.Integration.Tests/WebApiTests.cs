@@ -64,7 +64,12 @@ namespace Opc.Ua.Client.Integration.Tests
             builder.WebHost.ConfigureKestrel(options => options.Listen(address, 0, listen => listen.UseHttps(certificate)));
             WebApplication host = builder.Build();
             var endpoint = new SessionEndpoint(new Host(server), server);
-            var channel = new SecureChannelContext("webapi", new EndpointDescription { SecurityMode = MessageSecurityMode.None, SecurityPolicyUri = SecurityPolicies.None }, ByteString.Null);
+            var channel = new SecureChannelContext("webapi", new EndpointDescription
+            {
+                SecurityMode = MessageSecurityMode.None,
+                SecurityPolicyUri = SecurityPolicies.None,
+                UserIdentityTokens = [new UserTokenPolicy { TokenType = UserTokenType.Anonymous }]
+            }, ByteString.Null);
             host.MapPost("/", async (HttpContext http) =>
             {
                 string text = await new StreamReader(http.Request.Body).ReadToEndAsync();
