@@ -94,6 +94,9 @@ namespace Opc.Ua.Gds.Client
                 confidentialContextFactory = null)
         {
             m_session = session ?? throw new ArgumentNullException(nameof(session));
+            // The registrar returns tickets and managers of the onboarding model, so the session
+            // decodes the GDS and onboarding types.
+            session.MessageContext.Factory.Builder.AddOpcUaGds().AddOpcUaOnboarding().Commit();
             m_selectedRegistrar = SnapshotRegistrar(registrar
                 ?? throw new ArgumentNullException(nameof(registrar)));
             m_registrar = new DeviceRegistrarTypeClient(
