@@ -672,6 +672,8 @@ namespace Opc.Ua.Client
             {
                 await TransportChannel.ReconnectAsync(connection, ct).ConfigureAwait(false);
             }
+            // A new channel codes with its own context: it needs the server's indexes too.
+            m_channel?.MessageContext.NamespaceUris.Update(m_ownContext.NamespaceUris.ToArray());
             m_logger.SessionREACTIVATINGSessionId(m_sessionId);
             await ActivateAsync(Identity, PreferredLocales, ct).ConfigureAwait(false);
             RaiseRequestContextChanged();

@@ -63,7 +63,7 @@ namespace Opc.Ua.Host.Tests
 
                 // The device joins over a channel secured with its IDevID, as the program does.
                 Uri url = host.Services.GetRequiredService<StandardServer>().TransportListeners[0].EndpointUrl;
-                var providers = new DeviceCredentials(await CreateDeviceConfigurationAsync(device, idevid));
+                var providers = new DeviceCredentials(await CreateDeviceConfigurationAsync(device, idevid), idevid);
                 await using ManagedSession channel = await ManagedSession.ConnectAsync(
                     new DefaultSessionFactory(TelemetryContext.Null),
                     providers.Configuration,
@@ -96,6 +96,7 @@ namespace Opc.Ua.Host.Tests
                 // heads the trust list the device received.
                 using X509Certificate2 issued = X509CertificateLoader.LoadCertificate(result.DcaCredentials!.Certificate.ToArray());
                 using X509Certificate2 authority = X509CertificateLoader.LoadCertificate(result.DcaCredentials.IssuerCertificates[0].ToArray());
+                Assert.Equal("CN=Opc.Ua.Gds.Server DefaultApplicationGroup CA", authority.Subject);
                 Assert.Equal(authority.Subject, issued.Issuer);
                 Assert.Contains(result.DcaCredentials.TrustList!.TrustedCertificates.ToArray(), c => c.Span.SequenceEqual(authority.RawData));
                 Assert.Equal(issued.RawData, channel.TransportChannel.ClientChannelCertificate);
@@ -154,15 +155,16 @@ namespace Opc.Ua.Host.Tests
         /// registrar selected, requests its certificate over a key it keeps, and installs what the
         /// GDS issued as its application certificate.
         /// </summary>
-        private sealed class DeviceCredentials(ApplicationConfiguration configuration) : IPullDcaIdentityProvider, IPullDcaCredentialProvider
+        private sealed class DeviceCredentials(ApplicationConfiguration configuration, X509Certificate2 identity) : IPullDcaIdentityProvider, IPullDcaCredentialProvider
         {
             private RSA? m_key;
 
             public ApplicationConfiguration Configuration { get; } = configuration;
 
-            public ValueTask ActivateAsync(ByteString identity, CancellationToken ct)
+            public ValueTask ActivateAsync(ByteString selected, CancellationToken ct)
             {
-                Assert.Equal(identity.ToArray(), Configuration.SecurityConfiguration.ApplicationCertificates[0].Certificate!.RawData);
+                Assert.Equal(identity.RawData, selected.ToArray());
+                Configuration.SecurityConfiguration.ApplicationCertificates = [new CertificateIdentifier(Certificate.From(identity))];
                 return ValueTask.CompletedTask;
             }
 

@@ -82,7 +82,7 @@ namespace Opc.Ua.Host.Tests
                 "--Gds:EndpointUrls:0=opc.tcp://localhost:0",
                 "--Gds:PkiRoot=" + Path.Combine(m_root, "server"),
                 "--Gds:BaseCertificateGroupStorePath=" + Path.Combine(m_root, "CA"),
-                "--Gds:AuthoritiesStorePath=" + Path.Combine(m_root, "authorities"),
+                "--Gds:AuthoritiesStorePath=" + Path.Combine(m_root, "server", "issuer"),
                 "--Gds:ApplicationCertificatesStorePath=" + Path.Combine(m_root, "applications"),
                 "--ApplicationsDatabase=" + Path.Combine(m_root, "gds.json"),
                 "--Onboarding:TicketTrustedStore=" + Path.Combine(m_root, "tickets", "trusted"),

@@ -741,18 +741,20 @@ namespace Opc.Ua.Gds.Server
 
         /// <summary>
         /// Certificates are open to certificate authority administrators, to the application
-        /// itself and to a registrar device; true when the registrar gate admitted the call.
+        /// itself and to a registrar device; true when the registrar gate admitted the call. The
+        /// registrar gate is asked first, so a device's DCA that is also the application itself
+        /// has its issued certificate recorded by the registrar.
         /// </summary>
         private async ValueTask<bool> RequireCertificateAccessAsync(
             ISystemContext context, ApplicationRecordDataType application, CancellationToken ct)
         {
-            if (HasRole(context, kCertificateAuthorityAdmin) || IsApplicationItself(context, application))
-            {
-                return false;
-            }
             if (await IsRegistrarApplicationAsync(context, application, ct).ConfigureAwait(false))
             {
                 return true;
+            }
+            if (HasRole(context, kCertificateAuthorityAdmin) || IsApplicationItself(context, application))
+            {
+                return false;
             }
             throw new ServiceResultException(StatusCodes.BadUserAccessDenied);
         }
