@@ -63,8 +63,8 @@ namespace Opc.Ua.Host.Tests
 
                 // The device joins over a channel secured with its IDevID, as the program does.
                 Uri url = host.Services.GetRequiredService<StandardServer>().TransportListeners[0].EndpointUrl;
-                var providers = new DeviceCredentials(await CreateDeviceConfigurationAsync(device, idevid), idevid);
-                await using ManagedSession channel = await ManagedSession.ConnectAsync(
+                var providers = new DeviceCredentials(CreateDeviceConfiguration(device, idevid), idevid);
+                await using ManagedSession deviceSession = await ManagedSession.ConnectAsync(
                     new DefaultSessionFactory(TelemetryContext.Null),
                     providers.Configuration,
                     new ConfiguredEndpoint(null, new EndpointDescription
@@ -74,13 +74,13 @@ namespace Opc.Ua.Host.Tests
                         SecurityPolicyUri = SecurityPolicies.Basic256Sha256
                     }) { UpdateBeforeConnect = true });
                 var registrar = new PullDcaRegistrar(
-                    url, registrarId, ExpandedNodeId.ToNodeId(Opc.Ua.Gds.ObjectIds.Directory, channel.NamespaceUris));
+                    url, registrarId, ExpandedNodeId.ToNodeId(Opc.Ua.Gds.ObjectIds.Directory, deviceSession.NamespaceUris));
                 var group = ExpandedNodeId.ToNodeId(
                     new ExpandedNodeId(Opc.Ua.Gds.Objects.Directory_CertificateGroups_DefaultApplicationGroup, Opc.Ua.Gds.Namespaces.OpcUaGds),
-                    channel.NamespaceUris);
+                    deviceSession.NamespaceUris);
                 var workflow = new PullDcaWorkflow(
                     new PullDcaOptions { Registrars = [registrar] },
-                    (_, _) => new ValueTask<ManagedSession>(channel),
+                    (_, _) => new ValueTask<ManagedSession>(deviceSession),
                     providers,
                     providers,
                     TelemetryContext.Null);
@@ -99,7 +99,7 @@ namespace Opc.Ua.Host.Tests
                 Assert.Equal("CN=Opc.Ua.Gds.Server DefaultApplicationGroup CA", authority.Subject);
                 Assert.Equal(authority.Subject, issued.Issuer);
                 Assert.Contains(result.DcaCredentials.TrustList!.TrustedCertificates.ToArray(), c => c.Span.SequenceEqual(authority.RawData));
-                Assert.Equal(issued.RawData, channel.TransportChannel.ClientChannelCertificate);
+                Assert.Equal(issued.RawData, deviceSession.TransportChannel.ClientChannelCertificate);
             }
             finally
             {
@@ -113,13 +113,12 @@ namespace Opc.Ua.Host.Tests
             File.WriteAllBytes(Path.Combine(m_root, store, "certs", certificate.Thumbprint + ".der"), certificate.RawData);
         }
 
-        private async Task<ApplicationConfiguration> CreateDeviceConfigurationAsync(string applicationUri, X509Certificate2 identity)
+        private ApplicationConfiguration CreateDeviceConfiguration(string applicationUri, X509Certificate2 identity)
         {
             var device = new ApplicationInstance(TelemetryContext.Null) { ApplicationName = "Device", ApplicationType = ApplicationType.Client };
             ApplicationConfiguration configuration = device.CreateApplicationConfiguration(applicationUri, Path.Combine(m_root, "device"));
             configuration.SecurityConfiguration.AutoAcceptUntrustedCertificates = true;
             configuration.SecurityConfiguration.ApplicationCertificates = [new CertificateIdentifier(Certificate.From(identity))];
-            await Task.CompletedTask;
             return configuration;
         }
 
