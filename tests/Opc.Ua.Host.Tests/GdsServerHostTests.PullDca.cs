@@ -24,7 +24,7 @@ namespace Opc.Ua.Host.Tests
             // The manufacturer's authority signs the device's ticket and issues its IDevID; the
             // registrar trusts it for tickets and identities, and CN=Admin administers it.
             const string device = "urn:localhost:device:1";
-            using X509Certificate2 manufacturer = CreateAuthority();
+            using X509Certificate2 manufacturer = DefaultCertificateFactory.Instance.CreateCertificateAuthority("CN=Example Manufacturer", 2048).AsX509Certificate2();
             using X509Certificate2 idevid = CreateIdentity(manufacturer, device);
             using X509Certificate2 admin = CreateUserCertificate("CN=Admin");
             WriteCertificate(Path.Combine("tickets", "trusted"), manufacturer);
@@ -122,29 +122,15 @@ namespace Opc.Ua.Host.Tests
             return configuration;
         }
 
-        private static X509Certificate2 CreateAuthority()
-        {
-            using RSA key = RSA.Create(2048);
-            var request = new CertificateRequest("CN=Example Manufacturer", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
-            request.CertificateExtensions.Add(new X509BasicConstraintsExtension(true, false, 0, true));
-            request.CertificateExtensions.Add(new X509KeyUsageExtension(X509KeyUsageFlags.KeyCertSign | X509KeyUsageFlags.CrlSign | X509KeyUsageFlags.DigitalSignature, true));
-            request.CertificateExtensions.Add(new X509SubjectKeyIdentifierExtension(request.PublicKey, false));
-            return request.CreateSelfSigned(DateTimeOffset.UtcNow.AddDays(-1), DateTimeOffset.UtcNow.AddYears(1));
-        }
-
         private static X509Certificate2 CreateIdentity(X509Certificate2 issuer, string applicationUri)
         {
             using RSA key = RSA.Create(2048);
             var request = new CertificateRequest("CN=Device 1", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
             var names = new SubjectAlternativeNameBuilder();
             names.AddUri(new Uri(applicationUri));
-            names.AddDnsName("localhost");
             request.CertificateExtensions.Add(names.Build());
-            request.CertificateExtensions.Add(new X509BasicConstraintsExtension(false, false, 0, true));
             request.CertificateExtensions.Add(new X509KeyUsageExtension(
                 X509KeyUsageFlags.DigitalSignature | X509KeyUsageFlags.NonRepudiation | X509KeyUsageFlags.KeyEncipherment | X509KeyUsageFlags.DataEncipherment, true));
-            request.CertificateExtensions.Add(new X509EnhancedKeyUsageExtension([new Oid("1.3.6.1.5.5.7.3.1"), new Oid("1.3.6.1.5.5.7.3.2")], false));
-            request.CertificateExtensions.Add(X509AuthorityKeyIdentifierExtension.CreateFromCertificate(issuer, true, false));
             using X509Certificate2 certificate = request.Create(issuer, DateTimeOffset.UtcNow.AddHours(-1), DateTimeOffset.UtcNow.AddDays(30), [1, 2, 3, 4]);
             return certificate.CopyWithPrivateKey(key);
         }
