@@ -445,14 +445,7 @@ namespace Opc.Ua.Client
             {
                 return new SignatureData();
             }
-            using RSA rsa = certificate.GetRSAPrivateKey() ??
-                throw new ServiceResultException(StatusCodes.BadCertificateInvalid, "The user certificate has no RSA key.");
-            byte[] data = [.. m_serverCertificate ?? [], .. m_serverNonce.ToArray() ?? []];
-            return new SignatureData
-            {
-                Algorithm = SignatureAlgorithm(policy),
-                Signature = ByteString.From(policy.AsymmetricSign(rsa, data))
-            };
+            return SignServerCertificateAndNonce(certificate, policy, "The user certificate has no RSA key.");
         }
 
         /// <summary>
@@ -497,8 +490,16 @@ namespace Opc.Ua.Client
             {
                 return new SignatureData();
             }
-            using RSA rsa = m_clientCertificate.GetRSAPrivateKey() ??
-                throw new ServiceResultException(StatusCodes.BadCertificateInvalid, "The client certificate has no private key.");
+            return SignServerCertificateAndNonce(m_clientCertificate, policy, "The client certificate has no private key.");
+        }
+
+        /// <summary>
+        /// Signs the server certificate and nonce with the private key of a certificate.
+        /// </summary>
+        private SignatureData SignServerCertificateAndNonce(X509Certificate2 certificate, SecurityPolicyInfo policy, string noKeyMessage)
+        {
+            using RSA rsa = certificate.GetRSAPrivateKey() ??
+                throw new ServiceResultException(StatusCodes.BadCertificateInvalid, noKeyMessage);
             byte[] data = [.. m_serverCertificate ?? [], .. m_serverNonce.ToArray() ?? []];
             return new SignatureData
             {

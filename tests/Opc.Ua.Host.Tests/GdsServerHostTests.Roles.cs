@@ -16,8 +16,7 @@ namespace Opc.Ua.Host.Tests
             // The program's settings offer certificate users and map the subject CN=Admin to the
             // GDS DiscoveryAdmin role; the admin's certificate is in the server's user trust list.
             using X509Certificate2 admin = CreateUserCertificate("CN=Admin");
-            Directory.CreateDirectory(Path.Combine(m_root, "server", "user", "trusted", "certs"));
-            await File.WriteAllBytesAsync(Path.Combine(m_root, "server", "user", "trusted", "certs", "admin.der"), admin.RawData);
+            WriteCertificate(Path.Combine("server", "user", "trusted"), admin);
             using IHost host = await StartAsync(
                 "--Gds:UserTokenPolicies:0:TokenType=Anonymous",
                 "--Gds:UserTokenPolicies:1:TokenType=Certificate",
