@@ -6,6 +6,7 @@ using Opc.Ua.Client;
 using Opc.Ua.Configuration;
 using ApplicationRecordDataType = Opc.Ua.Gds.ApplicationRecordDataType;
 using DirectoryTypeClient = Opc.Ua.Gds.DirectoryTypeClient;
+using static Opc.Ua.Gds.OpcUaGdsExtensions;
 
 // Connects to the server given as the first argument (the GDS server program by default),
 // browses the Objects folder, reads the server status and calls FindApplications on the GDS
@@ -35,6 +36,8 @@ catch (ServiceResultException e) when (e.StatusCode == StatusCodes.BadSecurityPo
 {
     session = await ConnectAsync(MessageSecurityMode.None, SecurityPolicies.None);
 }
+// The Directory's records are GDS types, which the session decodes once they are added.
+session.MessageContext.Factory.Builder.AddOpcUaGds().Commit();
 
 await using (session)
 {

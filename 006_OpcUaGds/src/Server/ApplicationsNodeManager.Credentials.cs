@@ -23,6 +23,20 @@ namespace Opc.Ua.Gds.Server
         private string? m_authorizationServiceUri;
 
         /// <summary>
+        /// A node the GDS adds to its model gets a string id made of its browse path, so it cannot
+        /// collide with the model's numeric ids.
+        /// </summary>
+        public override NodeId New(ISystemContext context, NodeState node)
+        {
+            string path = node.BrowseName.Name;
+            for (NodeState? parent = (node as BaseInstanceState)?.Parent; parent != null; parent = (parent as BaseInstanceState)?.Parent)
+            {
+                path = parent.BrowseName.Name + "_" + path;
+            }
+            return new NodeId(path, NamespaceIndex);
+        }
+
+        /// <summary>
         /// Adds a key credential service and an authorization service to their folders and binds
         /// their methods.
         /// </summary>

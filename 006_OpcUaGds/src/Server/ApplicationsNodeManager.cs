@@ -88,7 +88,8 @@ namespace Opc.Ua.Gds.Server
             CertificateDirectoryState directory = nodes.OfType<CertificateDirectoryState>().Single(n => n.NodeId == directoryId);
             BindDirectory(directory);
             BindCertificateGroups(context, directory);
-            BindCredentialServices(context, nodes);
+            // The services are instances of their own: the node manager's context gives them ids.
+            BindCredentialServices(SystemContext, nodes);
             m_directory = directory;
             return nodes;
         }
