@@ -6,6 +6,7 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.DependencyInjection.Extensions;
 using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
+using Opc.Ua.Client;
 using Opc.Ua.Configuration;
 using Opc.Ua.Gds.Server.Database;
 using Opc.Ua.Gds.Server.Hosting;
@@ -31,6 +32,10 @@ namespace Opc.Ua.Gds.Server.Host
             HostApplicationBuilder builder = Microsoft.Extensions.Hosting.Host.CreateApplicationBuilder(
                 new HostApplicationBuilderSettings { Args = args, ContentRootPath = AppContext.BaseDirectory });
             IServiceCollection services = builder.Services;
+            // The stack's log messages take their tagged values (application URIs, addresses)
+            // from the extended logger, which writes them as given unless redaction is enabled.
+            builder.Logging.EnableEnrichment();
+            services.Configure<LoggerRedactionOptions>(options => options.ApplyDiscriminator = false);
 
             services.TryAddSingleton<ITelemetryContext>(
                 provider => new TelemetryContext(provider.GetRequiredService<ILoggerFactory>()));
@@ -52,7 +57,10 @@ namespace Opc.Ua.Gds.Server.Host
                 {
                     providers.AddHostedFileSystemDeviceRegistrarLifecycle(settings["Onboarding:RegistrarLifecycle"]);
                     providers.AddFileSystemDeviceRegistrarPushWorkStore(settings["Onboarding:PushWork"]!);
-                    providers.AddDeviceRegistrarPushConnections(CreatePushConfiguration, SelectPushTargetAsync);
+                    IServiceProvider? pushServices = null;
+                    providers.AddDeviceRegistrarPushConnections(
+                        provider => CreatePushConfiguration(pushServices = provider),
+                        (device, ct) => SelectPushTargetAsync(pushServices!, device, ct));
                     providers.AddDeviceRegistrarPush();
                     providers.AddHostedDeviceRegistrarAuditing();
                     providers.AddSingleton(provider => new DeviceRegistrarProductPolicy(
@@ -84,11 +92,13 @@ namespace Opc.Ua.Gds.Server.Host
         }
 
         /// <summary>
-        /// A device registered for pushes is reached, anonymously and encrypted, at its first
-        /// discovery URL as the application it was registered as; its nodes are those every
-        /// provisionable device has.
+        /// A device registered for pushes is reached, encrypted, at its first discovery URL as the
+        /// application it was registered as, with the server certificate its endpoint names; the
+        /// registrar signs in with its application certificate, as a user the device's rules can
+        /// admit. Its nodes are those every provisionable device has.
         /// </summary>
-        private static ValueTask<DeviceRegistrarPushTarget> SelectPushTargetAsync(
+        private static async ValueTask<DeviceRegistrarPushTarget> SelectPushTargetAsync(
+            IServiceProvider provider,
             ApplicationDescription device,
             CancellationToken ct)
         {
@@ -99,15 +109,26 @@ namespace Opc.Ua.Gds.Server.Host
                 SecurityPolicyUri = SecurityPolicies.Basic256Sha256,
                 Server = device
             });
-            return new ValueTask<DeviceRegistrarPushTarget>(new DeviceRegistrarPushTarget(
+            // Opening a channel asks the device for its endpoint first (the session of the push
+            // takes the endpoint as it is given); the device's certificate is checked on the way.
+            ApplicationConfiguration configuration = CreatePushConfiguration(provider);
+            using (ITransportChannel channel = await new DefaultSessionFactory(provider.GetRequiredService<ITelemetryContext>())
+                .CreateChannelAsync(configuration, null, endpoint, true, false, ct).ConfigureAwait(false))
+            {
+                await channel.CloseAsync(ct).ConfigureAwait(false);
+            }
+            CertificateEntry registrar = configuration.CertificateManager!.AcquireApplicationCertificateByType(
+                Opc.Ua.ObjectTypeIds.RsaSha256ApplicationCertificateType) ??
+                throw new ServiceResultException(StatusCodes.BadConfigurationError, "The registrar has no RSA application certificate.");
+            return new DeviceRegistrarPushTarget(
                 endpoint,
-                new UserIdentity(),
+                new UserIdentity(registrar.Certificate.AsX509Certificate2()),
                 29878u, // ProvisionableDevice
                 29879u, // ProvisionableDevice/IsSingleton
                 12637u, // ServerConfiguration
                 Opc.Ua.ObjectIds.ServerConfiguration_CertificateGroups_DefaultApplicationGroup,
                 Opc.Ua.ObjectTypeIds.RsaSha256ApplicationCertificateType,
-                12642u)); // ServerConfiguration/CertificateGroups/DefaultApplicationGroup/TrustList
+                12642u); // ServerConfiguration/CertificateGroups/DefaultApplicationGroup/TrustList
         }
 
         /// <summary>

@@ -734,7 +734,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces RequestTickets.</summary>
         public RequestTicketsMethodState CreateOrReplaceRequestTickets(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "RequestTickets", replacement, assignInstanceNodeIds, () => DeclareInstance(new RequestTicketsMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
+            => CreateOrReplaceChild(context, "RequestTickets", replacement, assignInstanceNodeIds, () => DeclareInstance(new RequestTicketsMethodState(this) { MethodDeclarationId = MethodIds.ProvisionableDeviceType_RequestTickets }, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Sets the registrars the device uses.</summary>
         public SetRegistrarEndpointsMethodState SetRegistrarEndpoints
@@ -745,7 +745,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces SetRegistrarEndpoints.</summary>
         public SetRegistrarEndpointsMethodState CreateOrReplaceSetRegistrarEndpoints(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "SetRegistrarEndpoints", replacement, assignInstanceNodeIds, () => DeclareInstance(new SetRegistrarEndpointsMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
+            => CreateOrReplaceChild(context, "SetRegistrarEndpoints", replacement, assignInstanceNodeIds, () => DeclareInstance(new SetRegistrarEndpointsMethodState(this) { MethodDeclarationId = MethodIds.ProvisionableDeviceType_SetRegistrarEndpoints }, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <inheritdoc/>
         protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => ObjectTypeIds.ProvisionableDeviceType;
