@@ -45,7 +45,20 @@
 <asp:Button id="btnQuery" runat="server" />
 <asp:Label id="lblHead" runat="server" />
 <asp:DropDownList id="ddlYearMon" runat="server" />
-<asp:DropDownList id="ddlMon" runat="server" />
+<asp:DropDownList id="ddlMon" runat="server">
+  <asp:ListItem>01</asp:ListItem>
+  <asp:ListItem>02</asp:ListItem>
+  <asp:ListItem>03</asp:ListItem>
+  <asp:ListItem>04</asp:ListItem>
+  <asp:ListItem>05</asp:ListItem>
+  <asp:ListItem>06</asp:ListItem>
+  <asp:ListItem>07</asp:ListItem>
+  <asp:ListItem>08</asp:ListItem>
+  <asp:ListItem>09</asp:ListItem>
+  <asp:ListItem>10</asp:ListItem>
+  <asp:ListItem>11</asp:ListItem>
+  <asp:ListItem>12</asp:ListItem>
+</asp:DropDownList>
 <asp:DropDownList id="ddlYear" runat="server" />
 </form>
 </body>

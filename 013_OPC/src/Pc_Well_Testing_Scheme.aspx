@@ -53,7 +53,19 @@
 <asp:Button id="btSearch" runat="server" />
 <asp:DropDownList id="dlMonitoringCode" runat="server" />
 <asp:Label id="lbMonitoringCode" runat="server" />
-<asp:DropDownList id="dlYear" runat="server" />
+<asp:DropDownList id="dlYear" runat="server">
+  <asp:ListItem Value="ALL">全部</asp:ListItem>
+  <asp:ListItem>2021</asp:ListItem>
+  <asp:ListItem>2022</asp:ListItem>
+  <asp:ListItem>2023</asp:ListItem>
+  <asp:ListItem>2024</asp:ListItem>
+  <asp:ListItem>2025</asp:ListItem>
+  <asp:ListItem>2026</asp:ListItem>
+  <asp:ListItem>2027</asp:ListItem>
+  <asp:ListItem>2028</asp:ListItem>
+  <asp:ListItem>2029</asp:ListItem>
+  <asp:ListItem>2030</asp:ListItem>
+</asp:DropDownList>
 <asp:Label id="lbYear" runat="server" />
 <asp:Label id="lbTitle" runat="server" />
 </form>

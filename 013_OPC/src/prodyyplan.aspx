@@ -134,7 +134,20 @@
 <asp:TextBox id="lblPlanStimOilProdIncr" runat="server" />
 <asp:TextBox id="lblPlanWaterWellStimWell" runat="server" />
 <asp:DropDownList id="ddlYear" runat="server" />
-<asp:DropDownList id="ddlMon" runat="server" />
+<asp:DropDownList id="ddlMon" runat="server">
+  <asp:ListItem>01</asp:ListItem>
+  <asp:ListItem>02</asp:ListItem>
+  <asp:ListItem>03</asp:ListItem>
+  <asp:ListItem>04</asp:ListItem>
+  <asp:ListItem>05</asp:ListItem>
+  <asp:ListItem>06</asp:ListItem>
+  <asp:ListItem>07</asp:ListItem>
+  <asp:ListItem>08</asp:ListItem>
+  <asp:ListItem>09</asp:ListItem>
+  <asp:ListItem>10</asp:ListItem>
+  <asp:ListItem>11</asp:ListItem>
+  <asp:ListItem>12</asp:ListItem>
+</asp:DropDownList>
 <asp:HyperLink id="HyperLink2" runat="server" />
 </form>
 </body>

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace OPC.Web.Tests
 {
-	public class WebTests
+	public partial class WebTests
 	{
 		private static readonly string AppRoot = FindAppRoot();
 

@@ -59,7 +59,20 @@
 </asp:DataGrid>
 <asp:Label id="lbTitle" runat="server" />
 <asp:Label id="lbYear_Mon" runat="server" />
-<asp:DropDownList id="DLMon" runat="server" />
+<asp:DropDownList id="DLMon" runat="server">
+  <asp:ListItem>01</asp:ListItem>
+  <asp:ListItem>02</asp:ListItem>
+  <asp:ListItem>03</asp:ListItem>
+  <asp:ListItem>04</asp:ListItem>
+  <asp:ListItem>05</asp:ListItem>
+  <asp:ListItem>06</asp:ListItem>
+  <asp:ListItem>07</asp:ListItem>
+  <asp:ListItem>08</asp:ListItem>
+  <asp:ListItem>09</asp:ListItem>
+  <asp:ListItem>10</asp:ListItem>
+  <asp:ListItem>11</asp:ListItem>
+  <asp:ListItem>12</asp:ListItem>
+</asp:DropDownList>
 <asp:Button id="BtSearch" runat="server" />
 <asp:Button id="BtAdd" runat="server" />
 <asp:Button id="BtSave" runat="server" />

@@ -5,7 +5,10 @@
 <asp:Label id="Label1" runat="server" />
 <asp:Label id="Label2" runat="server" />
 <asp:TextBox id="TBitemSource" runat="server" />
-<asp:DropDownList id="DLsourceType" runat="server" />
+<asp:DropDownList id="DLsourceType" runat="server">
+  <asp:ListItem Value="">--数据来源类型--</asp:ListItem>
+  <asp:ListItem Value="1">SQL</asp:ListItem>
+</asp:DropDownList>
 <asp:Button id="BtnAdd" runat="server" />
 <asp:Button id="BtnUpdate" runat="server" />
 <asp:Button id="BtnClose" runat="server" />

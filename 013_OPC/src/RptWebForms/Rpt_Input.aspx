@@ -19,7 +19,10 @@
 <input type="text" id="txtCurRecord" runat="server" />
 <input type="button" id="btnNext" runat="server" />
 <input type="button" id="btnLast" runat="server" />
-<asp:DropDownList id="ddlInputMode" runat="server" />
+<asp:DropDownList id="ddlInputMode" runat="server">
+  <asp:ListItem Value="1">表格</asp:ListItem>
+  <asp:ListItem Value="2">表单</asp:ListItem>
+</asp:DropDownList>
 <asp:Button id="btnOK" runat="server" />
 <select id="ddlYear" runat="server"></select>
 <asp:DropDownList id="ddlMonth" runat="server" />

@@ -31,12 +31,19 @@
 <asp:TextBox id="tbInjStyle" runat="server" />
 <asp:Label id="Label2" runat="server" />
 <asp:TextBox id="tbDrivingType" runat="server" />
-<asp:DropDownList id="FlagDropList" runat="server" />
+<asp:DropDownList id="FlagDropList" runat="server">
+  <asp:ListItem Value="0">否</asp:ListItem>
+  <asp:ListItem Value="1">是</asp:ListItem>
+</asp:DropDownList>
 <asp:DropDownList id="OilSortingDropList" runat="server" />
 <asp:DropDownList id="WellLocationDropList" runat="server" />
 <asp:DropDownList id="AbandReasonDropList" runat="server" />
 <asp:DropDownList id="AbondonTypeDropList" runat="server" />
-<asp:DropDownList id="SartProdStimDropList" runat="server" />
+<asp:DropDownList id="SartProdStimDropList" runat="server">
+  <asp:ListItem Value="0">正常投产</asp:ListItem>
+  <asp:ListItem Value="1">压力投产</asp:ListItem>
+  <asp:ListItem Value="2">酸化投产</asp:ListItem>
+</asp:DropDownList>
 </form>
 </body>
 </html>

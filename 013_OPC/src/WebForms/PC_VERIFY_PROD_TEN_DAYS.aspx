@@ -4,7 +4,11 @@
 <form id="Form1" runat="server">
 <asp:Label id="lblHead" runat="server" />
 <asp:Button id="btnQuery" runat="server" />
-<asp:DropDownList id="ddlTen" runat="server" />
+<asp:DropDownList id="ddlTen" runat="server">
+  <asp:ListItem Value="1">上旬</asp:ListItem>
+  <asp:ListItem Value="2">中旬</asp:ListItem>
+  <asp:ListItem Value="3">下旬</asp:ListItem>
+</asp:DropDownList>
 <asp:DataGrid id="dg1" runat="server">
   <Columns><asp:TemplateColumn>
   <ItemTemplate>

@@ -4,7 +4,20 @@
 <form id="Form1" runat="server">
 <asp:Label id="lbTitle" runat="server" />
 <asp:DropDownList id="DLYear" runat="server" />
-<asp:DropDownList id="DLMon" runat="server" />
+<asp:DropDownList id="DLMon" runat="server">
+  <asp:ListItem>01</asp:ListItem>
+  <asp:ListItem>02</asp:ListItem>
+  <asp:ListItem>03</asp:ListItem>
+  <asp:ListItem>04</asp:ListItem>
+  <asp:ListItem>05</asp:ListItem>
+  <asp:ListItem>06</asp:ListItem>
+  <asp:ListItem>07</asp:ListItem>
+  <asp:ListItem>08</asp:ListItem>
+  <asp:ListItem>09</asp:ListItem>
+  <asp:ListItem>10</asp:ListItem>
+  <asp:ListItem>11</asp:ListItem>
+  <asp:ListItem>12</asp:ListItem>
+</asp:DropDownList>
 <asp:Button id="btQuery" runat="server" />
 <asp:Button id="BtAdd" runat="server" />
 <asp:Button id="btDelete" runat="server" />

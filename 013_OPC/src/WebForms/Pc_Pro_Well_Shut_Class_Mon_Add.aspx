@@ -4,7 +4,11 @@
 <form id="Form1" runat="server">
 <asp:Label id="lbTitle" runat="server" />
 <asp:Button id="btSave" runat="server" />
-<asp:DropDownList id="ddlEntityType" runat="server" />
+<asp:DropDownList id="ddlEntityType" runat="server">
+  <asp:ListItem Value="1">行政单位</asp:ListItem>
+  <asp:ListItem Value="2">地质单元</asp:ListItem>
+  <asp:ListItem Value="3">组合单元</asp:ListItem>
+</asp:DropDownList>
 <asp:DropDownList id="ddlOilMethod" runat="server" />
 <asp:DropDownList id="ddlDrivingType" runat="server" />
 <asp:DropDownList id="ddlShutReason" runat="server" />

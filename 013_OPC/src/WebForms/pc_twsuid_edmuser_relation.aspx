@@ -12,7 +12,10 @@
 <asp:Label id="Label2" runat="server" />
 <asp:Label id="Label3" runat="server" />
 <asp:Label id="Label4" runat="server" />
-<asp:DropDownList id="dpRight" runat="server" />
+<asp:DropDownList id="dpRight" runat="server">
+  <asp:ListItem Value="1">操作权限</asp:ListItem>
+  <asp:ListItem Value="2">查询权限</asp:ListItem>
+</asp:DropDownList>
 <asp:DropDownList id="dpOrg1" runat="server" />
 <asp:DropDownList id="dpOrg2" runat="server" />
 <asp:DropDownList id="dpOrg3" runat="server" />
