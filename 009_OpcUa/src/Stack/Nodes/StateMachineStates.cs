@@ -164,6 +164,11 @@ namespace Opc.Ua
         protected virtual ushort ElementNamespaceIndex => 0;
 
         /// <summary>
+        /// The NodeId of the node of a state or, with transition set, of a transition.
+        /// </summary>
+        protected virtual NodeId GetElementNodeId(uint elementId, bool transition) => new(elementId, ElementNamespaceIndex);
+
+        /// <summary>
         /// The numeric identifier of the current state, 0 when none is active.
         /// </summary>
         public uint CurrentStateId => m_currentStateId;
@@ -186,7 +191,7 @@ namespace Opc.Ua
             StateMachineElement state = FindState(stateId)
                 ?? throw ServiceResultException.Create(StatusCodes.BadInvalidArgument, "The state {0} is not a state of the machine.", stateId);
             FiniteStateVariableState current = CreateOrReplaceCurrentState(context, null, false);
-            current.SetState(context, new LocalizedText(state.BrowseName), new NodeId(state.Id, ElementNamespaceIndex), state.Number);
+            current.SetState(context, new LocalizedText(state.BrowseName), GetElementNodeId(state.Id, false), state.Number);
             m_currentStateId = state.Id;
             Interlocked.Increment(ref m_version);
         }
@@ -246,7 +251,7 @@ namespace Opc.Ua
         {
             foreach (StateMachineElement state in StateTable)
             {
-                if (new NodeId(state.Id, ElementNamespaceIndex) == stateNodeId)
+                if (GetElementNodeId(state.Id, false) == stateNodeId)
                 {
                     return state.Id;
                 }
@@ -259,7 +264,7 @@ namespace Opc.Ua
         /// </summary>
         public NodeId GetTransitionNodeId(uint transitionId)
         {
-            return FindTransition(transitionId) == null ? NodeId.Null : new NodeId(transitionId, ElementNamespaceIndex);
+            return FindTransition(transitionId) == null ? NodeId.Null : GetElementNodeId(transitionId, true);
         }
 
         /// <summary>
@@ -344,7 +349,7 @@ namespace Opc.Ua
             CreateOrReplaceLastTransition(context, null, false).SetTransition(
                 context,
                 new LocalizedText(transition.BrowseName),
-                new NodeId(transition.Id, ElementNamespaceIndex),
+                GetElementNodeId(transition.Id, true),
                 transition.Number,
                 DateTimeUtc.Now);
             committed?.Invoke();
