@@ -976,6 +976,7 @@ namespace Opc.Ua.Server
                     timestampsToReturn,
                     publishingInterval);
                 m_dataItems[item.Id] = new DataChangeItem(item, node);
+                NodeManagerLifecycle.TrackMonitoredItem(Server, this, item, created: true);
                 monitoredItems[ii] = item;
                 errors[ii] = ServiceResult.Good;
                 if (request.MonitoringMode != MonitoringMode.Disabled)
@@ -1028,6 +1029,7 @@ namespace Opc.Ua.Server
 
                 if (m_dataItems.TryRemove(monitoredItems[ii].Id, out _))
                 {
+                    NodeManagerLifecycle.TrackMonitoredItem(Server, this, monitoredItems[ii], created: false);
                     processedItems[ii] = true;
                     errors[ii] = ServiceResult.Good;
                 }
@@ -1194,6 +1196,7 @@ namespace Opc.Ua.Server
                     if (entry.Item.Session?.Id == sessionId)
                     {
                         m_dataItems.TryRemove(entry.Item.Id, out _);
+                        NodeManagerLifecycle.TrackMonitoredItem(Server, this, entry.Item, created: false);
                     }
                 }
             }

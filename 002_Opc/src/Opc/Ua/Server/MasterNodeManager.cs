@@ -797,15 +797,37 @@ namespace Opc.Ua.Server
             CancellationToken cancellationToken)
         {
             Dictionary<NodeId, IList<IReference>>? references;
+            KeyValuePair<IAsyncNodeManager, Dictionary<NodeId, IList<IReference>>>[] others;
             using (m_lock.EnterScope())
             {
                 if (!m_externalReferences.Remove(nodeManager, out references))
                 {
                     return;
                 }
+
+                others = [.. m_externalReferences];
             }
 
-            await RemoveReferencesAsync(references, cancellationToken).ConfigureAwait(false);
+            // A successor, or any other generation that is not retired, may hold the same
+            // references (Objects to a node both serve); only those none of them holds go.
+            Dictionary<NodeId, IList<IReference>>[] held = others
+                .Where(other => Generations.TryGet(other.Key, out NodeManagerGeneration generation) &&
+                    generation.Gate.State is NodeManagerGenerationState.Prepared or NodeManagerGenerationState.Live)
+                .Select(other => other.Value)
+                .ToArray();
+            var unheld = new Dictionary<NodeId, IList<IReference>>();
+            foreach (KeyValuePair<NodeId, IList<IReference>> entry in references)
+            {
+                List<IReference> list = [.. entry.Value.Where(reference => !held.Any(other =>
+                    other.TryGetValue(entry.Key, out IList<IReference>? kept) &&
+                    kept.Any(candidate => NodeStateReference.AreEqual(candidate, reference))))];
+                if (list.Count > 0)
+                {
+                    unheld.Add(entry.Key, list);
+                }
+            }
+
+            await RemoveReferencesAsync(unheld, cancellationToken).ConfigureAwait(false);
         }
 
         /// <inheritdoc/>

@@ -270,6 +270,93 @@ namespace Opc.Ua.Server
         }
 
         /// <summary>
+        /// Records a monitored item in the generation of the node manager that created it, or
+        /// drops it once deleted, so a reload or removal of that generation finds the item.
+        /// </summary>
+        internal static void TrackMonitoredItem(IServerInternal server, IAsyncNodeManager nodeManager, IMonitoredItem item, bool created)
+        {
+            if (!NodeManagerGenerationRegistry.Of(server).TryGet(nodeManager, out NodeManagerGeneration generation) ||
+                generation == null)
+            {
+                return;
+            }
+
+            ISubscription? subscription = created
+                ? server.TryGetSubscriptionManager()?.GetSubscriptions().FirstOrDefault(owner => owner.Id == item.SubscriptionId)
+                : null;
+            if (subscription == null)
+            {
+                generation.MonitoredItems.TryRemove(item, out _);
+                return;
+            }
+
+            generation.MonitoredItems[item] = subscription;
+        }
+
+        /// <summary>
+        /// Moves the monitored items of a generation replaced with Migrate to the generation its
+        /// slot serves now: the successor creates each item anew under its id, and the
+        /// subscription keeps that in place of the old one, so it goes on with the successor's
+        /// values. An item whose node the successor does not serve stays, and is invalidated when
+        /// the generation is detached.
+        /// </summary>
+        private static async ValueTask MigrateMonitoredItemsAsync(NodeManagerGeneration retired)
+        {
+            NodeManagerGeneration? successor = retired.Slot.Current;
+            if (successor == null || ReferenceEquals(successor, retired) ||
+                !successor.Gate.TryEnter(out GenerationGate.Lease? lease))
+            {
+                return;
+            }
+
+            // The lease holds the successor live, so its own retirement sees the items made here.
+            using (lease)
+            {
+                foreach ((IMonitoredItem monitoredItem, ISubscription owner) in retired.MonitoredItems.ToArray())
+                {
+                    if (monitoredItem is not MonitoredItem item || owner is not Subscription subscription || item.IsRemoved)
+                    {
+                        continue;
+                    }
+
+                    var ids = new MonitoredItemIdFactory();
+                    ids.SetStartValue(item.Id - 1);
+                    var created = new IMonitoredItem[1];
+                    await successor.NodeManager.CreateMonitoredItemsAsync(
+                        new OperationContext(item),
+                        item.SubscriptionId,
+                        subscription.PublishingInterval,
+                        item.TimestampsToReturn,
+                        [new MonitoredItemCreateRequest
+                        {
+                            ItemToMonitor = new ReadValueId { NodeId = item.NodeId, AttributeId = item.AttributeId, IndexRange = item.IndexRange },
+                            MonitoringMode = item.MonitoringMode,
+                            RequestedParameters = new MonitoringParameters
+                            {
+                                ClientHandle = item.ClientHandle,
+                                SamplingInterval = item.SamplingInterval,
+                                QueueSize = item.QueueSize,
+                                DiscardOldest = item.DiscardOldest,
+                                Filter = item.Filter == null ? default : new ExtensionObject(item.Filter)
+                            }
+                        }],
+                        new ServiceResult[1],
+                        new MonitoringFilterResult[1],
+                        created,
+                        false,
+                        ids,
+                        CancellationToken.None).ConfigureAwait(false);
+                    if (created[0] != null)
+                    {
+                        subscription.AddItems(created);
+                        retired.MonitoredItems.TryRemove(item, out _);
+                        item.Dispose();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
         /// Marks the monitored items of a retired node manager as lost by their source and
         /// removes them from the generation.
         /// </summary>
@@ -327,6 +414,7 @@ namespace Opc.Ua.Server
         {
             NodeManagerRoutingTable.RoutingSnapshot current = m_master.RoutingRevision;
             var retiring = new List<NodeManagerGeneration>();
+            var migrating = new HashSet<NodeManagerGeneration>(ReferenceEqualityComparer.Instance);
             var next = new List<NodeManagerGeneration>(current.Generations);
             var registrations = new NodeManagerRegistration[batch.Changes.Count];
             for (int ii = 0; ii < batch.Changes.Count; ii++)
@@ -351,6 +439,10 @@ namespace Opc.Ua.Server
                     else
                     {
                         next[index] = candidate.Generation;
+                        if (change.TransitionMode == NodeManagerMonitoredItemTransitionMode.Migrate)
+                        {
+                            migrating.Add(old);
+                        }
                     }
                 }
                 else if (candidate != null)
@@ -403,7 +495,7 @@ namespace Opc.Ua.Server
             }
 
             Exception? cleanupFailure = await ReconcileAsync(batch, cancellationToken).ConfigureAwait(false);
-            Task retirement = Retire(retiring);
+            Task retirement = Retire(retiring, migrating);
             NodeManagerRoutingTable.RoutingSnapshot published = m_master.RoutingRevision;
             var lifecycleResult = new LifecycleResult(
                 registrations
@@ -516,9 +608,11 @@ namespace Opc.Ua.Server
 
         /// <summary>
         /// Retires the generations: no new callers enter them, and the reclaimer cleans each up
-        /// once its callers drained. The task completes when all are cleaned up.
+        /// once its callers drained. The monitored items of a migrating generation move to its
+        /// successor first; those of the others are invalidated. The task completes when all are
+        /// cleaned up.
         /// </summary>
-        private Task Retire(List<NodeManagerGeneration> generations)
+        private Task Retire(List<NodeManagerGeneration> generations, HashSet<NodeManagerGeneration> migrating)
         {
             if (generations.Count == 0)
             {
@@ -529,13 +623,17 @@ namespace Opc.Ua.Server
             foreach (NodeManagerGeneration generation in generations)
             {
                 generation.Gate.Retire();
+                bool migrate = migrating.Contains(generation);
                 retired.Add(new GenerationReclaimer.RetiredGeneration(
                     m_server,
                     m_master,
                     generation,
                     [],
                     needsDetachment: true,
-                    detachActiveMonitoredItems: true));
+                    detachActiveMonitoredItems: !migrate)
+                {
+                    MigrateLateMonitoredItemsAsync = migrate ? () => MigrateMonitoredItemsAsync(generation) : null
+                });
             }
 
             using (m_lock.EnterScope())
