@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading;
@@ -758,6 +759,45 @@ namespace Opc.Ua.Client
                 SnapshotCodec.SaveConfiguration(stream, MessageContext, configuration);
             }
             return configuration;
+        }
+
+        /// <summary>
+        /// Loads a session configuration that <see cref="SaveSessionConfiguration"/> saved to a stream.
+        /// </summary>
+        public static SessionConfiguration LoadSessionConfiguration(Stream stream, ITelemetryContext telemetry)
+        {
+            ArgumentNullException.ThrowIfNull(stream);
+            return SnapshotCodec.LoadConfiguration(stream, telemetry);
+        }
+
+        /// <summary>
+        /// Saves the state of subscriptions, all of the session's when none are given, to a stream.
+        /// </summary>
+        public void SaveSubscriptions(Stream stream, IEnumerable<Subscription>? subscriptions = null)
+        {
+            ArgumentNullException.ThrowIfNull(stream);
+            ArrayOf<SubscriptionState> states = subscriptions == null
+                ? m_subscriptionManager.SaveStates()
+                : [.. subscriptions.Select(subscription => subscription.SaveState())];
+            SnapshotCodec.SaveSubscriptions(stream, MessageContext, states);
+        }
+
+        /// <summary>
+        /// Loads the subscriptions that <see cref="SaveSubscriptions"/> saved to a stream into the
+        /// session: the server transfers those it still holds, the others are created again.
+        /// </summary>
+        public async ValueTask<IReadOnlyList<Subscription>> LoadSubscriptionsAsync(Stream stream, CancellationToken ct = default)
+        {
+            ArgumentNullException.ThrowIfNull(stream);
+            var subscriptions = new List<Subscription>();
+            foreach (SubscriptionState state in SnapshotCodec.LoadSubscriptions(stream, MessageContext, out _))
+            {
+                var subscription = new Subscription();
+                subscription.RestoreState(state);
+                subscriptions.Add(subscription);
+            }
+            await m_subscriptionManager.AdoptAsync(subscriptions, ct).ConfigureAwait(false);
+            return subscriptions;
         }
 
         /// <summary>

@@ -124,7 +124,7 @@ namespace Opc.Ua.Client
             var url = new Uri(endpoint.Description.EndpointUrl);
             if (updateBeforeConnect)
             {
-                await UpdateEndpointAsync(configuration, endpoint, url, ct).ConfigureAwait(false);
+                await UpdateEndpointAsync(configuration, endpoint, url, checkDomain, ct).ConfigureAwait(false);
             }
             X509Certificate2? clientCertificate = endpoint.Description.SecurityMode == MessageSecurityMode.None
                 ? null
@@ -138,6 +138,14 @@ namespace Opc.Ua.Client
                 CertificateValidator = (certificate, token) => ValidateServerCertificateAsync(configuration, endpoint, url, checkDomain, certificate, token),
                 MessageContext = context
             };
+            return await OpenChannelAsync(settings, url, ct).ConfigureAwait(false);
+        }
+
+        /// <summary>
+        /// Opens the channel that the scheme of the URL names.
+        /// </summary>
+        private async ValueTask<ITransportChannel> OpenChannelAsync(TransportChannelSettings settings, Uri url, CancellationToken ct)
+        {
             if (url.Scheme == new WebApiTransportChannelFactory().UriScheme)
             {
                 var webApi = new WebApiTransportChannel(Telemetry, null, null, null);
@@ -239,6 +247,7 @@ namespace Opc.Ua.Client
             ApplicationConfiguration configuration,
             ConfiguredEndpoint endpoint,
             Uri url,
+            bool checkDomain,
             CancellationToken ct)
         {
             var settings = new TransportChannelSettings
@@ -250,10 +259,11 @@ namespace Opc.Ua.Client
                     SecurityPolicyUri = SecurityPolicies.None
                 },
                 Quotas = configuration.TransportQuotas ?? new TransportQuotas(),
+                // A channel over TLS checks the server certificate as the connection does.
+                CertificateValidator = (certificate, token) => ValidateServerCertificateAsync(configuration, endpoint, url, checkDomain, certificate, token),
                 MessageContext = configuration.CreateMessageContext(Telemetry)
             };
-            using var channel = new UaSCBinaryClientChannel(Telemetry, settings);
-            await channel.OpenAsync(url, ct).ConfigureAwait(false);
+            using ITransportChannel channel = await OpenChannelAsync(settings, url, ct).ConfigureAwait(false);
             try
             {
                 var response = (GetEndpointsResponse)await channel.SendRequestAsync(

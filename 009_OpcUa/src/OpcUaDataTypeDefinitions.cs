@@ -436,16 +436,16 @@ namespace Opc.Ua
         {
             return new StructureDefinition {
                 BaseDataType = DataTypeIds.Structure,
-                StructureType = StructureType.Structure,
+                StructureType = StructureType.StructureWithOptionalFields,
                 FirstExplicitFieldIndex = 0,
                 Fields = [
                     new StructureField { Name = "Endpoint", DataType = ExpandedNodeId.ToNodeId((ExpandedNodeId)new EndpointDescription().TypeId, namespaceUris, addNamespaceUri: false), ValueRank = ValueRanks.Scalar, ArrayDimensions = default, IsOptional = false, Description = LocalizedText.Null },
-                    new StructureField { Name = "Configuration", DataType = ExpandedNodeId.ToNodeId((ExpandedNodeId)new EndpointConfiguration().TypeId, namespaceUris, addNamespaceUri: false), ValueRank = ValueRanks.Scalar, ArrayDimensions = default, IsOptional = false, Description = LocalizedText.Null },
+                    new StructureField { Name = "Configuration", DataType = ExpandedNodeId.ToNodeId((ExpandedNodeId)new EndpointConfiguration().TypeId, namespaceUris, addNamespaceUri: false), ValueRank = ValueRanks.Scalar, ArrayDimensions = default, IsOptional = true, Description = LocalizedText.Null },
                     new StructureField { Name = "UpdateBeforeConnect", DataType = DataTypeIds.Boolean, ValueRank = ValueRanks.Scalar, ArrayDimensions = default, IsOptional = false, Description = LocalizedText.Null },
                     new StructureField { Name = "BinaryEncodingSupport", DataType = DataTypeIds.String, ValueRank = ValueRanks.Scalar, ArrayDimensions = default, IsOptional = false, Description = LocalizedText.Null },
                     new StructureField { Name = "SelectedUserTokenPolicy", DataType = DataTypeIds.Int32, ValueRank = ValueRanks.Scalar, ArrayDimensions = default, IsOptional = false, Description = LocalizedText.Null },
                     new StructureField { Name = "UserIdentity", DataType = ExpandedNodeId.ToNodeId((ExpandedNodeId)new UserIdentityToken().TypeId, namespaceUris, addNamespaceUri: false), ValueRank = ValueRanks.Scalar, ArrayDimensions = default, IsOptional = false, Description = LocalizedText.Null },
-                    new StructureField { Name = "ReverseConnect", DataType = ExpandedNodeId.ToNodeId((ExpandedNodeId)new ReverseConnectEndpoint().TypeId, namespaceUris, addNamespaceUri: false), ValueRank = ValueRanks.Scalar, ArrayDimensions = default, IsOptional = false, Description = LocalizedText.Null },
+                    new StructureField { Name = "ReverseConnect", DataType = ExpandedNodeId.ToNodeId((ExpandedNodeId)new ReverseConnectEndpoint().TypeId, namespaceUris, addNamespaceUri: false), ValueRank = ValueRanks.Scalar, ArrayDimensions = default, IsOptional = true, Description = LocalizedText.Null },
                     new StructureField { Name = "Extensions", DataType = DataTypeIds.XmlElement, ValueRank = ValueRanks.OneDimension, ArrayDimensions = new uint[] { 0 }, IsOptional = false, Description = LocalizedText.Null }
                 ],
             };

@@ -57,7 +57,7 @@ namespace Opc.Ua.Client.Integration.Tests
         /// The stand-in host: each POST carries a request as a JSON extension object; the reply
         /// is the response in the same form.
         /// </summary>
-        private static async Task<WebApplication> StartHostAsync(StandardServer server, X509Certificate2 certificate)
+        internal static async Task<WebApplication> StartHostAsync(StandardServer server, X509Certificate2 certificate)
         {
             WebApplicationBuilder builder = WebApplication.CreateSlimBuilder();
             IPAddress address = (await Dns.GetHostAddressesAsync("localhost")).First(a => a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork);
@@ -68,7 +68,7 @@ namespace Opc.Ua.Client.Integration.Tests
             {
                 SecurityMode = MessageSecurityMode.None,
                 SecurityPolicyUri = SecurityPolicies.None,
-                UserIdentityTokens = [new UserTokenPolicy { TokenType = UserTokenType.Anonymous }]
+                UserIdentityTokens = [new UserTokenPolicy { TokenType = UserTokenType.Anonymous, PolicyId = "Anonymous" }]
             }, ByteString.Null);
             host.MapPost("/", async (HttpContext http) =>
             {
@@ -76,6 +76,17 @@ namespace Opc.Ua.Client.Integration.Tests
                 using var decoder = new JsonDecoder(text, server.MessageContext);
                 var request = (IServiceRequest)decoder.ReadExtensionObject(null).Body!;
                 IServiceResponse response = await endpoint.ProcessRequestAsync(channel, request, new RequestLifetime(http.RequestAborted));
+                if (response is GetEndpointsResponse published)
+                {
+                    // The host publishes the server's endpoints at its own address, under its TLS certificate.
+                    published.Endpoints = [.. published.Endpoints.Select(description =>
+                    {
+                        var copy = (EndpointDescription)description.Clone();
+                        copy.EndpointUrl = $"opc.https+webapi://{http.Request.Host}/";
+                        copy.ServerCertificate = ByteString.From(certificate.RawData);
+                        return copy;
+                    })];
+                }
                 using var encoder = new JsonEncoder(server.MessageContext);
                 encoder.WriteExpandedNodeId("UaTypeId", response.TypeId);
                 encoder.WriteEncodeable("UaBody", response);
@@ -85,7 +96,7 @@ namespace Opc.Ua.Client.Integration.Tests
             return host;
         }
 
-        private static X509Certificate2 CreateTlsCertificate()
+        internal static X509Certificate2 CreateTlsCertificate()
         {
             using var key = RSA.Create(2048);
             var request = new CertificateRequest("CN=localhost", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);

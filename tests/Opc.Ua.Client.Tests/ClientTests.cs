@@ -17,7 +17,6 @@ namespace Opc.Ua.Client.Tests
             var configuration = new SessionConfiguration
             {
                 SessionName = "Snapshot",
-                // Binary encoding has no null structures, so the nested ones are present.
                 ConfiguredEndpoint = new ConfiguredEndpoint(null, new FakeServer().EndpointDescription, new EndpointConfiguration())
                 {
                     ReverseConnect = new ReverseConnectEndpoint()

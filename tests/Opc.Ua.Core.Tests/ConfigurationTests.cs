@@ -99,7 +99,7 @@ namespace Opc.Ua.Core.Tests
         /// <summary>
         /// A linearizable store in memory for the test.
         /// </summary>
-        private sealed class MemoryStore : ISharedKeyValueStore, ISharedKeyValueStoreConsistency
+        internal class MemoryStore : ISharedKeyValueStore, ISharedKeyValueStoreConsistency
         {
             private readonly Dictionary<string, ByteString> m_values = [];
 

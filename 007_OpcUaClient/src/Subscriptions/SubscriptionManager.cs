@@ -235,9 +235,8 @@ internal sealed class SubscriptionManager
     }
 
     /// <summary>
-    /// Moves the subscriptions of another session's manager to this session: the server
-    /// transfers those it still holds, the others are created again. Returns how many had to
-    /// be created again.
+    /// Moves the subscriptions of another session's manager to this session, as
+    /// <see cref="AdoptAsync"/> does.
     /// </summary>
     public async ValueTask<int> TakeOverAsync(SubscriptionManager previous, CancellationToken ct)
     {
@@ -249,6 +248,16 @@ internal sealed class SubscriptionManager
             previous.m_created.Clear();
             previous.m_acknowledgements.Clear();
         }
+        return await AdoptAsync(subscriptions, ct).ConfigureAwait(false);
+    }
+
+    /// <summary>
+    /// Adds subscriptions of another session, or loaded from a snapshot: the server transfers
+    /// those it still holds, the others are created again. Returns how many had to be created
+    /// again.
+    /// </summary>
+    public async ValueTask<int> AdoptAsync(List<Subscription> subscriptions, CancellationToken ct)
+    {
         var created = new List<Subscription>();
         foreach (Subscription subscription in subscriptions)
         {

@@ -398,9 +398,10 @@ namespace Opc.Ua.Redundancy
                         .TryGetAsync(requiredGuard.Key, ct)
                         .ConfigureAwait(false);
 
-                    // The guard still matches, so the target generation changed
-                    // first. Re-read and retry.
-                    if (guardFound && currentGuardPointer == requiredGuard.Expected)
+                    // The guard still matches: when the target generation changed first,
+                    // re-read and retry; when it did not, the authority refused the deadline.
+                    if (guardFound && currentGuardPointer == requiredGuard.Expected &&
+                        (await m_authorityStore.TryGetAsync(generationKey, ct).ConfigureAwait(false)).Value != currentPointer)
                     {
                         continue;
                     }

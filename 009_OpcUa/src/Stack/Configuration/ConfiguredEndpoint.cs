@@ -122,13 +122,19 @@ namespace Opc.Ua
         {
             encoder.PushNamespace(Namespaces.OpcUaConfig);
 
+            // The binary encoding has no null structure: its mask tells whether Configuration
+            // (bit 0) and ReverseConnect (bit 1) follow. The other encodings leave a null out.
+            if (encoder.EncodingType == EncodingType.Binary)
+            {
+                encoder.WriteUInt32("EncodingMask", (Configuration != null ? 1u : 0u) | (ReverseConnect != null ? 2u : 0u));
+            }
             encoder.WriteEncodeable("Endpoint", Description);
-            encoder.WriteEncodeable("Configuration", Configuration);
+            if (Configuration != null) encoder.WriteEncodeable("Configuration", Configuration);
             encoder.WriteBoolean("UpdateBeforeConnect", UpdateBeforeConnect);
             encoder.WriteEnumerated("BinaryEncodingSupport", BinaryEncodingSupport);
             encoder.WriteInt32("SelectedUserTokenPolicy", SelectedUserTokenPolicyIndex);
             encoder.WriteExtensionObject("UserIdentity", UserIdentity == null ? ExtensionObject.Null : new ExtensionObject(UserIdentity));
-            encoder.WriteEncodeable("ReverseConnect", ReverseConnect);
+            if (ReverseConnect != null) encoder.WriteEncodeable("ReverseConnect", ReverseConnect);
             encoder.WriteXmlElementArray("Extensions", Extensions!);
 
             encoder.PopNamespace();
@@ -138,13 +144,15 @@ namespace Opc.Ua
         public virtual void Decode(IDecoder decoder)
         {
             decoder.PushNamespace(Namespaces.OpcUaConfig);
+            bool binary = decoder.EncodingType == EncodingType.Binary;
+            uint mask = binary ? decoder.ReadUInt32("EncodingMask") : 0;
 
             if (decoder.EncodingType != EncodingType.Xml || decoder.HasField("Endpoint"))
             {
                 Description = decoder.ReadEncodeable<EndpointDescription>("Endpoint");
             }
 
-            if (decoder.EncodingType != EncodingType.Xml || decoder.HasField("Configuration"))
+            if (binary ? (mask & 1) != 0 : decoder.HasField("Configuration"))
             {
                 Configuration = decoder.ReadEncodeable<EndpointConfiguration>("Configuration");
             }
@@ -170,7 +178,7 @@ namespace Opc.Ua
                 UserIdentity = userIdentity.TryGetEncodeable(decoder.Context, out UserIdentityToken token) ? token : null;
             }
 
-            if (decoder.EncodingType != EncodingType.Xml || decoder.HasField("ReverseConnect"))
+            if (binary ? (mask & 2) != 0 : decoder.HasField("ReverseConnect"))
             {
                 ReverseConnect = decoder.ReadEncodeable<ReverseConnectEndpoint>("ReverseConnect");
             }
