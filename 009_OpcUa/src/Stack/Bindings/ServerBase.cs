@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;
@@ -87,6 +88,21 @@ namespace Opc.Ua
             m_hosts.Add(host);
             ServerError = null;
             return endpoints;
+        }
+
+        /// <summary>
+        /// Has the listeners present another application certificate: channels opened from now on
+        /// use it and the endpoints carry it; open channels keep theirs. Returns the endpoints
+        /// that are served.
+        /// </summary>
+        public ArrayOf<EndpointDescription> UpdateServerCertificate(X509Certificate2 certificate)
+        {
+            var endpoints = new List<EndpointDescription>();
+            foreach (TcpServiceHost host in m_hosts)
+            {
+                endpoints.AddRange(host.UpdateServerCertificate(certificate));
+            }
+            return endpoints.ToArray();
         }
 
         /// <summary>

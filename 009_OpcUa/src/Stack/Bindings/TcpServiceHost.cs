@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Security.Cryptography.X509Certificates;
 using Microsoft.Extensions.Logging;
 using Opc.Ua.Redaction;
 
@@ -13,6 +14,7 @@ namespace Opc.Ua.Bindings
         private readonly ITelemetryContext m_telemetry;
         private readonly ILogger m_logger;
         private readonly List<ITransportListener> m_listeners = [];
+        private readonly List<TransportListenerSettings> m_settings = [];
 
         /// <summary>
         /// Creates the host for a server.
@@ -69,11 +71,36 @@ namespace Opc.Ua.Bindings
                 var listener = new TcpTransportListener(m_telemetry);
                 listener.Open(new Uri(entry.Key), listenerSettings, callback);
                 m_listeners.Add(listener);
+                m_settings.Add(listenerSettings);
                 foreach (EndpointDescription endpoint in entry.Value)
                 {
                     endpoint.EndpointUrl = listener.EndpointUrl.ToString();
                     served.Add(endpoint);
                 }
+            }
+            return served.ToArray();
+        }
+
+        /// <summary>
+        /// Has the listeners present another certificate: channels accepted from now on take it,
+        /// and the endpoints they offer are copies that carry it; open channels keep theirs.
+        /// Returns the endpoints that are served.
+        /// </summary>
+        public ArrayOf<EndpointDescription> UpdateServerCertificate(X509Certificate2 certificate)
+        {
+            var served = new List<EndpointDescription>();
+            foreach (TransportListenerSettings settings in m_settings)
+            {
+                var endpoints = new List<EndpointDescription>();
+                foreach (EndpointDescription endpoint in settings.Descriptions)
+                {
+                    var copy = (EndpointDescription)endpoint.Clone();
+                    copy.ServerCertificate = ByteString.From(certificate.RawData);
+                    endpoints.Add(copy);
+                }
+                settings.ServerCertificate = certificate;
+                settings.Descriptions = endpoints.ToArray();
+                served.AddRange(endpoints);
             }
             return served.ToArray();
         }

@@ -247,7 +247,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces OpenWithMasks.</summary>
         public OpenWithMasksMethodState CreateOrReplaceOpenWithMasks(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "OpenWithMasks", replacement, assignInstanceNodeIds, () => DeclareInstance(new OpenWithMasksMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
+            => CreateOrReplaceChild(context, "OpenWithMasks", replacement, assignInstanceNodeIds, () => DeclareInstance(new OpenWithMasksMethodState(this) { MethodDeclarationId = MethodIds.TrustListType_OpenWithMasks }, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Closes a handle opened for writing and applies the trust list.</summary>
         public CloseAndUpdateMethodState CloseAndUpdate
@@ -258,7 +258,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces CloseAndUpdate.</summary>
         public CloseAndUpdateMethodState CreateOrReplaceCloseAndUpdate(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "CloseAndUpdate", replacement, assignInstanceNodeIds, () => DeclareInstance(new CloseAndUpdateMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
+            => CreateOrReplaceChild(context, "CloseAndUpdate", replacement, assignInstanceNodeIds, () => DeclareInstance(new CloseAndUpdateMethodState(this) { MethodDeclarationId = MethodIds.TrustListType_CloseAndUpdate }, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Adds a certificate.</summary>
         public AddCertificateMethodState AddCertificate
@@ -269,7 +269,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces AddCertificate.</summary>
         public AddCertificateMethodState CreateOrReplaceAddCertificate(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "AddCertificate", replacement, assignInstanceNodeIds, () => DeclareInstance(new AddCertificateMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
+            => CreateOrReplaceChild(context, "AddCertificate", replacement, assignInstanceNodeIds, () => DeclareInstance(new AddCertificateMethodState(this) { MethodDeclarationId = MethodIds.TrustListType_AddCertificate }, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Removes a certificate.</summary>
         public RemoveCertificateMethodState RemoveCertificate
@@ -280,7 +280,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces RemoveCertificate.</summary>
         public RemoveCertificateMethodState CreateOrReplaceRemoveCertificate(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "RemoveCertificate", replacement, assignInstanceNodeIds, () => DeclareInstance(new RemoveCertificateMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
+            => CreateOrReplaceChild(context, "RemoveCertificate", replacement, assignInstanceNodeIds, () => DeclareInstance(new RemoveCertificateMethodState(this) { MethodDeclarationId = MethodIds.TrustListType_RemoveCertificate }, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <inheritdoc/>
         protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => ObjectTypeIds.TrustListType;
@@ -388,7 +388,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces CloseAndUpdate.</summary>
         public ConfigurationFileCloseAndUpdateMethodState CreateOrReplaceCloseAndUpdate(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "CloseAndUpdate", replacement, assignInstanceNodeIds, () => DeclareInstance(new ConfigurationFileCloseAndUpdateMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
+            => CreateOrReplaceChild(context, "CloseAndUpdate", replacement, assignInstanceNodeIds, () => DeclareInstance(new ConfigurationFileCloseAndUpdateMethodState(this) { MethodDeclarationId = MethodIds.ConfigurationFileType_CloseAndUpdate }, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Confirms an applied update.</summary>
         public ConfigurationFileConfirmUpdateMethodState ConfirmUpdate
@@ -399,7 +399,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces ConfirmUpdate.</summary>
         public ConfigurationFileConfirmUpdateMethodState CreateOrReplaceConfirmUpdate(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "ConfirmUpdate", replacement, assignInstanceNodeIds, () => DeclareInstance(new ConfigurationFileConfirmUpdateMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
+            => CreateOrReplaceChild(context, "ConfirmUpdate", replacement, assignInstanceNodeIds, () => DeclareInstance(new ConfigurationFileConfirmUpdateMethodState(this) { MethodDeclarationId = MethodIds.ConfigurationFileType_ConfirmUpdate }, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <inheritdoc/>
         protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => ObjectTypeIds.ConfigurationFileType;

@@ -339,7 +339,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces UpdateCertificate.</summary>
         public UpdateCertificateMethodState CreateOrReplaceUpdateCertificate(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "UpdateCertificate", replacement, assignInstanceNodeIds, () => DeclareInstance(new UpdateCertificateMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
+            => CreateOrReplaceChild(context, "UpdateCertificate", replacement, assignInstanceNodeIds, () => DeclareInstance(new UpdateCertificateMethodState(this) { MethodDeclarationId = MethodIds.ServerConfigurationType_UpdateCertificate }, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Applies the changes made.</summary>
         public MethodState ApplyChanges
@@ -350,7 +350,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces ApplyChanges.</summary>
         public MethodState CreateOrReplaceApplyChanges(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "ApplyChanges", replacement, assignInstanceNodeIds, () => NewMethod(default, default));
+            => CreateOrReplaceChild(context, "ApplyChanges", replacement, assignInstanceNodeIds, () => DeclareInstance(new MethodState(this) { MethodDeclarationId = MethodIds.ServerConfigurationType_ApplyChanges }, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Creates a signing request.</summary>
         public CreateSigningRequestMethodState CreateSigningRequest
@@ -361,7 +361,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces CreateSigningRequest.</summary>
         public CreateSigningRequestMethodState CreateOrReplaceCreateSigningRequest(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "CreateSigningRequest", replacement, assignInstanceNodeIds, () => DeclareInstance(new CreateSigningRequestMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
+            => CreateOrReplaceChild(context, "CreateSigningRequest", replacement, assignInstanceNodeIds, () => DeclareInstance(new CreateSigningRequestMethodState(this) { MethodDeclarationId = MethodIds.ServerConfigurationType_CreateSigningRequest }, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Returns the rejected certificates.</summary>
         public GetRejectedListMethodState GetRejectedList
@@ -372,7 +372,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces GetRejectedList.</summary>
         public GetRejectedListMethodState CreateOrReplaceGetRejectedList(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "GetRejectedList", replacement, assignInstanceNodeIds, () => DeclareInstance(new GetRejectedListMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
+            => CreateOrReplaceChild(context, "GetRejectedList", replacement, assignInstanceNodeIds, () => DeclareInstance(new GetRejectedListMethodState(this) { MethodDeclarationId = MethodIds.ServerConfigurationType_GetRejectedList }, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Returns the certificates of a group.</summary>
         public GetCertificatesMethodState GetCertificates
@@ -383,7 +383,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces GetCertificates.</summary>
         public GetCertificatesMethodState CreateOrReplaceGetCertificates(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "GetCertificates", replacement, assignInstanceNodeIds, () => DeclareInstance(new GetCertificatesMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
+            => CreateOrReplaceChild(context, "GetCertificates", replacement, assignInstanceNodeIds, () => DeclareInstance(new GetCertificatesMethodState(this) { MethodDeclarationId = MethodIds.ServerConfigurationType_GetCertificates }, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Adds the optional GetCertificates; a given node id replaces the one assigned.</summary>
         public ServerConfigurationState AddGetCertificates(ISystemContext context, NodeId nodeId = default)
@@ -401,7 +401,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces CancelChanges.</summary>
         public MethodState CreateOrReplaceCancelChanges(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "CancelChanges", replacement, assignInstanceNodeIds, () => NewMethod(default, default));
+            => CreateOrReplaceChild(context, "CancelChanges", replacement, assignInstanceNodeIds, () => DeclareInstance(new MethodState(this) { MethodDeclarationId = MethodIds.ServerConfigurationType_CancelChanges }, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Adds the optional CancelChanges; a given node id replaces the one assigned.</summary>
         public ServerConfigurationState AddCancelChanges(ISystemContext context, NodeId nodeId = default)
@@ -419,7 +419,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces ResetToServerDefaults.</summary>
         public MethodState CreateOrReplaceResetToServerDefaults(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "ResetToServerDefaults", replacement, assignInstanceNodeIds, () => NewMethod(default, default));
+            => CreateOrReplaceChild(context, "ResetToServerDefaults", replacement, assignInstanceNodeIds, () => DeclareInstance(new MethodState(this) { MethodDeclarationId = MethodIds.ServerConfigurationType_ResetToServerDefaults }, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Adds the optional ResetToServerDefaults; a given node id replaces the one assigned.</summary>
         public ServerConfigurationState AddResetToServerDefaults(ISystemContext context, NodeId nodeId = default)
@@ -437,7 +437,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces CreateSelfSignedCertificate.</summary>
         public CreateSelfSignedCertificateMethodState CreateOrReplaceCreateSelfSignedCertificate(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "CreateSelfSignedCertificate", replacement, assignInstanceNodeIds, () => DeclareInstance(new CreateSelfSignedCertificateMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
+            => CreateOrReplaceChild(context, "CreateSelfSignedCertificate", replacement, assignInstanceNodeIds, () => DeclareInstance(new CreateSelfSignedCertificateMethodState(this) { MethodDeclarationId = MethodIds.ServerConfigurationType_CreateSelfSignedCertificate }, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Adds the optional CreateSelfSignedCertificate; a given node id replaces the one assigned.</summary>
         public ServerConfigurationState AddCreateSelfSignedCertificate(ISystemContext context, NodeId nodeId = default)
@@ -455,7 +455,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces DeleteCertificate.</summary>
         public DeleteCertificateMethodState CreateOrReplaceDeleteCertificate(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "DeleteCertificate", replacement, assignInstanceNodeIds, () => DeclareInstance(new DeleteCertificateMethodState(this), NodeId.Null, ReferenceTypeIds.HasComponent));
+            => CreateOrReplaceChild(context, "DeleteCertificate", replacement, assignInstanceNodeIds, () => DeclareInstance(new DeleteCertificateMethodState(this) { MethodDeclarationId = MethodIds.ServerConfigurationType_DeleteCertificate }, NodeId.Null, ReferenceTypeIds.HasComponent));
 
         /// <summary>Adds the optional DeleteCertificate; a given node id replaces the one assigned.</summary>
         public ServerConfigurationState AddDeleteCertificate(ISystemContext context, NodeId nodeId = default)

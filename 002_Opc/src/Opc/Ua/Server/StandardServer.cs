@@ -60,6 +60,8 @@ namespace Opc.Ua.Server
         private ServerInternalData? m_serverInternal;
         private NodeManagerLifecycle? m_lifecycle;
         private ApplicationConfiguration? m_configuration;
+        private CertificateEntry? m_certificate;
+        private IDisposable? m_certificateChanges;
 
         /// <summary>
         /// Creates a server that logs through the telemetry context.
@@ -183,7 +185,7 @@ namespace Opc.Ua.Server
             {
                 // Secured channels take the application certificate (the listeners keep this
                 // reference) and check client certificates against the peer trust list.
-                CertificateEntry? certificate = configuration.CertificateManager?.AcquireApplicationCertificateByType(NodeId.Null);
+                CertificateEntry? certificate = m_certificate = configuration.CertificateManager?.AcquireApplicationCertificateByType(NodeId.Null);
                 var validator = configuration.CertificateManager as ICertificateValidatorEx;
                 ArrayOf<EndpointDescription> descriptions = CreateEndpointDescriptions(configuration, baseAddresses);
                 foreach (EndpointDescription description in descriptions)
@@ -205,7 +207,29 @@ namespace Opc.Ua.Server
             server.SetState(ServerState.Running);
             server.IsRunning = true;
             m_serverInternal = server;
+            // A certificate installed later (pushed, or by a device's installer) is presented by
+            // the channels opened from then on.
+            m_certificateChanges = configuration.CertificateManager?.CertificateChanges.Subscribe(new CertificateChangeObserver(this));
             m_logger.ServerStarted();
+        }
+
+        /// <summary>
+        /// Hands the application certificate to the listeners and endpoints when it is another
+        /// than the one they have.
+        /// </summary>
+        private void OnCertificateChanged()
+        {
+            ServerInternalData? server = m_serverInternal;
+            CertificateEntry? certificate = m_configuration?.CertificateManager?.AcquireApplicationCertificateByType(NodeId.Null);
+            if (server == null || server.ServerEndpoints.Count == 0 || certificate == null ||
+                certificate.Certificate.Thumbprint == m_certificate?.Certificate.Thumbprint)
+            {
+                certificate?.Dispose();
+                return;
+            }
+            // The replaced entry is not disposed: the channels opened with it still use it.
+            m_certificate = certificate;
+            server.ServerEndpoints = UpdateServerCertificate(certificate.Certificate.AsX509Certificate2());
         }
 
         /// <summary>
@@ -265,6 +289,7 @@ namespace Opc.Ua.Server
             }
 
             m_logger.ServerStopping();
+            m_certificateChanges?.Dispose();
             server.SetState(ServerState.Shutdown);
             server.IsRunning = false;
             Stop();
@@ -293,6 +318,22 @@ namespace Opc.Ua.Server
         protected override EndpointBase GetEndpointInstance(IServiceHostBase host)
         {
             return new SessionEndpoint(host, this);
+        }
+
+        /// <summary>
+        /// Tells the server of the changes of its certificate manager.
+        /// </summary>
+        private sealed class CertificateChangeObserver(StandardServer server) : IObserver<CertificateChange>
+        {
+            public void OnNext(CertificateChange value) => server.OnCertificateChanged();
+
+            public void OnError(Exception error)
+            {
+            }
+
+            public void OnCompleted()
+            {
+            }
         }
 
         /// <summary>

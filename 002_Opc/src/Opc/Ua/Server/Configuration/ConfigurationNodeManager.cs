@@ -20,6 +20,21 @@ namespace Opc.Ua.Server
         /// <summary>The ServerConfiguration object (i=12637).</summary>
         private static readonly NodeId s_serverConfigurationId = new(12637u);
 
+        /// <summary>The children of a trust list in the order the standard numbers them.</summary>
+        private static readonly string[] s_trustListChildren =
+        [
+            "Size", "Writable", "UserWritable", "OpenCount", "MimeType",
+            "Open", "Open_InputArguments", "Open_OutputArguments", "Close", "Close_InputArguments",
+            "Read", "Read_InputArguments", "Read_OutputArguments", "Write", "Write_InputArguments",
+            "GetPosition", "GetPosition_InputArguments", "GetPosition_OutputArguments",
+            "SetPosition", "SetPosition_InputArguments", "LastUpdateTime",
+            "OpenWithMasks", "OpenWithMasks_InputArguments", "OpenWithMasks_OutputArguments",
+            "CloseAndUpdate", "CloseAndUpdate_InputArguments", "CloseAndUpdate_OutputArguments",
+            "AddCertificate", "AddCertificate_InputArguments", "RemoveCertificate", "RemoveCertificate_InputArguments"
+        ];
+
+        private static readonly Dictionary<string, uint> s_standardIds = CreateStandardIds();
+
         private readonly ServerConfigurationOptions m_options;
         private readonly IPendingCertificateKeyStore? m_pendingKeyStore;
         private ServerPushConfiguration? m_engine;
@@ -125,7 +140,7 @@ namespace Opc.Ua.Server
             {
                 folder.AddDefaultHttpsGroup(context);
             }
-            AssignIds(context, node, "ServerConfiguration");
+            AssignIds(context, node);
             node.AddReference(ReferenceTypeIds.HasComponent, true, ObjectIds.Server);
             ServerConfiguration = node;
             return [node];
@@ -181,8 +196,9 @@ namespace Opc.Ua.Server
         }
 
         /// <summary>
-        /// A node below the ServerConfiguration object gets an id in namespace 0 made of its
-        /// browse path, so it cannot collide with a standard numeric id.
+        /// A node below the ServerConfiguration object gets its standard id; one the standard
+        /// does not number here gets an id in namespace 0 made of its browse path, so it cannot
+        /// collide with a standard numeric id.
         /// </summary>
         public override NodeId New(ISystemContext context, NodeState node)
         {
@@ -191,29 +207,84 @@ namespace Opc.Ua.Server
             {
                 path.Insert(0, current.BrowseName.Name ?? string.Empty);
             }
-            return new NodeId(string.Join("_", path), 0);
+            string name = string.Join("_", path);
+            return s_standardIds.TryGetValue(name, out uint id) ? new NodeId(id) : new NodeId(name, 0);
         }
 
         /// <summary>
-        /// The standard nodes keep their standard ids; the others get ids in namespace 0 made of
-        /// their browse path below the ServerConfiguration object.
+        /// Gives the children of a node the ids <see cref="New"/> makes.
         /// </summary>
-        private static void AssignIds(ISystemContext context, NodeState node, string path)
+        private void AssignIds(ISystemContext context, NodeState node)
         {
             var children = new List<BaseInstanceState>();
             node.GetChildren(context, children);
             foreach (BaseInstanceState child in children)
             {
-                string childPath = path + "_" + child.BrowseName.Name;
-                child.NodeId = childPath switch
-                {
-                    "ServerConfiguration_CertificateGroups_DefaultApplicationGroup" => ObjectIds.ServerConfiguration_CertificateGroups_DefaultApplicationGroup,
-                    "ServerConfiguration_CertificateGroups_DefaultHttpsGroup" => ObjectIds.ServerConfiguration_CertificateGroups_DefaultHttpsGroup,
-                    "ServerConfiguration_CertificateGroups_DefaultUserTokenGroup" => ObjectIds.ServerConfiguration_CertificateGroups_DefaultUserTokenGroup,
-                    _ => new NodeId(childPath, 0)
-                };
-                AssignIds(context, child, childPath);
+                child.NodeId = New(context, child);
+                AssignIds(context, child);
             }
+        }
+
+        /// <summary>
+        /// The standard ids of the ServerConfiguration object's children by their browse path.
+        /// The trust lists of the HTTPS and user token groups number their children in the order
+        /// of <see cref="s_trustListChildren"/>; the application group's trust list keeps the
+        /// older ids, with new ones for the children added or renamed since.
+        /// </summary>
+        private static Dictionary<string, uint> CreateStandardIds()
+        {
+            var ids = new Dictionary<string, uint>
+            {
+                ["ServerConfiguration_ServerCapabilities"] = 12710,
+                ["ServerConfiguration_SupportedPrivateKeyFormats"] = 12639,
+                ["ServerConfiguration_MaxTrustListSize"] = 12640,
+                ["ServerConfiguration_MulticastDnsEnabled"] = 12641,
+                ["ServerConfiguration_CertificateGroups"] = 14053,
+                ["ServerConfiguration_UpdateCertificate"] = 13737,
+                ["ServerConfiguration_UpdateCertificate_InputArguments"] = 13738,
+                ["ServerConfiguration_UpdateCertificate_OutputArguments"] = 13739,
+                ["ServerConfiguration_CreateSigningRequest"] = 12737,
+                ["ServerConfiguration_CreateSigningRequest_InputArguments"] = 12738,
+                ["ServerConfiguration_CreateSigningRequest_OutputArguments"] = 12739,
+                ["ServerConfiguration_ApplyChanges"] = 12740,
+                ["ServerConfiguration_GetRejectedList"] = 12777,
+                ["ServerConfiguration_GetRejectedList_OutputArguments"] = 12778,
+                ["ServerConfiguration_CertificateGroups_DefaultApplicationGroup"] = Objects.ServerConfiguration_CertificateGroups_DefaultApplicationGroup,
+                ["ServerConfiguration_CertificateGroups_DefaultApplicationGroup_TrustList"] = 12642,
+                ["ServerConfiguration_CertificateGroups_DefaultApplicationGroup_CertificateTypes"] = 14161
+            };
+            foreach ((string group, uint first) in new[]
+            {
+                ("DefaultHttpsGroup", Objects.ServerConfiguration_CertificateGroups_DefaultHttpsGroup),
+                ("DefaultUserTokenGroup", Objects.ServerConfiguration_CertificateGroups_DefaultUserTokenGroup)
+            })
+            {
+                string prefix = "ServerConfiguration_CertificateGroups_" + group;
+                ids[prefix] = first;
+                ids[prefix + "_TrustList"] = first + 1;
+                for (int ii = 0; ii < s_trustListChildren.Length; ii++)
+                {
+                    ids[prefix + "_TrustList_" + s_trustListChildren[ii]] = first + 2 + (uint)ii;
+                }
+                ids[prefix + "_CertificateTypes"] = first + 2 + (uint)s_trustListChildren.Length;
+            }
+            uint next = 12643;
+            foreach (string child in s_trustListChildren)
+            {
+                ids["ServerConfiguration_CertificateGroups_DefaultApplicationGroup_TrustList_" + child] = child switch
+                {
+                    "Writable" => 14157,
+                    "UserWritable" => 14158,
+                    "MimeType" => 14159,
+                    "CloseAndUpdate_InputArguments" => 14160,
+                    _ => next
+                };
+                if (child is not ("MimeType" or "CloseAndUpdate_InputArguments"))
+                {
+                    next++;
+                }
+            }
+            return ids;
         }
     }
 }
