@@ -61,7 +61,7 @@ namespace Opc.Ua.Client.Integration.Tests
         /// <summary>
         /// Accepts every control; reports nothing on its own.
         /// </summary>
-        private sealed class Execution : IProgramExecution
+        internal sealed class Execution : IProgramExecution
         {
             public ValueTask<ProgramControlResult> ControlAsync(ProgramControlContext context, CancellationToken cancellationToken = default)
                 => new(new ProgramControlResult(ServiceResult.Good, default));

@@ -33,7 +33,11 @@ namespace Opc.Ua
             {
                 return true;
             }
-            return context?.TypeTree != null && context.TypeTree.IsTypeOf(TypeDefinitionId, typeDefinitionId);
+            // The EventType field may name a subtype of the node's type definition, as it does for
+            // the audit events a server reports as AuditEventType nodes; both count.
+            NodeId eventType = EventType?.Value ?? NodeId.Null;
+            return context?.TypeTree != null &&
+                (context.TypeTree.IsTypeOf(TypeDefinitionId, typeDefinitionId) || context.TypeTree.IsTypeOf(eventType, typeDefinitionId));
         }
 
         /// <inheritdoc/>

@@ -1191,6 +1191,24 @@ namespace Opc.Ua
         public PropertyState<bool> CreateOrReplaceAuditing(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
             => CreateOrReplaceChild(context, "Auditing", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean, ValueRanks.Scalar));
 
+        /// <summary>Returns the server and client handles of the monitored items of a subscription.</summary>
+        public MethodState GetMonitoredItems
+        {
+            get => GetChild<MethodState>("GetMonitoredItems");
+            set => SetChild("GetMonitoredItems", value);
+        }
+
+        /// <summary>Creates or replaces GetMonitoredItems.</summary>
+        public MethodState CreateOrReplaceGetMonitoredItems(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
+            => CreateOrReplaceChild(context, "GetMonitoredItems", replacement, assignInstanceNodeIds, () =>
+            {
+                MethodState method = NewMethod(
+                    [MethodState.NewArgument("SubscriptionId", (uint)BuiltInType.UInt32, ValueRanks.Scalar)],
+                    [MethodState.NewArgument("ServerHandles", (uint)BuiltInType.UInt32, ValueRanks.OneDimension), MethodState.NewArgument("ClientHandles", (uint)BuiltInType.UInt32, ValueRanks.OneDimension)]);
+                method.MethodDeclarationId = MethodIds.ServerType_GetMonitoredItems;
+                return method;
+            });
+
         /// <inheritdoc/>
         protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => ObjectTypeIds.ServerType;
 

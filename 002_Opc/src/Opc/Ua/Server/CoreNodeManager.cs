@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -7,12 +8,11 @@ namespace Opc.Ua.Server
 {
     /// <summary>
     /// The node manager of namespace 0: the standard folders, the Server object with its
-    /// status and namespace array, and the hierarchy of the standard reference types.
+    /// children, and the standard types the server's code names or walks.
     /// </summary>
-    public class CoreNodeManager : AsyncCustomNodeManager, ICoreNodeManager
+    public partial class CoreNodeManager : AsyncCustomNodeManager, ICoreNodeManager
     {
         private ServerObjectState? m_serverObject;
-        private BaseDataVariableState? m_serverStatus;
 
         /// <summary>
         /// Creates the core node manager of a server.
@@ -28,13 +28,13 @@ namespace Opc.Ua.Server
         /// <inheritdoc/>
         protected override NodeStateCollection LoadPredefinedNodes(ISystemContext context)
         {
-            RegisterReferenceTypes(Server.TypeTree);
-
             FolderState root = CreateFolder(context, null, ObjectIds.RootFolder, BrowseNames.Root);
             FolderState objects = CreateFolder(context, root, ObjectIds.ObjectsFolder, BrowseNames.Objects);
             FolderState types = CreateFolder(context, root, ObjectIds.TypesFolder, BrowseNames.Types);
             FolderState views = CreateFolder(context, root, ObjectIds.ViewsFolder, BrowseNames.Views);
 
+            // ServerObjectState declares ServerArray, NamespaceArray, ServerStatus, ServiceLevel and
+            // Auditing; each gets its standard id and reads the server's value when it is read.
             var server = new ServerObjectState(objects);
             server.Create(context, ObjectIds.Server, new QualifiedName(BrowseNames.Server), new LocalizedText(BrowseNames.Server), false);
             server.ReferenceTypeId = ReferenceTypeIds.Organizes;
@@ -44,62 +44,45 @@ namespace Opc.Ua.Server
             server.AddReference(ReferenceTypeIds.Organizes, true, objects.NodeId);
             m_serverObject = server;
 
-            var namespaceArray = new PropertyState(server);
-            namespaceArray.Create(context, VariableIds.Server_NamespaceArray, new QualifiedName(BrowseNames.NamespaceArray), new LocalizedText(BrowseNames.NamespaceArray), false);
-            namespaceArray.ReferenceTypeId = ReferenceTypeIds.HasProperty;
-            namespaceArray.DataType = DataTypeIds.String;
-            namespaceArray.ValueRank = ValueRanks.OneDimension;
-            namespaceArray.OnSimpleReadValue = (ISystemContext _, NodeState _, ref Variant value) =>
-            {
-                value = Variant.From(ArrayOf.ToArrayOf(Server.NamespaceUris.ToArray()));
-                return ServiceResult.Good;
-            };
-            AddComponent(server, namespaceArray, ReferenceTypeIds.HasProperty);
+            Serve(server.ServerArray, VariableIds.Server_ServerArray, () => Variant.From(ArrayOf.ToArrayOf(Server.ServerUris.ToArray())));
+            Serve(server.NamespaceArray, VariableIds.Server_NamespaceArray, () => Variant.From(ArrayOf.ToArrayOf(Server.NamespaceUris.ToArray())));
+            Serve(server.ServerStatus, VariableIds.Server_ServerStatus, () => Variant.FromStructure(ReadServerStatus()));
+            Serve(server.ServiceLevel, 2267, () => Variant.From((Server as ServerInternalData)?.Status.ServiceLevel ?? byte.MaxValue));
+            Serve(server.Auditing, 2994, () => Variant.From(Server.Auditing));
 
-            var serverArray = new PropertyState(server);
-            serverArray.Create(context, VariableIds.Server_ServerArray, new QualifiedName(BrowseNames.ServerArray), new LocalizedText(BrowseNames.ServerArray), false);
-            serverArray.ReferenceTypeId = ReferenceTypeIds.HasProperty;
-            serverArray.DataType = DataTypeIds.String;
-            serverArray.ValueRank = ValueRanks.OneDimension;
-            serverArray.OnSimpleReadValue = (ISystemContext _, NodeState _, ref Variant value) =>
-            {
-                value = Variant.From(ArrayOf.ToArrayOf(Server.ServerUris.ToArray()));
-                return ServiceResult.Good;
-            };
-            AddComponent(server, serverArray, ReferenceTypeIds.HasProperty);
+            BaseDataVariableState status = server.ServerStatus;
+            status.TypeDefinitionId = new NodeId(2138u);
+            AddStatusVariable(context, status, 2257, "StartTime", DataTypeIds.UtcTime, value => Variant.From(value.StartTime));
+            AddStatusVariable(context, status, 2258, "CurrentTime", DataTypeIds.UtcTime, value => Variant.From(value.CurrentTime));
+            AddStatusVariable(context, status, VariableIds.Server_ServerStatus_State, BrowseNames.State, DataTypeIds.ServerState, value => Variant.From((int)value.State));
+            BaseDataVariableState buildInfo = AddStatusVariable(context, status, 2260, "BuildInfo", DataTypeIds.BuildInfo, value => Variant.FromStructure(value.BuildInfo));
+            buildInfo.TypeDefinitionId = new NodeId(3051u);
+            AddStatusVariable(context, buildInfo, 2262, "ProductUri", DataTypeIds.String, value => Variant.From(value.BuildInfo.ProductUri));
+            AddStatusVariable(context, buildInfo, 2263, "ManufacturerName", DataTypeIds.String, value => Variant.From(value.BuildInfo.ManufacturerName));
+            AddStatusVariable(context, buildInfo, 2261, "ProductName", DataTypeIds.String, value => Variant.From(value.BuildInfo.ProductName));
+            AddStatusVariable(context, buildInfo, 2264, "SoftwareVersion", DataTypeIds.String, value => Variant.From(value.BuildInfo.SoftwareVersion));
+            AddStatusVariable(context, buildInfo, 2265, "BuildNumber", DataTypeIds.String, value => Variant.From(value.BuildInfo.BuildNumber));
+            AddStatusVariable(context, buildInfo, 2266, "BuildDate", DataTypeIds.UtcTime, value => Variant.From(value.BuildInfo.BuildDate));
+            AddStatusVariable(context, status, 2992, "SecondsTillShutdown", DataTypeIds.UInt32, value => Variant.From(value.SecondsTillShutdown));
+            AddStatusVariable(context, status, 2993, "ShutdownReason", DataTypeIds.LocalizedText, value => Variant.From(value.ShutdownReason));
 
-            var serverStatus = new BaseDataVariableState(server);
-            serverStatus.Create(context, VariableIds.Server_ServerStatus, new QualifiedName(BrowseNames.ServerStatus), new LocalizedText(BrowseNames.ServerStatus), false);
-            serverStatus.ReferenceTypeId = ReferenceTypeIds.HasComponent;
-            serverStatus.DataType = DataTypeIds.ServerStatusDataType;
-            serverStatus.ValueRank = ValueRanks.Scalar;
-            serverStatus.OnSimpleReadValue = ReadServerStatus;
-            AddComponent(server, serverStatus, ReferenceTypeIds.HasComponent);
-            m_serverStatus = serverStatus;
+            MethodState getMonitoredItems = server.CreateOrReplaceGetMonitoredItems(context, null, false);
+            getMonitoredItems.NodeId = new NodeId(11492u);
+            getMonitoredItems.InputArguments.NodeId = new NodeId(11493u);
+            getMonitoredItems.OutputArguments.NodeId = new NodeId(11494u);
+            getMonitoredItems.OnCallMethod2 = GetMonitoredItems;
 
-            var serverState = new BaseDataVariableState(serverStatus);
-            serverState.Create(context, VariableIds.Server_ServerStatus_State, new QualifiedName(BrowseNames.State), new LocalizedText(BrowseNames.State), false);
-            serverState.ReferenceTypeId = ReferenceTypeIds.HasComponent;
-            serverState.DataType = DataTypeIds.ServerState;
-            serverState.ValueRank = ValueRanks.Scalar;
-            serverState.OnSimpleReadValue = (ISystemContext _, NodeState _, ref Variant value) =>
-            {
-                value = Variant.From((int)Server.CurrentState);
-                return ServiceResult.Good;
-            };
-            AddComponent(serverStatus, serverState, ReferenceTypeIds.HasComponent);
-
-            return [root, objects, types, views, server];
+            return [root, objects, types, views, server, .. CreateTypeNodes(context, types)];
         }
 
         /// <summary>
-        /// The value of the ServerStatus variable.
+        /// The value of the ServerStatus variable, with the current time.
         /// </summary>
-        private ServiceResult ReadServerStatus(ISystemContext context, NodeState node, ref Variant value)
+        private ServerStatusDataType ReadServerStatus()
         {
             ServerStatusValue status = (Server as ServerInternalData)?.Status
                 ?? new ServerStatusValue(Server.CurrentState, DateTimeUtc.MinValue);
-            value = Variant.FromStructure(new ServerStatusDataType
+            return new ServerStatusDataType
             {
                 State = Server.CurrentState,
                 StartTime = status.StartTime,
@@ -110,8 +93,70 @@ namespace Opc.Ua.Server
                     ProductName = Configuration?.ApplicationName,
                     ManufacturerName = Configuration?.ApplicationName
                 }
-            });
+            };
+        }
+
+        /// <summary>
+        /// Answers GetMonitoredItems for a subscription of the caller's session.
+        /// </summary>
+        private ServiceResult GetMonitoredItems(
+            ISystemContext context,
+            MethodState method,
+            NodeId objectId,
+            ArrayOf<Variant> inputArguments,
+            List<Variant> outputArguments)
+        {
+            inputArguments[0].TryGetValue(out uint subscriptionId);
+            ISubscription? subscription = Server.SubscriptionManager.GetSubscriptions().FirstOrDefault(item => item.Id == subscriptionId);
+            if (subscription == null)
+            {
+                return StatusCodes.BadSubscriptionIdInvalid;
+            }
+
+            if (subscription.Session == null || subscription.Session.Id != (context as ServerSystemContext)?.OperationContext?.Session?.Id)
+            {
+                return StatusCodes.BadUserAccessDenied;
+            }
+
+            IList<IMonitoredItem> items = (subscription as Subscription)?.MonitoredItems ?? [];
+            outputArguments[0] = Variant.From((ArrayOf<uint>)items.Select(item => item.Id).ToArray());
+            outputArguments[1] = Variant.From((ArrayOf<uint>)items.Select(item => (item as MonitoredItem)?.ClientHandle ?? 0).ToArray());
             return ServiceResult.Good;
+        }
+
+        /// <summary>
+        /// Gives a variable its standard id and the value it reads.
+        /// </summary>
+        private static void Serve(BaseVariableState variable, NodeId id, Func<Variant> read)
+        {
+            variable.NodeId = id;
+            variable.OnSimpleReadValue = (ISystemContext _, NodeState _, ref Variant value) =>
+            {
+                value = read();
+                return ServiceResult.Good;
+            };
+        }
+
+        /// <summary>
+        /// Adds a variable below ServerStatus that reads its field of the current status.
+        /// </summary>
+        private BaseDataVariableState AddStatusVariable(
+            ISystemContext context,
+            BaseVariableState parent,
+            NodeId id,
+            string name,
+            NodeId dataType,
+            Func<ServerStatusDataType, Variant> read)
+        {
+            var variable = new BaseDataVariableState(parent);
+            variable.Create(context, NodeId.Null, new QualifiedName(name), new LocalizedText(name), false);
+            variable.ReferenceTypeId = ReferenceTypeIds.HasComponent;
+            variable.TypeDefinitionId = VariableTypeIds.BaseDataVariableType;
+            variable.DataType = dataType;
+            variable.ValueRank = ValueRanks.Scalar;
+            Serve(variable, id, () => read(ReadServerStatus()));
+            parent.AddChild(variable);
+            return variable;
         }
 
         private FolderState CreateFolder(ISystemContext context, FolderState? parent, NodeId nodeId, string name)
@@ -127,58 +172,6 @@ namespace Opc.Ua.Server
             }
 
             return folder;
-        }
-
-        private static void AddComponent(NodeState parent, BaseInstanceState child, NodeId referenceTypeId)
-        {
-            child.TypeDefinitionId = child is PropertyState ? VariableTypeIds.PropertyType : VariableTypeIds.BaseDataVariableType;
-            parent.AddChild(child);
-        }
-
-        /// <summary>
-        /// Registers the hierarchy of the standard reference types, and of the standard event
-        /// types the server's events have, so event filters can name them.
-        /// </summary>
-        private static void RegisterReferenceTypes(TypeTable types)
-        {
-            (NodeId Sub, NodeId Super)[] hierarchy =
-            [
-                (ReferenceTypeIds.HierarchicalReferences, ReferenceTypeIds.References),
-                (ReferenceTypeIds.NonHierarchicalReferences, ReferenceTypeIds.References),
-                (ReferenceTypeIds.HasChild, ReferenceTypeIds.HierarchicalReferences),
-                (ReferenceTypeIds.Organizes, ReferenceTypeIds.HierarchicalReferences),
-                (ReferenceTypeIds.HasEventSource, ReferenceTypeIds.HierarchicalReferences),
-                (ReferenceTypeIds.HasNotifier, ReferenceTypeIds.HasEventSource),
-                (ReferenceTypeIds.Aggregates, ReferenceTypeIds.HasChild),
-                (ReferenceTypeIds.HasSubtype, ReferenceTypeIds.HasChild),
-                (ReferenceTypeIds.HasComponent, ReferenceTypeIds.Aggregates),
-                (ReferenceTypeIds.HasProperty, ReferenceTypeIds.Aggregates),
-                (ReferenceTypeIds.HasOrderedComponent, ReferenceTypeIds.HasComponent),
-                (ReferenceTypeIds.HasTypeDefinition, ReferenceTypeIds.NonHierarchicalReferences),
-                (ReferenceTypeIds.HasModellingRule, ReferenceTypeIds.NonHierarchicalReferences),
-                (ReferenceTypeIds.HasEncoding, ReferenceTypeIds.NonHierarchicalReferences),
-                (ReferenceTypeIds.GeneratesEvent, ReferenceTypeIds.NonHierarchicalReferences),
-                (ObjectTypeIds.BaseEventType, ObjectTypeIds.BaseObjectType),
-                (ObjectTypeIds.AuditEventType, ObjectTypeIds.BaseEventType),
-                (ObjectTypeIds.AuditUpdateMethodEventType, ObjectTypeIds.AuditEventType),
-                (ObjectTypeIds.AuditUpdateStateEventType, ObjectTypeIds.AuditUpdateMethodEventType),
-                (ObjectTypeIds.AuditProgramTransitionEventType, ObjectTypeIds.AuditUpdateStateEventType),
-                (ObjectTypeIds.TransitionEventType, ObjectTypeIds.BaseEventType),
-                (ObjectTypeIds.ProgramTransitionEventType, ObjectTypeIds.TransitionEventType)
-            ];
-
-            if (!types.IsKnown(ReferenceTypeIds.References))
-            {
-                types.AddSubtype(ReferenceTypeIds.References, NodeId.Null);
-            }
-
-            foreach ((NodeId sub, NodeId super) in hierarchy)
-            {
-                if (!types.IsKnown(sub))
-                {
-                    types.AddSubtype(sub, super);
-                }
-            }
         }
     }
 }

@@ -148,6 +148,8 @@ public sealed partial class ProgramNodeManager : AsyncCustomNodeManager
                 TypeRegistration registration = ConfigureType(typeNode, definition);
                 // The properties and the Create method added to the type get ids and are indexed.
                 AddPredefinedNode(SystemContext, typeNode);
+                // Its super type links down to it, so a walk of the subtypes of the Program types finds it.
+                AddReferences(typeNode.SuperTypeId, Opc.Ua.ReferenceTypeIds.HasSubtype, false, typeNode.NodeId, externalReferences);
                 // Registering the same type node twice is a configuration error.
                 if (!m_types.TryAdd(node.NodeId, registration))
                 {
