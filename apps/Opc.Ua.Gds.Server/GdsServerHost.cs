@@ -147,6 +147,10 @@ namespace Opc.Ua.Gds.Server.Host
                 feature.Configure(builder);
             }
 
+            // Gds:AuditingEnabled switches the server's audit events on.
+            configuration.ServerConfiguration!.AuditingEnabled =
+                provider.GetRequiredService<IConfiguration>().GetValue<bool>("Gds:AuditingEnabled");
+
             if (!await instance.CheckApplicationInstanceCertificatesAsync(true, ct: ct).ConfigureAwait(false))
             {
                 throw ServiceResultException.ConfigurationError("The application certificate is not valid.");

@@ -39,6 +39,7 @@ namespace Opc.Ua.Gds.Server
                 service.StartRequest.OnCallAsync = OnKeyCredentialStartRequestAsync;
                 service.FinishRequest.OnCallAsync = OnKeyCredentialFinishRequestAsync;
                 service.Revoke.OnCallAsync = OnKeyCredentialRevokeAsync;
+                LeaveCallsToHandlers(service);
                 keyCredentials.AddChild(service);
             }
 
@@ -55,6 +56,7 @@ namespace Opc.Ua.Gds.Server
                 service.UserTokenPolicies.Value = Configuration?.ServerConfiguration?.UserTokenPolicies ?? default;
                 service.GetServiceDescription.OnCallAsync = OnGetServiceDescriptionAsync;
                 service.RequestAccessToken.OnCallAsync = OnRequestAccessTokenAsync;
+                LeaveCallsToHandlers(service);
                 authorization.AddChild(service);
             }
         }

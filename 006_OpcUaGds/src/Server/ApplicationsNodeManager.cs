@@ -111,6 +111,22 @@ namespace Opc.Ua.Gds.Server
             directory.GetTrustList.OnCallAsync = OnGetTrustListAsync;
             directory.GetCertificateStatus.OnCallAsync = OnGetCertificateStatusAsync;
             directory.CheckRevocationStatus.OnCallAsync = OnCheckRevocationStatusAsync;
+            LeaveCallsToHandlers(directory);
+        }
+
+        /// <summary>
+        /// The handlers of the object's methods decide who may call them: they admit the
+        /// administrators, the application itself and a registrar device, of whom the model's
+        /// role permissions name the administrators only.
+        /// </summary>
+        private void LeaveCallsToHandlers(NodeState node)
+        {
+            var children = new List<BaseInstanceState>();
+            node.GetChildren(SystemContext, children);
+            foreach (MethodState method in children.OfType<MethodState>())
+            {
+                method.RolePermissions = default;
+            }
         }
 
         /// <summary>

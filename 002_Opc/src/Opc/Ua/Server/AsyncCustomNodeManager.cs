@@ -853,6 +853,22 @@ namespace Opc.Ua.Server
                     continue;
                 }
 
+                (bool granted, ServiceResult denied) = await TryValidatePermissionsAsync(
+                    context,
+                    new NodeHandle(method.NodeId, method) { Validated = true },
+                    PermissionType.Call,
+                    null,
+                    false,
+                    m_logger,
+                    true,
+                    cancellationToken).ConfigureAwait(false);
+                if (!granted)
+                {
+                    errors[ii] = denied;
+                    results[ii] = new CallMethodResult { StatusCode = denied.StatusCode };
+                    continue;
+                }
+
                 var argumentErrors = new List<ServiceResult>();
                 var outputArguments = new List<Variant>();
                 ServiceResult result;
@@ -978,6 +994,7 @@ namespace Opc.Ua.Server
                 m_dataItems[item.Id] = new DataChangeItem(item, node);
                 monitoredItems[ii] = item;
                 errors[ii] = ServiceResult.Good;
+                item.StartSampling(ct => m_dataItems.ContainsKey(item.Id) ? SampleAsync(SystemContext, item, node, ct) : default);
                 if (request.MonitoringMode != MonitoringMode.Disabled)
                 {
                     await SampleAsync(systemContext, item, node, cancellationToken).ConfigureAwait(false);

@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 
 namespace Opc.Ua.Server
 {
@@ -25,6 +26,9 @@ namespace Opc.Ua.Server
         private bool m_removed;
         private int m_deferredDisposal;
         private int m_disposed;
+        private Func<CancellationToken, ValueTask>? m_sample;
+        private Timer? m_samplingTimer;
+        private int m_sampling;
 
         /// <summary>
         /// Creates a monitored item for a node of a node manager.
@@ -182,9 +186,59 @@ namespace Opc.Ua.Server
                 TimestampsToReturn = timestampsToReturn;
                 ApplyParameters(parameters, SamplingInterval);
                 TrimQueue();
+                ScheduleSampling();
             }
 
             return ServiceResult.Good;
+        }
+
+        /// <summary>
+        /// Samples the item at its sampling interval through the callback until the item is
+        /// removed; a disabled item or one whose node is gone is not sampled.
+        /// </summary>
+        internal void StartSampling(Func<CancellationToken, ValueTask> sample)
+        {
+            using (m_lock.EnterScope())
+            {
+                m_sample = sample;
+                ScheduleSampling();
+            }
+        }
+
+        private void ScheduleSampling()
+        {
+            if (m_sample == null || Volatile.Read(ref m_disposed) != 0)
+            {
+                return;
+            }
+
+            TimeSpan period = TimeSpan.FromMilliseconds(Math.Max(1, SamplingInterval));
+            m_samplingTimer ??= new Timer(_ => OnSamplingTimer());
+            m_samplingTimer.Change(period, period);
+        }
+
+        private void OnSamplingTimer()
+        {
+            Func<CancellationToken, ValueTask>? sample = m_sample;
+            if (sample == null || m_monitoringMode == MonitoringMode.Disabled || IsSourceUnavailable || IsRemoved ||
+                Interlocked.Exchange(ref m_sampling, 1) != 0)
+            {
+                return;
+            }
+
+            _ = SampleAsync(sample);
+        }
+
+        private async Task SampleAsync(Func<CancellationToken, ValueTask> sample)
+        {
+            try
+            {
+                await sample(CancellationToken.None).ConfigureAwait(false);
+            }
+            finally
+            {
+                Volatile.Write(ref m_sampling, 0);
+            }
         }
 
         /// <summary>
@@ -462,6 +516,8 @@ namespace Opc.Ua.Server
             {
                 m_values.Clear();
                 m_events.Clear();
+                m_samplingTimer?.Dispose();
+                m_samplingTimer = null;
             }
         }
 
@@ -473,7 +529,10 @@ namespace Opc.Ua.Server
             }
 
             ClientHandle = parameters.ClientHandle;
-            SamplingInterval = parameters.SamplingInterval < 0 ? publishingInterval : parameters.SamplingInterval;
+            // The server samples no faster than the minimum its configuration supports.
+            SamplingInterval = Math.Max(
+                parameters.SamplingInterval < 0 ? publishingInterval : parameters.SamplingInterval,
+                (m_server as ServerInternalData)?.Configuration.ServerConfiguration?.MinSupportedSamplingInterval ?? 0);
             QueueSize = parameters.QueueSize == 0 ? 1 : parameters.QueueSize;
             DiscardOldest = parameters.DiscardOldest;
             Filter = parameters.Filter.TryGetValue(out MonitoringFilter filter) ? filter : null;

@@ -1391,16 +1391,31 @@ namespace Opc.Ua.Server
                         }
                     }
 
-                    if (last)
+                    // A target of another node manager matches only by its own browse name.
+                    foreach (NodeId target in unresolved)
                     {
-                        foreach (NodeId target in unresolved)
+                        (object targetHandle, IAsyncNodeManager targetManager) = await GetManagerHandleAsync(
+                            context,
+                            target,
+                            cancellationToken).ConfigureAwait(false);
+                        NodeMetadata? metadata = targetHandle == null ? null : await targetManager.GetNodeMetadataAsync(
+                            context,
+                            targetHandle,
+                            BrowseResultMask.BrowseName,
+                            cancellationToken).ConfigureAwait(false);
+                        if (metadata == null || metadata.BrowseName != elements[level].TargetName)
+                        {
+                            continue;
+                        }
+
+                        if (last)
                         {
                             targets.Add(new BrowsePathTarget { TargetId = target, RemainingPathIndex = uint.MaxValue });
                         }
-                    }
-                    else
-                    {
-                        next.AddRange(unresolved);
+                        else
+                        {
+                            next.Add(target);
+                        }
                     }
                 }
 
