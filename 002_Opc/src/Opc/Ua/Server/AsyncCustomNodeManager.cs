@@ -992,6 +992,7 @@ namespace Opc.Ua.Server
                     timestampsToReturn,
                     publishingInterval);
                 m_dataItems[item.Id] = new DataChangeItem(item, node);
+                NodeManagerLifecycle.TrackMonitoredItem(Server, this, item, created: true);
                 monitoredItems[ii] = item;
                 errors[ii] = ServiceResult.Good;
                 item.StartSampling(ct => m_dataItems.ContainsKey(item.Id) ? SampleAsync(SystemContext, item, node, ct) : default);
@@ -1045,6 +1046,7 @@ namespace Opc.Ua.Server
 
                 if (m_dataItems.TryRemove(monitoredItems[ii].Id, out _))
                 {
+                    NodeManagerLifecycle.TrackMonitoredItem(Server, this, monitoredItems[ii], created: false);
                     processedItems[ii] = true;
                     errors[ii] = ServiceResult.Good;
                 }
@@ -1211,6 +1213,7 @@ namespace Opc.Ua.Server
                     if (entry.Item.Session?.Id == sessionId)
                     {
                         m_dataItems.TryRemove(entry.Item.Id, out _);
+                        NodeManagerLifecycle.TrackMonitoredItem(Server, this, entry.Item, created: false);
                     }
                 }
             }
