@@ -53,6 +53,7 @@ namespace Opc.Ua.Gds.Server
                 service.StartRequest.OnCallAsync = OnKeyCredentialStartRequestAsync;
                 service.FinishRequest.OnCallAsync = OnKeyCredentialFinishRequestAsync;
                 service.Revoke.OnCallAsync = OnKeyCredentialRevokeAsync;
+                LeaveCallsToHandlers(service);
                 keyCredentials.AddChild(service);
             }
 
@@ -69,6 +70,7 @@ namespace Opc.Ua.Gds.Server
                 service.UserTokenPolicies.Value = Configuration?.ServerConfiguration?.UserTokenPolicies ?? default;
                 service.GetServiceDescription.OnCallAsync = OnGetServiceDescriptionAsync;
                 service.RequestAccessToken.OnCallAsync = OnRequestAccessTokenAsync;
+                LeaveCallsToHandlers(service);
                 authorization.AddChild(service);
             }
         }

@@ -853,6 +853,22 @@ namespace Opc.Ua.Server
                     continue;
                 }
 
+                (bool granted, ServiceResult denied) = await TryValidatePermissionsAsync(
+                    context,
+                    new NodeHandle(method.NodeId, method) { Validated = true },
+                    PermissionType.Call,
+                    null,
+                    false,
+                    m_logger,
+                    true,
+                    cancellationToken).ConfigureAwait(false);
+                if (!granted)
+                {
+                    errors[ii] = denied;
+                    results[ii] = new CallMethodResult { StatusCode = denied.StatusCode };
+                    continue;
+                }
+
                 var argumentErrors = new List<ServiceResult>();
                 var outputArguments = new List<Variant>();
                 ServiceResult result;
@@ -976,8 +992,10 @@ namespace Opc.Ua.Server
                     timestampsToReturn,
                     publishingInterval);
                 m_dataItems[item.Id] = new DataChangeItem(item, node);
+                NodeManagerLifecycle.TrackMonitoredItem(Server, this, item, created: true);
                 monitoredItems[ii] = item;
                 errors[ii] = ServiceResult.Good;
+                item.StartSampling(ct => m_dataItems.ContainsKey(item.Id) ? SampleAsync(SystemContext, item, node, ct) : default);
                 if (request.MonitoringMode != MonitoringMode.Disabled)
                 {
                     await SampleAsync(systemContext, item, node, cancellationToken).ConfigureAwait(false);
@@ -1028,6 +1046,7 @@ namespace Opc.Ua.Server
 
                 if (m_dataItems.TryRemove(monitoredItems[ii].Id, out _))
                 {
+                    NodeManagerLifecycle.TrackMonitoredItem(Server, this, monitoredItems[ii], created: false);
                     processedItems[ii] = true;
                     errors[ii] = ServiceResult.Good;
                 }
@@ -1194,6 +1213,7 @@ namespace Opc.Ua.Server
                     if (entry.Item.Session?.Id == sessionId)
                     {
                         m_dataItems.TryRemove(entry.Item.Id, out _);
+                        NodeManagerLifecycle.TrackMonitoredItem(Server, this, entry.Item, created: false);
                     }
                 }
             }
