@@ -27,29 +27,10 @@ namespace Opc.Ua.Host.Tests
             using X509Certificate2 manufacturer = DefaultCertificateFactory.Instance.CreateCertificateAuthority("CN=Example Manufacturer", 2048).AsX509Certificate2();
             using X509Certificate2 idevid = CreateIdentity(manufacturer, device);
             using X509Certificate2 admin = CreateUserCertificate("CN=Admin");
-            WriteCertificate(Path.Combine("tickets", "trusted"), manufacturer);
-            WriteCertificate(Path.Combine("server", "issuer"), manufacturer);
-            WriteCertificate(Path.Combine("server", "user", "trusted"), admin);
-            using IHost host = await StartAsync(
-                "--Gds:UserTokenPolicies:0:TokenType=Anonymous",
-                "--Gds:UserTokenPolicies:1:TokenType=Certificate",
-                "--Gds:Roles:0:Name=RegistrarAdmin",
-                "--Gds:Roles:0:NamespaceUri=http://opcfoundation.org/UA/Onboarding/",
-                "--Gds:Roles:0:Identities:0:CriteriaType=X509Subject",
-                "--Gds:Roles:0:Identities:0:Criteria=CN=Admin");
+            using IHost host = await StartRegistrarAsync(manufacturer, admin);
             try
             {
-                string ticket = host.Services.GetRequiredService<OnboardingTicketWriter>().Write(
-                    new DeviceIdentityTicketType
-                    {
-                        ManufacturerName = "Example Manufacturer",
-                        ModelName = "Example Device",
-                        SoftwareRevision = "1.0",
-                        SerialNumber = "1",
-                        ProductInstanceUri = device,
-                        Authorities = [new CertificateAuthorityType { AuthorityCertificate = manufacturer.RawData }]
-                    },
-                    Certificate.From(manufacturer));
+                string ticket = WriteTicket(host, manufacturer, device);
                 NodeId registrarId;
                 ISession session = await ConnectAsync(host, MessageSecurityMode.SignAndEncrypt, SecurityPolicies.Basic256Sha256, new UserIdentity(admin));
                 await using (session)
@@ -107,6 +88,42 @@ namespace Opc.Ua.Host.Tests
             }
         }
 
+        /// <summary>
+        /// Starts the host with the manufacturer trusted for tickets and identities and CN=Admin,
+        /// a trusted certificate user, as its RegistrarAdmin.
+        /// </summary>
+        private Task<IHost> StartRegistrarAsync(X509Certificate2 manufacturer, X509Certificate2 admin)
+        {
+            WriteCertificate(Path.Combine("tickets", "trusted"), manufacturer);
+            WriteCertificate(Path.Combine("server", "issuer"), manufacturer);
+            WriteCertificate(Path.Combine("server", "user", "trusted"), admin);
+            return StartAsync(
+                "--Gds:UserTokenPolicies:0:TokenType=Anonymous",
+                "--Gds:UserTokenPolicies:1:TokenType=Certificate",
+                "--Gds:Roles:0:Name=RegistrarAdmin",
+                "--Gds:Roles:0:NamespaceUri=http://opcfoundation.org/UA/Onboarding/",
+                "--Gds:Roles:0:Identities:0:CriteriaType=X509Subject",
+                "--Gds:Roles:0:Identities:0:Criteria=CN=Admin");
+        }
+
+        /// <summary>
+        /// The manufacturer's ticket for the device of the configured example product.
+        /// </summary>
+        private static string WriteTicket(IHost host, X509Certificate2 manufacturer, string device)
+        {
+            return host.Services.GetRequiredService<OnboardingTicketWriter>().Write(
+                new DeviceIdentityTicketType
+                {
+                    ManufacturerName = "Example Manufacturer",
+                    ModelName = "Example Device",
+                    SoftwareRevision = "1.0",
+                    SerialNumber = device,
+                    ProductInstanceUri = device,
+                    Authorities = [new CertificateAuthorityType { AuthorityCertificate = manufacturer.RawData }]
+                },
+                Certificate.From(manufacturer));
+        }
+
         private void WriteCertificate(string store, X509Certificate2 certificate)
         {
             Directory.CreateDirectory(Path.Combine(m_root, store, "certs"));
@@ -128,6 +145,8 @@ namespace Opc.Ua.Host.Tests
             var request = new CertificateRequest("CN=Device 1", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
             var names = new SubjectAlternativeNameBuilder();
             names.AddUri(new Uri(applicationUri));
+            // A device's server is reached at this host.
+            names.AddDnsName("localhost");
             request.CertificateExtensions.Add(names.Build());
             request.CertificateExtensions.Add(new X509KeyUsageExtension(
                 X509KeyUsageFlags.DigitalSignature | X509KeyUsageFlags.NonRepudiation | X509KeyUsageFlags.KeyEncipherment | X509KeyUsageFlags.DataEncipherment, true));

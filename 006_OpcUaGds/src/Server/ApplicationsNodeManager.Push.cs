@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Opc.Ua.Gds.Server.Database;
@@ -113,17 +115,21 @@ namespace Opc.Ua.Gds.Server
             ApplicationRecordDataType application = RequireApplication(applicationId);
             (CertificateGroup group, NodeId typeId) = RequirePushGroupAndType(certificateGroupId, certificateTypeId);
             RequireMatchingRequest(applicationId, requestId, group, typeId, certificateRequest);
-            if (await FinishAsync(application, requestId, ct).ConfigureAwait(false) == null)
-            {
+            CertificateRequestIssuance issuance = await FinishAsync(application, requestId, ct).ConfigureAwait(false) ??
                 throw new ServiceResultException(StatusCodes.BadNothingToDo, "The request waits for approval.");
-            }
+            // UpdateCertificate puts the issuers of the certificate into the device's issuer list,
+            // so the list the device is to hold names them too.
+            TrustListDataType trustList = await ReadTrustListAsync(group, ct).ConfigureAwait(false);
+            List<ByteString> issuers = trustList.IssuerCertificates.ToList();
+            issuers.AddRange(issuance.IssuerCertificates.ToList().Where(issuer => !issuers.Contains(issuer)));
+            trustList.IssuerCertificates = issuers.ToArrayOf();
             return new DeviceRegistrarPushEnrollment(
                 identity,
                 applicationId,
                 requestId,
                 ToText(group.Id),
                 ToText(typeId),
-                await ReadTrustListAsync(group, ct).ConfigureAwait(false),
+                trustList,
                 certificateRequest);
         }
 

@@ -291,7 +291,7 @@ namespace Opc.Ua.Gds.Server.Onboarding
                 }
 
                 RequirePeer(dispatch, peer);
-                var registrationApplicationId = await RegisterAsync(identity, decision, cancellationToken)
+                var registrationApplicationId = await RegisterAsync(identity, decision, snapshot, cancellationToken)
                     .ConfigureAwait(false);
                 applicationId = registrationApplicationId;
 
@@ -1743,9 +1743,14 @@ namespace Opc.Ua.Gds.Server.Onboarding
         private async ValueTask<NodeId> RegisterAsync(
             OnboardingIdentitySelection identity,
             DeviceRegistrarOnboardingDecision decision,
+            ApplicationDescription pushed,
             CancellationToken ct)
         {
             var record = CoreUtils.Clone(decision.Application);
+            // The device is reached as the server it was registered as, so its record names that
+            // server's type and discovery URLs, whose hosts the issued certificate names.
+            record.ApplicationType = pushed.ApplicationType;
+            record.DiscoveryUrls = pushed.DiscoveryUrls;
             ApplicationsDatabaseBase.ValidateApplication(record);
             var existing = m_applications.FindApplications(record.ApplicationUri);
             NodeId applicationId;
