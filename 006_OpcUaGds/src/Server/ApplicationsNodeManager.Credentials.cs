@@ -28,12 +28,7 @@ namespace Opc.Ua.Gds.Server
         /// </summary>
         public override NodeId New(ISystemContext context, NodeState node)
         {
-            string path = node.BrowseName.Name;
-            for (NodeState? parent = (node as BaseInstanceState)?.Parent; parent != null; parent = (parent as BaseInstanceState)?.Parent)
-            {
-                path = parent.BrowseName.Name + "_" + path;
-            }
-            return new NodeId(path, NamespaceIndex);
+            return new NodeId(GetBrowsePath(node), NamespaceIndex);
         }
 
         /// <summary>

@@ -88,6 +88,19 @@ namespace Opc.Ua.Server
         }
 
         /// <summary>
+        /// The browse names of a node and of its parents, from the topmost, joined by underscores.
+        /// </summary>
+        protected static string GetBrowsePath(NodeState node)
+        {
+            var path = new List<string>();
+            for (NodeState? current = node; current != null; current = (current as BaseInstanceState)?.Parent)
+            {
+                path.Insert(0, current.BrowseName.Name ?? string.Empty);
+            }
+            return string.Join("_", path);
+        }
+
+        /// <summary>
         /// Whether the node manager owns the node id.
         /// </summary>
         protected virtual bool IsNodeIdInNamespace(NodeId nodeId)

@@ -202,12 +202,7 @@ namespace Opc.Ua.Server
         /// </summary>
         public override NodeId New(ISystemContext context, NodeState node)
         {
-            var path = new List<string>();
-            for (NodeState? current = node; current != null; current = (current as BaseInstanceState)?.Parent)
-            {
-                path.Insert(0, current.BrowseName.Name ?? string.Empty);
-            }
-            string name = string.Join("_", path);
+            string name = GetBrowsePath(node);
             return s_standardIds.TryGetValue(name, out uint id) ? new NodeId(id) : new NodeId(name, 0);
         }
 
