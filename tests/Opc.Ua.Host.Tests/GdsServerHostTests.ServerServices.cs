@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
 using Opc.Ua.Client;
 using Opc.Ua.Onboarding;
@@ -76,17 +77,21 @@ namespace Opc.Ua.Host.Tests
         {
             await WithSessionAsync(async (host, session) =>
             {
+                // The client's audit event filter, without EventId so that EventType is the first
+                // field; the item asks for no queue size and gets the server's event queue size.
+                EventFilter filter = AuditEventTypeRecord.EventFilters.Build();
+                filter.SelectClauses = [.. filter.SelectClauses.ToArray().Skip(1)];
                 var eventTypes = new HashSet<NodeId>();
-                await MonitorAsync(session, ObjectIds.Server, Attributes.EventNotifier, new EventFilter
-                {
-                    SelectClauses = [new SimpleAttributeOperand { TypeDefinitionId = ObjectTypeIds.BaseEventType, BrowsePath = [new QualifiedName("EventType")], AttributeId = Attributes.Value }]
-                }, eventTypes, (value, into) =>
+                MonitoredItem item = await MonitorAsync(session, ObjectIds.Server, Attributes.EventNotifier, filter, eventTypes, (value, into) =>
                 {
                     if (value.TryGetValue(out NodeId eventType))
                     {
                         into.Add(eventType);
                     }
-                });
+                }, queueSize: 0);
+                Assert.Equal(
+                    (uint)host.Services.GetRequiredService<ApplicationConfiguration>().ServerConfiguration!.MaxEventQueueSize,
+                    item.CurrentQueueSize);
 
                 // Another session is created and activated.
                 ISession other = await ConnectAsync(host, MessageSecurityMode.SignAndEncrypt, SecurityPolicies.Basic256Sha256);
@@ -128,12 +133,12 @@ namespace Opc.Ua.Host.Tests
         /// Monitors an attribute at 100 ms in a new subscription; each value (or first event
         /// field) is added to the collection, under its lock, by the callback.
         /// </summary>
-        private static async Task<MonitoredItem> MonitorAsync<T>(ISession session, NodeId nodeId, uint attributeId, MonitoringFilter? filter, ICollection<T> received, Action<Variant, ICollection<T>> add)
+        private static async Task<MonitoredItem> MonitorAsync<T>(ISession session, NodeId nodeId, uint attributeId, MonitoringFilter? filter, ICollection<T> received, Action<Variant, ICollection<T>> add, uint queueSize = 100)
         {
             var subscription = new Subscription { PublishingInterval = 100, KeepAliveCount = 10 };
             ((Session)session).AddSubscription(subscription);
             await subscription.CreateAsync();
-            var item = new MonitoredItem { StartNodeId = nodeId, AttributeId = attributeId, SamplingInterval = 100, QueueSize = 100, Filter = filter };
+            var item = new MonitoredItem { StartNodeId = nodeId, AttributeId = attributeId, SamplingInterval = 100, QueueSize = queueSize, Filter = filter };
             item.Notification += (_, e) =>
             {
                 lock (received)

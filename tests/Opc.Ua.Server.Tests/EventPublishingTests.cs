@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
@@ -8,7 +9,8 @@ using Opc.Ua.Server.Fluent;
 namespace Opc.Ua.Server.Tests
 {
     /// <summary>
-    /// The error path of a fluent event source started with StartPublishing.
+    /// The error path of a fluent event source started with StartPublishing, and the events an
+    /// event item keeps.
     /// </summary>
     public class EventPublishingTests
     {
@@ -49,6 +51,59 @@ namespace Opc.Ua.Server.Tests
                     await Task.Yield();
                     yield return new BaseEventState(null);
                 }
+            }
+        }
+
+        [Fact]
+        public async Task AnEventThatFailsTheWhereClauseTakesNoPlaceInTheQueue()
+        {
+            var server = new StandardServer(TelemetryContext.Null);
+            await server.StartAsync(NodeManagerLifecycleTests.CreateConfiguration());
+            try
+            {
+                // An item on the Server object that keeps one event and passes AuditCreateSession only.
+                RequestHeader header = await NodeManagerLifecycleTests.OpenSessionAsync(server);
+                CreateSubscriptionResponse subscription = await server.CreateSubscriptionAsync(null, header, 50, 100, 10, 0, true, 0);
+                var filter = new EventFilter
+                {
+                    SelectClauses = [new SimpleAttributeOperand { TypeDefinitionId = ObjectTypeIds.BaseEventType, BrowsePath = [new QualifiedName("EventType")], AttributeId = Attributes.Value }]
+                };
+                filter.WhereClause.Push(FilterOperator.OfType, Variant.From(ObjectTypeIds.AuditCreateSessionEventType));
+                await server.CreateMonitoredItemsAsync(null, header, subscription.SubscriptionId, TimestampsToReturn.Neither,
+                [new MonitoredItemCreateRequest
+                {
+                    ItemToMonitor = new ReadValueId { NodeId = ObjectIds.Server, AttributeId = Attributes.EventNotifier },
+                    MonitoringMode = MonitoringMode.Reporting,
+                    RequestedParameters = new MonitoringParameters { QueueSize = 1, Filter = new ExtensionObject(filter) }
+                }]);
+
+                // AuditCreateSession, then AuditActivateSession in the same publishing interval.
+                ISystemContext context = server.CurrentInstance.DefaultSystemContext;
+                foreach (NodeId eventType in new[] { ObjectTypeIds.AuditCreateSessionEventType, ObjectTypeIds.AuditActivateSessionEventType })
+                {
+                    var e = new AuditEventState(null);
+                    e.Initialize(context, null, EventSeverity.Medium, new LocalizedText("Session"));
+                    e.EventType.Value = eventType;
+                    server.CurrentInstance.ReportEvent(context, e);
+                }
+
+                var eventTypes = new List<NodeId>();
+                for (int ii = 0; ii < 20 && eventTypes.Count == 0; ii++)
+                {
+                    PublishResponse published = await server.PublishAsync(null, header, default);
+                    foreach (ExtensionObject data in published.NotificationMessage.NotificationData)
+                    {
+                        if (data.TryGetValue(out EventNotificationList list))
+                        {
+                            eventTypes.AddRange(list.Events.ToArray().Select(fields => fields.EventFields[0].TryGetValue(out NodeId eventType) ? eventType : NodeId.Null));
+                        }
+                    }
+                }
+                Assert.Equal([ObjectTypeIds.AuditCreateSessionEventType], eventTypes);
+            }
+            finally
+            {
+                await server.StopAsync();
             }
         }
     }

@@ -312,7 +312,9 @@ namespace Opc.Ua.Server
         /// <inheritdoc/>
         public void QueueEvent(IFilterTarget e)
         {
-            if (e == null)
+            // Only events that pass the where clause take a place in the queue.
+            EventFilter? filter = EventFilter;
+            if (e == null || (filter != null && !MatchesWhereClause(CreateFilterContext(), filter, e)))
             {
                 return;
             }
@@ -352,8 +354,8 @@ namespace Opc.Ua.Server
         }
 
         /// <summary>
-        /// Takes the queued events that pass the where clause and turns each into the fields its
-        /// select clauses name.
+        /// Takes the queued events, which passed the where clause when they were queued, and turns
+        /// each into the fields its select clauses name.
         /// </summary>
         public void Publish(IList<EventFieldList> events)
         {
@@ -365,14 +367,9 @@ namespace Opc.Ua.Server
                 return;
             }
 
-            var context = new FilterContext(m_server.NamespaceUris, m_server.TypeTree, null, m_server.Telemetry);
+            FilterContext context = CreateFilterContext();
             foreach (IFilterTarget target in targets)
             {
-                if (!MatchesWhereClause(context, filter, target))
-                {
-                    continue;
-                }
-
                 var fields = new Variant[filter.SelectClauses.Count];
                 for (int ii = 0; ii < fields.Length; ii++)
                 {
@@ -391,6 +388,11 @@ namespace Opc.Ua.Server
 
                 events.Add(new EventFieldList { ClientHandle = ClientHandle, EventFields = fields });
             }
+        }
+
+        private FilterContext CreateFilterContext()
+        {
+            return new FilterContext(m_server.NamespaceUris, m_server.TypeTree, null, m_server.Telemetry);
         }
 
         private static bool MatchesWhereClause(FilterContext context, EventFilter filter, IFilterTarget target)
@@ -533,9 +535,14 @@ namespace Opc.Ua.Server
             SamplingInterval = Math.Max(
                 parameters.SamplingInterval < 0 ? publishingInterval : parameters.SamplingInterval,
                 (m_server as ServerInternalData)?.Configuration.ServerConfiguration?.MinSupportedSamplingInterval ?? 0);
-            QueueSize = parameters.QueueSize == 0 ? 1 : parameters.QueueSize;
             DiscardOldest = parameters.DiscardOldest;
             Filter = parameters.Filter.TryGetValue(out MonitoringFilter filter) ? filter : null;
+            // An event item keeps up to the server's event queue size, and that size when it asks
+            // for none; a data item keeps at least one value.
+            uint maxEventQueueSize = (uint)Math.Max(1, (m_server as ServerInternalData)?.Configuration.ServerConfiguration?.MaxEventQueueSize ?? 1);
+            QueueSize = Filter is EventFilter
+                ? (parameters.QueueSize == 0 ? maxEventQueueSize : Math.Min(parameters.QueueSize, maxEventQueueSize))
+                : (parameters.QueueSize == 0 ? 1 : parameters.QueueSize);
         }
 
         private bool PassesFilter(DataValue value)
