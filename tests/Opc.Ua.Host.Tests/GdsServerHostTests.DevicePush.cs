@@ -111,12 +111,11 @@ namespace Opc.Ua.Host.Tests
             {
                 await store.AddAsync(Certificate.From(idevid));
             }
-            // Its endpoints are asked for over an unsecured channel, as the registrar does first.
+            // It offers no None endpoint; the registrar still asks for its endpoints unsecured.
             new ApplicationConfigurationBuilder(configuration)
                 .SetMaxByteStringLength(4 * 1024 * 1024)
                 .AsServer(["opc.tcp://localhost:0"])
                 .AddSignAndEncryptPolicies()
-                .AddUnsecurePolicyNone()
                 .AddUserTokenPolicy(UserTokenType.Anonymous)
                 .AddUserTokenPolicy(UserTokenType.Certificate)
                 .SetDiagnosticsEnabled(false);

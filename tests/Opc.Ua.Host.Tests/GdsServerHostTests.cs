@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
@@ -68,6 +69,40 @@ namespace Opc.Ua.Host.Tests
                     Assert.Equal(StatusCodes.BadSecurityModeInsufficient, error.StatusCode);
                     await session.CloseAsync(5000, true);
                 }
+            }
+            finally
+            {
+                await host.StopAsync();
+            }
+        }
+
+        [Fact]
+        public async Task HostedServerWithoutANoneEndpointServesOnlyDiscoveryOverAnUnsecuredChannel()
+        {
+            using IHost host = await StartAsync("--Gds:IncludeUnsecurePolicyNone=false");
+            try
+            {
+                // The session asks for the endpoints unsecured first, then connects encrypted.
+                ISession session = await ConnectAsync(host, MessageSecurityMode.SignAndEncrypt, SecurityPolicies.Basic256Sha256);
+                await using (session)
+                {
+                    Assert.False(session.ConfiguredEndpoint.Description.ServerCertificate.IsEmpty);
+                    await session.CloseAsync(5000, true);
+                }
+
+                Uri url = host.Services.GetRequiredService<StandardServer>().TransportListeners[0].EndpointUrl;
+                using ITransportChannel channel = await new DefaultSessionFactory(TelemetryContext.Null).CreateChannelAsync(
+                    new ApplicationConfiguration { ApplicationType = ApplicationType.Client, SecurityConfiguration = new SecurityConfiguration() },
+                    null,
+                    new ConfiguredEndpoint(null, new EndpointDescription { EndpointUrl = url.ToString(), SecurityMode = MessageSecurityMode.None, SecurityPolicyUri = SecurityPolicies.None }),
+                    false,
+                    false);
+                var endpoints = (GetEndpointsResponse)await channel.SendRequestAsync(new GetEndpointsRequest { RequestHeader = new RequestHeader(), EndpointUrl = url.ToString() });
+                Assert.DoesNotContain(endpoints.Endpoints, e => e.SecurityMode == MessageSecurityMode.None);
+                ServiceResultException error = await Assert.ThrowsAsync<ServiceResultException>(
+                    () => channel.SendRequestAsync(new CreateSessionRequest { RequestHeader = new RequestHeader(), EndpointUrl = url.ToString(), RequestedSessionTimeout = 60000 }).AsTask());
+                Assert.Equal(StatusCodes.BadSecurityPolicyRejected, error.StatusCode);
+                await channel.CloseAsync(CancellationToken.None);
             }
             finally
             {

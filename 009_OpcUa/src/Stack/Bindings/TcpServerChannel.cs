@@ -18,6 +18,7 @@ namespace Opc.Ua.Bindings
         private readonly CancellationTokenSource m_cts = new();
         private uint m_lastTokenId;
         private SecureChannelContext? m_context;
+        private bool m_discoveryOnly;
 
         /// <summary>
         /// Creates the channel for an accepted connection.
@@ -218,7 +219,8 @@ namespace Opc.Ua.Bindings
         }
 
         /// <summary>
-        /// The endpoint the listener offers with the channel's policy and the requested mode.
+        /// The endpoint the listener offers with the channel's policy and the requested mode; an
+        /// unsecured channel to a listener that offers no None endpoint serves discovery alone.
         /// </summary>
         private EndpointDescription FindEndpoint(MessageSecurityMode securityMode)
         {
@@ -228,6 +230,11 @@ namespace Opc.Ua.Bindings
                 {
                     return endpoint;
                 }
+            }
+            if (Policy.IsNone && securityMode == MessageSecurityMode.None)
+            {
+                m_discoveryOnly = true;
+                return new EndpointDescription { SecurityMode = securityMode, SecurityPolicyUri = Policy.Uri };
             }
             throw ServiceResultException.Create(StatusCodes.BadSecurityModeRejected, "No endpoint offers {0} with {1}.", securityMode, Policy.Uri);
         }
@@ -294,6 +301,10 @@ namespace Opc.Ua.Bindings
             try
             {
                 request = (IServiceRequest)DecodeMessage(message, typeof(IServiceRequest));
+                if (m_discoveryOnly && request is not (GetEndpointsRequest or FindServersRequest))
+                {
+                    throw new ServiceResultException(StatusCodes.BadSecurityPolicyRejected, "An unsecured channel serves only the discovery services.");
+                }
                 response = await m_callback.ProcessRequestAsync(m_context!, request, new RequestLifetime(ct)).ConfigureAwait(false);
             }
             catch (Exception e)
