@@ -36,7 +36,11 @@
     <asp:DropDownList id="ft_ddlEntityName" runat="server" />
     <asp:DropDownList id="ft_ddlDrivingTypeCode" runat="server" />
     <asp:DropDownList id="ft_ddlStimuSubType" runat="server" />
-    <asp:DropDownList id="ft_ddlEntityType" runat="server" />
+    <asp:DropDownList id="ft_ddlEntityType" runat="server">
+      <asp:ListItem Value="1">组织单元</asp:ListItem>
+      <asp:ListItem Value="2">地质单元</asp:ListItem>
+      <asp:ListItem Value="3">组合单元</asp:ListItem>
+    </asp:DropDownList>
     <asp:TextBox id="txtPlanStimWellNum" runat="server" />
     <asp:TextBox id="txtPlanStimWaterInjIncrDaily" runat="server" />
     <asp:TextBox id="txtPlanStimWaterInjIncrMon" runat="server" />

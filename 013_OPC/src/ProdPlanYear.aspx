@@ -57,7 +57,11 @@
   <FooterTemplate>
     <asp:DropDownList id="ft_ddlEntityName" runat="server" />
     <asp:TextBox id="txtCompileDate" runat="server" />
-    <asp:DropDownList id="ft_ddlEntityType" runat="server" />
+    <asp:DropDownList id="ft_ddlEntityType" runat="server">
+      <asp:ListItem Value="1">组织单元</asp:ListItem>
+      <asp:ListItem Value="2">地质单元</asp:ListItem>
+      <asp:ListItem Value="3">组合单元</asp:ListItem>
+    </asp:DropDownList>
     <asp:TextBox id="txtCalibrationGasRate" runat="server" />
     <asp:TextBox id="txtCalibrationOilRate" runat="server" />
     <asp:TextBox id="txtProdOilYear" runat="server" />
@@ -67,7 +71,7 @@
     <asp:TextBox id="txtWaterCutMidYear" runat="server" />
     <asp:TextBox id="txtWaterCutEndYear" runat="server" />
     <asp:TextBox id="txtRemarks" runat="server" />
-    <asp:DropDownList id="ft_ddlDrivingTypeCode" runat="server" />
+    <asp:DropDownList id="ft_ddlDrivingTypeCode" runat="server" DataSource='<%# dtDrivingTypeCode %>' DataTextField="description" DataValueField="code" />
     <asp:TextBox id="ft_txtCompileDate" runat="server" />
     <asp:TextBox id="ft_txtCalibrationGasRate" runat="server" />
     <asp:TextBox id="ft_txtCalibrationOilRate" runat="server" />

@@ -188,7 +188,11 @@
   </EditItemTemplate>
   <FooterTemplate>
     <asp:DropDownList id="ft_ddlEntityName" runat="server" />
-    <asp:DropDownList id="ft_ddlEntityType" runat="server" />
+    <asp:DropDownList id="ft_ddlEntityType" runat="server">
+      <asp:ListItem Value="1">组织单元</asp:ListItem>
+      <asp:ListItem Value="2">地质单元</asp:ListItem>
+      <asp:ListItem Value="3">组合单元</asp:ListItem>
+    </asp:DropDownList>
     <asp:Label id="lblCompileDate" runat="server" />
     <asp:TextBox id="txtTotalWellNumYend" runat="server" />
     <asp:TextBox id="txtYearEndOilWelOpenNum" runat="server" />
@@ -232,7 +236,7 @@
     <asp:TextBox id="txtEndWaterGasRatioNyear" runat="server" />
     <asp:TextBox id="txtCalibrationGasRate" runat="server" />
     <asp:TextBox id="txtCalibrationOilrate" runat="server" />
-    <asp:DropDownList id="ft_ddlDrivingTypeCode" runat="server" />
+    <asp:DropDownList id="ft_ddlDrivingTypeCode" runat="server" DataSource='<%# dtDrivingTypeCode %>' DataTextField="description" DataValueField="code" />
     <asp:TextBox id="ft_txtCompileDate" runat="server" />
     <asp:TextBox id="ft_txtTotalWellNumYend" runat="server" />
     <asp:TextBox id="ft_txtYearEndOilWelOpenNum" runat="server" />

@@ -90,7 +90,11 @@
   </EditItemTemplate>
   <FooterTemplate>
     <asp:DropDownList id="ft_ddlEntityName" runat="server" />
-    <asp:DropDownList id="ft_ddlEntityType" runat="server" />
+    <asp:DropDownList id="ft_ddlEntityType" runat="server">
+      <asp:ListItem Value="1">组织单元</asp:ListItem>
+      <asp:ListItem Value="2">地质单元</asp:ListItem>
+      <asp:ListItem Value="3">组合单元</asp:ListItem>
+    </asp:DropDownList>
     <asp:TextBox id="txtPlanOilProd" runat="server" />
     <asp:TextBox id="txtPlanLightHydProd" runat="server" />
     <asp:TextBox id="txtPlanGasProd" runat="server" />
@@ -109,7 +113,7 @@
     <asp:TextBox id="txtPlanStimWaterInjIncr" runat="server" />
     <asp:TextBox id="txtPlanDrillInflInj" runat="server" />
     <asp:TextBox id="txtRemarks" runat="server" />
-    <asp:DropDownList id="ft_ddlDrivingTypeCode" runat="server" />
+    <asp:DropDownList id="ft_ddlDrivingTypeCode" runat="server" DataSource='<%# dtDrivingTypeCode %>' DataTextField="description" DataValueField="code" />
     <asp:TextBox id="ft_txtPlanOilProd" runat="server" />
     <asp:TextBox id="ft_txtPlanLightHydProd" runat="server" />
     <asp:TextBox id="ft_txtPlanGasProd" runat="server" />

@@ -24,10 +24,14 @@
   </EditItemTemplate>
   <FooterTemplate>
     <asp:DropDownList id="ft_ddlEntityName" runat="server" />
-    <asp:DropDownList id="ft_ddlEntityType" runat="server" />
+    <asp:DropDownList id="ft_ddlEntityType" runat="server">
+      <asp:ListItem Value="1">组织单元</asp:ListItem>
+      <asp:ListItem Value="2">地质单元</asp:ListItem>
+      <asp:ListItem Value="3">组合单元</asp:ListItem>
+    </asp:DropDownList>
     <asp:TextBox id="txtPlanWellTimes" runat="server" />
-    <asp:DropDownList id="ft_ddlDrivingTypeCode" runat="server" />
-    <asp:DropDownList id="ft_ddlMonitoringCode" runat="server" />
+    <asp:DropDownList id="ft_ddlDrivingTypeCode" runat="server" DataSource='<%# dtDrivingTypeCode %>' DataTextField="description" DataValueField="code" />
+    <asp:DropDownList id="ft_ddlMonitoringCode" runat="server" DataSource='<%# dtMonitoringCode %>' DataTextField="description" DataValueField="code" />
     <asp:TextBox id="ft_txtPlanWellTimes" runat="server" />
   </FooterTemplate>
   </asp:TemplateColumn></Columns>

@@ -99,5 +99,34 @@ namespace OPC.Web.Tests
 				host.Stop();
 			}
 		}
+
+		[Fact]
+		public void TestingPlanFooterOffersTheDrivingTypesAndEntityTypes()
+		{
+			// testingplan's own markup and row handlers, bound to one row instead of the plan query
+			// (the database is absent: InitDropDown's query fails and leaves the table set here).
+			string page = Path.Combine(AppRoot, "testingplan_footer.aspx");
+			string markup = File.ReadAllText(Path.Combine(AppRoot, "testingplan.aspx"));
+			File.WriteAllText(page, markup.Replace("<html>", "<script runat=\"server\">protected override void OnLoad(EventArgs e) {"
+				+ " dtDrivingTypeCode = new System.Data.DataTable(); dtDrivingTypeCode.Columns.Add(\"code\"); dtDrivingTypeCode.Columns.Add(\"description\");"
+				+ " dtDrivingTypeCode.Rows.Add(\"11\", \"水驱\"); dg1.ShowFooter = true; dg1.DataSource = new int[] { 1 }; dg1.DataBind(); }</script>\n<html>"));
+			int port;
+			WebHost host = StartHost(out port);
+			try
+			{
+				HttpStatusCode status;
+				string html = Send(new CookieContainer(), port, "testingplan_footer.aspx", null, out status);
+				Assert.Equal(HttpStatusCode.OK, status);
+				string footer = html.Substring(html.IndexOf("dg1_ctl02_"));
+				Assert.Matches("id=\"dg1_ctl02_ft_ddlDrivingTypeCode\">\\s*<option value=\"11\">水驱</option>\\s*</select>", footer);
+				Assert.Matches("id=\"dg1_ctl02_ft_ddlEntityType\">\\s*<option selected=\"selected\" value=\"1\">组织单元</option>\\s*"
+					+ "<option value=\"2\">地质单元</option>\\s*<option value=\"3\">组合单元</option>", footer);
+			}
+			finally
+			{
+				host.Stop();
+				File.Delete(page);
+			}
+		}
 	}
 }

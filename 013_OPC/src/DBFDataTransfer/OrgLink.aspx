@@ -11,7 +11,10 @@
     <asp:DropDownList id="DBFOrgDropList" runat="server" />
     <asp:DropDownList id="PCEDMOrgDropList" runat="server" />
     <asp:DropDownList id="a2RunModifyDropList" runat="server" />
-    <asp:DropDownList id="a2RunDropList" runat="server" />
+    <asp:DropDownList id="a2RunDropList" runat="server">
+      <asp:ListItem Value="0">否</asp:ListItem>
+      <asp:ListItem Value="1">是</asp:ListItem>
+    </asp:DropDownList>
     <asp:Label id="orgId" runat="server" />
   </ItemTemplate>
   <EditItemTemplate>
@@ -19,7 +22,10 @@
     <asp:DropDownList id="PCEDMOrgModifyDropList" runat="server" />
     <asp:DropDownList id="DBFOrgDropList" runat="server" />
     <asp:DropDownList id="PCEDMOrgDropList" runat="server" />
-    <asp:DropDownList id="a2RunModifyDropList" runat="server" />
+    <asp:DropDownList id="a2RunModifyDropList" runat="server">
+      <asp:ListItem Value="0">否</asp:ListItem>
+      <asp:ListItem Value="1">是</asp:ListItem>
+    </asp:DropDownList>
     <asp:DropDownList id="a2RunDropList" runat="server" />
     <asp:Label id="orgId" runat="server" />
   </EditItemTemplate>

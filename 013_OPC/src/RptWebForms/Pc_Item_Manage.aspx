@@ -38,8 +38,16 @@
     <asp:DropDownList id="DPListReadOnly" runat="server" />
   </ItemTemplate>
   <EditItemTemplate>
-    <asp:DropDownList id="DPListReadOnly_Edit" runat="server" />
-    <asp:DropDownList id="DPListUIType_Edit" runat="server" />
+    <asp:DropDownList id="DPListReadOnly_Edit" runat="server">
+      <asp:ListItem Value="0">直接录入</asp:ListItem>
+      <asp:ListItem Value="1">公式计算</asp:ListItem>
+      <asp:ListItem Value="2">后台生成</asp:ListItem>
+    </asp:DropDownList>
+    <asp:DropDownList id="DPListUIType_Edit" runat="server">
+      <asp:ListItem Value="0">文本框</asp:ListItem>
+      <asp:ListItem Value="1">下拉框</asp:ListItem>
+      <asp:ListItem Value="2">选择框</asp:ListItem>
+    </asp:DropDownList>
     <asp:DropDownList id="DPListAssocAttributeEdit" runat="server" />
     <asp:Label id="itemId" runat="server" />
     <asp:DropDownList id="DPListAssocAttributeInput" runat="server" />
@@ -88,8 +96,16 @@
     <asp:TextBox id="itemMaxVal_Input" runat="server" />
     <asp:TextBox id="itemWidth_Input" runat="server" />
     <asp:TextBox id="itemScale_Input" runat="server" />
-    <asp:DropDownList id="DPListUIType" runat="server" />
-    <asp:DropDownList id="DPListReadOnly" runat="server" />
+    <asp:DropDownList id="DPListUIType" runat="server">
+      <asp:ListItem Value="0">文本框</asp:ListItem>
+      <asp:ListItem Value="1">下拉框</asp:ListItem>
+      <asp:ListItem Value="2">选择框</asp:ListItem>
+    </asp:DropDownList>
+    <asp:DropDownList id="DPListReadOnly" runat="server">
+      <asp:ListItem Value="0">直接录入</asp:ListItem>
+      <asp:ListItem Value="1">公式计算</asp:ListItem>
+      <asp:ListItem Value="2">后台生成</asp:ListItem>
+    </asp:DropDownList>
   </FooterTemplate>
   </asp:TemplateColumn></Columns>
 </asp:DataGrid>

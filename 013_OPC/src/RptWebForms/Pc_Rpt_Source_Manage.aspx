@@ -24,7 +24,13 @@
     <asp:TextBox id="rptProcedure_Input" runat="server" />
   </ItemTemplate>
   <EditItemTemplate>
-    <asp:DropDownList id="rptTypeModifyDropList" runat="server" />
+    <asp:DropDownList id="rptTypeModifyDropList" runat="server">
+      <asp:ListItem Value="1">年报</asp:ListItem>
+      <asp:ListItem Value="2">半年报</asp:ListItem>
+      <asp:ListItem Value="3">季报</asp:ListItem>
+      <asp:ListItem Value="4">月报</asp:ListItem>
+      <asp:ListItem Value="5">五年计划</asp:ListItem>
+    </asp:DropDownList>
     <asp:Label id="rptName" runat="server" />
     <asp:Label id="rptId" runat="server" />
     <asp:Label id="LBFormate" runat="server" />
@@ -46,7 +52,13 @@
     <asp:TextBox id="rptProcedure_Edit" runat="server" />
     <asp:TextBox id="rptName_Input" runat="server" />
     <asp:TextBox id="rptCode_Input" runat="server" />
-    <asp:DropDownList id="rptTypeDropList" runat="server" />
+    <asp:DropDownList id="rptTypeDropList" runat="server">
+      <asp:ListItem Value="1">年报</asp:ListItem>
+      <asp:ListItem Value="2">半年报</asp:ListItem>
+      <asp:ListItem Value="3">季报</asp:ListItem>
+      <asp:ListItem Value="4">月报</asp:ListItem>
+      <asp:ListItem Value="5">五年计划</asp:ListItem>
+    </asp:DropDownList>
     <asp:TextBox id="rptProcedure_Input" runat="server" />
   </FooterTemplate>
   </asp:TemplateColumn></Columns>

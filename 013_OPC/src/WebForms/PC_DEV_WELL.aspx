@@ -19,7 +19,10 @@
   <ItemTemplate>
     <asp:CheckBox id="ckRow" runat="server" />
     <asp:Label id="lblWellNumFlag" runat="server" />
-    <asp:DropDownList id="FlagDropList" runat="server" />
+    <asp:DropDownList id="FlagDropList" runat="server">
+      <asp:ListItem Value="0">否</asp:ListItem>
+      <asp:ListItem Value="1">是</asp:ListItem>
+    </asp:DropDownList>
     <asp:Label id="lblOilSorting" runat="server" />
     <asp:DropDownList id="OilSortingDropList" runat="server" />
     <asp:Label id="lblWellLocationStyle" runat="server" />
@@ -29,7 +32,11 @@
     <asp:Label id="lblAbondonType" runat="server" />
     <asp:DropDownList id="AbondonTypeDropList" runat="server" />
     <asp:Label id="lblStartProdStim" runat="server" />
-    <asp:DropDownList id="SartProdStimDropList" runat="server" />
+    <asp:DropDownList id="SartProdStimDropList" runat="server">
+      <asp:ListItem Value="0">正常投产</asp:ListItem>
+      <asp:ListItem Value="1">压力投产</asp:ListItem>
+      <asp:ListItem Value="2">酸化投产</asp:ListItem>
+    </asp:DropDownList>
   </ItemTemplate>
   <EditItemTemplate>
     <asp:CheckBox id="ckRow" runat="server" />
