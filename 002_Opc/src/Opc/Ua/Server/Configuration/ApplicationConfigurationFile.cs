@@ -144,7 +144,7 @@ namespace Opc.Ua.Server
                 var stream = new MemoryStream();
                 stream.Write(content);
                 stream.Position = 0;
-                m_handles.Add(id, new Handle(GetSessionId(context), write, stream));
+                m_handles.Add(id, new Handle(ServerPushConfiguration.GetSessionId(context), write, stream));
                 m_node.OpenCount.Value = (ushort)m_handles.Count;
                 return new OpenMethodStateResult { ServiceResult = ServiceResult.Good, FileHandle = id };
             }
@@ -231,7 +231,7 @@ namespace Opc.Ua.Server
                 return new ConfigurationFileCloseAndUpdateMethodStateResult { ServiceResult = handle == null ? StatusCodes.BadInvalidArgument : StatusCodes.BadInvalidState };
             }
             Remove(context, fileHandle);
-            m_coordinator.RequireOwnerOrIdle(GetSessionId(context));
+            m_coordinator.RequireOwnerOrIdle(ServerPushConfiguration.GetSessionId(context));
             using (m_lock.EnterScope())
             {
                 if (m_pending != null || versionToUpdate != m_provider.CurrentVersion)
@@ -331,7 +331,7 @@ namespace Opc.Ua.Server
         {
             using (m_lock.EnterScope())
             {
-                return m_handles.TryGetValue(fileHandle, out Handle? handle) && handle.Session == GetSessionId(context) ? handle : null;
+                return m_handles.TryGetValue(fileHandle, out Handle? handle) && handle.Session == ServerPushConfiguration.GetSessionId(context) ? handle : null;
             }
         }
 
@@ -347,11 +347,6 @@ namespace Opc.Ua.Server
                 }
                 return handle;
             }
-        }
-
-        private static NodeId GetSessionId(ISystemContext context)
-        {
-            return (context as ISessionSystemContext)?.SessionId ?? NodeId.Null;
         }
 
         private sealed class Handle(NodeId session, bool write, MemoryStream stream)

@@ -255,14 +255,14 @@ namespace Opc.Ua.Server
             return new OpenMethodStateResult
             {
                 ServiceResult = ServiceResult.Good,
-                FileHandle = Add(context, new Handle(GetSessionId(context), false, new MemoryStream(content, false)))
+                FileHandle = Add(context, new Handle(ServerPushConfiguration.GetSessionId(context), false, new MemoryStream(content, false)))
             };
         }
 
         private async ValueTask<OpenMethodStateResult> OpenForWriteAsync(ISystemContext context, CancellationToken cancellationToken)
         {
             await m_writeAuthorization(context, m_trustedStore, cancellationToken).ConfigureAwait(false);
-            NodeId sessionId = GetSessionId(context);
+            NodeId sessionId = ServerPushConfiguration.GetSessionId(context);
             m_coordinator.RequireOwnerOrIdle(sessionId);
             using (m_lock.EnterScope())
             {
@@ -410,7 +410,7 @@ namespace Opc.Ua.Server
             }
 
             m_coordinator.Stage(
-                GetSessionId(context),
+                ServerPushConfiguration.GetSessionId(context),
                 new PushConfigurationOperation(
                     "TrustList:" + m_node.NodeId,
                     m_node.NodeId,
@@ -429,7 +429,7 @@ namespace Opc.Ua.Server
             CancellationToken cancellationToken)
         {
             await m_writeAuthorization(context, m_trustedStore, cancellationToken).ConfigureAwait(false);
-            m_coordinator.RequireOwnerOrIdle(GetSessionId(context));
+            m_coordinator.RequireOwnerOrIdle(ServerPushConfiguration.GetSessionId(context));
             if (HasOpenHandles)
             {
                 return new AddCertificateMethodStateResult { ServiceResult = StatusCodes.BadInvalidState };
@@ -484,7 +484,7 @@ namespace Opc.Ua.Server
             CancellationToken cancellationToken)
         {
             await m_writeAuthorization(context, m_trustedStore, cancellationToken).ConfigureAwait(false);
-            m_coordinator.RequireOwnerOrIdle(GetSessionId(context));
+            m_coordinator.RequireOwnerOrIdle(ServerPushConfiguration.GetSessionId(context));
             if (HasOpenHandles)
             {
                 return new RemoveCertificateMethodStateResult { ServiceResult = StatusCodes.BadInvalidState };
@@ -707,7 +707,7 @@ namespace Opc.Ua.Server
         {
             using (m_lock.EnterScope())
             {
-                return m_handles.TryGetValue(fileHandle, out Handle? handle) && handle.Session == GetSessionId(context)
+                return m_handles.TryGetValue(fileHandle, out Handle? handle) && handle.Session == ServerPushConfiguration.GetSessionId(context)
                     ? handle
                     : null;
             }
@@ -730,11 +730,6 @@ namespace Opc.Ua.Server
             }
             handle.Stream.Dispose();
             return handle;
-        }
-
-        private static NodeId GetSessionId(ISystemContext context)
-        {
-            return (context as ISessionSystemContext)?.SessionId ?? NodeId.Null;
         }
 
         private sealed class Handle(NodeId session, bool write, MemoryStream stream)
