@@ -189,6 +189,25 @@ namespace Opc.Ua.Server
             ServerSystemContext context,
             ApplicationConfigurationState node)
         {
+            AddOptionalPushMembers(context, node);
+            if (m_engine.Options.ConfigurationFileProvider != null)
+            {
+                node.AddConfigurationFile(context);
+            }
+            else
+            {
+                node.ConfigurationFile = null;
+            }
+        }
+
+        /// <summary>
+        /// The optional members of a ServerConfiguration or ApplicationConfiguration node that the
+        /// push handlers serve.
+        /// </summary>
+        internal static void AddOptionalPushMembers(
+            ISystemContext context,
+            ServerConfigurationState node)
+        {
             node.AddGetCertificates(context)
                 .AddCreateSelfSignedCertificate(context)
                 .AddDeleteCertificate(context)
@@ -199,14 +218,6 @@ namespace Opc.Ua.Server
                 .AddProductUri(context)
                 .AddApplicationType(context)
                 .AddApplicationNames(context);
-            if (m_engine.Options.ConfigurationFileProvider != null)
-            {
-                node.AddConfigurationFile(context);
-            }
-            else
-            {
-                node.ConfigurationFile = null;
-            }
         }
 
         /// <summary>

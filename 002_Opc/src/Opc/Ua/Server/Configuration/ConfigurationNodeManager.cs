@@ -103,16 +103,7 @@ namespace Opc.Ua.Server
         {
             var node = new ServerConfigurationState(null);
             node.Create(context, s_serverConfigurationId, new QualifiedName("ServerConfiguration"), new LocalizedText("ServerConfiguration"), false);
-            node.AddGetCertificates(context)
-                .AddCreateSelfSignedCertificate(context)
-                .AddDeleteCertificate(context)
-                .AddCancelChanges(context)
-                .AddSupportsTransactions(context)
-                .AddTransactionDiagnostics(context)
-                .AddApplicationUri(context)
-                .AddProductUri(context)
-                .AddApplicationType(context)
-                .AddApplicationNames(context);
+            ManagedApplicationPush.AddOptionalPushMembers(context, node);
             // The optional members the options make use of are served too.
             if (m_options.ResetProvider != null)
             {
