@@ -61,7 +61,8 @@ namespace Opc.Ua.Gds.Server
                 service.AddUserTokenPolicies(context);
                 m_authorizationServiceUri = (Configuration?.ApplicationUri ?? "urn:gds") + "/AccessTokens";
                 service.ServiceUri.Value = m_authorizationServiceUri;
-                service.ServiceCertificate.Value = GetSigningCertificate()?.RawData ?? ByteString.Null;
+                using Certificate? signer = GetSigningCertificate();
+                service.ServiceCertificate.Value = signer?.RawData ?? ByteString.Null;
                 service.UserTokenPolicies.Value = Configuration?.ServerConfiguration?.UserTokenPolicies ?? default;
                 service.GetServiceDescription.OnCallAsync = OnGetServiceDescriptionAsync;
                 service.RequestAccessToken.OnCallAsync = OnRequestAccessTokenAsync;
@@ -157,11 +158,12 @@ namespace Opc.Ua.Gds.Server
         private ValueTask<GetServiceDescriptionMethodStateResult> OnGetServiceDescriptionAsync(
             ISystemContext context, MethodState method, NodeId objectId, CancellationToken ct)
         {
+            using Certificate? signer = GetSigningCertificate();
             return new ValueTask<GetServiceDescriptionMethodStateResult>(new GetServiceDescriptionMethodStateResult
             {
                 ServiceResult = ServiceResult.Good,
                 ServiceUri = m_authorizationServiceUri,
-                ServiceCertificate = GetSigningCertificate()?.RawData ?? ByteString.Null,
+                ServiceCertificate = signer?.RawData ?? ByteString.Null,
                 UserTokenPolicies = Configuration?.ServerConfiguration?.UserTokenPolicies ?? default
             });
         }
@@ -186,7 +188,7 @@ namespace Opc.Ua.Gds.Server
             {
                 throw new ServiceResultException(StatusCodes.BadIdentityTokenInvalid);
             }
-            Certificate signer = GetSigningCertificate();
+            using Certificate signer = GetSigningCertificate();
             using RSA key = signer?.GetRSAPrivateKey() ??
                 throw new ServiceResultException(StatusCodes.BadConfigurationError, "The GDS has no RSA application key to sign with.");
 
@@ -217,11 +219,14 @@ namespace Opc.Ua.Gds.Server
             });
         }
 
+        /// <summary>
+        /// A reference to the certificate the GDS signs with, or null; the caller disposes it.
+        /// </summary>
         private Certificate? GetSigningCertificate()
         {
-            CertificateEntry? entry = Configuration?.CertificateManager?.AcquireApplicationCertificateByType(
+            using CertificateEntry? entry = Configuration?.CertificateManager?.AcquireApplicationCertificateByType(
                 Opc.Ua.ObjectTypeIds.RsaSha256ApplicationCertificateType);
-            return entry?.Certificate ?? Configuration?.SecurityConfiguration?.ApplicationCertificate?.Certificate;
+            return entry?.Certificate.AddRef() ?? Configuration?.SecurityConfiguration?.ApplicationCertificate?.Certificate?.AddRef();
         }
 
         private static Certificate ParseCertificate(ByteString data)
