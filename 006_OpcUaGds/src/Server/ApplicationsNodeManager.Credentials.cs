@@ -87,7 +87,7 @@ namespace Opc.Ua.Gds.Server
             {
                 throw new ServiceResultException(StatusCodes.BadSecurityPolicyRejected);
             }
-            using Certificate certificate = ParseCertificate(publicKey);
+            using Certificate certificate = Certificate.FromRawData(publicKey.Span);
             using RSA? key = certificate.GetRSAPublicKey();
             if (key == null)
             {
@@ -125,7 +125,7 @@ namespace Opc.Ua.Gds.Server
             }
             string credentialId = "urn:" + Guid.NewGuid().ToString("N");
             byte[] secret = RandomNumberGenerator.GetBytes(32);
-            using Certificate certificate = ParseCertificate(request.PublicKey);
+            using Certificate certificate = Certificate.FromRawData(request.PublicKey.Span);
             using RSA key = certificate.GetRSAPublicKey()!;
             byte[] encrypted = key.Encrypt(secret, request.SecurityPolicyUri == SecurityPolicies.Aes256_Sha256_RsaPss
                 ? RSAEncryptionPadding.OaepSHA256
@@ -227,18 +227,6 @@ namespace Opc.Ua.Gds.Server
             using CertificateEntry? entry = Configuration?.CertificateManager?.AcquireApplicationCertificateByType(
                 Opc.Ua.ObjectTypeIds.RsaSha256ApplicationCertificateType);
             return entry?.Certificate.AddRef() ?? Configuration?.SecurityConfiguration?.ApplicationCertificate?.Certificate?.AddRef();
-        }
-
-        private static Certificate ParseCertificate(ByteString data)
-        {
-            try
-            {
-                return Certificate.FromRawData(data.ToArray() ?? []);
-            }
-            catch (CryptographicException ex)
-            {
-                throw new ServiceResultException(StatusCodes.BadCertificateInvalid, "The public key must be a DER certificate.", ex);
-            }
         }
 
         private static string Base64Url(byte[] bytes)
