@@ -1,4 +1,5 @@
 using System;
+using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Configuration;
@@ -117,12 +118,13 @@ namespace Opc.Ua.Gds.Server.Host
             {
                 await channel.CloseAsync(ct).ConfigureAwait(false);
             }
-            CertificateEntry registrar = configuration.CertificateManager!.AcquireApplicationCertificateByType(
+            using CertificateEntry registrar = configuration.CertificateManager!.AcquireApplicationCertificateByType(
                 Opc.Ua.ObjectTypeIds.RsaSha256ApplicationCertificateType) ??
                 throw new ServiceResultException(StatusCodes.BadConfigurationError, "The registrar has no RSA application certificate.");
+            // The identity signs with a copy of the certificate, so the entry is released here.
             return new DeviceRegistrarPushTarget(
                 endpoint,
-                new UserIdentity(registrar.Certificate.AsX509Certificate2()),
+                new UserIdentity(new X509Certificate2(registrar.Certificate.AsX509Certificate2())),
                 29878u, // ProvisionableDevice
                 29879u, // ProvisionableDevice/IsSingleton
                 12637u, // ServerConfiguration
