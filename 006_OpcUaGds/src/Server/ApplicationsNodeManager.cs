@@ -180,7 +180,7 @@ namespace Opc.Ua.Gds.Server
                 RequireSession,
                 RequireCertificateAuthorityAdmin,
                 m_telemetry,
-                new ImmediateTrustListCoordinator(),
+                null,
                 0,
                 kMaxTrustListSize,
                 null);

@@ -133,7 +133,7 @@ namespace Opc.Ua.Gds.Server.Onboarding
                 RequireRegistrarAdmin,
                 telemetry,
                 // The authorities have no ApplyChanges: a written list is applied at once.
-                new ImmediateTrustListCoordinator(),
+                null,
                 0,
                 1048576,
                 resolver);

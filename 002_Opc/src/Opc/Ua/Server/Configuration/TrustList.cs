@@ -39,7 +39,7 @@ namespace Opc.Ua.Server
         private readonly CertificateStoreIdentifier m_issuerStore;
         private readonly ITelemetryContext m_telemetry;
         private readonly ILogger m_logger;
-        private readonly IPushConfigurationTransactionCoordinator m_coordinator;
+        private readonly IPushConfigurationTransactionCoordinator? m_coordinator;
         private readonly ICertificateStoreResolver? m_storeResolver;
         private readonly int m_maxTrustListSize;
         private readonly Lock m_lock = new();
@@ -77,8 +77,8 @@ namespace Opc.Ua.Server
             m_writeAuthorization = (context, store, _) => { writeAccess(context, store); return default; };
             m_telemetry = telemetry;
             m_logger = telemetry.CreateLogger<TrustList>();
-            // A trust list outside a push configuration has a transaction of its own.
-            m_coordinator = coordinator ?? new PushConfigurationTransactionCoordinator(telemetry, null);
+            // A trust list outside a push configuration (no coordinator) applies a change at once.
+            m_coordinator = coordinator;
             m_storeResolver = storeResolver;
             m_maxTrustListSize = ComputeEffectiveMaxTrustListSize(maxTrustListSize, maxTrustListSizeSafetyCeiling);
 
@@ -263,7 +263,7 @@ namespace Opc.Ua.Server
         {
             await m_writeAuthorization(context, m_trustedStore, cancellationToken).ConfigureAwait(false);
             NodeId sessionId = ServerPushConfiguration.GetSessionId(context);
-            m_coordinator.RequireOwnerOrIdle(sessionId);
+            m_coordinator?.RequireOwnerOrIdle(sessionId);
             using (m_lock.EnterScope())
             {
                 if (m_handles.Count > 0)
@@ -272,7 +272,7 @@ namespace Opc.Ua.Server
                 }
             }
             uint handle = Add(context, new Handle(sessionId, true, new MemoryStream()));
-            m_coordinator.TrackTrustListWriter(true);
+            m_coordinator?.TrackTrustListWriter(true);
             return new OpenMethodStateResult { ServiceResult = ServiceResult.Good, FileHandle = handle };
         }
 
@@ -409,13 +409,27 @@ namespace Opc.Ua.Server
                 return new CloseAndUpdateMethodStateResult { ServiceResult = new ServiceResult(StatusCodes.BadCertificateInvalid, ex.Message) };
             }
 
-            m_coordinator.Stage(
-                ServerPushConfiguration.GetSessionId(context),
-                new PushConfigurationOperation(
-                    "TrustList:" + m_node.NodeId,
-                    m_node.NodeId,
-                    true,
-                    ct => WriteTrustListAsync(trustList, ct)));
+            if (m_coordinator != null)
+            {
+                m_coordinator.Stage(
+                    ServerPushConfiguration.GetSessionId(context),
+                    new PushConfigurationOperation(
+                        "TrustList:" + m_node.NodeId,
+                        m_node.NodeId,
+                        true,
+                        ct => WriteTrustListAsync(trustList, ct)));
+            }
+            else
+            {
+                try
+                {
+                    await WriteTrustListAsync(trustList, CancellationToken.None).ConfigureAwait(false);
+                }
+                catch (Exception ex) when (ex is not ServiceResultException)
+                {
+                    throw new ServiceResultException(StatusCodes.BadInternalError, ex.Message, ex);
+                }
+            }
             Audit(context, method, objectId, "CloseAndUpdate", StatusCodes.Good);
             return new CloseAndUpdateMethodStateResult { ServiceResult = ServiceResult.Good, ApplyChangesRequired = true };
         }
@@ -429,7 +443,7 @@ namespace Opc.Ua.Server
             CancellationToken cancellationToken)
         {
             await m_writeAuthorization(context, m_trustedStore, cancellationToken).ConfigureAwait(false);
-            m_coordinator.RequireOwnerOrIdle(ServerPushConfiguration.GetSessionId(context));
+            m_coordinator?.RequireOwnerOrIdle(ServerPushConfiguration.GetSessionId(context));
             if (HasOpenHandles)
             {
                 return new AddCertificateMethodStateResult { ServiceResult = StatusCodes.BadInvalidState };
@@ -484,7 +498,7 @@ namespace Opc.Ua.Server
             CancellationToken cancellationToken)
         {
             await m_writeAuthorization(context, m_trustedStore, cancellationToken).ConfigureAwait(false);
-            m_coordinator.RequireOwnerOrIdle(ServerPushConfiguration.GetSessionId(context));
+            m_coordinator?.RequireOwnerOrIdle(ServerPushConfiguration.GetSessionId(context));
             if (HasOpenHandles)
             {
                 return new RemoveCertificateMethodStateResult { ServiceResult = StatusCodes.BadInvalidState };
@@ -647,7 +661,7 @@ namespace Opc.Ua.Server
         {
             m_node.LastUpdateTime.Value = DateTimeUtc.Now;
             m_node.ClearChangeMasks(null, true);
-            m_coordinator.ReportTrustListChanged(new TrustListChangeEffect(m_node.NodeId, masks, m_trustedStore, m_issuerStore));
+            m_coordinator?.ReportTrustListChanged(new TrustListChangeEffect(m_node.NodeId, masks, m_trustedStore, m_issuerStore));
             await NotifyChangeAsync().ConfigureAwait(false);
         }
 
@@ -726,7 +740,7 @@ namespace Opc.Ua.Server
             }
             if (handle.Write)
             {
-                m_coordinator.TrackTrustListWriter(false);
+                m_coordinator?.TrackTrustListWriter(false);
             }
             handle.Stream.Dispose();
             return handle;
