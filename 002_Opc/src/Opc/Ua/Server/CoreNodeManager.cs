@@ -107,7 +107,7 @@ namespace Opc.Ua.Server
             List<Variant> outputArguments)
         {
             inputArguments[0].TryGetValue(out uint subscriptionId);
-            ISubscription? subscription = Server.SubscriptionManager.GetSubscriptions().FirstOrDefault(item => item.Id == subscriptionId);
+            ISubscription? subscription = Server.SubscriptionManager.FindSubscription(subscriptionId);
             if (subscription == null)
             {
                 return StatusCodes.BadSubscriptionIdInvalid;

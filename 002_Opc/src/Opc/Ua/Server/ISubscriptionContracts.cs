@@ -246,6 +246,9 @@ namespace Opc.Ua.Server
         /// <summary>Returns the subscriptions of all sessions.</summary>
         IList<ISubscription> GetSubscriptions();
 
+        /// <summary>Returns the subscription with the id, of any session, or null.</summary>
+        ISubscription? FindSubscription(uint subscriptionId);
+
         /// <summary>Deletes a subscription.</summary>
         ValueTask<StatusCode> DeleteSubscriptionAsync(
             OperationContext? context,

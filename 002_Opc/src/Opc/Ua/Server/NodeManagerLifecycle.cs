@@ -282,7 +282,7 @@ namespace Opc.Ua.Server
             }
 
             ISubscription? subscription = created
-                ? server.TryGetSubscriptionManager()?.GetSubscriptions().FirstOrDefault(owner => owner.Id == item.SubscriptionId)
+                ? server.TryGetSubscriptionManager()?.FindSubscription(item.SubscriptionId)
                 : null;
             if (subscription == null)
             {

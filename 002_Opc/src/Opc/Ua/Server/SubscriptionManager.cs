@@ -422,6 +422,12 @@ namespace Opc.Ua.Server
             return m_subscriptions.Values.Cast<ISubscription>().ToList();
         }
 
+        /// <inheritdoc/>
+        public ISubscription? FindSubscription(uint subscriptionId)
+        {
+            return m_subscriptions.TryGetValue(subscriptionId, out Subscription? subscription) ? subscription : null;
+        }
+
         /// <summary>
         /// Creates monitored items in a subscription through the master node manager.
         /// </summary>
