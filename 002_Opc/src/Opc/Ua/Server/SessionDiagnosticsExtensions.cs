@@ -34,10 +34,7 @@ namespace Opc.Ua.Server
         /// </summary>
         public static ServiceResult Check(ISystemContext context, ServerAuthorizationDecision decision)
         {
-            IServerAuthorizationPolicy policy = context is ServerSystemContext { Server: { } server }
-                ? ServerAuthorizationPolicy.ResolveServer(server)
-                : ServerAuthorizationPolicy.Default;
-            return policy.Authorize(context, decision);
+            return ServerAuthorizationPolicy.Resolve(context).Authorize(context, decision);
         }
     }
 }
