@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -65,20 +64,6 @@ namespace Opc.Ua.Server.RuntimeNodeSet
                 }
                 configure?.Invoke(builder);
                 return [];
-            }
-
-            public override async ValueTask CreateAddressSpaceAsync(
-                IDictionary<NodeId, IList<IReference>> externalReferences,
-                CancellationToken cancellationToken = default)
-            {
-                await base.CreateAddressSpaceAsync(externalReferences, cancellationToken).ConfigureAwait(false);
-                foreach (BaseTypeState type in GetPredefinedNodes().OfType<BaseTypeState>())
-                {
-                    if (!type.SuperTypeId.IsNull)
-                    {
-                        Server.TypeTree.AddSubtype(type.NodeId, type.SuperTypeId);
-                    }
-                }
             }
         }
     }
