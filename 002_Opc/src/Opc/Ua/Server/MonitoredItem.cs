@@ -378,12 +378,7 @@ namespace Opc.Ua.Server
                     {
                         continue;
                     }
-                    NodeId typeDefinitionId = select.TypeDefinitionId.IsNull ? ObjectTypeIds.BaseEventType : select.TypeDefinitionId;
-                    fields[ii] = target.GetAttributeValue(
-                        context,
-                        typeDefinitionId,
-                        select.BrowsePath.ToArray() ?? [],
-                        select.AttributeId == 0 ? Attributes.Value : select.AttributeId);
+                    fields[ii] = GetOperandValue(context, target, select);
                 }
 
                 events.Add(new EventFieldList { ClientHandle = ClientHandle, EventFields = fields });
@@ -393,6 +388,20 @@ namespace Opc.Ua.Server
         private FilterContext CreateFilterContext()
         {
             return new FilterContext(m_server.NamespaceUris, m_server.TypeTree, null, m_server.Telemetry);
+        }
+
+        /// <summary>
+        /// The value of the field of an event that an attribute operand names; the type
+        /// definition is BaseEventType and the attribute Value when the operand gives none.
+        /// </summary>
+        private static Variant GetOperandValue(FilterContext context, IFilterTarget target, SimpleAttributeOperand operand)
+        {
+            NodeId typeDefinitionId = operand.TypeDefinitionId.IsNull ? ObjectTypeIds.BaseEventType : operand.TypeDefinitionId;
+            return target.GetAttributeValue(
+                context,
+                typeDefinitionId,
+                operand.BrowsePath.ToArray() ?? [],
+                operand.AttributeId == 0 ? Attributes.Value : operand.AttributeId);
         }
 
         private static bool MatchesWhereClause(FilterContext context, EventFilter filter, IFilterTarget target)
@@ -418,8 +427,7 @@ namespace Opc.Ua.Server
                 }
                 if (operand.TryGetValue(out SimpleAttributeOperand attribute))
                 {
-                    NodeId typeDefinitionId = attribute.TypeDefinitionId.IsNull ? ObjectTypeIds.BaseEventType : attribute.TypeDefinitionId;
-                    return target.GetAttributeValue(context, typeDefinitionId, attribute.BrowsePath.ToArray() ?? [], attribute.AttributeId == 0 ? Attributes.Value : attribute.AttributeId);
+                    return GetOperandValue(context, target, attribute);
                 }
                 return operand.TryGetValue(out ElementOperand reference) && reference.Index > index && reference.Index < elements.Count
                     ? Evaluate(context, elements, (int)reference.Index, target)
