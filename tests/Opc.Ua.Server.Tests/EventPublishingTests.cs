@@ -63,19 +63,12 @@ namespace Opc.Ua.Server.Tests
             {
                 // An item on the Server object that keeps one event and passes AuditCreateSession only.
                 RequestHeader header = await NodeManagerLifecycleTests.OpenSessionAsync(server);
-                CreateSubscriptionResponse subscription = await server.CreateSubscriptionAsync(null, header, 50, 100, 10, 0, true, 0);
                 var filter = new EventFilter
                 {
                     SelectClauses = [new SimpleAttributeOperand { TypeDefinitionId = ObjectTypeIds.BaseEventType, BrowsePath = [new QualifiedName("EventType")], AttributeId = Attributes.Value }]
                 };
                 filter.WhereClause.Push(FilterOperator.OfType, Variant.From(ObjectTypeIds.AuditCreateSessionEventType));
-                await server.CreateMonitoredItemsAsync(null, header, subscription.SubscriptionId, TimestampsToReturn.Neither,
-                [new MonitoredItemCreateRequest
-                {
-                    ItemToMonitor = new ReadValueId { NodeId = ObjectIds.Server, AttributeId = Attributes.EventNotifier },
-                    MonitoringMode = MonitoringMode.Reporting,
-                    RequestedParameters = new MonitoringParameters { QueueSize = 1, Filter = new ExtensionObject(filter) }
-                }]);
+                await NodeManagerLifecycleTests.MonitorServerEventsAsync(server, header, filter, 0, 1);
 
                 // AuditCreateSession, then AuditActivateSession in the same publishing interval.
                 ISystemContext context = server.CurrentInstance.DefaultSystemContext;
@@ -87,19 +80,8 @@ namespace Opc.Ua.Server.Tests
                     server.CurrentInstance.ReportEvent(context, e);
                 }
 
-                var eventTypes = new List<NodeId>();
-                for (int ii = 0; ii < 20 && eventTypes.Count == 0; ii++)
-                {
-                    PublishResponse published = await server.PublishAsync(null, header, default);
-                    foreach (ExtensionObject data in published.NotificationMessage.NotificationData)
-                    {
-                        if (data.TryGetValue(out EventNotificationList list))
-                        {
-                            eventTypes.AddRange(list.Events.ToArray().Select(fields => fields.EventFields[0].TryGetValue(out NodeId eventType) ? eventType : NodeId.Null));
-                        }
-                    }
-                }
-                Assert.Equal([ObjectTypeIds.AuditCreateSessionEventType], eventTypes);
+                List<EventFieldList> events = await NodeManagerLifecycleTests.PublishEventsAsync(server, header);
+                Assert.Equal([ObjectTypeIds.AuditCreateSessionEventType], events.Select(fields => fields.EventFields[0].TryGetValue(out NodeId eventType) ? eventType : NodeId.Null));
             }
             finally
             {

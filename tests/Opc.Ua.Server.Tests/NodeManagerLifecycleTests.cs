@@ -200,7 +200,6 @@ namespace Opc.Ua.Server.Tests
             try
             {
                 RequestHeader header = await OpenSessionAsync(server);
-                CreateSubscriptionResponse subscription = await server.CreateSubscriptionAsync(null, header, 50, 100, 10, 0, true, 0);
                 var filter = new EventFilter
                 {
                     SelectClauses =
@@ -209,18 +208,7 @@ namespace Opc.Ua.Server.Tests
                         new SimpleAttributeOperand { TypeDefinitionId = ObjectTypeIds.BaseEventType, BrowsePath = [new QualifiedName("SourceName")], AttributeId = Attributes.Value }
                     ]
                 };
-                CreateMonitoredItemsResponse items = await server.CreateMonitoredItemsAsync(
-                    null,
-                    header,
-                    subscription.SubscriptionId,
-                    TimestampsToReturn.Neither,
-                    [new MonitoredItemCreateRequest
-                    {
-                        ItemToMonitor = new ReadValueId { NodeId = ObjectIds.Server, AttributeId = Attributes.EventNotifier },
-                        MonitoringMode = MonitoringMode.Reporting,
-                        RequestedParameters = new MonitoringParameters { ClientHandle = 9, QueueSize = 10, Filter = new ExtensionObject(filter) }
-                    }]);
-                Assert.True(StatusCode.IsGood(items.Results[0].StatusCode), items.Results[0].StatusCode.ToString());
+                await MonitorServerEventsAsync(server, header, filter, 9, 10);
 
                 ISystemContext context = server.CurrentInstance.DefaultSystemContext;
                 var e = new BaseEventState(null);
@@ -229,23 +217,13 @@ namespace Opc.Ua.Server.Tests
                 server.CurrentInstance.ReportEvent(context, e);
 
                 var messages = new List<string?>();
-                for (int ii = 0; ii < 20 && messages.Count == 0; ii++)
+                foreach (EventFieldList fields in await PublishEventsAsync(server, header))
                 {
-                    PublishResponse published = await server.PublishAsync(null, header, default);
-                    foreach (ExtensionObject data in published.NotificationMessage.NotificationData)
-                    {
-                        if (data.TryGetValue(out EventNotificationList list))
-                        {
-                            foreach (EventFieldList fields in list.Events)
-                            {
-                                Assert.Equal(9u, fields.ClientHandle);
-                                Assert.True(fields.EventFields[0].TryGetValue(out LocalizedText message));
-                                messages.Add(message.Text);
-                                Assert.True(fields.EventFields[1].TryGetValue(out string source));
-                                Assert.Equal("Test", source);
-                            }
-                        }
-                    }
+                    Assert.Equal(9u, fields.ClientHandle);
+                    Assert.True(fields.EventFields[0].TryGetValue(out LocalizedText message));
+                    messages.Add(message.Text);
+                    Assert.True(fields.EventFields[1].TryGetValue(out string source));
+                    Assert.Equal("Test", source);
                 }
                 Assert.Equal(["Hello"], messages);
             }
@@ -292,6 +270,46 @@ namespace Opc.Ua.Server.Tests
                 new ExtensionObject(new AnonymousIdentityToken { PolicyId = "Anonymous" }),
                 new SignatureData());
             return header;
+        }
+
+        /// <summary>
+        /// Creates a subscription with an event item on the Server object.
+        /// </summary>
+        internal static async Task MonitorServerEventsAsync(StandardServer server, RequestHeader header, EventFilter filter, uint clientHandle, uint queueSize)
+        {
+            CreateSubscriptionResponse subscription = await server.CreateSubscriptionAsync(null, header, 50, 100, 10, 0, true, 0);
+            CreateMonitoredItemsResponse items = await server.CreateMonitoredItemsAsync(
+                null,
+                header,
+                subscription.SubscriptionId,
+                TimestampsToReturn.Neither,
+                [new MonitoredItemCreateRequest
+                {
+                    ItemToMonitor = new ReadValueId { NodeId = ObjectIds.Server, AttributeId = Attributes.EventNotifier },
+                    MonitoringMode = MonitoringMode.Reporting,
+                    RequestedParameters = new MonitoringParameters { ClientHandle = clientHandle, QueueSize = queueSize, Filter = new ExtensionObject(filter) }
+                }]);
+            Assert.True(StatusCode.IsGood(items.Results[0].StatusCode), items.Results[0].StatusCode.ToString());
+        }
+
+        /// <summary>
+        /// Publishes until a message carries events, and returns their fields.
+        /// </summary>
+        internal static async Task<List<EventFieldList>> PublishEventsAsync(StandardServer server, RequestHeader header)
+        {
+            var events = new List<EventFieldList>();
+            for (int ii = 0; ii < 20 && events.Count == 0; ii++)
+            {
+                PublishResponse published = await server.PublishAsync(null, header, default);
+                foreach (ExtensionObject data in published.NotificationMessage.NotificationData)
+                {
+                    if (data.TryGetValue(out EventNotificationList list))
+                    {
+                        events.AddRange(list.Events);
+                    }
+                }
+            }
+            return events;
         }
 
         private static int ValueOf(DataValue value)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.Extensions.DependencyInjection;
@@ -92,38 +93,17 @@ namespace Opc.Ua.Server.Tests
             try
             {
                 RequestHeader header = await NodeManagerLifecycleTests.OpenSessionAsync(server);
-                CreateSubscriptionResponse subscription = await server.CreateSubscriptionAsync(null, header, 50, 100, 10, 0, true, 0);
                 var filter = new EventFilter
                 {
                     SelectClauses = [new SimpleAttributeOperand { TypeDefinitionId = ObjectTypeIds.BaseEventType, BrowsePath = [new QualifiedName("SourceName")], AttributeId = Attributes.Value }]
                 };
-                await server.CreateMonitoredItemsAsync(null, header, subscription.SubscriptionId, TimestampsToReturn.Neither,
-                    [new MonitoredItemCreateRequest
-                    {
-                        ItemToMonitor = new ReadValueId { NodeId = ObjectIds.Server, AttributeId = Attributes.EventNotifier },
-                        MonitoringMode = MonitoringMode.Reporting,
-                        RequestedParameters = new MonitoringParameters { ClientHandle = 1, QueueSize = 10, Filter = new ExtensionObject(filter) }
-                    }]);
+                await NodeManagerLifecycleTests.MonitorServerEventsAsync(server, header, filter, 1, 10);
 
                 var pump = new BaseObjectState(null) { NodeId = new NodeId("Pump", 1), BrowseName = new QualifiedName("Pump", 1) };
                 registry.Register(pump, Events, new EventPublishOptions { AlwaysOn = true });
 
-                var sources = new List<string>();
-                for (int ii = 0; ii < 20 && sources.Count == 0; ii++)
-                {
-                    PublishResponse published = await server.PublishAsync(null, header, default);
-                    foreach (ExtensionObject data in published.NotificationMessage.NotificationData)
-                    {
-                        if (data.TryGetValue(out EventNotificationList list))
-                        {
-                            foreach (EventFieldList fields in list.Events)
-                            {
-                                sources.Add(fields.EventFields[0].TryGetValue(out string source) ? source : "?");
-                            }
-                        }
-                    }
-                }
-                Assert.Equal(["Pump"], sources);
+                List<EventFieldList> events = await NodeManagerLifecycleTests.PublishEventsAsync(server, header);
+                Assert.Equal(["Pump"], events.Select(fields => fields.EventFields[0].TryGetValue(out string source) ? source : "?"));
             }
             finally
             {
