@@ -45,13 +45,13 @@ namespace Opc.Ua.Server.Tests
                     new TrustListDataType { SpecifiedLists = (uint)TrustListMasks.TrustedCertificates, TrustedCertificates = [peer.RawData] },
                     server.MessageContext);
                 ISystemContext context = manager.SystemContext;
-                uint handle = (await CallAsync(context, trustList.Open, trustList.NodeId, new Variant((byte)6)))[0].TryGetValue(out uint value) ? value : 0;
-                await CallAsync(context, trustList.Write, trustList.NodeId, new Variant(handle), new Variant((ByteString)content));
-                List<Variant> updated = await CallAsync(context, trustList.CloseAndUpdate, trustList.NodeId, new Variant(handle));
+                uint handle = (await ServerFeatureTests.CallAsync(context, trustList.Open, trustList.NodeId, new Variant((byte)6)))[0].TryGetValue(out uint value) ? value : 0;
+                await ServerFeatureTests.CallAsync(context, trustList.Write, trustList.NodeId, new Variant(handle), new Variant((ByteString)content));
+                List<Variant> updated = await ServerFeatureTests.CallAsync(context, trustList.CloseAndUpdate, trustList.NodeId, new Variant(handle));
                 Assert.True(updated[0].TryGetValue(out bool applyChangesRequired) && applyChangesRequired);
                 Assert.Equal(0, await CountAsync("server/trusted"));
 
-                await CallAsync(context, node.ApplyChanges, node.NodeId);
+                await ServerFeatureTests.CallAsync(context, node.ApplyChanges, node.NodeId);
                 Assert.Equal(1, await CountAsync("server/trusted"));
             }
             finally
@@ -86,12 +86,12 @@ namespace Opc.Ua.Server.Tests
 
                 using Certificate pushed = DefaultCertificateFactory.Instance.CreateApplicationCertificate(uri, "Managed", null, ["localhost"]);
                 NodeId groupId = node.CertificateGroups.DefaultApplicationGroup.NodeId;
-                List<Variant> updated = await CallAsync(context, node.UpdateCertificate, node.NodeId,
+                List<Variant> updated = await ServerFeatureTests.CallAsync(context, node.UpdateCertificate, node.NodeId,
                     new Variant(groupId), new Variant(s_rsaType), new Variant((ByteString)pushed.RawData),
                     Variant.From(ArrayOf<ByteString>.Empty), new Variant("PFX"), new Variant((ByteString)pushed.ExportPkcs12(null)));
                 Assert.True(updated[0].TryGetValue(out bool applyChangesRequired) && applyChangesRequired);
 
-                await CallAsync(context, node.ApplyChanges, node.NodeId);
+                await ServerFeatureTests.CallAsync(context, node.ApplyChanges, node.NodeId);
                 await holder.Binding.DrainPendingApplyChangesAsync();
 
                 using CertificateEntry? installed = target.Configuration.CertificateManager!.AcquireApplicationCertificateByType(s_rsaType);
@@ -148,15 +148,6 @@ namespace Opc.Ua.Server.Tests
             using ICertificateStore opened = new CertificateStoreIdentifier(Path.Combine(m_root, store), CertificateStoreType.Directory).OpenStore(TelemetryContext.Null)!;
             using CertificateCollection certificates = await opened.EnumerateAsync();
             return certificates.Count;
-        }
-
-        private static async Task<List<Variant>> CallAsync(ISystemContext context, MethodState method, NodeId objectId, params Variant[] inputs)
-        {
-            var errors = new List<ServiceResult>();
-            var outputs = new List<Variant>();
-            ServiceResult result = await method.CallAsync(context, objectId, inputs, errors, outputs, CancellationToken.None);
-            Assert.True(ServiceResult.IsGood(result), result?.ToString());
-            return outputs;
         }
 
         private sealed record ApplicationPushBindingHolder(ApplicationConfigurationPushBinding Binding);

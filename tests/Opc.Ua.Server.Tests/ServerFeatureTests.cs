@@ -122,7 +122,7 @@ namespace Opc.Ua.Server.Tests
             }
         }
 
-        private static async Task<List<Variant>> CallAsync(ISystemContext context, MethodState method, NodeId objectId, params Variant[] inputs)
+        internal static async Task<List<Variant>> CallAsync(ISystemContext context, MethodState method, NodeId objectId, params Variant[] inputs)
         {
             var outputs = new List<Variant>();
             ServiceResult result = await method.CallAsync(context, objectId, inputs, new List<ServiceResult>(), outputs, CancellationToken.None);
