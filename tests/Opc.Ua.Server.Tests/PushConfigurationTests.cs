@@ -65,7 +65,7 @@ namespace Opc.Ua.Server.Tests
         {
             var server = new StandardServer(TelemetryContext.Null);
             await server.StartAsync(NodeManagerLifecycleTests.CreateConfiguration());
-            ApplicationPushBindingHolder? holder = null;
+            ApplicationConfigurationPushBinding? binding = null;
             try
             {
                 const string uri = "urn:localhost:managed";
@@ -76,13 +76,13 @@ namespace Opc.Ua.Server.Tests
                 node.Create(context, new NodeId("App", owner.NamespaceIndex), new QualifiedName("App", owner.NamespaceIndex), new LocalizedText("App"), true);
                 node.AddApplicationUri(context);
                 node.ApplicationUri.Value = uri;
-                holder = new ApplicationPushBindingHolder(new ApplicationConfigurationPushBinding(
+                binding = new ApplicationConfigurationPushBinding(
                     server.CurrentInstance,
                     NodeManagerLifecycleTests.CreateConfiguration(),
                     context,
                     node,
                     target,
-                    new AllowAll()));
+                    new AllowAll());
 
                 using Certificate pushed = DefaultCertificateFactory.Instance.CreateApplicationCertificate(uri, "Managed", null, ["localhost"]);
                 NodeId groupId = node.CertificateGroups.DefaultApplicationGroup.NodeId;
@@ -92,7 +92,7 @@ namespace Opc.Ua.Server.Tests
                 Assert.True(updated[0].TryGetValue(out bool applyChangesRequired) && applyChangesRequired);
 
                 await ServerFeatureTests.CallAsync(context, node.ApplyChanges, node.NodeId);
-                await holder.Binding.DrainPendingApplyChangesAsync();
+                await binding.DrainPendingApplyChangesAsync();
 
                 using CertificateEntry? installed = target.Configuration.CertificateManager!.AcquireApplicationCertificateByType(s_rsaType);
                 Assert.Equal(pushed.Thumbprint, installed!.Certificate.Thumbprint);
@@ -102,9 +102,9 @@ namespace Opc.Ua.Server.Tests
             }
             finally
             {
-                if (holder != null)
+                if (binding != null)
                 {
-                    await holder.Binding.DisposeAsync();
+                    await binding.DisposeAsync();
                 }
                 await server.StopAsync();
             }
@@ -149,8 +149,6 @@ namespace Opc.Ua.Server.Tests
             using CertificateCollection certificates = await opened.EnumerateAsync();
             return certificates.Count;
         }
-
-        private sealed record ApplicationPushBindingHolder(ApplicationConfigurationPushBinding Binding);
 
         private sealed class AllowAll : IPushConfigurationAuthorization
         {
