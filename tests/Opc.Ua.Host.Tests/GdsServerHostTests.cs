@@ -26,27 +26,17 @@ namespace Opc.Ua.Host.Tests
         [Fact]
         public async Task SecuredSessionReadsTheServerStatusAndCallsTheDirectoryOfTheHostedServer()
         {
-            using IHost host = await StartAsync();
-            try
+            await WithSessionAsync(async (_, session) =>
             {
-                ISession session = await ConnectAsync(host, MessageSecurityMode.SignAndEncrypt, SecurityPolicies.Basic256Sha256);
-                await using (session)
-                {
-                    DataValue value = await session.ReadValueAsync(VariableIds.Server_ServerStatus);
-                    Assert.True(value.WrappedValue.TryGetStructure(out ServerStatusDataType status));
-                    Assert.Equal(ServerState.Running, status.State);
+                DataValue value = await session.ReadValueAsync(VariableIds.Server_ServerStatus);
+                Assert.True(value.WrappedValue.TryGetStructure(out ServerStatusDataType status));
+                Assert.Equal(ServerState.Running, status.State);
 
-                    // The GDS Directory answers the call addressed through its type's method.
-                    var directory = new Opc.Ua.Gds.DirectoryTypeClient(
-                        session, ExpandedNodeId.ToNodeId(Opc.Ua.Gds.ObjectIds.Directory, session.NamespaceUris), TelemetryContext.Null);
-                    Assert.Empty(await directory.FindApplicationsAsync("urn:localhost:nothing-registered"));
-                    await session.CloseAsync(5000, true);
-                }
-            }
-            finally
-            {
-                await host.StopAsync();
-            }
+                // The GDS Directory answers the call addressed through its type's method.
+                var directory = new Opc.Ua.Gds.DirectoryTypeClient(
+                    session, ExpandedNodeId.ToNodeId(Opc.Ua.Gds.ObjectIds.Directory, session.NamespaceUris), TelemetryContext.Null);
+                Assert.Empty(await directory.FindApplicationsAsync("urn:localhost:nothing-registered"));
+            });
         }
 
         [Fact]
