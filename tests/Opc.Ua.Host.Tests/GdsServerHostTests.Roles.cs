@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading.Tasks;
@@ -16,31 +15,14 @@ namespace Opc.Ua.Host.Tests
             // The program's settings offer certificate users and map the subject CN=Admin to the
             // GDS DiscoveryAdmin role; the admin's certificate is in the server's user trust list.
             using X509Certificate2 admin = CreateUserCertificate("CN=Admin");
-            WriteCertificate(Path.Combine("server", "user", "trusted"), admin);
-            using IHost host = await StartAsync(
-                "--Gds:UserTokenPolicies:0:TokenType=Anonymous",
-                "--Gds:UserTokenPolicies:1:TokenType=Certificate",
-                "--Gds:Roles:0:Name=DiscoveryAdmin",
-                "--Gds:Roles:0:NamespaceUri=" + Opc.Ua.Gds.Namespaces.OpcUaGds,
-                "--Gds:Roles:0:Identities:0:CriteriaType=X509Subject",
-                "--Gds:Roles:0:Identities:0:Criteria=CN=Admin");
+            using IHost host = await StartWithAdminAsync(admin, "DiscoveryAdmin");
             try
             {
                 ISession session = await ConnectAsync(host, MessageSecurityMode.SignAndEncrypt, SecurityPolicies.Basic256Sha256, new UserIdentity(admin));
                 await using (session)
                 {
                     // Registering another application is open to the DiscoveryAdmin role only.
-                    var directory = new Opc.Ua.Gds.DirectoryTypeClient(
-                        session, ExpandedNodeId.ToNodeId(Opc.Ua.Gds.ObjectIds.Directory, session.NamespaceUris), TelemetryContext.Null);
-                    NodeId id = await directory.RegisterApplicationAsync(new Opc.Ua.Gds.ApplicationRecordDataType
-                    {
-                        ApplicationUri = "urn:localhost:registered-by-admin",
-                        ApplicationType = ApplicationType.Server,
-                        ApplicationNames = [new LocalizedText("Registered")],
-                        ProductUri = "urn:localhost:product",
-                        DiscoveryUrls = ["opc.tcp://localhost:4840"]
-                    });
-                    Assert.False(id.IsNull);
+                    await RegisterAsync(session, "urn:localhost:registered-by-admin");
                     await session.CloseAsync(5000, true);
                 }
 
