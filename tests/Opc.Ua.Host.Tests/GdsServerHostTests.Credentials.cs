@@ -18,7 +18,7 @@ namespace Opc.Ua.Host.Tests
         public async Task KeyCredentialServiceIssuesAndRevokesForItsAdminAndRefusesAnAnonymousCaller()
         {
             using X509Certificate2 admin = CreateUserCertificate("CN=Admin");
-            using IHost host = await StartWithAdminAsync(admin, "KeyCredentialAdmin", "DiscoveryAdmin");
+            using IHost host = await StartWithAdminAsync(admin, Opc.Ua.Gds.Namespaces.OpcUaGds, "KeyCredentialAdmin", "DiscoveryAdmin");
             try
             {
                 ISession session = await ConnectAsync(host, MessageSecurityMode.SignAndEncrypt, SecurityPolicies.Basic256Sha256, new UserIdentity(admin));
@@ -62,7 +62,7 @@ namespace Opc.Ua.Host.Tests
         public async Task AuthorizationServiceDescribesItselfToAnyoneAndSignsAccessTokensForAuthenticatedUsersOnly()
         {
             using X509Certificate2 admin = CreateUserCertificate("CN=Admin");
-            using IHost host = await StartWithAdminAsync(admin);
+            using IHost host = await StartWithAdminAsync(admin, Opc.Ua.Gds.Namespaces.OpcUaGds);
             try
             {
                 ISession session = await ConnectAsync(host, MessageSecurityMode.SignAndEncrypt, SecurityPolicies.Basic256Sha256, new UserIdentity(admin));
@@ -103,7 +103,7 @@ namespace Opc.Ua.Host.Tests
         public async Task ClientExamplePrintsTheRecordOfTheRegisteredServer()
         {
             using X509Certificate2 admin = CreateUserCertificate("CN=Admin");
-            using IHost host = await StartWithAdminAsync(admin, "DiscoveryAdmin");
+            using IHost host = await StartWithAdminAsync(admin, Opc.Ua.Gds.Namespaces.OpcUaGds, "DiscoveryAdmin");
             TextWriter console = Console.Out;
             try
             {
@@ -130,9 +130,10 @@ namespace Opc.Ua.Host.Tests
         }
 
         /// <summary>
-        /// Starts the host with certificate users, CN=Admin trusted and granted the GDS roles.
+        /// Starts the host with certificate users, CN=Admin trusted and granted the roles of the
+        /// namespace.
         /// </summary>
-        private Task<IHost> StartWithAdminAsync(X509Certificate2 admin, params string[] roles)
+        private Task<IHost> StartWithAdminAsync(X509Certificate2 admin, string namespaceUri, params string[] roles)
         {
             WriteCertificate(Path.Combine("server", "user", "trusted"), admin);
             string[] settings = ["--Gds:UserTokenPolicies:0:TokenType=Anonymous", "--Gds:UserTokenPolicies:1:TokenType=Certificate"];
@@ -140,7 +141,7 @@ namespace Opc.Ua.Host.Tests
             {
                 settings = [.. settings,
                     $"--Gds:Roles:{ii}:Name={roles[ii]}",
-                    $"--Gds:Roles:{ii}:NamespaceUri={Opc.Ua.Gds.Namespaces.OpcUaGds}",
+                    $"--Gds:Roles:{ii}:NamespaceUri={namespaceUri}",
                     $"--Gds:Roles:{ii}:Identities:0:CriteriaType=X509Subject",
                     $"--Gds:Roles:{ii}:Identities:0:Criteria=CN=Admin"];
             }

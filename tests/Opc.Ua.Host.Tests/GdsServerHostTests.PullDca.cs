@@ -96,14 +96,7 @@ namespace Opc.Ua.Host.Tests
         {
             WriteCertificate(Path.Combine("tickets", "trusted"), manufacturer);
             WriteCertificate(Path.Combine("server", "issuer"), manufacturer);
-            WriteCertificate(Path.Combine("server", "user", "trusted"), admin);
-            return StartAsync(
-                "--Gds:UserTokenPolicies:0:TokenType=Anonymous",
-                "--Gds:UserTokenPolicies:1:TokenType=Certificate",
-                "--Gds:Roles:0:Name=RegistrarAdmin",
-                "--Gds:Roles:0:NamespaceUri=http://opcfoundation.org/UA/Onboarding/",
-                "--Gds:Roles:0:Identities:0:CriteriaType=X509Subject",
-                "--Gds:Roles:0:Identities:0:Criteria=CN=Admin");
+            return StartWithAdminAsync(admin, "http://opcfoundation.org/UA/Onboarding/", "RegistrarAdmin");
         }
 
         /// <summary>

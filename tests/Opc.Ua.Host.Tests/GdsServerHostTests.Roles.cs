@@ -15,7 +15,7 @@ namespace Opc.Ua.Host.Tests
             // The program's settings offer certificate users and map the subject CN=Admin to the
             // GDS DiscoveryAdmin role; the admin's certificate is in the server's user trust list.
             using X509Certificate2 admin = CreateUserCertificate("CN=Admin");
-            using IHost host = await StartWithAdminAsync(admin, "DiscoveryAdmin");
+            using IHost host = await StartWithAdminAsync(admin, Opc.Ua.Gds.Namespaces.OpcUaGds, "DiscoveryAdmin");
             try
             {
                 ISession session = await ConnectAsync(host, MessageSecurityMode.SignAndEncrypt, SecurityPolicies.Basic256Sha256, new UserIdentity(admin));

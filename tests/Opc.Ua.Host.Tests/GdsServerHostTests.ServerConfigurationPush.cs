@@ -22,14 +22,7 @@ namespace Opc.Ua.Host.Tests
         public async Task SecurityAdminPushesACertificateNewChannelsPresentAndATrustList()
         {
             using X509Certificate2 admin = CreateUserCertificate("CN=Admin");
-            WriteCertificate(Path.Combine("server", "user", "trusted"), admin);
-            using IHost host = await StartAsync(
-                "--Gds:UserTokenPolicies:0:TokenType=Anonymous",
-                "--Gds:UserTokenPolicies:1:TokenType=Certificate",
-                "--Gds:Roles:0:Name=SecurityAdmin",
-                "--Gds:Roles:0:NamespaceUri=" + Namespaces.OpcUa,
-                "--Gds:Roles:0:Identities:0:CriteriaType=X509Subject",
-                "--Gds:Roles:0:Identities:0:Criteria=CN=Admin");
+            using IHost host = await StartWithAdminAsync(admin, Namespaces.OpcUa, "SecurityAdmin");
             try
             {
                 ISession session = await ConnectAsync(host, MessageSecurityMode.SignAndEncrypt, SecurityPolicies.Basic256Sha256, new UserIdentity(admin));
