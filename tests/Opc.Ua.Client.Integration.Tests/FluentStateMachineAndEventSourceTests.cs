@@ -47,9 +47,6 @@ namespace Opc.Ua.Client.Integration.Tests
             var factory = new Factory();
             await using InProcessServer server = await InProcessServer.StartAsync(builder => builder.AddNodeManager(factory));
             await using Session session = await server.ConnectAsync();
-            var subscription = new Subscription { PublishingInterval = 100, KeepAliveCount = 2 };
-            session.AddSubscription(subscription);
-            await subscription.CreateAsync();
             var sources = new List<string>();
             var item = new MonitoredItem
             {
@@ -62,9 +59,7 @@ namespace Opc.Ua.Client.Integration.Tests
                 }
             };
             item.Notification += (_, e) => { lock (sources) { sources.Add(e.Event!.Value.Fields[0].TryGetValue(out string name) ? name : "?"); } };
-            subscription.AddItem(item);
-            await subscription.ApplyChangesAsync();
-            Assert.True(item.Created, item.Error.ToString());
+            await InProcessServer.SubscribeAsync(session, item);
 
             FluentNodeManager manager = factory.Manager!;
             IAsyncDisposable lifetime = manager.Pump.StartPublishing(manager.Server, manager.EventsAsync);

@@ -88,6 +88,20 @@ namespace Opc.Ua.Client.Integration.Tests
         }
 
         /// <summary>
+        /// Creates a subscription of the session that publishes every 100 ms, with the item.
+        /// </summary>
+        public static async Task<Subscription> SubscribeAsync(Session session, MonitoredItem item)
+        {
+            var subscription = new Subscription { PublishingInterval = 100, KeepAliveCount = 2 };
+            session.AddSubscription(subscription);
+            await subscription.CreateAsync();
+            subscription.AddItem(item);
+            await subscription.ApplyChangesAsync();
+            Assert.True(item.Created, item.Error.ToString());
+            return subscription;
+        }
+
+        /// <summary>
         /// Waits up to five seconds for a condition.
         /// </summary>
         public static async Task WaitForAsync(Func<bool> condition)

@@ -85,9 +85,6 @@ namespace Opc.Ua.Client.Integration.Tests
         {
             await using InProcessServer server = await InProcessServer.StartAsync();
             await using Session session = await server.ConnectAsync();
-            var subscription = new Subscription { PublishingInterval = 100, KeepAliveCount = 2 };
-            session.AddSubscription(subscription);
-            await subscription.CreateAsync();
             var filter = new EventFilter
             {
                 SelectClauses = [new SimpleAttributeOperand { TypeDefinitionId = ObjectTypeIds.BaseEventType, BrowsePath = [new QualifiedName(BrowseNames.EventType)], AttributeId = Attributes.Value }],
@@ -99,9 +96,7 @@ namespace Opc.Ua.Client.Integration.Tests
             var item = new MonitoredItem { StartNodeId = ObjectIds.Server, AttributeId = Attributes.EventNotifier, Filter = filter, QueueSize = 10 };
             var types = new List<Variant>();
             item.Notification += (_, e) => { lock (types) { types.Add(e.Event!.Value.Fields[0]); } };
-            subscription.AddItem(item);
-            await subscription.ApplyChangesAsync();
-            Assert.True(item.Created, item.Error.ToString());
+            await InProcessServer.SubscribeAsync(session, item);
 
             Opc.Ua.Server.IServerInternal internals = server.Server.CurrentInstance;
             void Report(BaseEventState reported, NodeId eventType)

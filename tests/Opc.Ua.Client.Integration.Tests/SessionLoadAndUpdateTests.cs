@@ -19,11 +19,8 @@ namespace Opc.Ua.Client.Integration.Tests
         {
             await using InProcessServer server = await InProcessServer.StartAsync();
             await using Session first = await server.ConnectAsync();
-            var subscription = new Subscription { PublishingInterval = 100, KeepAliveCount = 2 };
-            first.AddSubscription(subscription);
-            await subscription.CreateAsync();
-            subscription.AddItem(new MonitoredItem { StartNodeId = VariableIds.Server_ServerStatus_State, AttributeId = Attributes.Value });
-            await subscription.ApplyChangesAsync();
+            Subscription subscription = await InProcessServer.SubscribeAsync(
+                first, new MonitoredItem { StartNodeId = VariableIds.Server_ServerStatus_State, AttributeId = Attributes.Value });
 
             using var saved = new MemoryStream();
             SessionConfiguration configuration = first.SaveSessionConfiguration(saved);

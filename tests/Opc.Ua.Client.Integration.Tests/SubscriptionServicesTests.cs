@@ -100,16 +100,10 @@ namespace Opc.Ua.Client.Integration.Tests
 
         private static async Task<(Subscription, MonitoredItem, List<object>)> CreateEventItemAsync(Session session)
         {
-            var subscription = new Subscription { PublishingInterval = 100, KeepAliveCount = 2 };
-            session.AddSubscription(subscription);
-            await subscription.CreateAsync();
             var item = new MonitoredItem { StartNodeId = ObjectIds.Server, AttributeId = Attributes.EventNotifier, Filter = MessageFilter() };
             var events = new List<object>();
             item.Notification += (_, e) => { lock (events) { events.Add(e); } };
-            subscription.AddItem(item);
-            await subscription.ApplyChangesAsync();
-            Assert.True(item.Created, item.Error.ToString());
-            return (subscription, item, events);
+            return (await InProcessServer.SubscribeAsync(session, item), item, events);
         }
 
         private static async Task<uint> CreateRawEventSubscriptionAsync(Session session)

@@ -16,9 +16,6 @@ namespace Opc.Ua.Client.Integration.Tests
             await using Session session = await server.ConnectAsync();
             var observer = new Observer();
             session.SetAcknowledgementPolicy(AcknowledgementMode.AfterConfirmation, null, observer);
-            var subscription = new Subscription { PublishingInterval = 100, KeepAliveCount = 2 };
-            session.AddSubscription(subscription);
-            await subscription.CreateAsync();
             var events = new List<EventNotification>();
             var item = new MonitoredItem
             {
@@ -30,9 +27,7 @@ namespace Opc.Ua.Client.Integration.Tests
                 }
             };
             item.Notification += (_, e) => { lock (events) { events.Add(e.Event!.Value); } };
-            subscription.AddItem(item);
-            await subscription.ApplyChangesAsync();
-            Assert.True(item.Created, item.Error.ToString());
+            Subscription subscription = await InProcessServer.SubscribeAsync(session, item);
 
             Opc.Ua.Server.IServerInternal internals = server.Server.CurrentInstance;
             var reported = new BaseEventState(null);
