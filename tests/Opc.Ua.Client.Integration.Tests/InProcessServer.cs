@@ -102,6 +102,17 @@ namespace Opc.Ua.Client.Integration.Tests
         }
 
         /// <summary>
+        /// Reports a base event with the message Pumped from the server.
+        /// </summary>
+        public void ReportEvent()
+        {
+            IServerInternal internals = Server.CurrentInstance;
+            var reported = new BaseEventState(null);
+            reported.Initialize(internals.DefaultSystemContext, null, EventSeverity.Medium, new LocalizedText("Pumped"));
+            internals.ReportEvent(internals.DefaultSystemContext, reported);
+        }
+
+        /// <summary>
         /// Waits up to five seconds for a condition.
         /// </summary>
         public static async Task WaitForAsync(Func<bool> condition)

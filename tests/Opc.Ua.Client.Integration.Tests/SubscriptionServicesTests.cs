@@ -17,7 +17,7 @@ namespace Opc.Ua.Client.Integration.Tests
             (Subscription subscription, _, List<object> events) = await CreateEventItemAsync(session);
 
             await subscription.SetPublishingModeAsync(false);
-            Report(server);
+            server.ReportEvent();
             await Task.Delay(400);
             Assert.Empty(events);
             await subscription.SetPublishingModeAsync(true);
@@ -39,7 +39,7 @@ namespace Opc.Ua.Client.Integration.Tests
             item.MonitoringMode = MonitoringMode.Disabled;
             await subscription.ApplyChangesAsync();
             Assert.Equal(MonitoringMode.Disabled, item.CurrentMonitoringMode);
-            Report(server);
+            server.ReportEvent();
             await Task.Delay(400);
             Assert.Empty(events);
         }
@@ -54,7 +54,7 @@ namespace Opc.Ua.Client.Integration.Tests
 
             TransferSubscriptionsResponse transfer = await second.TransferSubscriptionsAsync(null, [subscriptionId], false);
             Assert.Equal(StatusCodes.Good, transfer.Results[0].StatusCode);
-            Report(server);
+            server.ReportEvent();
             PublishResponse published = await PublishEventAsync(second);
             Assert.Equal(subscriptionId, published.SubscriptionId);
             ServiceResultException e = await Assert.ThrowsAsync<ServiceResultException>(() => first.PublishAsync(null, default).AsTask());
@@ -67,7 +67,7 @@ namespace Opc.Ua.Client.Integration.Tests
             await using InProcessServer server = await InProcessServer.StartAsync();
             await using Session session = await server.ConnectAsync();
             uint subscriptionId = await CreateRawEventSubscriptionAsync(session);
-            Report(server);
+            server.ReportEvent();
             uint sequenceNumber = (await PublishEventAsync(session)).NotificationMessage.SequenceNumber;
             RepublishResponse retained = await session.RepublishAsync(null, subscriptionId, sequenceNumber);
             Assert.Equal(sequenceNumber, retained.NotificationMessage.SequenceNumber);
@@ -133,14 +133,6 @@ namespace Opc.Ua.Client.Integration.Tests
                     return response;
                 }
             }
-        }
-
-        private static void Report(InProcessServer server)
-        {
-            Opc.Ua.Server.IServerInternal internals = server.Server.CurrentInstance;
-            var reported = new BaseEventState(null);
-            reported.Initialize(internals.DefaultSystemContext, null, EventSeverity.Medium, new LocalizedText("Pumped"));
-            internals.ReportEvent(internals.DefaultSystemContext, reported);
         }
     }
 }

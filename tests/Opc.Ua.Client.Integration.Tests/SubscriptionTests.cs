@@ -29,10 +29,7 @@ namespace Opc.Ua.Client.Integration.Tests
             item.Notification += (_, e) => { lock (events) { events.Add(e.Event!.Value); } };
             Subscription subscription = await InProcessServer.SubscribeAsync(session, item);
 
-            Opc.Ua.Server.IServerInternal internals = server.Server.CurrentInstance;
-            var reported = new BaseEventState(null);
-            reported.Initialize(internals.DefaultSystemContext, null, EventSeverity.Medium, new LocalizedText("Pumped"));
-            internals.ReportEvent(internals.DefaultSystemContext, reported);
+            server.ReportEvent();
 
             await InProcessServer.WaitForAsync(() => events.Count == 1);
             Assert.True(events[0].Fields[0].TryGetValue(out LocalizedText message));
