@@ -410,15 +410,7 @@ namespace Opc.Ua.Server.Tests
                         {
                             return new ServiceResult(StatusCodes.BadInvalidArgument);
                         }
-                        var result = new Variant(number * 2 + generation - 1);
-                        if (outputs.Count > 0)
-                        {
-                            outputs[0] = result;
-                        }
-                        else
-                        {
-                            outputs.Add(result);
-                        }
+                        outputs[0] = new Variant(number * 2);
                         return ServiceResult.Good;
                     }
                 };
