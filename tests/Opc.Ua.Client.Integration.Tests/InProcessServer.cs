@@ -88,6 +88,31 @@ namespace Opc.Ua.Client.Integration.Tests
         }
 
         /// <summary>
+        /// Creates a subscription of the session that publishes every 100 ms, with the item.
+        /// </summary>
+        public static async Task<Subscription> SubscribeAsync(Session session, MonitoredItem item)
+        {
+            var subscription = new Subscription { PublishingInterval = 100, KeepAliveCount = 2 };
+            session.AddSubscription(subscription);
+            await subscription.CreateAsync();
+            subscription.AddItem(item);
+            await subscription.ApplyChangesAsync();
+            Assert.True(item.Created, item.Error.ToString());
+            return subscription;
+        }
+
+        /// <summary>
+        /// Reports a base event with the message Pumped from the server.
+        /// </summary>
+        public void ReportEvent()
+        {
+            IServerInternal internals = Server.CurrentInstance;
+            var reported = new BaseEventState(null);
+            reported.Initialize(internals.DefaultSystemContext, null, EventSeverity.Medium, new LocalizedText("Pumped"));
+            internals.ReportEvent(internals.DefaultSystemContext, reported);
+        }
+
+        /// <summary>
         /// Waits up to five seconds for a condition.
         /// </summary>
         public static async Task WaitForAsync(Func<bool> condition)
