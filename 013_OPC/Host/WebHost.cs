@@ -57,9 +57,11 @@ namespace OPC.Host
 			}) { IsBackground = true }.Start();
 		}
 
+		/// <summary>Stops taking requests and unloads the application's domain, so a stopped host no longer follows the folder's changes.</summary>
 		public void Stop()
 		{
 			listener.Close();
+			HttpRuntime.UnloadAppDomain();
 		}
 	}
 }
