@@ -1785,7 +1785,7 @@ namespace Opc.Ua.Gds.Client
                         item.Application.ApplicationUri,
                         UriKind.Absolute,
                         out _) ||
-                    (item.ProtocolUri?.Length != 0 &&
+                    (!string.IsNullOrEmpty(item.ProtocolUri) &&
                      !Uri.TryCreate(
                          item.ProtocolUri,
                          UriKind.Absolute,
