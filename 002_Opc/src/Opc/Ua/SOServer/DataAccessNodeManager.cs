@@ -66,7 +66,7 @@ namespace OPC.UA.SOServer
                     // identifier and only a numeric NodeId holds a uint.
                     if ((uint)typeDefinitionId.Identifier == 4)
                     {
-                        using (NetworkState networkType = new NetworkState(node.Parent))
+                        NetworkState networkType = new NetworkState(node.Parent);
                         {
                             networkType.Create(context, node);
                             if (node.Parent != null)
@@ -208,7 +208,7 @@ namespace OPC.UA.SOServer
         /// <returns>The state object created.</returns>
         public PropertyState CreatePropertyState(string propertyName, string nodeIdBrowsename, NodeId dataType, BaseObjectState objectstate, string access)
         {
-            PropertyState property = objectstate.AddProperty<string>(propertyName, DataTypeIds.String, ValueRanks.Any);
+            PropertyState property = objectstate.AddProperty<string>(propertyName, dataType, ValueRanks.Any);
             // The browse name and NodeId given by AddProperty are replaced, with the namespace
             // index taken from the owning object.
             property.BrowseName = new QualifiedName(nodeIdBrowsename, objectstate.NodeId.NamespaceIndex);
@@ -280,6 +280,11 @@ namespace OPC.UA.SOServer
                 if (nodeToRead.ContinuationPoint != null)
                 {
                     request = LoadContinuationPoint(context as ServerSystemContext, nodeToRead.ContinuationPoint);
+
+                    if (request == null)
+                    {
+                        return new ServiceResult(StatusCodes.BadContinuationPointInvalid);
+                    }
                 }
 
                 // create a request.
@@ -337,8 +342,9 @@ namespace OPC.UA.SOServer
 
                 result.HistoryData = new ExtensionObject(data);
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                return new ServiceResult(e);
             }
 
             return ServiceResult.Good;
@@ -475,8 +481,9 @@ namespace OPC.UA.SOServer
 
                 result.HistoryData = new ExtensionObject(data);
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                return new ServiceResult(e);
             }
 
             return ServiceResult.Good;
@@ -711,11 +718,11 @@ namespace OPC.UA.SOServer
                     }
 
                     // check for first row that is outside the specified time range.
-                    if (details.EndTime != DateTime.MinValue && sourceTimestamp >= details.EndTime)
+                    if (details.EndTime != DateTime.MinValue && (sourceTimestamp >= details.EndTime || (isReverseOrder && details.StartTime != DateTime.MinValue && sourceTimestamp <= details.EndTime)))
                     {
-                        // The outer test already requires the timestamp to be at or past EndTime,
-                        // so in reverse order only a row exactly at EndTime ends the scan and
-                        // becomes the upper bound.
+                        // In reverse order with both times given, a row at or before EndTime ends
+                        // the scan and becomes the upper bound; without a StartTime only a row
+                        // exactly at EndTime does.
                         if (isReverseOrder)
                         {
                             if (sourceTimestamp <= details.EndTime)
