@@ -90,7 +90,7 @@ namespace OPC.UA.SOServer
 
             try
             {
-                File.WriteAllBytes(filePath, x509.Export(X509ContentType.Cert));
+                File.WriteAllBytes(Path.Combine(filePath, x509.Thumbprint + ".der"), x509.Export(X509ContentType.Cert));
             }
             catch (Exception)
             {
