@@ -225,7 +225,7 @@ namespace OPC.UA.SOServer
 		protected override NodeStateCollection LoadPredefinedNodes(ISystemContext context)
 		{
 			var predefinedNodes = new NodeStateCollection();
-			using (var stream = new FileStream(GetAbsoultePath("SOServer/Model/WELBENEX.OpcUa.Server.PredefinedNodes.xml"), FileMode.Open))
+			using (var stream = new FileStream(GetAbsoultePath("SOServer/Model/WELBENEX.OpcUa.Server.PredefinedNodes.xml"), FileMode.Open, FileAccess.Read))
 			{
 				predefinedNodes.LoadFromXml(context, stream, true);
 				stream.Close();
