@@ -190,8 +190,8 @@ namespace OPC.UA.SOServer
                 {
                     foreach (Process p1 in p)
                     {
-                        p1.Dispose();
                         p1.Kill();
+                        p1.Dispose();
                     }
                 }
             }
@@ -435,11 +435,7 @@ namespace OPC.UA.SOServer
                             bool isValidPriciple = false;
                             
                             
-                            if (userNameToken.UserName == "admin" && userNameToken.DecryptedPassword == "<ADMIN_PASSWORD>")
-                            {
-                                isValidPriciple = true;
-                            }
-                            else if(ValidateUserPriciple(userNameToken.UserName,userNameToken.DecryptedPassword))
+                            if(ValidateUserPriciple(userNameToken.UserName,userNameToken.DecryptedPassword))
                             {
                                 isValidPriciple = true;
                             }
