@@ -21,7 +21,7 @@ namespace Opc.Ua.Server
 			Initialize(
 				new NodeId(2069, GetNamespaceIndex(Opc.Ua.Namespaces.OpcUa)),
 				new QualifiedName(Opc.Ua.BrowseNames.AuditSessionEventType, GetNamespaceIndex(Opc.Ua.Namespaces.OpcUa)),
-				new NodeId(2052, GetNamespaceIndex(Opc.Ua.Namespaces.OpcUa)));
+				new NodeId(Opc.Ua.ObjectTypes.AuditSecurityEventType, GetNamespaceIndex(Opc.Ua.Namespaces.OpcUa)));
 
 			server.TypeSources.SetTypeSource(NodeId, this);
 		}
