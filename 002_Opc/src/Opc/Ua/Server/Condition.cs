@@ -421,7 +421,7 @@ namespace Opc.Ua.Server
 
                 // A comment on the current event goes to the live comment; one on an older event
                 // goes to CommentPrevious.
-                if (Utils.IsEqual(e.EventId, EventId))
+                if (Utils.IsEqual(e.EventId.Value, EventId.Value))
                 {
                     State.Comment.AddComment(context, comment);
                     return Opc.Ua.ServiceResult.Good;
