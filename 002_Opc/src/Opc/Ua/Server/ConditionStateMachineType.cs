@@ -65,6 +65,8 @@ namespace Opc.Ua.Server
 				// The constructor registers the new instance before Initialize copies this
 				// instance's state and children into it.
 				ConditionStateMachineType clone = new ConditionStateMachineType(Server);
+				// Keep this instance registered as the type source for its id.
+				Server.TypeSources.SetTypeSource(this.NodeId, this);
 				// Initialize clones every non-null child of this instance, so the copy does not
 				// share child objects with the original.
 				clone.Initialize(this);
