@@ -302,16 +302,28 @@ namespace Opc.Ua.Server
             {
                 Func<ValueTask>? action;
                 NodeManagerGeneration[] generations;
+                TaskCompletionSource? running = null;
                 lock (m_lock)
                 {
                     // Action and generations are read, and Executing is set, under one lock. This
-                    // keeps Supersede from clearing the step between the read and the run.
-                    action = operation.Action;
+                    // keeps Supersede from clearing the step between the read and the run. A step
+                    // that is already running is not run again; this caller waits for that run.
+                    if (operation.Executing)
+                    {
+                        running = operation.Running;
+                        action = null;
+                    }
+                    else
+                    {
+                        action = operation.Action;
+                        operation.Executing = action is not null;
+                        operation.Running = running = action is null ? null : new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
+                    }
                     generations = operation.Generations;
-                    operation.Executing = action is not null;
                 }
                 if (action is null)
                 {
+                    await (running?.Task ?? Task.CompletedTask).ConfigureAwait(false);
                     return;
                 }
 
@@ -386,6 +398,7 @@ namespace Opc.Ua.Server
                         // Every path, including the early returns, republishes the issues.
                         UpdateIssues();
                     }
+                    running!.TrySetResult();
                 }
             }
 
@@ -472,6 +485,7 @@ namespace Opc.Ua.Server
                 internal Exception? CurrentFailure { get; set; }
                 internal bool Superseded { get; set; }
                 internal bool Executing { get; set; }
+                internal TaskCompletionSource? Running { get; set; }
                 internal bool RequireOriginalView { get; }
             }
 
