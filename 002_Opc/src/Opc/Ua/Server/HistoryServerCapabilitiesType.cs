@@ -26,10 +26,12 @@ namespace Opc.Ua.Server
                 /* baseTypeId       */ new NodeId((uint)Opc.Ua.ObjectTypes.BaseObjectType, GetNamespaceIndex(Namespaces.OpcUa)));
             
             // The constructor registers this instance in the server's type sources under its
-            // NodeId. Every construction, including the one inside Clone, passes through here, so
-            // the most recently built instance is the one a later lookup for this NodeId will
-            // find.
-            server.TypeSources.SetTypeSource(this.NodeId,  this);
+            // NodeId only when no instance of this type is registered yet, so a clone built
+            // through here leaves the shared registered instance in place.
+            if (server.TypeSources.FindTypeSource(this.NodeId) as HistoryServerCapabilitiesType == null)
+            {
+                server.TypeSources.SetTypeSource(this.NodeId,  this);
+            }
         }
         
         /// <summary>
@@ -70,7 +72,7 @@ namespace Opc.Ua.Server
         {
             lock (DataLock)
             {
-                // The clone is built through the normal constructor, so it gets its own
+                // The clone is built through the normal constructor, which keeps the existing
                 // registration. Initialize then replaces its default children with copies of this
                 // instance's children.
                 HistoryServerCapabilitiesType clone = new HistoryServerCapabilitiesType(this.Server);
