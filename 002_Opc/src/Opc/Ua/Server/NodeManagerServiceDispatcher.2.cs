@@ -182,7 +182,7 @@ namespace Opc.Ua.Server
                 }
 
                 // process any unprocessed items.
-                for (int ii = 0; ii < errors.Count; ii++)
+                for (int ii = 0; ii < itemsToCreate.Count; ii++)
                 {
                     // An item that no stage claimed is reported as an unknown node, even when its
                     // validation status was Good.
