@@ -382,7 +382,7 @@ namespace Opc.Ua.Server
 
             MonitoredItemTransferOptions options = new MonitoredItemTransferOptions
             {
-                DeferInitialValues = sendInitialValues || transferOptions.DeferInitialValues,
+                DeferInitialValues = sendInitialValues || (transferOptions?.DeferInitialValues ?? false),
             };
 
             for (int ii = 0; ii < monitoredItems.Count; ii++)
