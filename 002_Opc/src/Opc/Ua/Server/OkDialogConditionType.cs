@@ -112,14 +112,14 @@ namespace Opc.Ua.Server
 			{
 				State = replacement;
 				
-				// Numeric id 2833 is used here while InitializeChildren builds the state with
-				// 2783, so a replaced state gets a different numeric id.
+				// Numeric id 2783 is used here as in InitializeChildren, so a replaced state
+				// keeps the same numeric id.
 				State.Create(
 					NodeId, 
 					new NodeId(Opc.Ua.ReferenceTypes.HasComponent, GetNamespaceIndex("http://opcfoundation.org/UA/")),
 					null, 
 					new QualifiedName(Opc.Ua.BrowseNames.State, GetNamespaceIndex("http://opcfoundation.org/UA/")), 
-					2833u,
+					2783u,
 					null);
 			}
 		}
