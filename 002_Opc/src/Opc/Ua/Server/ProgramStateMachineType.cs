@@ -22,10 +22,16 @@ namespace Opc.Ua.Server
 				new NodeId(2299u, this.GetNamespaceIndex(Namespaces.OpcUa))
 			);
 
-			// Registration happens in the constructor, so every new instance, including each clone
-			// made by Clone, becomes the registered source for this NodeId. FindSource returns
-			// whichever instance was registered last.
-			server.TypeSources.SetTypeSource(this.NodeId, this);
+			// Registration happens in the constructor, but only while no ProgramStateMachineType is
+			// registered for this NodeId. Clones and later instances leave the registered source
+			// in place.
+			lock (server.TypeSources.SyncRoot)
+			{
+				if (!(server.TypeSources.FindTypeSource(this.NodeId) is ProgramStateMachineType))
+				{
+					server.TypeSources.SetTypeSource(this.NodeId, this);
+				}
+			}
 		}
 
 		/// <remarks />
