@@ -72,9 +72,14 @@ namespace Opc.Ua.Server
         {
             lock (DataLock)
             {
-                // The clone's constructor also registers it under the same node id, replacing this
-                // instance as the registered type source.
+                // The clone's constructor also registers it under the same node id, so the
+                // previously registered type source is restored afterwards.
+                ServerType registered = this.Server.TypeSources.FindTypeSource(NodeId) as ServerType;
                 var clone = new ServerType(this.Server);
+                if (registered != null)
+                {
+                    this.Server.TypeSources.SetTypeSource(NodeId, registered);
+                }
                 clone.Initialize(this);
                 return clone;
             }
