@@ -21,10 +21,10 @@ namespace Opc.Ua.Server
 				new NodeId(Opc.Ua.VariableTypes.BaseDataVariableType, GetNamespaceIndex(Namespaces.OpcUa))
 			);
 
-			// Every constructor call registers this instance with the server's type sources under
-			// NodeId. FindSource depends on this to find an existing instance, and Clone also
-			// reaches this line.
-			server.TypeSources.SetTypeSource(NodeId, this);
+			// A constructor call registers this instance with the server's type sources under
+			// NodeId unless an instance of this type is already registered there. FindSource
+			// depends on this to find an existing instance, and Clone also reaches this line.
+			if (!(server.TypeSources.FindTypeSource(NodeId) is SessionDiagnosticsVariableType)) server.TypeSources.SetTypeSource(NodeId, this);
 		}
 		#endregion
 
@@ -82,8 +82,8 @@ namespace Opc.Ua.Server
 			// copied into the clone.
 			lock (DataLock)
 			{
-				// The constructor registers the clone with the type sources under the same NodeId
-				// as this instance.
+				// The constructor leaves the already registered type source in place, so the clone
+				// does not replace it.
 				SessionDiagnosticsVariableType clone = new SessionDiagnosticsVariableType(Server);
 				// Copies this node's state and deep-clones each non-null child, with the clone as
 				// the new parent.
