@@ -562,9 +562,10 @@ namespace Opc.Ua.Gds
             node.WriteMask = AttributeWriteMask.None;
             node.UserWriteMask = AttributeWriteMask.None;
             node.ReferenceTypeId = Opc.Ua.ReferenceTypeIds.HasProperty;
-            // The declared data type is Argument, while the C# side holds the elements as Variant
-            // values. The declared type is what clients see in the DataType attribute.
-            node.DataType = Opc.Ua.DataTypeIds.Argument;
+            // The declared data type is BaseDataType, matching the C# side, which holds the
+            // elements as Variant values of any type. The declared type is what clients see in
+            // the DataType attribute.
+            node.DataType = Opc.Ua.DataTypeIds.BaseDataType;
             node.ValueRank = ValueRanks.OneDimension;
             // A one-dimensional ValueRank takes exactly one entry in ArrayDimensions. The 0 there
             // means the length is not fixed, so any number of arguments fits.
