@@ -226,6 +226,7 @@ namespace Microsoft.Extensions.Configuration.Binder.SourceGeneration
                 if (((Array?)args) != null)
                 {
                     BindCore(configurationSection, ref args, false, binderOptions);
+                    instance.Args = args;
                 }
             }
         }
