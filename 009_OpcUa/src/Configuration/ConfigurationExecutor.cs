@@ -99,7 +99,14 @@ namespace Opc.Ua.Configuration
 			RemotingConfiguration.RegisterWellKnownServiceType(typeof(CertificateHolder), objectUri, WellKnownObjectMode.Singleton);
 			RemotingServices.Marshal(holder, objectUri, typeof(CertificateHolder));
 
-			return ExecuteExternal(channel, "--certmng -uri ipc://" + m_channelName + "/" + objectUri, isAdmin);
+			try
+			{
+				return ExecuteExternal(channel, "--certmng -uri ipc://" + m_channelName + "/" + objectUri, isAdmin);
+			}
+			finally
+			{
+				RemotingServices.Disconnect(holder);
+			}
 		}
 		
 		/// <summary>
