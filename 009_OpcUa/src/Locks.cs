@@ -98,6 +98,7 @@ namespace Opc.Ua
                 // Rechecked after every wake, since another thread may have taken the unit first.
                 while (Count == 0)
                 {
+                    if (lock_obj == null) return false;
                     System.Threading.Monitor.Wait(lock_obj);
                 }
                 --Count;
