@@ -116,7 +116,7 @@ namespace Opc.Ua
 
         public virtual bool Equals(RoleMappingRuleChangedAuditEventTypeRecord? other)
         {
-            return this == other || base.Equals(other);
+            return ReferenceEquals(this, other) || base.Equals(other);
         }
 
         protected RoleMappingRuleChangedAuditEventTypeRecord(RoleMappingRuleChangedAuditEventTypeRecord original) : base(original)
