@@ -117,7 +117,7 @@ namespace Opc.Ua
 
         public virtual bool Equals(SemanticChangeEventTypeRecord? other)
         {
-            return this == other || base.Equals(other) && EqualityComparer<Variant[]?>.Default.Equals(changes, other.changes);
+            return (object)this == other || base.Equals(other) && EqualityComparer<Variant[]?>.Default.Equals(changes, other!.changes);
         }
 
         protected SemanticChangeEventTypeRecord(SemanticChangeEventTypeRecord original) : base(original)
