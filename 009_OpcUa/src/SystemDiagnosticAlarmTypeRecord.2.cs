@@ -152,7 +152,7 @@ namespace Opc.Ua
 
         public virtual bool Equals(SystemDiagnosticAlarmTypeRecord? other)
         {
-            return this == other || base.Equals(other);
+            return ReferenceEquals(this, other) || base.Equals(other);
         }
 
         protected SystemDiagnosticAlarmTypeRecord(SystemDiagnosticAlarmTypeRecord original) : base(original)
