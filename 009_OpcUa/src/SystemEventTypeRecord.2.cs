@@ -96,7 +96,7 @@ namespace Opc.Ua
 
         public virtual bool Equals(SystemEventTypeRecord? other)
         {
-            return this == other || base.Equals(other);
+            return ReferenceEquals(this, other) || base.Equals(other);
         }
 
         protected SystemEventTypeRecord(SystemEventTypeRecord original) : base(original)
