@@ -180,6 +180,7 @@ namespace OPC.DBFDataTransfer
 						if(type==0)
 						{
 							OPC.Utility.MessageBox.Show("单位映射关系中没有"+orgName+"的对应关系" );
+							continue;
 						}
 						else if(type==1)
 						{
@@ -188,12 +189,14 @@ namespace OPC.DBFDataTransfer
 							// after the bulk deletes above have already been committed.
 							temOil = int.Parse(dtDBF.Rows[j].ItemArray[1].ToString());
 							agoOutput = int.Parse(dtDBF.Rows[j].ItemArray[2].ToString());
+							agoOil = 0;
+							lightCode = string.Empty;
 						}
 						else
 						{
 							// The j+1 and j+2 rows must exist, or indexing throws. In this layout,
-							// agoOutput keeps the value from an earlier unit, and the same goes
-							// for the other figures a layout does not set.
+							// agoOutput is reset to 0, as agoOil is in the single-row layout.
+							agoOutput = 0;
 							intoCode = dtDBF.Rows[j+1].ItemArray[3].ToString();
 							lightCode = dtDBF.Rows[j+2].ItemArray[3].ToString();
 							temOil = int.Parse(dtDBF.Rows[j+1].ItemArray[1].ToString());
@@ -327,13 +330,13 @@ namespace OPC.DBFDataTransfer
 		/// <returns></returns>
 		private string markXun(string date)
 		{
-			// The ranges are compared as two-character day strings: days 01–10 give 1, days 11–21
-			// give 2, and days 22 and later give 3.
+			// The ranges are compared as two-character day strings: days 01–10 give 1, days 11–20
+			// give 2, and days 21 and later give 3.
 			if(date.Substring(6,2).CompareTo("11")<0)
 			{
 				return "1";
 			}
-			if(date.Substring(6,2).CompareTo("21")>0)
+			if(date.Substring(6,2).CompareTo("20")>0)
 			{
 				return "3";
 			}
@@ -420,8 +423,12 @@ namespace OPC.DBFDataTransfer
 		#region  指定DBF数据表的名称，把数据表进行显示
 		private void BindDataGrid()
 		{
-			// This throws if the drop-down list is empty, for example when no DBF files were found
-			// on the first load.
+			// Nothing is bound if the drop-down list is empty, for example when no DBF files were
+			// found on the first load.
+			if(this.ddlDBF.SelectedItem == null)
+			{
+				return;
+			}
 			string dbfname = this.ddlDBF.SelectedItem.Text.Substring(0,12);
 			if(!this.IsValidTableName(dbfname))
 			{
