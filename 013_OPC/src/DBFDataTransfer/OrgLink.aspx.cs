@@ -142,9 +142,9 @@ namespace OPC.DBFDataTransfer
 				MessageBox.Show(err.Message);
 			}
 
-			// The DBF table name is the first 12 characters of the file name. An empty or shorter
-			// name throws here, outside the try.
-			return fileName.Substring(0,12);
+			// The DBF table name is the first 12 characters of the file name; an empty or shorter
+			// name is returned whole.
+			return fileName.Length<12 ? fileName : fileName.Substring(0,12);
 		}
 
 		/// <summary>
@@ -163,6 +163,10 @@ namespace OPC.DBFDataTransfer
 
 			//获取DBF文件的列表
 			string strFileName=GetFileName("*.DBF");
+			if (strFileName.Length==0)
+			{
+				return;
+			}
 
 			//定义一个DBF连接
 			OdbcConnection GroupBaseConnDBF=new OdbcConnection(Config.DBFConnStr);
@@ -209,9 +213,8 @@ namespace OPC.DBFDataTransfer
 
 
 
-			// Only ItemType Item is filled here, so AlternatingItem rows get no choices in these
-			// lists.
-			if(e.Item.ItemType==ListItemType.Item)
+			// Both Item and AlternatingItem rows get their choices filled in these lists.
+			if(e.Item.ItemType==ListItemType.Item || e.Item.ItemType==ListItemType.AlternatingItem)
 			{
 				DropDownList DbfOrgDdl=(DropDownList)e.Item.FindControl("DBFOrgDropList"); 
 
