@@ -109,9 +109,9 @@ namespace OPC.DBFDataTransfer
 				DbfOrgDdl.DataBind();
 			}
 
-			// Footer and alternating rows are not filled here; only plain Item rows get the
+			// Footer rows are not filled here; plain and alternating Item rows get the
 			// organization list and prompt.
-			if(e.Item.ItemType==ListItemType.Item)
+			if(e.Item.ItemType==ListItemType.Item || e.Item.ItemType==ListItemType.AlternatingItem)
 			{
 				DropDownList DbfOrgDdl=(DropDownList)e.Item.FindControl("DBFOrgDropList"); 
 				string strDBForgSql=" select a.org_id,b.org_name"
@@ -144,6 +144,7 @@ namespace OPC.DBFDataTransfer
 		private void PcOrgGrid_EditCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
 			//设置成编辑状态
+			ViewState["EditOrgId"]=((Label)e.Item.FindControl("orgId")).Text.Trim();
 			PcOrgGrid.EditItemIndex=e.Item.ItemIndex;
 			BindGridData();
 		}
@@ -183,7 +184,7 @@ namespace OPC.DBFDataTransfer
 				new System.Data.OleDb.OleDbParameter("org_id",strDBForgName),
 				new System.Data.OleDb.OleDbParameter("prod_name",strPCEDMorgName),
 				new System.Data.OleDb.OleDbParameter("prod_type",iIsA2Running),
-				new System.Data.OleDb.OleDbParameter("old_org_id",strDBForgName)});
+				new System.Data.OleDb.OleDbParameter("old_org_id",Convert.ToString(ViewState["EditOrgId"]))});
 			//设置成非编辑状态
 			PcOrgGrid.EditItemIndex=-1;
 			BindGridData();
