@@ -51,7 +51,7 @@ namespace OPC.DataTransfer
 				if(dt.Rows .Count > 0)
 				{ 
 					string rpt_seq_type_name = dt.Rows[0][0].ToString();
-					this.LBSchemeType.Text = rpt_seq_type_name + "对应区块维护";
+					this.LBSchemeType.Text = HttpUtility.HtmlEncode(rpt_seq_type_name) + "对应区块维护";
 				}
 
 				bindListBox() ;
@@ -257,6 +257,10 @@ namespace OPC.DataTransfer
 		private void BtnSave_Click(object sender, System.EventArgs e)
 		{
 			dtRegion_All = (DataTable) Session["dtRegion_All"] ;
+			if(dtRegion_All == null)
+			{
+				bindListBox() ;
+			}
 
 			//删除原有数据
 			string strSQL = " delete from pc_rpt_sequ_scheme where scheme_type!=1 and length(rpt_grp_id)>0   and " +
