@@ -163,6 +163,7 @@ namespace OPC
 			// sorted only if the target list was empty and the source was sorted.
 			foreach (ListItem li in lbProcedures.Items)
 			{
+				li.Selected = false;
 				lbSelectedProcedures.Items.Add(li);
 			}
 			// Items are removed one at a time from the front after copying, because the collection
@@ -181,6 +182,7 @@ namespace OPC
 		{
 			foreach (ListItem li in lbSelectedProcedures.Items)
 			{
+				li.Selected = false;
 				lbProcedures.Items.Add(li);
 			}
 			while(true)
@@ -227,15 +229,14 @@ namespace OPC
 				{
 					lbResult.Text = ex.Message;
 					MessageBox.Show("执行存储过程出错!请联系管理员!");
-					// Errors from the execution rethrow into the outer catch, which also shows the
-					// time message and rethrows, so both messages appear for any failure.
-					throw;
+					// Errors from the execution are reported here and end the click.
+					return;
 				}
 			}
 			catch
 			{
 				MessageBox.Show("请输入正确的时间!");
-				throw;
+				return;
 			}
 		}
 
@@ -309,6 +310,7 @@ namespace OPC
 					catch
 					{
 						tran.Rollback();
+						throw;
 					}
 				}
 			}
