@@ -210,7 +210,7 @@ namespace OPC.Forms
 				dt = DBAccess.ExecuteDataTable(Config.EDMConnStr,CommandType.Text,sql,paras);
 				dg.DataSource = dt;
 				//删除最后一行后decurrentpageindex
-				if (this.dg.CurrentPageIndex > 0 && this.dt.Rows.Count % PAGEROW == 0)
+				if (this.dg.CurrentPageIndex > 0 && this.dg.CurrentPageIndex * PAGEROW >= this.dt.Rows.Count)
 					this.dg.CurrentPageIndex--;
 				else if (this.dg.PageCount == 0)
 					this.dg.CurrentPageIndex = 0;
