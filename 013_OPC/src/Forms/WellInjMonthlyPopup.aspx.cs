@@ -177,25 +177,25 @@ namespace OPC.Forms
                                      "where well_id = a.well_id " +
                                         "and test_date = (select max(test_date) " +
                                                    "from temp_well_mech_liq_lev " +
-                                                   "where test_date <= a.inj_date)) 动液面, " +
+                                                   "where well_id = a.well_id and test_date <= a.inj_date)) 动液面, " +
                     "(select static_liq_lev " +
                                       "from temp_well_mech_liq_lev " +
                                      "where well_id = a.well_id " +
                                         "and test_date = (select max(test_date) " +
                                                    "from temp_well_mech_liq_lev " +
-                                                  "where test_date <= a.inj_date)) 静液面, " +
+                                                  "where well_id = a.well_id and test_date <= a.inj_date)) 静液面, " +
                     "(select flow_pres " +
                                        "from temp_well_mech_pressure " +
                                       "where well_id = a.well_id " +
                                         "and test_date = (select max(test_date) " +
                                                    "from temp_well_mech_pressure " +
-                                                   "where test_date <= a.inj_date)) 流压, " +
+                                                   "where well_id = a.well_id and test_date <= a.inj_date)) 流压, " +
                     "(select static_pressure " +
                                        "from temp_well_mech_pressure " +
                                       "where well_id = a.well_id " +
                                         "and test_date = (select max(test_date) " +
                                                    "from temp_well_mech_pressure " +
-                                                   "where test_date <= a.inj_date)) 静压, " +
+                                                   "where well_id = a.well_id and test_date <= a.inj_date)) 静压, " +
                     "s.tubing_pres 油压," +
                                       "s.casing_pres 套压," +
                                       "s.main_line_pres 干压," +
