@@ -157,6 +157,7 @@ namespace OPC.Forms
             // year_mon is the year value followed by the month value, so ddlMon values must be two
             // digits (e.g. "2024" + "04").
             strYearMon = this.ddlYear.SelectedValue + this.ddlMon.SelectedValue;
+            ViewState["WellNumYearMon"] = strYearMon;
 
 
 			try
@@ -285,8 +286,12 @@ namespace OPC.Forms
 		{
 			try
 			{
-				// The same note applies here: the save target is the year and month selected now.
-				strYearMon = this.ddlYear.SelectedValue + this.ddlMon.SelectedValue;
+				// The save target is the year and month last displayed in the grid.
+				strYearMon = ViewState["WellNumYearMon"] as string;
+				if(strYearMon == null)
+				{
+					strYearMon = this.ddlYear.SelectedValue + this.ddlMon.SelectedValue;
+				}
 				foreach(DataGridItem itemRow in dg1.Items)
 				{
 					double observationWellNum=0;
