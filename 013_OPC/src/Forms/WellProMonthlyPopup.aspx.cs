@@ -88,13 +88,19 @@ namespace OPC.Forms
                 strOnClickVal = strProOilDay + "@" + strProWaterDay
                     + "@" + strRemarks+"@"+ strProGasDay;
 
-                lblProdDate.Attributes.Add("onclick", "return setReturnValue('" + strOnClickVal + "');");
+                lblProdDate.Attributes.Add("onclick", "return setReturnValue('" + EscapeJsString(strOnClickVal) + "');");
 
                 lblProdDate.Attributes.Add("onmouseenter", "this.style.textDecorationUnderline=true;return SetCursorHand();");
                 lblProdDate.Attributes.Add("onmouseleave", "this.style.textDecorationUnderline=false;return SetCursorDefault();");
             }
             
             
+        }
+
+        private static string EscapeJsString(string s)
+        {
+            return s.Replace("\\", "\\\\").Replace("'", "\\'").Replace("\"", "\\\"")
+                .Replace("<", "\\x3c").Replace(">", "\\x3e");
         }
 
 
@@ -121,25 +127,25 @@ namespace OPC.Forms
                                                         where well_id = a.well_id
                                                           and test_date = (select max(test_date)
                                                                              from temp_well_mech_liq_lev
-                                                                            where test_date <= a.prod_date)) 动液面,
+                                                                            where well_id = a.well_id and test_date <= a.prod_date)) 动液面,
                                                       (select static_liq_lev
                                                          from temp_well_mech_liq_lev
                                                         where well_id = a.well_id
                                                           and test_date = (select max(test_date)
                                                                              from temp_well_mech_liq_lev
-                                                                            where test_date <= a.prod_date)) 静液面,
+                                                                            where well_id = a.well_id and test_date <= a.prod_date)) 静液面,
                                                       (select flow_pres
                                                          from temp_well_mech_pressure
                                                         where well_id = a.well_id
                                                           and test_date = (select max(test_date)
                                                                              from temp_well_mech_pressure
-                                                                            where test_date <= a.prod_date)) 流压,
+                                                                            where well_id = a.well_id and test_date <= a.prod_date)) 流压,
                                                       (select static_pressure
                                                          from temp_well_mech_pressure
                                                         where well_id = a.well_id
                                                           and test_date = (select max(test_date)
                                                                              from temp_well_mech_pressure
-                                                                            where test_date <= a.prod_date)) 静压,
+                                                                            where well_id = a.well_id and test_date <= a.prod_date)) 静压,
                                                       s.tubing_pres 油压,
                                                       s.casing_pres 套压,
                                                       s.main_line_pres 干压,
