@@ -931,7 +931,7 @@ namespace OPC.ImportData
             OleDbCommand command = new OleDbCommand();
             command.CommandType = CommandType.Text;
             command.Connection = dbConnection;
-            command.CommandText = "Select e.unit_id as  ENTITY_ID, e.unit_type as ENTITY_TYPE,'000' as DRIVING_TYPE_CODE,  b.时间 as YEAR_MON, b.采油总井数 as TOTAL_NUM_OIL_WELL, " +
+            command.CommandText = "Select e.unit_id as  ENTITY_ID, e.unit_type as ENTITY_TYPE,'000' as DRIVING_TYPE_CODE,  trim(b.时间) as YEAR_MON, b.采油总井数 as TOTAL_NUM_OIL_WELL, " +
                                     "b.采油开井数 as OPEN_NUM_OIL_WELL, b.井口月采油 as OIL_PROD_MON, b.月产水量 as WATER_PROD_MON, b.月产气 as GAS_PROD_MON, b.井口年采油 as OIL_PROD_YEAR," +
                                     " b.年产水量 as WATER_PROD_YEAR, Round(b.年产气/10000,4) as GAS_PROD_YEAR, b.井口累采油 as OIL_PROD_CUM, b.累产水量 as WATER_PROD_CUM, b.累积产气 as GAS_PROD_CUM," +
                                     " b.注水总井数 as TOTAL_WATER_INJ_WELLS, b.注水开井数 as INJ_WATER_WELL_OPEN_NUM, b.日配注水量 as ALLOC_WATER_DAILY, b.月注水量 as UNIT_WATER_INJ_MON, b.年注水量 as WATER_INJ_YEAR, " +
