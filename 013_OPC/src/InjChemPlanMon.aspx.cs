@@ -205,6 +205,7 @@ namespace OPC
 				string strYear = ddlYear.SelectedValue;
 				string strMon = ddlMon.SelectedValue;
 				lblHead.Text = strYear+"年"+strMon+"月 注入驱油剂月计划数据";							
+				ViewState["YearMon"] = strYearMon;
 				int iYear = Convert.ToInt16(strYear);
 				int iMon = Convert.ToInt16(strMon);
 				//只有下一个月的计划可以新增和修改
@@ -548,6 +549,7 @@ namespace OPC
 					strDrivingTypeCode = ((TableRow)e.Item).Cells[5].Text;
 					strChemCode = ((TableRow)e.Item).Cells[7].Text;
 								
+					strYearMon = (string)ViewState["YearMon"];
 					strSql = "delete from PC_INJ_CHEM_PLAN_MON where ENTITY_TYPE = ? and ";
 					strSql = strSql +"ENTITY_ID = ? and ";
 					strSql = strSql +"DRIVING_TYPE_CODE = ? and ";
