@@ -330,10 +330,12 @@ namespace OPC
 			ddlMon.Enabled = false;
 			try
 			{
+				int iYear = Convert.ToInt16(currentYearMon.Substring(0,4));
 				string mon = currentYearMon.Substring(4,2);
 				int iMon = Convert.ToInt16(mon);
+				int monDiff = (System.DateTime.Now.Year - iYear) * 12 + System.DateTime.Now.Month - iMon;
 				
-				if((System.DateTime.Now.Month - iMon) <=1)
+				if(monDiff >= 0 && monDiff <= 1)
 				{
 					OleDbParameter[] paramIns = new OleDbParameter[4]; 
 					for(int i=0; i < 4; i++)
