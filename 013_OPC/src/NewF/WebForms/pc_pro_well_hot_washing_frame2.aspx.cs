@@ -15,7 +15,7 @@ namespace OPC.NewF.WebForms
         protected System.Web.UI.WebControls.DataGrid dgList;
 		protected DataSet ds1;
 		protected DataTable dt1;
-        private static string condition;
+        private string condition;
 		#endregion
 
 		#region 声明变量
