@@ -17,7 +17,7 @@ namespace OPC.NewF.WebForms
 		protected System.Web.UI.WebControls.DataGrid dgList;
 		protected System.Data.DataSet ds1;
 		protected System.Data.DataTable dt1;
-		private static string condition;
+		private string condition;
 		string orgids;
 		private void Page_Load(object sender, System.EventArgs e)
 		{
