@@ -21,7 +21,7 @@ namespace OPC.NewF.WebForms
 		protected System.Data.DataSet ds1;
 		protected System.Data.DataTable dt1;
 
-		private static string condition=null;
+		private string condition=null;
 		private string orgids;
 		#region 页面加载相关方法 
 		private void Page_Load(object sender, System.EventArgs e) 
@@ -625,7 +625,7 @@ namespace OPC.NewF.WebForms
 			TableRow tr = (TableRow)e.Item;
 			tr.Cells[1].Attributes.Add(
 				"onclick","showUp('"+
-				((Label)tr.Cells[tr.Cells.Count-1].FindControl("lblWell_id")).Text+"','"+
+				((Label)tr.Cells[tr.Cells.Count-1].FindControl("lblWell_id")).Text.Replace("\\","\\\\").Replace("'","\\'")+"','"+
 				Server.UrlEncode(((Label)tr.Cells[2].FindControl("lblRecord_id")).Text)+"');");
 			tr.Cells[1].Attributes.Add("style","cursor:hand;");
 			tr.Cells[1].Attributes.Add("bgcolor","#E6E6FA");
