@@ -73,6 +73,7 @@ namespace OPC
 			// CODEGEN: 该调用是 ASP.NET Web 窗体设计器所必需的。
 			//
 			InitializeComponent();
+            org_ID = new Config().GetCurUser().OrgID;
             InitializeAssignUnit();
 			base.OnInit(e);
 		}
@@ -166,16 +167,18 @@ namespace OPC
 
             // With no filters, null is passed in place of an empty parameter array.
             dt = DBAccess.ExecuteDataTable(Config.EDMConnStr, CommandType.Text, cmdTxt, searchParameters.Count > 0 ? searchParameters.ToArray() : null);
+            // The kept page index is pulled back to the last page that still has rows.
+            if (PcWellAssignGrid.CurrentPageIndex > 0 && PcWellAssignGrid.CurrentPageIndex * PcWellAssignGrid.PageSize >= dt.Rows.Count)
+            {
+                PcWellAssignGrid.CurrentPageIndex = Math.Max(0, (dt.Rows.Count - 1) / PcWellAssignGrid.PageSize);
+            }
             PcWellAssignGrid.DataSource=dt;
             PcWellAssignGrid.DataBind();
-
-            // This runs after DataBind, so it does not change the page just shown; the next bind
-            // starts from page 0 unless a paging event sets the index again first.
-            PcWellAssignGrid.CurrentPageIndex = 0;
 		}
 
 		private void btSearch_Click(object sender, System.EventArgs e)
 		{
+			PcWellAssignGrid.CurrentPageIndex = 0;
 			BindGridData();
 		}
 		
@@ -184,7 +187,7 @@ namespace OPC
 		{
 			// Setting EditItemIndex only matters once the grid is bound again, so the rebind comes
 			// right after it.
-			PcWellAssignGrid.EditItemIndex=e.Item.DataSetIndex;
+			PcWellAssignGrid.EditItemIndex=e.Item.ItemIndex;
 			BindGridData();
 		}
 		//取消列表修改
