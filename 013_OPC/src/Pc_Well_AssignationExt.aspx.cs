@@ -153,23 +153,26 @@ namespace OPC
                 + assignUnitConditon;
 
 			dt = DBAccess.ExecuteDataTable(Config.EDMConnStr,CommandType.Text,cmdTxt, searchParameters.Count > 0 ? searchParameters.ToArray() : null);
+            // The kept page index is pulled back to the last page that still has rows.
+            if (PcWellAssignExtGrid.CurrentPageIndex > 0 && PcWellAssignExtGrid.CurrentPageIndex * PcWellAssignExtGrid.PageSize >= dt.Rows.Count)
+            {
+                PcWellAssignExtGrid.CurrentPageIndex = Math.Max(0, (dt.Rows.Count - 1) / PcWellAssignExtGrid.PageSize);
+            }
 			PcWellAssignExtGrid.DataSource=dt;
 			PcWellAssignExtGrid.DataBind();
-
-            // This runs after DataBind, so the page just shown is kept, and the next bind starts
-            // from page 0 unless a paging event moves it.
-            PcWellAssignExtGrid.CurrentPageIndex = 0;
 		}
 
 		private void btSearch_Click(object sender, System.EventArgs e)
 		{
+            // A new search starts from page 0; other binds keep the page just shown.
+            PcWellAssignExtGrid.CurrentPageIndex = 0;
 			BindGridData();
 		}
 		
 		//修改列表数据
 		private void PcWellAssignExtGrid_EditCommand(object source, DataGridCommandEventArgs e)
 		{
-			PcWellAssignExtGrid.EditItemIndex=e.Item.DataSetIndex;
+			PcWellAssignExtGrid.EditItemIndex=e.Item.ItemIndex;
 			BindGridData();
 		}
 		//取消列表修改
