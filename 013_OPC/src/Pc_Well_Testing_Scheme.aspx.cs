@@ -144,12 +144,16 @@ namespace OPC
 				" where s.well_id = d.well_id " +
 				" And s.wellbore_id = b.wellbore_id And s.monitoring_code = t.key_id" +
                 " And d.Org_id in (" + orgids + ")"
-				+ wellidCondition + wellnameCondtion + wellboreidCondition + wellborenameCondtion;		
+				+ wellidCondition + wellnameCondtion + wellboreidCondition + wellborenameCondtion + yearCondition + monitoringcodeCondition;		
 			
 			dt = DBAccess.ExecuteDataTable(Config.EDMConnStr, CommandType.Text, strSql, null);
+			// The kept page index is pulled back to the last page that still has rows.
+			if(PcWellTestingGrid.CurrentPageIndex > 0 && PcWellTestingGrid.CurrentPageIndex * PcWellTestingGrid.PageSize >= dt.Rows.Count)
+			{
+				PcWellTestingGrid.CurrentPageIndex = Math.Max(0, (dt.Rows.Count - 1) / PcWellTestingGrid.PageSize);
+			}
 			PcWellTestingGrid.DataSource = dt;
 			this.PcWellTestingGrid.DataBind();
-			this.PcWellTestingGrid.CurrentPageIndex = 0;
 		}
 
         #region 翻页类方法
@@ -161,6 +165,7 @@ namespace OPC
 
 		private void btSearch_Click(object sender, System.EventArgs e)
 		{
+			this.PcWellTestingGrid.CurrentPageIndex = 0;
 			this.BindGridData();
 		}
 
@@ -174,7 +179,7 @@ namespace OPC
         /// <param name="e"></param>
 		private void PcWellTestingGrid_EditCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
-			PcWellTestingGrid.EditItemIndex = e.Item.DataSetIndex;
+			PcWellTestingGrid.EditItemIndex = e.Item.ItemIndex;
 			this.BindGridData();
 		}        
 
