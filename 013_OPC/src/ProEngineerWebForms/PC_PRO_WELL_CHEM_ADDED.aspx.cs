@@ -284,7 +284,7 @@ namespace OPC.ProEngineerWebForms
 					new OleDbParameter("year_mon", strYearMon) });
 
 				dg.DataSource=dt;
-				if(dg.CurrentPageIndex > 0 && dt.Rows.Count%PAGEROW == 0)
+				if(dg.CurrentPageIndex > 0 && dg.CurrentPageIndex * PAGEROW >= dt.Rows.Count)
 				{
 					dg.CurrentPageIndex -= 1;
 				}
@@ -380,19 +380,22 @@ namespace OPC.ProEngineerWebForms
 			try
 			{
 				// 获取表中列的信息
-				String strWellID = e.Item.Cells[1].Text;
-				String strRecordID = e.Item.Cells[3].Text;
-				String strParaAdjDate = ((Label)e.Item.FindControl("lblParaAdjDate")).Text;
-				String strDelete = ("delete from PC_SCREW_PARA_ADJUST_RECORD "
-					+ "where well_id = ?"
-					+ " and record_id = ?"
-					+ " and PARA_ADJ_DATE = to_date(?,'yyyy-mm-dd')");
+				String strWellID = ddlWellID.Items.FindByText(((LinkButton)e.Item.FindControl("lbtnWellCommonName")).Text.Trim()).Value;
+				String strJobID = e.Item.Cells[3].Text.Trim();
+				String strWellboreID = e.Item.Cells[2].Text.Trim();
+				String strDelete = "delete from PC_PRO_WELL_CHEM_ADDED where well_id = ? and wellbore_id = ? and job_id = ?";
 
 				// 删除操作
 				DBAccess.ExecuteNonQuery(Config.EDMConnStr, CommandType.Text, strDelete, new OleDbParameter[] {
 					new OleDbParameter("well_id", strWellID),
-					new OleDbParameter("record_id", strRecordID),
-					new OleDbParameter("para_adj_date", strParaAdjDate) });
+					new OleDbParameter("wellbore_id", strWellboreID),
+					new OleDbParameter("job_id", strJobID) });
+
+				strDelete = "delete from PC_PRO_WELL_MAINTAIN where well_id = ? and wellbore_id = ? and job_id = ?";
+				DBAccess.ExecuteNonQuery(Config.EDMConnStr, CommandType.Text, strDelete, new OleDbParameter[] {
+					new OleDbParameter("well_id", strWellID),
+					new OleDbParameter("wellbore_id", strWellboreID),
+					new OleDbParameter("job_id", strJobID) });
 				this.BindData();
 			}
 			catch(Exception eDelete)
