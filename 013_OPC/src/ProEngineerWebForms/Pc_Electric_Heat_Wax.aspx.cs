@@ -246,11 +246,11 @@ namespace OPC.ProEngineerWebForms
 				DLYear.SelectedItem.Selected = false; 
 				DLMon.SelectedItem.Selected = false;
 
-				// Expects the date as yyyy-mm-dd, e.g. "2024-03-15" gives "2024" and "03". That
+				// Takes the date as yyyy-mm-dd or yyyymmdd, e.g. "2024-03-15" gives "2024" and "03". That
 				// year and month must exist in the lists, so the grid rebinds to the month of the
 				// record being written.
 				DLYear.Items.FindByText(tbEventDate.Text.Substring(0,4)).Selected = true;
-				DLMon.Items.FindByText(tbEventDate.Text.Substring(5,2)).Selected = true;
+				DLMon.Items.FindByText(tbEventDate.Text.Replace("-","").Substring(4,2)).Selected = true;
 
 			} 
 			else
@@ -306,7 +306,7 @@ namespace OPC.ProEngineerWebForms
 				// Same rule as in add: the year and month of the date pick the lists, so the grid
 				// shown afterwards is that record's month.
 				DLYear.Items.FindByText(tbEventDate.Text.Substring(0,4)).Selected = true;
-				DLMon.Items.FindByText(tbEventDate.Text.Substring(5,2)).Selected = true;
+				DLMon.Items.FindByText(tbEventDate.Text.Replace("-","").Substring(4,2)).Selected = true;
 			}
 			else
 			{
@@ -483,8 +483,14 @@ namespace OPC.ProEngineerWebForms
 				// dropdown item's text exactly.
 				string wellname = ((System.Web.UI.WebControls.LinkButton)e.Item.FindControl("LBWellName")).Text.Trim(); 
  
+				ListItem wellItem = ddlWell_ID.Items.FindByText(wellname);
+				if (wellItem == null)
+				{
+					MessageBox.Show("下拉列表中没有该井！");
+					return;
+				}
 				ddlWell_ID.SelectedItem.Selected = false;
-				ddlWell_ID.Items.FindByText(wellname).Selected = true; 
+				wellItem.Selected = true; 
        
 				tbParaffinRemovalDate.Text = ((Label)e.Item.FindControl("lbParaffinRemovalDate")).Text.Trim(); 
 				tbHavingHotWashLine.Text="";
