@@ -61,8 +61,8 @@ namespace OPC.ProEngineerWebForms
 			// orgids is read on every request, because both the grid query and the well list query
 			// embed it.
 			orgids=this.OrgIDs;
-			// The date box opens a client calendar in yyyymmdd form. The Add and Save handlers,
-			// however, read the year and month at fixed positions 0-3 and 5-6.
+			// The date box opens a client calendar in yyyymmdd form. The Add and Save handlers
+			// drop any separators before reading the year and month.
 			tbEventDate.Attributes.Add("onclick","showCalendar(this,this,'yyyymmdd','cn',0,1);");
 			if (!this.Page.IsPostBack)
 			{
@@ -232,13 +232,13 @@ namespace OPC.ProEngineerWebForms
 				// than one item is marked selected.
 				this.DLYear.SelectedItem.Selected=false;
 				this.DLMon.SelectedItem.Selected=false;
-				// The date text is assumed to be yyyy-mm-dd or yyyy/mm/dd: characters 0-3 give the
-				// year and 5-6 the month. A year missing from the year list, or a shorter date,
-				// makes FindByText return null and throws.
+				// The date text may be yyyy-mm-dd, yyyy/mm/dd or yyyymmdd: once separators are
+				// dropped, characters 0-3 give the year and 4-5 the month. A year missing from the
+				// year list, or a shorter date, makes FindByText return null and throws.
 				this.DLYear.Items.FindByText(tbEventDate.Text.Substring(0,4)).Selected=true;
 				// The year and month lists are moved to the record's month so that the
 				// BindGridData call at the end shows the month just written.
-				this.DLMon.Items.FindByText(tbEventDate.Text.Substring(5,2)).Selected=true;
+				this.DLMon.Items.FindByText(tbEventDate.Text.Trim().Replace("-","").Replace("/","").Substring(4,2)).Selected=true;
 			}
 			else
 			{
@@ -282,7 +282,7 @@ namespace OPC.ProEngineerWebForms
 				this.DLYear.SelectedItem.Selected=false;
 				this.DLMon.SelectedItem.Selected=false;
 				this.DLYear.Items.FindByText(tbEventDate.Text.Substring(0,4)).Selected=true;
-				this.DLMon.Items.FindByText(tbEventDate.Text.Substring(5,2)).Selected=true;
+				this.DLMon.Items.FindByText(tbEventDate.Text.Trim().Replace("-","").Replace("/","").Substring(4,2)).Selected=true;
 			}
 			else
 			{
