@@ -57,7 +57,6 @@ namespace OPC.ProEngineerWebForms
         private void Page_Load(object sender, System.EventArgs e)
         {
             orgids = this.OrgIDs;
-            orgids = "tE4nHmxrmM";
             
             tbDiagnostic_Date.Attributes.Add("onclick", "showCalendar(this,this,'yyyymmdd','cn',0,1);");
             BuildSearchCondition();
@@ -91,6 +90,7 @@ namespace OPC.ProEngineerWebForms
             this.BtSearch.Click += new System.EventHandler(this.BtSearch_Click);
             this.BtAdd.Click += new System.EventHandler(this.BtAdd_Click);
             this.BtSave.Click += new System.EventHandler(this.BtSave_Click);
+            this.PumpDiagnosticGrid.PageIndexChanged += new DataGridPageChangedEventHandler(this.PumpDiagnosticGrid_PageIndexChanged);
             this.Load += new System.EventHandler(this.Page_Load);
 
         }
@@ -104,14 +104,16 @@ namespace OPC.ProEngineerWebForms
         private void BindGridData()
         {
             BuildSearchCondition();
+            string marks;
+            OleDbParameter[] orgParms = EdmFun.IdParams(orgids, out marks);
             string strSql = "select RowNum, m.well_id,q.org_id,q.org_name,m.well_common_name,p.date_diagnostic,p.balance_level,p.susp_max_load, p.susp_min_load,p.power_factor,p.stroke_loss,p.polished_rod_power,p.electric_ton as electric_ton,  p.hydraulic_power as water_power,p.system_efficiency,p.remarks,p.create_date,p.update_date  from ( select c.well_id,c.org_id,c.well_common_name from "
-                            + "  cd_well_source c   where c.org_id=?) m "
+                            + "  cd_well_source c   where c.org_id in (" + marks + ")) m "
                             + " left outer join  pc_organization q  on m.org_id=q.org_id "
                             + " left outer join  (select pc.well_id,pc.date_diagnostic,pc.balance_level,pc.susp_max_load,  pc.susp_min_load,pc.power_factor,pc.stroke_loss,pc.polished_rod_power,pc.electric_consumption_ton as electric_ton,  pc.hydraulic_power,pc.system_efficiency, pc.remarks, pc.create_date,pc.update_date "
                 + "  from  PC_PUMP_DIAGNOSTIC pc   where substr(to_char(pc.date_diagnostic,'yyyymmdd'),0,6)=? " + " )p  on m.well_id=p.well_id order by m.well_common_name";
-            OleDbParameter[] parms = new OleDbParameter[] {
-                new OleDbParameter("org_id", orgids),
-                new OleDbParameter("year_mon", yearmonCondition) };
+            OleDbParameter[] parms = new OleDbParameter[orgParms.Length + 1];
+            orgParms.CopyTo(parms, 0);
+            parms[orgParms.Length] = new OleDbParameter("year_mon", yearmonCondition);
 
             dt = DBAccess.ExecuteDataTable(Config.EDMConnStr, CommandType.Text, strSql, parms);
             //更新到DataGrid中。
@@ -130,8 +132,10 @@ namespace OPC.ProEngineerWebForms
         private void BindDroplistData()
         {
             string strSql;
-            strSql = "select c.well_id,c.well_common_name from cd_well_source c where c.org_id=? order by c.well_common_name ";
-            ddlWell_ID.DataSource = DBAccess.ExecuteDataTable(Config.EDMConnStr, CommandType.Text, strSql, new OleDbParameter[] { new OleDbParameter("org_id", orgids) });
+            string marks;
+            OleDbParameter[] orgParms = EdmFun.IdParams(orgids, out marks);
+            strSql = "select c.well_id,c.well_common_name from cd_well_source c where c.org_id in (" + marks + ") order by c.well_common_name ";
+            ddlWell_ID.DataSource = DBAccess.ExecuteDataTable(Config.EDMConnStr, CommandType.Text, strSql, orgParms);
             ddlWell_ID.DataTextField = "well_common_name";
             ddlWell_ID.DataValueField = "well_id";
             ddlWell_ID.DataBind();
@@ -191,7 +195,7 @@ namespace OPC.ProEngineerWebForms
             else
             {
                 DataRow row = dt.Rows[0];
-                tbDiagnostic_Date.Text = (row["date_diagnostic"].ToString()).Substring(0, 10);
+                tbDiagnostic_Date.Text = row["date_diagnostic"] is DateTime ? ((DateTime)row["date_diagnostic"]).ToString("yyyy-MM-dd") : row["date_diagnostic"].ToString();
                 tbBalenceLevel.Text = row["balance_level"].ToString();
                 tbSuspMaxLoad.Text = row["susp_max_load"].ToString();
                 tbSuspMinLoad.Text = row["susp_min_load"].ToString();
@@ -215,6 +219,11 @@ namespace OPC.ProEngineerWebForms
 
         private void BtSave_Click(object sender, EventArgs e)
         {
+            if (ddlWell_ID.SelectedItem == null)
+            {
+                MessageBox.Show("请先选择井！");
+                return;
+            }
             PumpDiagnostic pDiagnostic = new PumpDiagnostic();
             pDiagnostic.WELL_NAME = ddlWell_ID.SelectedItem.Text.Trim();
             pDiagnostic.WELL_ID = ddlWell_ID.SelectedItem.Value.Trim();
