@@ -298,7 +298,7 @@ namespace OPC
                 dg1.DataSource = dt1;
                 //删除最后一条记录重新定位
 
-                if (dg1.CurrentPageIndex > 0 && dt1.Rows.Count % PAGEROW == 0)
+                if (dg1.CurrentPageIndex > 0 && dg1.CurrentPageIndex * PAGEROW >= dt1.Rows.Count)
                 {
                     dg1.CurrentPageIndex--;
                 }
