@@ -173,7 +173,7 @@ namespace OPC
 				dg1.DataSource = this.dt1;
 					
 				//调整DataGrid页面的当前页，防止数据已经不存在的情况
-				if(dg1.CurrentPageIndex>0 && Convert.ToInt32(dt1.Rows.Count) % 10 ==0)
+				if(dg1.CurrentPageIndex>0 && dg1.CurrentPageIndex*10 >= Convert.ToInt32(dt1.Rows.Count))
 					dg1.CurrentPageIndex--;
 				else
 					if(dg1.PageCount==0) 
@@ -347,14 +347,14 @@ namespace OPC
 					strSQL = strSQL + ",WATER_CUT_END_YEAR = ?";
 					strSQL = strSQL + ",REMARKS = ?";
 
-					// The WHERE clause matches on entity, type and drive code but not on RPT_YEAR,
-					// so every year's row with the same key receives these values, including
-					// RPT_YEAR set to the selected year.
+					// The WHERE clause matches on entity, type, drive code and RPT_YEAR, so only
+					// the selected year's row receives these values.
 					strSQL = strSQL + " where ENTITY_ID = ?";
 					strSQL = strSQL + " and ENTITY_TYPE = ?";
 					strSQL = strSQL + " and DRIVING_TYPE_CODE = ?";
+					strSQL = strSQL + " and RPT_YEAR = ?";
 					// Positional binding: the first fourteen values fill the SET list in order and
-					// the last three repeat the key for the WHERE clause, so adding a column means
+					// the last four repeat the key for the WHERE clause, so adding a column means
 					// inserting its parameter at the matching position.
 					sqlParams = new OleDbParameter[]{
 						new OleDbParameter("ENTITY_ID", strENTITY_ID),
@@ -373,7 +373,8 @@ namespace OPC
 						new OleDbParameter("REMARKS", strREMARKS),
 						new OleDbParameter("W_ENTITY_ID", strENTITY_ID),
 						new OleDbParameter("W_ENTITY_TYPE", strENTITY_TYPE),
-						new OleDbParameter("W_DRIVING_TYPE_CODE", strDRIVING_TYPE_CODE)};
+						new OleDbParameter("W_DRIVING_TYPE_CODE", strDRIVING_TYPE_CODE),
+						new OleDbParameter("W_RPT_YEAR", ddlYear.SelectedValue)};
 					try
 					{
 						DBAccess.ExecuteNonQuery(Config.EDMConnStr,CommandType.Text,strSQL,sqlParams);
