@@ -114,6 +114,8 @@ namespace OPC
 			((System.ComponentModel.ISupportInitialize)(this.dtDrivingTypeCode)).BeginInit();
 			this.btnQuery.Click += new System.EventHandler(this.btnQuery_Click);
 			this.dg1.ItemDataBound += new DataGridItemEventHandler(this.dg1_ItemDataBound);
+			this.dg1.ItemCommand += new DataGridCommandEventHandler(this.dg1_ItemCommand);
+			this.dg1.PageIndexChanged += new DataGridPageChangedEventHandler(this.dg1_PageIndexChanged);
 			// 
 			// ds1
 			// 
@@ -188,9 +190,9 @@ namespace OPC
 				dt1 = DBAccess.ExecuteDataTable(Config.EDMConnStr,CommandType.Text,sql,MakeParams(org_ID,org_ID,org_ID,ddlYear.SelectedValue));
 				dg1.DataSource = dt1;
 				// The grid is assumed to page by 10 rows. When the current page is past the first
-				// and the row count is an exact multiple of 10, the index moves back one page.
+				// and that page would start at or past the last row, the index moves back one page.
 				// Example: deleting the only row on page 3 leaves 20 rows, and index 2 becomes 1.
-				if (dg1.CurrentPageIndex > 0 && dt1.Rows.Count % 10 == 0) 
+				if (dg1.CurrentPageIndex > 0 && dg1.CurrentPageIndex * 10 >= dt1.Rows.Count) 
 				{
 					dg1.CurrentPageIndex = dg1.CurrentPageIndex - 1;
 				}
