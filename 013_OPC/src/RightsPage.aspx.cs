@@ -18,8 +18,8 @@ namespace OPC
 			Response.Write(new Config().GetWorkSpace()+"<BR>");
 			Response.Write("ConfigPath:<BR>");
 			Response.Write(Config.ConfigPath +"<BR>");
-			Response.Write("TWSConnStr" + Config.TWSConnStr +"<BR>");
-			Response.Write("EDMConnStr" + Config.EDMConnStr +"<BR>");
+			Response.Write("TWSConnStr" + "******" +"<BR>");
+			Response.Write("EDMConnStr" + "******" +"<BR>");
 
 		}
 
