@@ -330,6 +330,7 @@ namespace OPC.RptWebForms
 						)
 					{
 						sql=reader["ITEM_SOURCE"].ToString();
+						reader.Close();
 						return this.LoadDataBySQL(sql,DB);
 					}
 				}
@@ -592,14 +593,14 @@ namespace OPC.RptWebForms
 				szOutput+=" SJID='"+dt.Rows[i]["sjID"].ToString()+"'";
 				szOutput+=" LEVEL="+dt.Rows[i]["qkLevel"].ToString();
 				szOutput+=">";
-				iChilds=loadChildQK2Str(level_old,dt,i+1,szOutput);
+				iChilds=loadChildQK2Str(level_old,dt,i+1,ref szOutput);
 				i+=iChilds;
 				szOutput+="";
 				szOutput+="</span>";
 			}
 			return szOutput;
 		}
-		private int loadChildQK2Str(int level,DataTable dt,int iStart,string szOutput)
+		private int loadChildQK2Str(int level,DataTable dt,int iStart,ref string szOutput)
 		{
 			//最多向下两级
 			//先计算各层级下有多少单位
@@ -608,7 +609,7 @@ namespace OPC.RptWebForms
 			for(i=iStart;i<dt.Rows.Count;i++)
 			{
 				level_old=int.Parse(dt.Rows[i]["qkLevel"].ToString());
-				if(level==level_old)
+				if(level>=level_old)
 					break;
 				if(level==level_old-1)
 				{
@@ -618,12 +619,12 @@ namespace OPC.RptWebForms
 					szOutput+=" SJID='"+dt.Rows[i]["sjID"].ToString()+"'";
 					szOutput+=" LEVEL="+dt.Rows[i]["qkLevel"].ToString();
 					szOutput+=">";
-					szOutput+=loadChildQK2Str(level_old,dt,i+1,szOutput);
+					i+=loadChildQK2Str(level_old,dt,i+1,ref szOutput);
 
 					szOutput+="</span>";
 				}
 			}
-			return 0;
+			return i-iStart;
 		}
 
 			
@@ -671,7 +672,7 @@ namespace OPC.RptWebForms
 			for(i=iStart;i<dt.Rows.Count;i++)
 			{
 				level_old=int.Parse(dt.Rows[i]["qkLevel"].ToString());
-				if(level==level_old)
+				if(level>=level_old)
 					break;
 				if(level==level_old-1)
 				{
@@ -686,7 +687,7 @@ namespace OPC.RptWebForms
 					i+=iChilds;
 				}
 			}
-			return iChilds;
+			return i-iStart;
 		}
 		#endregion
 	}
