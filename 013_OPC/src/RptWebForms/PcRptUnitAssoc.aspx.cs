@@ -20,13 +20,13 @@ namespace OPC.RptWebForms
         /// <summary>
         /// 机构列表
         /// </summary>
-        private static DataTable dtUnitGroup = null;
+        private DataTable dtUnitGroup = null;
         /// <summary>
         /// 已分配的机构列表
         /// </summary>
-        private static DataTable dtUnitGroup_add = null;
+        private DataTable dtUnitGroup_add = null;
 
-        private static DataTable dtUnitGroup_all = null;
+        private DataTable dtUnitGroup_all = null;
         #endregion
         #region 控件生成代码
 
@@ -92,6 +92,7 @@ namespace OPC.RptWebForms
                 values.Add(year);
                 sql = "select rpt_unit_name , rpt_unit_id from PC_RPT_UNIT_YEAR  where rpt_unit_id !=? "+ whereStr +"  and year=?  ";
                 SetListBoxTableBySql(sql, CreateParams((string[])values.ToArray(typeof(string))), ref dtUnitGroup_all);
+                ViewState["dtUnitGroup_all"] = dtUnitGroup_all;
                 values.Add(unitId);
                 sql = "select rpt_unit_name , rpt_unit_id from PC_RPT_UNIT_YEAR  where  rpt_unit_id !=? " + whereStr + " and year=? and  rpt_unit_id not in ( select sub_rpt_unit_id from PC_RPT_UNIT_ASSOC  where rpt_unit_id=?) ";
                 SetListBoxTableBySql(sql, CreateParams((string[])values.ToArray(typeof(string))), ref dtUnitGroup);
@@ -167,6 +168,7 @@ namespace OPC.RptWebForms
         /// <param name="e"></param>
         private void BtnUnitGroup_Command(object sender, System.Web.UI.WebControls.CommandEventArgs e)
         {
+            dtUnitGroup_all = (DataTable)ViewState["dtUnitGroup_all"];
             switch (e.CommandName)
             {
                 case "AddAll":
