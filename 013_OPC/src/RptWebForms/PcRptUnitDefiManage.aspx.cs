@@ -47,14 +47,14 @@ namespace OPC.RptWebForms
 
 		#region 声明变量
 		/// <summary>
-		/// These tables are static, so they are shared by every request and user of this page. They
+		/// These tables belong to a single page instance, so each request has its own. They
 		/// act only as scratch holders between a query and the bind that follows it.
 		/// </summary>
-		static DataTable dt = null;
-		static DataTable dtUnitGroup = null;
-		static DataTable dtUnitGroup_add = null;
-		static DataTable dtUnitGroup_all = null;
-		static string sql = string.Empty;
+		DataTable dt = null;
+		DataTable dtUnitGroup = null;
+		DataTable dtUnitGroup_add = null;
+		DataTable dtUnitGroup_all = null;
+		string sql = string.Empty;
         protected Label LByear;
         protected DropDownList DPListUnitType;
 		#endregion
@@ -117,7 +117,7 @@ namespace OPC.RptWebForms
 					userType = "1"; //上级用户
 				}
 				BindUnitTypeDropList(DPListUnitType);
-				LByear.Text = year + "年报表与年度项目单元关系维护";
+				LByear.Text = Server.HtmlEncode(year) + "年报表与年度项目单元关系维护";
 				bindListBox();
 
 			}
@@ -430,15 +430,16 @@ namespace OPC.RptWebForms
 			string sql = "begin ";
 
 			// Browsers post a multi-select list as comma-joined values, so unit ids containing
-			// commas would split wrongly. If nothing is posted, nothing is deleted or inserted.
+			// commas would split wrongly. If nothing is posted, existing links are deleted and none inserted.
 			string value = Request.Form["LBUnitGroup_Added"];
 			string delimStr = ",";
 			char [] delimiter = delimStr.ToCharArray();  
-			string [] valueGroup = null;
+			string [] valueGroup = new string[0];
 			if( value != null && value.Length > 0)
 			{
 				valueGroup = value.Split(delimiter);
-
+			}
+			{
 				for(int rptNum = 0; rptNum < LBRpt.Items.Count ; rptNum ++)
 				{
 					if(LBRpt.Items[rptNum].Selected)
@@ -471,7 +472,10 @@ namespace OPC.RptWebForms
 						}
 					}
 				}
-				DBAccess.ExecuteNonQuery(connStr,CommandType.Text, sql +"end;", null);
+				if( sql.Length > "begin ".Length)
+				{
+					DBAccess.ExecuteNonQuery(connStr,CommandType.Text, sql +"end;", null);
+				}
 			}
 			// Rebinds both lists from the database, which clears the page state of the added list.
 			bindListBox();
