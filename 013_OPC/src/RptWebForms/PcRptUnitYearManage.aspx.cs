@@ -82,7 +82,7 @@ namespace OPC.RptWebForms
 				BindUnitTypeDropList(DPListUnitType);
 
 				DateTime d =System.DateTime.Now;
-				if((Request["year"]!=null)&&(Request["year"].Trim().Length>0))
+				if((Request["year"]!=null)&&(Request["year"].Trim().Length>0)&&(DPListYear.Items.FindByValue(Request["year"].Trim())!=null))
 				{
 					DPListYear.SelectedValue = Request["year"].Trim();
 				}
@@ -624,6 +624,7 @@ namespace OPC.RptWebForms
 		
 		private void DPListUnitType_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+			PcRptUnitYearGrid.CurrentPageIndex=0;
 			this.BindGridData();
 		}
 
