@@ -21,9 +21,9 @@ namespace OPC.RptWebForms
         #endregion
 
         #region 成员变量
-        static DataTable dtUnitGroup = null;
-        static DataTable dtUnitGroup_add = null;
-        static DataTable dtUnitGroup_all = null;
+        DataTable dtUnitGroup = null;
+        DataTable dtUnitGroup_add = null;
+        DataTable dtUnitGroup_all = null;
         string sql = string.Empty;
         #endregion
         
@@ -66,6 +66,7 @@ namespace OPC.RptWebForms
                           + "and  exists  (select project_id from pc_field_basedata where substr(driving_type_code,1,1)=3 and project_id=c.project_id) ";
                 }
                 SetListBoxTableBySql(sql, ref dtUnitGroup_all);
+                this.ViewState["dtUnitGroup_all"] = dtUnitGroup_all;
 
 
                 sql = " select  concat(lpad('.',(t.lv-1)*4,'.....'),c.project_name) as unit_name "
@@ -163,6 +164,7 @@ namespace OPC.RptWebForms
         private void BtnUnitGroup_Command(object sender, CommandEventArgs e)
         {
 
+            dtUnitGroup_all = (DataTable)this.ViewState["dtUnitGroup_all"];
             switch (e.CommandName)
             {
                 case "AddAll":
