@@ -222,7 +222,7 @@ namespace OPC.RptWebForms
                 if (cell.Controls[i].GetType().FullName == "System.Web.UI.WebControls.Button")			
 				{
                     webCtrl = (WebControl)cell.Controls[i];
-					if(!((DataTable)this.PcGroupUnitSourceGrid.DataSource).Rows[e.Item.DataSetIndex]["org_id"].ToString().Equals(this.OPCID) && userType.Equals("2")&& connType.Equals("1"))
+					if(!((DataTable)this.PcGroupUnitSourceGrid.DataSource).Rows[e.Item.DataSetIndex]["org_id"].ToString().Equals(this.OPCID) && userType.Equals("2")&& connType.Equals("2"))
 					{//采油厂用户仅可编辑本单位下机组
 						webCtrl.Visible = false;
 						((Button)e.Item.FindControl("BtnDel")).Visible = false;							
@@ -284,7 +284,8 @@ namespace OPC.RptWebForms
 				sqlState= "  select  concat(lpad('.',(c.lv-1)*4,'.....'),c.group_unit_name) as unit_name ,c.group_unit_id as unit_id from "
                 +" ( select LEVEL as lv,group_unit_id, group_unit_name from PC_GROUP_UNIT_SOURCE start with parent_group_unit_id is null " 
                 +" connect by prior  group_unit_id =parent_group_unit_id ) c "
-				+" where group_unit_id != '"+((DataTable)this.PcGroupUnitSourceGrid.DataSource).Rows[e.Item.DataSetIndex]["group_unit_id"].ToString()+"'";
+				+" where group_unit_id not in ( select group_unit_id from PC_GROUP_UNIT_SOURCE start with group_unit_id = '"+SqlEscape(((DataTable)this.PcGroupUnitSourceGrid.DataSource).Rows[e.Item.DataSetIndex]["group_unit_id"].ToString())+"' "
+				+" connect by prior group_unit_id = parent_group_unit_id )";
 				ParentDropListEdit.DataSource = DBAccess.ExecuteDataTable( this.connStr, CommandType.Text, sqlState);
 				ParentDropListEdit.DataTextField  = "unit_name";
 				ParentDropListEdit.DataValueField = "unit_id";
