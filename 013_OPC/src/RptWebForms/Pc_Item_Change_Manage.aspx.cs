@@ -99,7 +99,7 @@ namespace OPC.RptWebForms
 		private void bindData()
 		{
 			string strSql=string.Empty;
-			strSql=" select item_id,item_change from pc_rpt_item where item_id = '"+SqlText(itemID)+"'";
+			strSql=" select item_id,item_change from pc_rpt_item where item_id = '"+SqlText(itemID)+"' and item_change is not null";
 			dt=loadData.LoadDataBySQL(strSql);
 			if(dt.Rows.Count>0)
 			{
