@@ -278,10 +278,10 @@ namespace OPC.RptWebForms
 				sql = " select generate_key(10) from dual";
 				newRptId = loadData.LoadDataBySQL(sql).Rows[0][0].ToString();
 
-				sql = " insert into pc_rpt_header (rpt_id,rpt_name,rpt_code,create_date,create_user_id,rpt_level) values ('"
+				sql = " insert into pc_rpt_header (rpt_id,rpt_name,rpt_code,create_date,create_user_id,rpt_level,rpt_sequ_num) values ('"
 					+EscapeSql(newRptId)+"','"+rptName.Replace("'","''")+"','"+rptCode.Replace("'","''")+"',sysdate,'"+EscapeSql(userid)
-					+"',"+orglevel+" ) ";
-				loadData.ExecuteNonQuery(sql);
+					+"',"+orglevel+",? ) ";
+				DBAccess.ExecuteNonQuery(Config.EDMConnStr,CommandType.Text,sql,new System.Data.OleDb.OleDbParameter("rpt_sequ_num",int.Parse(rptXH)));
 
 				if(rptSequID.Trim().Length>0)
 				{
