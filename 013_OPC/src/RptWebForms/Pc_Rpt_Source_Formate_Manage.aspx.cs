@@ -94,7 +94,7 @@ namespace OPC.RptWebForms
 
 			ps = new OleDbParameter[1];
 			ps[0] = new OleDbParameter("HeadHtml",OleDbType.LongVarWChar);
-			ps[0].Value = this.TBRptFormat.Text.Trim().Replace("'","''");
+			ps[0].Value = this.TBRptFormat.Text.Trim();
 
 			OPC.Utility.DBAccess.ExecuteScalar(connStr,CommandType.Text,sql,ps);
 
