@@ -131,7 +131,7 @@ namespace OPC.RptWebForms
                 string lnkTarget = string.Empty;
 
                 lnkTarget = "Pc_Item_Manage.aspx?rpt_id=" + rptId;
-                rptName.Text = "<a href=" + lnkTarget + ">" + strRptName + "</a>";
+                rptName.Text = "<a href=" + lnkTarget + ">" + HttpUtility.HtmlEncode(strRptName) + "</a>";
             }
 
             if (e.Item.FindControl("LBFormate") != null)
