@@ -194,6 +194,7 @@ namespace OPC.RptWebForms
 		{    
 			this.DropRptInfo.SelectedIndexChanged += new System.EventHandler(this.DropRptInfo_SelectedIndexChanged);
 			this.BQuery.Click += new System.EventHandler(this.BQuery_Click);
+			this.BDelete.Click += new System.EventHandler(this.BDelete_Click);
 			this.LogGrid.SortCommand += new System.Web.UI.WebControls.DataGridSortCommandEventHandler(this.LogGrid_SortCommand);
 			this.Load += new System.EventHandler(this.Page_Load);
 		}
@@ -223,7 +224,7 @@ namespace OPC.RptWebForms
 			{
 				strWhere=strWhere.Substring(4);
 			}
-			string strsql = "DELETE PC_RPT_LOG WHERE " + strWhere;
+			string strsql = "DELETE PC_RPT_LOG T WHERE " + strWhere;
 			new LoadData().ExecuteNonQuery( strsql);
 
 			TDate.Text = DateTime.Now.ToString("yyyy-MM-dd");
