@@ -476,7 +476,7 @@ namespace OPC.RptWebForms
 
 					string strForm=tblInputRpt.Rows[0]["RPT_Formate"].ToString();
 					
-					if(strForm.IndexOf("<table")<0)
+					if(strForm.IndexOf("<table")>=0)
 					{
 						strForm=strForm.Insert(strForm.IndexOf("<table")+6," ID=INPUTGRID");
 					}
@@ -692,11 +692,11 @@ namespace OPC.RptWebForms
 			{
                 if (this.ddlOPC.SelectedIndex != -1)
                 {
-                    retStr = ";GROUP_UNIT_ID:" + this.ddlOPC.SelectedValue;
+                    retStr += ";GROUP_UNIT_ID:" + this.ddlOPC.SelectedValue;
                 }
                 else
                 {
-                    retStr = ";GROUP_UNIT_ID:" + curOPC;
+                    retStr += ";GROUP_UNIT_ID:" + curOPC;
                 }
             }
 			retStr+="';colHidden="+byColHidden+";";
@@ -970,7 +970,10 @@ namespace OPC.RptWebForms
 					string szSETEXT="";
 					retStr.Append("<TR isValueRow=1 rowStatus=2>");
 
-					retStr.Append("<TD><INPUT type=checkbox onkeydown='keyDownMe(this)' id=chkSelected"+rowIndex.ToString()+"></TD>");
+					if(this.bShowCheck==true)
+					{
+						retStr.Append("<TD><INPUT type=checkbox onkeydown='keyDownMe(this)' id=chkSelected"+rowIndex.ToString()+"></TD>");
+					}
 					//指标cols
 					for(sIndex = 0; sIndex < dTable1.Rows.Count; sIndex++ )
 					{
