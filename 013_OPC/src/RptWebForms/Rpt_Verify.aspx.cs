@@ -69,7 +69,7 @@ namespace OPC.RptWebForms
 				return;
 			}
 
-			curUser = (Request.Url.IsLoopback)?"local":objUserInfo.UserName;
+			curUser = (Request.IsLocal)?"local":objUserInfo.UserName;
 
 			if(Request["RepID"]!=null)
 			{
@@ -79,7 +79,7 @@ namespace OPC.RptWebForms
             {
                 targetDB = Request["DB"].ToString();
             }
-            if (Request.Url.IsLoopback)
+            if (Request.IsLocal)
             {
                 if (rptID == null || rptID == "")
                 {
@@ -156,7 +156,10 @@ namespace OPC.RptWebForms
 							}					
 							maxYear = startYear+((curYear - startYear)/5)*5;
 
-							ddlYear.Items.FindByValue(maxYear.ToString()).Selected = true;
+							if(ddlYear.Items.FindByValue(maxYear.ToString()) != null)
+								ddlYear.Items.FindByValue(maxYear.ToString()).Selected = true;
+							else
+								ddlYear.SelectedIndex = 0;
 						}
 						else
 						{
@@ -481,11 +484,11 @@ namespace OPC.RptWebForms
 			{
 				if(ddlOPC.SelectedIndex!=-1)
 				{
-					szReturn = ";GROUP_UNIT_ID:"+ddlOPC.SelectedValue;
+					szReturn += ";GROUP_UNIT_ID:"+ddlOPC.SelectedValue;
 				}
 				else
 				{
-					szReturn = ";GROUP_UNIT_ID:"+curOPC;
+					szReturn += ";GROUP_UNIT_ID:"+curOPC;
 				}
 			}	
 			szReturn += "';colHidden="+byColHidden.ToString()+";";
