@@ -73,7 +73,9 @@ namespace OPC.ShenPi
                     // Reset per project so failure lines from one project are not repeated under
                     // the next.
                     strWriteStr = "";
-                    projectname = objDT2.Rows[i][0].ToString();
+                    projectname = objDT2.Rows[i][0].ToString().Trim(' ');
+                    CSYXJC_DX_BY = 0; HSNZYL_DX_BY = 0; CSYXJC_QT_BY = 0; HSNZYL_QT_BY = 0;
+                    CSYXJC_FDYZ_BY = 0; HSNZYL_FDYZ_BY = 0; CSYXJC_TC_BY = 0; HSNZYL_TC_BY = 0;
                     strsql = "select CSYXJC_DX,HSNZYL_DX,CSYXJC_QT,HSNZYL_QT,CSYXJC_FDYZ,HSNZYL_FDYZ,CSYXJC_TC,HSNZYL_TC from  " + ViewName + 
                              " where ny='" + EscapeSql(sNy) + "' and trim(project_name)='" + EscapeSql(projectname) + "'";
                     objDT = DBAccess.ExecuteDataTable(connStr, CommandType.Text, strsql);
@@ -231,6 +233,8 @@ namespace OPC.ShenPi
                 for (int i = 0; i <= objDT2.Rows.Count - 1; i++)
                 {
                     projectname = objDT2.Rows[i][0].ToString();
+                    CSYXJC_DX_SY = HSNZYL_DX_SY = CSYXJC_QT_SY = HSNZYL_QT_SY = CSYXJC_FDYZ_SY = HSNZYL_FDYZ_SY = CSYXJC_TC_SY = HSNZYL_TC_SY = 0;
+                    CSYXJC_DX_BY = HSNZYL_DX_BY = CSYXJC_QT_BY = HSNZYL_QT_BY = CSYXJC_FDYZ_BY = HSNZYL_FDYZ_BY = CSYXJC_TC_BY = HSNZYL_TC_BY = 0;
                     strsql = "select CSYXJC_DX,HSNZYL_DX,CSYXJC_QT,HSNZYL_QT,CSYXJC_FDYZ,HSNZYL_FDYZ,CSYXJC_TC,HSNZYL_TC from  " + ViewName +
                              " where ny='" + EscapeSql(sNy) + "' and trim(project_name)='" + EscapeSql(projectname) + "'";
                     objDT = DBAccess.ExecuteDataTable(connStr, CommandType.Text, strsql);
@@ -472,6 +476,13 @@ namespace OPC.ShenPi
                 for (int i = 0; i <= objDT2.Rows.Count - 1; i++)
                 {
                     WriteStr1 = "";
+                    SH_CSZJC_SL = YL_CSZJC_SL = BKGC_CSZJC_SL = ZC_CSZJC_SL = SH_CSKJS_SL = YL_CSKJS_SL = BKGC_CSKJS_SL = ZC_CSKJS_SL = 0;
+                    SH_PJRZYL1_SL = YL_PJRZYL1_SL = BKGC_PJRZYL1_SL = ZC_PJRZYL1_SL = SH_HSNZYL1_SL = YL_HSNZYL1_SL = BKGC_HSNZYL1_SL = ZC_HSNZYL1_SL = 0;
+                    HJB_CSZJC_JX = XDB_CSZJC_JX = XSLB_CSZJC_JX = RLCY_CSZJC_JX = HJB_CSKJS_JX = XDB_CSKJS_JX = XSLB_CSKJS_JX = RLCY_CSKJS_JX = 0;
+                    HJB_PJRZYL_JX = XDB_PJRZYL_JX = XSLB_PJRZYL_JX = RLCY_PJRZYL_JX = HJB_HSNZYL_JX = XDB_HSNZYL_JX = XSLB_HSNZYL_JX = RLCY_HSNZYL_JX = 0;
+                    KDS_CSZJC_mg = FS_CSZJC_mg = JY_CSZJC_mg = QJ_CSZJC_mg = DX_CSZJC_mg = KDS_CSKJS_mg = FS_CSKJS_mg = JY_CSKJS_mg = QJ_CSKJS_mg = DX_CSKJS_mg = 0;
+                    KDS_PJRZYL_mg = FS_PJRZYL_mg = JY_PJRZYL_mg = QJ_PJRZYL_mg = DX_PJRZYL_mg = KDS_HSNZYL_mg = FS_HSNZYL_mg = JY_HSNZYL_mg = QJ_HSNZYL_mg = DX_HSNZYL_mg = 0;
+                    QTCS_CSZJC_QT = QTCS_CSKJS_QT = QTCS_HSRZYL_QT = QTCS_HSNZYL_QT = 0;
                     string projectname = objDT2.Rows[i][0].ToString();
                     strsql = "select DYHSNLJCYL1,XJHSNCYL1,XJYL_NLJCYL1,LJHSNCYL1,HSNZYL1,CSZJC,CSKJS,PJRZYL1 from  " + ViewName + 
                              " where ny='" + EscapeSql(sNy) + "' and trim(project_name)='" + EscapeSql(projectname) + "'";
