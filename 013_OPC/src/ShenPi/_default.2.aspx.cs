@@ -98,6 +98,10 @@ namespace OPC.ShenPi
                         A3_0 = nulltozero(dSet1.Rows[0]["xtzsjs"].ToString());
                         dSet1.Clear();
                     }
+                    else
+                    {
+                        A1_0 = 0; A2_0 = 0; A3_0 = 0;
+                    }
 
                     // Well counts are running totals. This month's count must equal last month's
                     // count plus this month's additions. For example, 12 last month plus 3 added
@@ -163,6 +167,10 @@ namespace OPC.ShenPi
 
                         dSet1.Clear();
                     }
+                    else
+                    {
+                        A4_0 = 0; A5_0 = 0; A6_0 = 0;
+                    }
                     // Detail sub-report 2 supplies four of the six breakdown columns for each
                     // total. It is keyed by the same month and trimmed unit name as the main view.
                     StrSql1 = " SELECT CSZJC_SH,CSZJC_YL,CSZJC_BKGC,CSZJC_GYZS, CSYXJC_SH,CSYXJC_YL,CSYXJC_BKGC,CSYXJC_GYZS,RZZS_SH,RZZS_YL,RZZS_BKGC,RZZS_GYZS,NZZSL_SH,NZZSL_YL,NZZSL_BKGC,NZZSL_GYZS from RPT_OF_WATER_INJ_MON_2 a where a.ny=? and trim(a.project_name)=?";
@@ -188,6 +196,13 @@ namespace OPC.ShenPi
                         A19_gyzs = decimalnulltozero(dSet1.Rows[0]["NZZSL_GYZS"].ToString());
                         dSet1.Clear();
                     }
+                    else
+                    {
+                        A16_sh = 0; A16_yl = 0; A16_bkgc = 0; A16_gyzs = 0;
+                        A17_sh = 0; A17_yl = 0; A17_bkgc = 0; A17_gyzs = 0;
+                        A18_sh = 0; A18_yl = 0; A18_bkgc = 0; A18_gyzs = 0;
+                        A19_sh = 0; A19_yl = 0; A19_bkgc = 0; A19_gyzs = 0;
+                    }
 
                         // Detail sub-report 3 supplies the remaining two breakdown columns (_DX
                         // and _QT) for the same four totals.
@@ -204,6 +219,11 @@ namespace OPC.ShenPi
                             A19_dx = decimalnulltozero(dSet1.Rows[0]["NZZSL_DX"].ToString());
                             A19_qt = decimalnulltozero(dSet1.Rows[0]["NZZSL_QT"].ToString());
                             dSet1.Clear();
+                        }
+                        else
+                        {
+                            A16_dx = 0; A16_qt = 0; A17_dx = 0; A17_qt = 0;
+                            A18_dx = 0; A18_qt = 0; A19_dx = 0; A19_qt = 0;
                         }
 
                         
@@ -361,6 +381,11 @@ namespace OPC.ShenPi
                         A19_gyzs = decimalnulltozero(dSet1.Rows[0]["NZZSL_BKGC"].ToString());
                         dSet1.Clear();
                     }
+                    else
+                    {
+                        A16_bkgc = 0; A16_gyzs = 0; A17_bkgc = 0; A17_gyzs = 0;
+                        A18_bkgc = 0; A18_gyzs = 0; A19_bkgc = 0; A19_gyzs = 0;
+                    }
                     // Year-to-date counts and oil additions may not fall below last month's. Equal
                     // values pass.
                     if (A16_sh < A16_bkgc)
@@ -494,6 +519,11 @@ namespace OPC.ShenPi
                         A23_sh = decimalnulltozero(dSet1.Rows[0]["CSYXJC_BKGC"].ToString());
                         A23_yl = decimalnulltozero(dSet1.Rows[0]["NZZSL_BKGC"].ToString());
                         dSet1.Clear();
+                    }
+                    else
+                    {
+                        A20_sh = 0; A20_yl = 0; A21_sh = 0; A21_yl = 0;
+                        A22_sh = 0; A22_yl = 0; A23_sh = 0; A23_yl = 0;
                     }
                    
                         // Each cumulative value must not drop compared with last month. The
