@@ -81,6 +81,10 @@ public partial class _default : IPage
                     dchsljcyl1l = decimalnulltozero(dt1l.Rows[0]["dyhsljcyl"].ToString());
                     dt1l.Clear();
                 }
+                else
+                {
+                    dcdylcyl1l = dcdylcsl1l = dcdylcyel1l = dchsljcyl1l = 0;
+                }
                 // The comparison is strict, so an unchanged cumulative total passes. Only a drop
                 // is reported, for example 1200 this month against 1250 last month.
                 if (dcdylcyl < dcdylcyl1l)
@@ -176,6 +180,10 @@ public partial class _default : IPage
                     dcdylcyel1l = decimalnulltozero(dt1l.Rows[0]["dylcyel"].ToString());
                     dchsljcyl1l = decimalnulltozero(dt1l.Rows[0]["dyhsljcyl"].ToString());
                     dt1l.Clear();
+                }
+                else
+                {
+                    dcdylcyl1l = dcdylcsl1l = dcdylcyel1l = dchsljcyl1l = 0;
                 }
                 if (dcdylcyl < dcdylcyl1l)
                 {
@@ -302,6 +310,10 @@ public partial class _default : IPage
                     dcdyhsljcyl11l = decimalnulltozero(dt1l.Rows[0]["DYHSLJCYL1"].ToString());
                     dt1l.Clear();
                 }
+                else
+                {
+                    dcdyhsnljcyl1l = dcdyhsljcyl1l = dcdyhsnljcsl1l = dcdyhslcsl1l = dcdyhsnljcyl11l = dcdyhsljcyl11l = 0;
+                }
                 // As in the other checks, the comparison is strict: equal values pass.
                 if (dcdyhsnljcyl < dcdyhsnljcyl1l)
                 {
@@ -411,6 +423,10 @@ public partial class _default : IPage
                     dcdyhsnljcyl11l = decimalnulltozero(dt1l.Rows[0]["DYHSNLJCYL1"].ToString());
                     dcdyhsljcyl11l = decimalnulltozero(dt1l.Rows[0]["DYHSLJCYL1"].ToString());
                     dt1l.Clear();
+                }
+                else
+                {
+                    dcdyhsnljcyl1l = dcdyhsljcyl1l = dcdyhsnljcsl1l = dcdyhslcsl1l = dcdyhsnljcyl11l = dcdyhsljcyl11l = 0;
                 }
                 if (dcdyhsnljcyl < dcdyhsnljcyl1l)
                 {
@@ -545,6 +561,10 @@ public partial class _default : IPage
                     dclzsl1l = decimalnulltozero(dt1l.Rows[0]["DYLZSL"].ToString());
                     dt1l.Clear();
                 }
+                else
+                {
+                    dcdynljcql1l = dclicql1l = dcdynlzsl1l = dclzsl1l = 0;
+                }
                 // The comparison is strict, so only a drop is reported. For example, 500 this
                 // month against 520 last month fails.
                 if (dcdynljcql < dcdynljcql1l)
@@ -639,6 +659,10 @@ public partial class _default : IPage
                     dcdynlzsl1l = decimalnulltozero(dt1l.Rows[0]["DYNLZSL"].ToString());
                     dclzsl1l = decimalnulltozero(dt1l.Rows[0]["DYLZSL"].ToString());
                     dt1l.Clear();
+                }
+                else
+                {
+                    dcdynljcql1l = dclicql1l = dcdynlzsl1l = dclzsl1l = 0;
                 }
                 if (dcdynljcql < dcdynljcql1l)
                 {
