@@ -151,6 +151,7 @@ namespace OPC.ShenPi
                     // Last month needs only the five columns that take part in the year-to-date
                     // rules.
                     sql = "select DYHSNLJCYL,XJHSNCYL_XJ,XJHSNCYL_YL,CSYXJC_LJ,HSNZYL_LJ from " + ViewName + " where ny=? and trim(project_name)=?";
+                    WQMDYHSNLJCYL_before1 = WQMXJHSNCYL_XJLJ_before1 = WQMXJHSNCYL_YLLJ_before1 = WQMCSYXJC_LJ_before1 = WQMHSNZYL_LJ_before1 = 0;
                     dt = DBAccess.ExecuteDataTable(connStr, CommandType.Text, sql, new OleDbParameter[] { new OleDbParameter("?", CheckDate_before1), new OleDbParameter("?", project_name) });
                     if (dt.Rows.Count > 0)
                     {
@@ -165,6 +166,7 @@ namespace OPC.ShenPi
                     // Table 2 gives the first four parts of each sum rule below: the YL, SH, BKGC
                     // and ZC columns for each of the five measures.
                     sql_y = "select CSZJC_YL,CSZJC_SH,CSZJC_BKGC,CSZJC_ZC,CSYXJC_YL,CSYXJC_SH,CSYXJC_BKGC,CSYXJC_ZC,BYCSYXJC_YL,BYCSYXJC_SH,BYCSYXJC_BKGC,BYCSYXJC_ZC,HSRZYL_YL,HSRZYL_SH,HSRZYL_BKGC,HSRZYL_ZC,HSNZYL_YL,HSNZYL_SH,HSNZYL_BKGC,HSNZYL_ZC from RPT_OF_OIL_ENHANCE_MONTH_2 where ny=? and trim(project_name)=?";
+                    WQMCSZJC_CYL = WQMCSZJC_SHJL = WQMCSZJC_SGJL = WQMCSZJC_ZJL = WQMCSYXJC_CYL = WQMCSYXJC_SHJL = WQMCSYXJC_SGJL = WQMCSYXJC_ZJL = WQMBYCSYXJC_CYL = WQMBYCSYXJC_SHJL = WQMBYCSYXJC_SGJL = WQMBYCSYXJC_ZJL = WQMHSRZYL_CYL = WQMHSRZYL_SHJL = WQMHSRZYL_SGJL = WQMHSRZYL_ZJL = WQMHSNZYL_CYL = WQMHSNZYL_SHJL = WQMHSNZYL_SGJL = WQMHSNZYL_ZJL = 0;
                     dt = DBAccess.ExecuteDataTable(connStr, CommandType.Text, sql_y, new OleDbParameter[] { new OleDbParameter("?", CheckDate), new OleDbParameter("?", project_name) });
                     if (dt.Rows.Count > 0)
                     {
@@ -196,6 +198,7 @@ namespace OPC.ShenPi
                     // Table 3 gives the next four parts of each sum: the HJB, XDB, KDS and QJ
                     // columns.
                     sql_w = "select CSZJC_HJB,CSZJC_XDB,CSZJC_KDS,CSZJC_QJ,CSYXJC_HJB,CSYXJC_XDB,CSYXJC_KDS,CSYXJC_QJ,BYCSYXJC_HJB,BYCSYXJC_XDB,BYCSYXJC_KDS,BYCSYXJC_QJ,HSRZYL_HJB,HSRZYL_XDB,HSRZYL_KDS,HSRZYL_QJ,HSNZYL_HJB,HSNZYL_XDB,HSNZYL_KDS,HSNZYL_QJ from RPT_OF_OIL_ENHANCE_MONTH_3 where ny=? and trim(project_name)=?";
+                    WQMCSZJC_HJBAFFERENT = WQMCSZJC_XDBAFFERENT = WQMCSZJC_KDSAFFERENT = WQMCSZJC_QJAFFERENT = WQMCSYXJC_HJBAFFERENT = WQMCSYXJC_XDBAFFERENT = WQMCSYXJC_KDSAFFERENT = WQMCSYXJC_QJAFFERENT = WQMBYCSYXJC_HJBAFFERENT = WQMBYCSYXJC_XDBAFFERENT = WQMBYCSYXJC_KDSAFFERENT = WQMBYCSYXJC_QJAFFERENT = WQMHSRZYL_HJBAFFERENT = WQMHSRZYL_XDBAFFERENT = WQMHSRZYL_KDSAFFERENT = WQMHSRZYL_QJAFFERENT = WQMHSNZYL_HJBAFFERENT = WQMHSNZYL_XDBAFFERENT = WQMHSNZYL_KDSAFFERENT = WQMHSNZYL_QJAFFERENT = 0;
                     dt = DBAccess.ExecuteDataTable(connStr, CommandType.Text, sql_w, new OleDbParameter[] { new OleDbParameter("?", CheckDate), new OleDbParameter("?", project_name) });
                     if (dt.Rows.Count > 0)
                     {
@@ -228,6 +231,7 @@ namespace OPC.ShenPi
 
                     // Table 4 gives the last two parts of each sum: the DX and QT columns.
                     sql_w = "select CSZJC_DX,CSZJC_QT, CSYXJC_DX,CSYXJC_QT,BYCSYXJC_DX,BYCSYXJC_QT,HSRZYL_DX,HSRZYL_QT,HSNZYL_DX,HSNZYL_QT from RPT_OF_OIL_ENHANCE_MONTH_4 where ny=? and trim(project_name)=?";
+                    WQMCSZJC_DXAFFERENT = WQMCSZJC_QTAFFERENT = WQMCSYXJC_DXAFFERENT = WQMCSYXJC_QTAFFERENT = WQMBYCSYXJC_DXAFFERENT = WQMBYCSYXJC_QTAFFERENT = WQMHSRZYL_DXAFFERENT = WQMHSRZYL_QTAFFERENT = WQMHSNZYL_DXAFFERENT = WQMHSNZYL_QTAFFERENT = 0;
                     dt = DBAccess.ExecuteDataTable(connStr, CommandType.Text, sql_w, new OleDbParameter[] { new OleDbParameter("?", CheckDate), new OleDbParameter("?", project_name) });
                     if (dt.Rows.Count > 0)
                     {
