@@ -76,11 +76,12 @@ namespace OPC.ShenPi
                     // The same query runs with the previous month so the two rows can be compared
                     // field by field.
                     DataTable Db2=DBAccess.ExecuteDataTable(connStr, CommandType.Text, sql2, new OleDbParameter[]{new OleDbParameter("@ny",v_LastMon),new OleDbParameter("@project_name",v_gjdw)});
+                    d_csyxjc_hjb2=d_hsnzyl_hjb2=d_csyxjc_xdb2=d_hsnzyl_xdb2=d_csyxjc_xslb2=d_hsnzyl_xslb2=d_csyxjc_rlcy2=d_hsnzyl_rlcy2=0;
                     if(Db2.Rows.Count>0)
                     {
-                        // The previous-month variables are declared outside the loop and are never
-                        // reset. When a unit has no row for last month, the values read for an
-                        // earlier unit stay in place and are used in its comparisons.
+                        // The previous-month variables are declared outside the loop and are reset
+                        // to zero for each unit. When a unit has no row for last month, they stay
+                        // zero for its comparisons.
                         d_csyxjc_hjb2=decimalnulltozero(Db2.Rows[0]["CSYXJC_HJB"].ToString());
                         d_hsnzyl_hjb2=decimalnulltozero(Db2.Rows[0]["HSNZYL_HJB"].ToString());
                         d_csyxjc_xdb2=decimalnulltozero(Db2.Rows[0]["CSYXJC_XDB"].ToString());
@@ -205,6 +206,7 @@ namespace OPC.ShenPi
                     sql2="select CSYXJC_HJB,HSNZYL_HJB,CSYXJC_XDB,HSNZYL_XDB,CSYXJC_XSLB,HSNZYL_XSLB,"+
                         "CSYXJC_RLCY,HSNZYL_RLCY from "+ViewName+" where ny=? and trim(project_name)=?";
                     DataTable Db2=DBAccess.ExecuteDataTable(connStr, CommandType.Text, sql2, new OleDbParameter[]{new OleDbParameter("@ny",v_LastMon),new OleDbParameter("@project_name",v_unit)});
+                    d_csyxjc_hjb2=d_hsnzyl_hjb2=d_csyxjc_xdb2=d_hsnzyl_xdb2=d_csyxjc_xslb2=d_hsnzyl_xslb2=d_csyxjc_rlcy2=d_hsnzyl_rlcy2=0;
                     if(Db2.Rows.Count>0)
                     {
                         d_csyxjc_hjb2=decimalnulltozero(Db2.Rows[0]["CSYXJC_HJB"].ToString());
@@ -344,9 +346,10 @@ namespace OPC.ShenPi
                     //查上月值
                     sql2="select CSYXJC_KDS,HSNZYL_KDS,CSYXJC_FS,HSNZYL_FS,CSYXJC_JY,HSNZYL_JY,"+
                         "CSYXJC_QJ,HSNZYL_QJ from "+ViewName+" where ny=? and trim(project_name)=?";
-                    // The last-month values again carry over from an earlier unit when no row
-                    // comes back.
+                    // The last-month values are reset to zero for each unit, so they stay zero
+                    // when no row comes back.
                     DataTable Db2=DBAccess.ExecuteDataTable(connStr, CommandType.Text, sql2, new OleDbParameter[]{new OleDbParameter("@ny",v_LastMon),new OleDbParameter("@project_name",v_gjdw)});
+                    d_csyxjc_kds2=d_hsnzyl_kds2=d_csyxjc_fs2=d_hsnzyl_fs2=d_csyxjc_jy2=d_hsnzyl_jy2=d_csyxjc_qj2=d_hsnzyl_qj2=0;
                     if(Db2.Rows.Count>0)
                     {
                         d_csyxjc_kds2=decimalnulltozero(Db2.Rows[0]["CSYXJC_KDS"].ToString());
@@ -467,6 +470,7 @@ namespace OPC.ShenPi
                     sql2="select CSYXJC_KDS,HSNZYL_KDS,CSYXJC_FS,HSNZYL_FS,CSYXJC_JY,HSNZYL_JY,"+
                         "CSYXJC_QJ,HSNZYL_QJ from "+ViewName+" where ny=? and trim(project_name)=?";
                     DataTable Db2=DBAccess.ExecuteDataTable(connStr, CommandType.Text, sql2, new OleDbParameter[]{new OleDbParameter("@ny",v_LastMon),new OleDbParameter("@project_name",v_unit)});
+                    d_csyxjc_kds2=d_hsnzyl_kds2=d_csyxjc_fs2=d_hsnzyl_fs2=d_csyxjc_jy2=d_hsnzyl_jy2=d_csyxjc_qj2=d_hsnzyl_qj2=0;
                     if(Db2.Rows.Count>0)
                     {
                         d_csyxjc_kds2=decimalnulltozero(Db2.Rows[0]["CSYXJC_KDS"].ToString());
