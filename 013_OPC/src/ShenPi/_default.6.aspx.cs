@@ -33,8 +33,8 @@ namespace OPC.ShenPi
 			string lastMon;
 
 			// The _1 values come from the report month and the _2 values from the month before.
-			// They are set only when a row is found, so a project with no row keeps the previous
-			// project's numbers instead of zero.
+			// They are reset to zero for each project and set only when a row is found, so a
+			// project with no row is compared as zero.
 			decimal HSNZYL11_1 = 0;
 			decimal XSNZYL11_1 = 0;
 			decimal XSLBZYL11_1 = 0;
@@ -62,13 +62,14 @@ namespace OPC.ShenPi
 				WriteStr=RepHead(RepName,Title);
 				for (int i=0;i<dt1.Rows.Count;i++)
 				{
+					HSNZYL11_1=XSNZYL11_1=XSLBZYL11_1=RLCY11_1=HSNZYL11_2=XSNZYL11_2=XSLBZYL11_2=RLCY11_2=0;
 					ls="";	
 					
 					xn=dt1.Rows[i][0].ToString();
 
 					// trim(project_name) is compared with the untrimmed name read from the first
-					// query. A name stored with padding may therefore find no row and keep stale
-					// values.
+					// query. A name stored with padding may therefore find no row and be compared
+					// as zero.
 					sql1="select HJB_HSNZYL1,XDB_HSNZYL1,XSLB_HSNZYL1,RLCY_HSNZYL1 from  "+ViewName+" where ny=? and trim(project_name)=?";
 					dt=DBAccess.ExecuteDataTable(connStr,CommandType.Text,sql1,new OleDbParameter[]{new OleDbParameter("@ny",ny),new OleDbParameter("@project_name",xn)});
 					if(dt.Rows.Count>0)
@@ -195,6 +196,7 @@ namespace OPC.ShenPi
 				WriteStr=RepHead2(RepName,Title);
 				for (int i=0;i<dt1.Rows.Count;i++)
 				{
+					HSNZYL11_1=XSNZYL11_1=XSLBZYL11_1=RLCY11_1=HSNZYL11_2=XSNZYL11_2=XSLBZYL11_2=RLCY11_2=0;
 					xn=dt1.Rows[i][0].ToString();
 
 					sql1="select HJB_HSNZYL1,XDB_HSNZYL1,XSLB_HSNZYL1,RLCY_HSNZYL1 from  "+ViewName+" where ny=? and trim(project_name)=?";
@@ -326,6 +328,7 @@ namespace OPC.ShenPi
 				WriteStr=RepHead(RepName,Title);
 				for (int i=0;i<dt1.Rows.Count;i++)
 				{
+					KDS11_1=FHG11_1=JY11_1=QJ11_1=DX11_1=KDS11_2=FHG11_2=JY11_2=QJ11_2=DX11_2=0;
 					ls="";	
 					
 					xn=dt1.Rows[i][0].ToString();
@@ -458,6 +461,7 @@ namespace OPC.ShenPi
 
 				for (int i=0;i<dt1.Rows.Count;i++)
 				{
+					KDS11_1=FHG11_1=JY11_1=QJ11_1=DX11_1=KDS11_2=FHG11_2=JY11_2=QJ11_2=DX11_2=0;
 					xn=dt1.Rows[i][0].ToString();
 
 					sql1="select KDS_HSNZYL1,FS_HSNZYL1,JY_HSNZYL1,QJ_HSNZYL1,DX_HSNZYL1 from  "+ViewName+" where ny=? and trim(project_name)=?";
@@ -591,6 +595,7 @@ namespace OPC.ShenPi
 				WriteStr=RepHead(RepName,Title);
 				for (int i=0;i<dt1.Rows.Count;i++)
 				{
+					QTCS11_1=TC11_1=FDYZ11_1=ZZ11_1=QTCS11_2=TC11_2=FDYZ11_2=ZZ11_2=0;
 					ls="";	
 					
 					xn=dt1.Rows[i][0].ToString();
@@ -708,6 +713,7 @@ namespace OPC.ShenPi
 				WriteStr=RepHead2(RepName,Title);
 				for (int i=0;i<dt1.Rows.Count;i++)
 				{
+					QTCS11_1=TC11_1=FDYZ11_1=ZZ11_1=QTCS11_2=TC11_2=FDYZ11_2=ZZ11_2=0;
 					xn=dt1.Rows[i][0].ToString();
 
 					sql1="select QTCS_HSNZYL1,TC_HSNZYL1,FDYZ_HSNZYL1,ZZ_HSNZYL1 from  "+ViewName+" where ny=? and trim(project_name)=?";
