@@ -766,6 +766,10 @@ namespace OPC.ShenPi
 					BGYBFHJ=YJBF+SJBF;
 					dt.Clear();
 				}
+				SYSXJS=0;
+				SYWWJJZ=0;
+				SYHJZ=0;
+				SYZSZ=0;
 				dt=OPC.Utility.DBAccess.ExecuteDataTable(connStr,CommandType.Text,sql2,new OleDbParameter[]{new OleDbParameter("NY",lastdate),new OleDbParameter("PROJECT_NAME",yqz)});
 				if(dt.Rows.Count>0)
 				{
@@ -778,7 +782,7 @@ namespace OPC.ShenPi
 
 				// Rule one: this month's total = last month's total + wells completed this month -
 				// wells scrapped (oil + water). For example, 100 + 5 - (2 + 1) = 102. If last
-				// month has no row, SYSXJS keeps its earlier value.
+				// month has no row, SYSXJS counts as 0.
 				if(ZSSXJS!=(SYSXJS+BYWZ-BGYBFHJ))
 				{
 					wrongz="不符合规则：总井数=上月总井数+本月完钻井合计-报废井（油井+井水）<br>";
@@ -789,7 +793,7 @@ namespace OPC.ShenPi
 				// Rule two: the change in oil wells plus the change in water wells plus scrapped
 				// wells must equal the drop in completed-but-unbuilt wells. For example, oil +3,
 				// water +1 and 2 scrapped give 6, so the unbuilt count must fall from 10 to 4.
-				if(ZSHJZ-SYHJZ+ZSZSZ-SYZSZ+BGYBFHJ!=ZSWWJJZ - SYWWJJZ)
+				if(ZSHJZ-SYHJZ+ZSZSZ-SYZSZ+BGYBFHJ!=SYWWJJZ - ZSWWJJZ)
 				{
 					wrongz=wrongz+"不符合规则：油井增量+水井增量+报废井数=完井未建井减量<br>";
 					err=true;
