@@ -41,8 +41,7 @@ namespace OPC.ShenPi
 		private string YTCYL1GCSJB1_X(string RepName, string ViewName) 
 		{
 			// These totals and last-month values are declared once, outside the project loop. A
-			// value read for one project stays in place for the next project unless that project's
-			// query returns a row.
+			// value read for one project is reset to zero before the next project is checked.
 			decimal LastL7=0,LastL8=0,LastL9=0,LastL11=0,LastSigL8=0,LastSigL9=0,LastSigL10=0,LastSigL11=0;
 			string thisnum;
 			string project;
@@ -83,6 +82,17 @@ namespace OPC.ShenPi
 				{
 
 					project = dt_Project.Rows[j][0].ToString();
+					LastL7=LastL8=LastL9=LastL11=LastSigL8=LastSigL9=LastSigL10=LastSigL11=0;
+					XDYHSNLJCYL1=XDXJHSNCYL1=XDXJYL_NLJCYL1=XDLJHSNCYL1=XDHSNZYL1=0;
+					YJYHSNLJCYL1=YJXJHSNCYL1=YJXJYL_NLJCYL1=YJLJHSNCYL1=YJHSNZYL1=0;
+					XJYHSNLJCYL1=XJXJHSNCYL1=XJXJYL_NLJCYL1=XJLJHSNCYL1=XJHSNZYL1=0;
+					ERYHSNLJCYL1=ERXJHSNCYL1=ERXJYL_NLJCYL1=ERLJHSNCYL1=ERHSNZYL1=HJYHSNLJCYL1=0;
+					HJB_CSZJC=XDB_CSZJC=XSLB_CSZJC=RLCY_CSZJC=HJB_CSKJS=XDB_CSKJS=XSLB_CSKJS=RLCY_CSKJS=0;
+					HJB_PJRZYL1=XDB_PJRZYL1=XSLB_PJRZYL1=RLCY_PJRZYL1=HJB_HSNZYL1=XDB_HSNZYL1=XSLB_HSNZYL1=XDHCYL1=0;
+					KDS_CSZJC=FS_CSZJC=JY_CSZJC=QJ_CSZJC=DX_CSZJC=KDS_CSKJS=FS_CSKJS=JY_CSKJS=QJ_CSKJS=DX_CSKJS=0;
+					KDS_PJRZYL1=FS_PJRZYL1=JY_PJRZYL1=QJ_PJRZYL1=DX_PJRZYL1=0;
+					KDSYHSNLJCYL1=FSYHSNLJCYL1=JYYHSNLJCYL1=QJYHSNLJCYL1=DXYHSNLJCYL1=0;
+					QTCSYHSNLJCYL1=QTCSXJHSNCYL1=QTCSXJYL_NLJCYL1=QTCSLJHSNCYL1=0;
 					// The WHERE clause trims the stored project_name. Any padding in the database
 					// value therefore does not stop the match.
 					string[] strArray = new string[]{"select DYHSNLJCYL1,XJHSNCYL1,XJYL_NLJCYL1,LJHSNCYL1,HSNZYL1,CSZJC,CSKJS,PJRZYL1 from  ",ViewName," where ny=? and trim(project_name)=?"};
@@ -110,7 +120,7 @@ namespace OPC.ShenPi
 					string[] strArray2 = new string[]{"select DYHSNLJCYL1,XJHSNCYL1,XJYL_NLJCYL1,LJHSNCYL1,HSNZYL1 from ",ViewName," where ny=? and trim(project_name)=?"};
 					string SQLlastmonth = string.Concat(strArray2) ;
 					// These are the same fields from last month's row for this project. If there
-					// is no row, the values are left as they were before.
+					// is no row, the values stay at zero.
 					dtInjecion = DBAccess.ExecuteDataTable(connStr, CommandType.Text, SQLlastmonth, QueryParams(lastmonth, project));
 					if (dtInjecion.Rows.Count>0 )
 					{
@@ -355,6 +365,8 @@ namespace OPC.ShenPi
 					// carry over into the next project's output.
 					project1="";
 					project=dt_Project.Rows[j][0].ToString();
+					XJHSNZYL1=YJHSNZYL1=ERHSNZYL1=HJHSNZYL1=0;
+					LastXJHSNZYL1=LastYJHSNZYL1=LastERHSNZYL1=LastHJHSNZYL1=0;
 
 					string[] strArray7 = new string[]{"select YL_HSNZYL1,SH_HSNZYL1,BKGC_HSNZYL1,ZC_HSNZYL1 from  ",ViewName," where ny=? and trim(project_name)=?"};
 					SQLtoday = string.Concat(strArray7);
@@ -456,6 +468,8 @@ namespace OPC.ShenPi
           // project1 to project4 are not reset inside the loop, because they build up the names of
           // every failing project across the whole month.
           project=dt_Project.Rows[j][0].ToString();
+          XJHSNZYL1=YJHSNZYL1=ERHSNZYL1=HJHSNZYL1=0;
+          LastXJHSNZYL1=LastYJHSNZYL1=LastERHSNZYL1=LastHJHSNZYL1=0;
 
           string[] strArray7 = new string[]{"select YL_HSNZYL1,SH_HSNZYL1,BKGC_HSNZYL1,ZC_HSNZYL1 from  ",ViewName," where ny=? and trim(project_name)=?"};
           SQLtoday = string.Concat(strArray7);
