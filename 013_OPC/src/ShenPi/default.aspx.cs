@@ -89,6 +89,13 @@ namespace OPC.ShenPi
                         l_qt_data_nzzsl = decimalnulltozero(ShangYue.Rows[0]["NZZSL_QT"].ToString());
                         ShangYue.Clear();
                     }
+                    else
+                    {
+                        l_dx_data_csyxjc = 0;
+                        l_dx_data_nzzsl = 0;
+                        l_qt_data_csyxjc = 0;
+                        l_qt_data_nzzsl = 0;
+                    }
 
                     // Year-to-date figures should not fall from one month to the next. For
                     // example, 12 this month against 15 last month is flagged, while 15 against 15
@@ -207,6 +214,13 @@ namespace OPC.ShenPi
                         l_qt_data_csyxjc = decimalnulltozero(ShangYue.Rows[0]["CSYXJC_QT"].ToString());
                         l_qt_data_nzzsl = decimalnulltozero(ShangYue.Rows[0]["NZZSL_QT"].ToString());
                         ShangYue.Clear();
+                    }
+                    else
+                    {
+                        l_dx_data_csyxjc = 0;
+                        l_dx_data_nzzsl = 0;
+                        l_qt_data_csyxjc = 0;
+                        l_qt_data_nzzsl = 0;
                     }
 
                     if (dx_data_csyxjc < l_dx_data_csyxjc)
@@ -357,6 +371,15 @@ namespace OPC.ShenPi
                         l_xjncsl_lq = decimalnulltozero(ShangYue.Rows[0]["xjncsl_lq"].ToString());
                         ShangYue.Clear();
                     }
+                    else
+                    {
+                        l_xjncyl = 0;
+                        l_xjncsl = 0;
+                        l_xjncyl_xq = 0;
+                        l_xjncsl_xq = 0;
+                        l_xjncyl_lq = 0;
+                        l_xjncsl_lq = 0;
+                    }
 
                     // Yearly new-well output is cumulative, so a fall from last month breaks the
                     // rule. For example, 800 this month against 950 last month is flagged.
@@ -497,6 +520,15 @@ namespace OPC.ShenPi
                         l_xjncyl_lq = decimalnulltozero(ShangYue.Rows[0]["xjncyl_lq"].ToString());
                         l_xjncsl_lq = decimalnulltozero(ShangYue.Rows[0]["xjncsl_lq"].ToString());
                         ShangYue.Clear();
+                    }
+                    else
+                    {
+                        l_xjncyl = 0;
+                        l_xjncsl = 0;
+                        l_xjncyl_xq = 0;
+                        l_xjncsl_xq = 0;
+                        l_xjncyl_lq = 0;
+                        l_xjncsl_lq = 0;
                     }
 
                     if (xjncyl < l_xjncyl)
