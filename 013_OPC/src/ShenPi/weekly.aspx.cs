@@ -59,18 +59,19 @@ namespace OPC.ShenPi
                 for(i=0;i<=dt_comp.Rows.Count-1;i++)
                 {
                 CheckKeyName = dt_comp.Rows[i][0].ToString();
+                zj1 = 0; bywywc1 = 0; yjbf1 = 0; sjbf1 = 0; zj2 = 0; wzwjjhj1 = 0; wzwjjhj2 = 0;
+                zszjs1 = 0; zszjs2 = 0; hj_hj1 = 0; hj_hj2 = 0; scbf = 0;
                 compSql = "select zjs,bywzjhj,yjbf,sjbf,wzwjjhj,hj_hj,zszjs from " + ViewName + " a,PC_DATA_VERIFY b where trim(a.project_name)=trim(b.rpt_grp_name) and a.ny=b.ny and a.ny=? and trim(a.project_name)=?";
                 compSql1 = "select zjs,wzwjjhj,hj_hj,zszjs from " + ViewName + " a,PC_DATA_VERIFY b where trim(a.project_name)=trim(b.rpt_grp_name) and a.ny=b.ny and a.ny=? and trim(a.project_name)=?";
                 dt_comp1 = DBAccess.ExecuteDataTable(connStr,CommandType.Text,compSql,new OleDbParameter[] { new OleDbParameter("ny",ny), new OleDbParameter("project_name",CheckKeyName) });
                 if(dt_comp1.Rows.Count >0 )
                 {
-                    // zjs, yjbf, sjbf and bywzjhj go through int.Parse, so an empty or non-numeric
-                    // value throws FormatException. The other three columns go through nulltozero
-                    // instead.
-                    zj1 = int.Parse(dt_comp1.Rows[0]["zjs"].ToString());
-                    yjbf1 = int.Parse(dt_comp1.Rows[0]["yjbf"].ToString());
-                    sjbf1 = int.Parse(dt_comp1.Rows[0]["sjbf"].ToString());
-                    bywywc1 = int.Parse(dt_comp1.Rows[0]["bywzjhj"].ToString());
+                    // zjs, yjbf, sjbf and bywzjhj go through nulltozero, like the other three
+                    // columns.
+                    zj1 = nulltozero(dt_comp1.Rows[0]["zjs"].ToString());
+                    yjbf1 = nulltozero(dt_comp1.Rows[0]["yjbf"].ToString());
+                    sjbf1 = nulltozero(dt_comp1.Rows[0]["sjbf"].ToString());
+                    bywywc1 = nulltozero(dt_comp1.Rows[0]["bywzjhj"].ToString());
                     wzwjjhj1 = nulltozero(dt_comp1.Rows[0]["wzwjjhj"].ToString());
                     hj_hj1 = nulltozero(dt_comp1.Rows[0]["hj_hj"].ToString());
                     zszjs1 = nulltozero(dt_comp1.Rows[0]["zszjs"].ToString());
@@ -244,10 +245,6 @@ namespace OPC.ShenPi
                         WriteStr =CheckOut(ny,CheckKeyName,ErrInfo);
                         Err = false;
                     }
-                    if(All)
-                    {
-                        WriteStr = "";
-                    }
                     dt_comp1.Clear();
                 }
             }
@@ -263,6 +260,14 @@ namespace OPC.ShenPi
                 for(i=0;i<= dt_comp.Rows.Count -1;i++)
                 {
                     CheckKeyName = dt_comp.Rows[i][0].ToString();
+                    ErrInfo = "";
+                    lynew_ny_xjs = 0; lynew_ny_twzssl = 0; lynew_ny_nzljzszl = 0;
+                    new_ls_zszjs_sh = 0; new_ls_zszjs_yl = 0; new_ls_zszjs_bkgc = 0; new_ls_zszjs_gyzs = 0;
+                    new_ls_yxjc_sh = 0; new_ls_yxjc_yl = 0; new_ls_yxjc_bkgc = 0; new_ls_yxjc_gyzs = 0;
+                    new_ls_ymzs_sh = 0; new_ls_ymzs_yl = 0; new_ls_ymzs_bkgc = 0; new_ls_ymzs_gyzs = 0;
+                    new_ls_ymzslj_sh = 0; new_ls_ymzslj_yl = 0; new_ls_ymzslj_bkgc = 0; new_ls_ymzslj_gyzs = 0;
+                    sc_ls_zszjc_dx = 0; sc_ls_zszjc_qt = 0; sc_ls_yxjc_dx = 0; sc_ls_yxjc_qt = 0;
+                    sc_ls_rzzs_dx = 0; sc_ls_rzzs_qt = 0; sc_ls_yzjslj_dx = 0; sc_ls_yzjslj_qt = 0;
                     // These are decimal volumes and counts read through decimalnulltozero, so a
                     // missing value compares as zero.
                     compSql = "select DYNLZSL,TZZJNZSL,NZZSL,CSZJC,CSYXJC,RZZS from "+ViewName+"  where ny=? and trim(project_name)=?";
@@ -404,9 +409,9 @@ namespace OPC.ShenPi
                         WriteStr =CheckOut(ny,CheckKeyName,ErrInfo);
                         Err = false;
                     }
-                    // When no project has failed so far, the output is cleared, so a clean run
-                    // returns an empty string.
-                    if(All)
+                    // When no project has failed in either pass, the output is cleared after the
+                    // last project, so a clean run returns an empty string.
+                    if(All && i == dt_comp.Rows.Count -1)
                     {
                         WriteStr = "";
                     }
