@@ -19,7 +19,7 @@ namespace OPC
 				string fName = Request.PhysicalApplicationPath + "ErrLog/" + System.IO.Path.GetFileName(Request["fName"].ToString()); 
 				System.IO.StreamReader bReader = new System.IO.StreamReader(fName,System.Text.Encoding.Default);
 				
-				Response.Write(bReader.ReadToEnd().Replace("\r\n","<br>"));
+				Response.Write(Server.HtmlEncode(bReader.ReadToEnd()).Replace("\r\n","<br>"));
 				bReader.Close();
 
 				return;
