@@ -191,7 +191,7 @@ namespace OPC
                 if (Request.ServerVariables["HTTP_VIA"] != null)
                 {
                     //获取代理服务器客户端的真实IP地址 
-                    ip = Request.ServerVariables["HTTP_X_FORWARDED_FOR"].ToString();
+                    ip = Request.ServerVariables["HTTP_X_FORWARDED_FOR"] ?? Request.ServerVariables["REMOTE_ADDR"];
                 }
                 else
                 {
