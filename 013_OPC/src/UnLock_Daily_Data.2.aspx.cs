@@ -42,9 +42,9 @@ namespace OPC
             }
             //某仓库下的采油单位
             orgids = user.TeamIDs;
-            // On a loopback request a fixed id list replaces the user's team ids, so the page can
-            // be run locally without a real login.
-            if (base.Request.Url.IsLoopback)//本机测试的时候用
+            // On a loopback request with a debugger attached a fixed id list replaces the user's
+            // team ids, so the page can be run locally without a real login.
+            if (base.Request.Url.IsLoopback && System.Diagnostics.Debugger.IsAttached)//本机测试的时候用
             {
                 orgids = "'','RLjwAn459I'";
             }
@@ -121,7 +121,16 @@ namespace OPC
 
             string mess = "";
             string mess2 = "";
-            DateTime daydate = Convert.ToDateTime(tbDayDate.Text);
+            DateTime daydate;
+            try
+            {
+                daydate = Convert.ToDateTime(tbDayDate.Text);
+            }
+            catch
+            {
+                MessageBox.Show("请检查时间是否输入正确!");
+                return;
+            }
             string strProdDate = daydate.ToString("yyyyMMdd");
             string SelectFlag = "0";//是否选中标识
             string strSelectid = changID;//选中的id号
