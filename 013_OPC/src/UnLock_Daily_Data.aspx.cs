@@ -122,9 +122,18 @@ namespace OPC
 			string DoneOrg="";//成功执行解锁操作单位
 			string NoDoneOrg="";//执行解锁操作失败单位
 			// The status date goes to the procedure as yyyyMMdd, while the queries take the
-			// textbox text as yyyy-mm-dd. An unparsable date throws here, because unlike BindData
-			// there is no catch.
-			DateTime currendDate=Convert.ToDateTime(tbDayDate.Text);
+			// textbox text as yyyy-mm-dd. An unparsable date shows a message and ends the click,
+			// as in BindData.
+			DateTime currendDate=new DateTime();
+			try
+			{
+				currendDate=Convert.ToDateTime(tbDayDate.Text);
+			}
+			catch
+			{
+				Utility.MessageBox.Show("请检查时间是否输入正确!");
+				return;
+			}
 			string currentstatusDate=currendDate.ToString("yyyyMMdd");
 			//验证状态
 			string ISCHK="0";//0-未选择，1-已选择
