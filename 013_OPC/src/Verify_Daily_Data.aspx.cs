@@ -162,7 +162,9 @@ namespace OPC
 					//update dates in audit table;
 					string sql = "select a.*                                                 from pc_well_data_audit a                                         where (a.module_id = '1000'                                           or a.module_id = '2000')                                          and a.audit_date = to_date('"+strDate+"','yyyymmdd')           and a.org_id = '"+SqlText(strOrgId)+"'                                  ";
 					OleDbDataReader dr = DBAccess.ExecuteReader(Config.EDMConnStr,CommandType.Text,sql,null);
-					if(!dr.HasRows)
+					bool hasRows = dr.HasRows;
+					dr.Close();
+					if(!hasRows)
 					{
 						sql = "begin                                                                                    insert into  pc_well_data_audit a (a.module_id,a.org_id,a.audit_date,audit_status)           values('1000','"+SqlText(strOrgId)+"',to_date('"+strDate+" ','yyyymmdd'),'1');             insert into  pc_well_data_audit a (a.module_id,a.org_id,a.audit_date,audit_status)           values('2000','"+SqlText(strOrgId)+"',to_date('"+strDate+"','yyyymmdd'),'1');              commit;                                                                                 end;                                                                                      ";
 						DBAccess.ExecuteNonQuery(Config.EDMConnStr,CommandType.Text,sql,null);
@@ -1011,7 +1013,16 @@ namespace OPC
 			}
             lblInj.Visible = false;
             lblPro.Visible = false;
-            string strdate = System.Convert.ToDateTime(tbDayDate.Text).ToString("yyyyMMdd");
+            string strdate;
+            try
+            {
+                strdate = System.Convert.ToDateTime(tbDayDate.Text).ToString("yyyyMMdd");
+            }
+            catch
+            {
+                MessageBox.Show("请检查时间是否输入正确!");
+                return;
+            }
             string DWDM = dpOrganize.SelectedItem.Value;
             OleDbParameter[] oi_paraList = new OleDbParameter[3];            
             for (int i = 0; i < 3; i++)
