@@ -474,7 +474,7 @@ namespace OPC.WebForms
                 //绑定所属措施类型DropdownList
                 string strOrgType = ddlYear.SelectedValue + ddlMon.SelectedValue;
                 string strYearMonth = "";
-                if (lbMark.Text.Trim() != "1")
+                if (lbMark.Text.Trim() == "1")
                 {
                     strYearMonth = @"select distinct s.code, s.description from PC_INJ_WELL_STIM_CUR p, pk.pc_pk_stimu_type s 
                         where trim(p.stim_key_id)=trim(s.code)
@@ -861,11 +861,11 @@ namespace OPC.WebForms
         private void btnInit_Click(object sender, System.EventArgs e)
         {
             //************
-            lbMark.Text = "1";               //**********
             string strOrgID = string.Empty;          //机构ID
             strOrgID = this.strOrgID();                        //机构ID函数
             //**************
             if (this.txtConfirmResult.Text != "OK") return;
+            lbMark.Text = "1";               //**********
             SetCtlVisible(true);
             System.Decimal SUCCESS_ROWS = 0;
             System.Decimal ALL_ROWS = 0;
@@ -1022,6 +1022,7 @@ namespace OPC.WebForms
                         // Each checked row is written in its own call, with no shared transaction.
                         // An error stops the loop, and rows already written stay in the monthly
                         // table.
+                        reader.Close();
                         DBAccess.ExecuteNonQuery(Config.EDMConnStr, CommandType.Text, strInsert, insertPrams);
                      }
                      
@@ -1647,16 +1648,20 @@ namespace OPC.WebForms
             // Passing the current btnAdd visibility keeps the page in whichever mode it is already
             // in. It does not switch modes.
             SetCtlVisible(btnAdd.Visible);
+            BindUnitDropdownList();
             if (btnAdd.Visible)
             {
-                BindUnitDropdownList();
                 // Both handlers are empty and are called with nulls only for their side effects,
                 // so they must keep tolerating null arguments.
                 ddlOrgUnit_SelectedIndexChanged(null, null);
                 ddlStimType_SelectedIndexChanged(null, null);
 
+                BindTempData();
             }
-            BindData();
+            else
+            {
+                BindData();
+            }
         }
         /// <summary>
         /// 选择管理区事件
