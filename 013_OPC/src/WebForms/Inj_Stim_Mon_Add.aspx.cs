@@ -110,14 +110,14 @@ namespace OPC.WebForms
 		private void BindDropDownList(int orgLevel,string org)
 		{
 			string strSQL=string.Empty;
-			// The org level of the logged-in user decides the layout. Above level 2 the mine and
-			// team lists are filled from the user's org, otherwise the query string org and
-			// orgLevel are used.
+			// With orgLevel 10 the lists are filled from the user's org, and the org level of the
+			// logged-in user decides the layout: above level 2 mine and team lists, otherwise the
+			// team list only. For orgLevel 20 or 30 the query string org is used.
 			int jb = EdmFun.MaxOrgLevel(org_ID);
 
-			if(jb>2)//油田级别
+			if(orgLevel==10)
 				{
-					if (orgLevel==10)
+					if (jb>2)//油田级别
 					{
 						strSQL="select org_id,org_name from pc_organization where parent_id='"+org_ID+"' order by report_sequ_num ";
 						if (dt1 !=null)
