@@ -57,6 +57,7 @@ namespace OPC.WebForms
             // dt1
             // 
             this.dt1.TableName = "dt1";
+            this.btnQuery.Click += new System.EventHandler(this.btnQuery_Click);
             this.Load += new System.EventHandler(this.Page_Load);
             ((System.ComponentModel.ISupportInitialize)(this.ds1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dt1)).EndInit();
@@ -176,10 +177,10 @@ namespace OPC.WebForms
 				};
 				dt1 = DBAccess.ExecuteDataTable(Config.EDMConnStr, CommandType.Text, strSQL, parms);
 				dg.DataSource = dt1;
-				// With 10 rows per page, when the row count is an exact multiple of 10 and the
-				// page is past the first, the page index steps back one. For example, 20 rows on
-				// page index 2 goes to page index 1.
-				if(dg.CurrentPageIndex > 0 && (dt1.Rows.Count % 10  == 0))
+				// With 10 rows per page, when the page is past the first and no rows remain for
+				// it, the page index steps back one. For example, 20 rows on page index 2 goes
+				// to page index 1.
+				if(dg.CurrentPageIndex > 0 && (dt1.Rows.Count <= dg.CurrentPageIndex * 10))
 					dg.CurrentPageIndex -= 1;
 				else if(dg.PageCount==0)
 					dg.CurrentPageIndex = 0;
