@@ -394,7 +394,7 @@ namespace OPC.WebForms
 				
 			}
 			
-			if(  e.Item.ItemType == ListItemType.Item )
+			if(  e.Item.ItemType == ListItemType.Item || e.Item.ItemType == ListItemType.AlternatingItem )
 			{
 				// Insert rows start with only the placeholder; the parent list fills once a level
 				// is chosen.
@@ -519,6 +519,11 @@ namespace OPC.WebForms
 				strSql = "delete from pc_organization_t where org_id = ?";
 
 				DBAccess.ExecuteDataTable(Config.EDMConnStr, CommandType.Text, strSql, new OleDbParameter("org_id", currentOrgId));
+
+				if( this.PcOrgGrid.Items.Count == 1 && this.PcOrgGrid.CurrentPageIndex > 0 )
+				{
+					this.PcOrgGrid.CurrentPageIndex-- ;
+				}
 
 				BindGridData();
 			}
