@@ -167,6 +167,7 @@ private void BindData()
             dt = DBAccess.ExecuteDataTable(Config.EDMConnStr, CommandType.Text, strSql, pars);
 		    this.dg1.DataSource = dt;
 		    this.dg1.DataBind();
+		    ViewState["BoundYearMon"] = yearmon;
 	}
 	  catch(Exception ex)
 	  {
@@ -414,9 +415,9 @@ private void btnDel_Click(object sender, System.EventArgs e)
             entityType = "1";
             entityId = dgr.Cells[2].Text.Trim();
             drivingTypeCode = "000";
-            // The month key comes from the current dropdowns, which may differ from the month the
-            // grid was loaded with if they were changed without Query.
-            currentYear = ddlYear.SelectedValue + ddlMon.SelectedValue;
+            // The month key is the month the grid was last loaded with, even if the dropdowns
+            // were changed without Query.
+            currentYear = Convert.ToString(ViewState["BoundYearMon"]);
             strSql = @"delete from PC_PROD_PLAN_MON where entity_type = ? and entity_id = ? and year_mon = ? and driving_type_code = ?";
             OleDbParameter[] pars = new OleDbParameter[] {
                 new OleDbParameter("@entity_type", entityType),
