@@ -14,7 +14,7 @@ namespace OPC.WebForms
 	/// </summary>
 	public class PC_VERIFY_PROD_TEN_DAYS : OPC.IPage 
 	{
-		static string  strSHZT="";
+		string  strSHZT="";
         static string strNoMonVer = string.Empty;
 		protected System.Web.UI.WebControls.Label lblHead;
 		protected System.Web.UI.WebControls.Button btnQuery;
@@ -46,19 +46,19 @@ namespace OPC.WebForms
 			this.org_ID	= li.OrgID;
 			this.orgids	= li.TeamIDs;
 
+			strSHZT=Request.QueryString["SHZT"];
+			if (strSHZT!="" && strSHZT!= null)
+			{
+				strSHZT="AND a.VERIFIED_STATUS='"+ strSHZT.Replace("'","''") +"'";
+			}
+			else
+			{
+				strSHZT="";
+			}
 			if (!Page.IsPostBack)
 			{
 				try
 				{
-					strSHZT=Request.QueryString["SHZT"];
-					if (strSHZT!="" && strSHZT!= null)
-					{
-						strSHZT="AND a.VERIFIED_STATUS='"+ strSHZT.Replace("'","''") +"'";
-					}
-					else
-					{
-						strSHZT="";
-					}
 					if(System.DateTime.Now.Day <= 10)
 					{
 						this.ddlTen.SelectedIndex = 0;
@@ -82,6 +82,7 @@ namespace OPC.WebForms
 						dr.Read();
 						this.lblHead.Text =dr.GetString(0)+" 核实产量录入维护界面";
 					}
+					dr.Close();
 					BindData();
 
 				}
@@ -458,14 +459,14 @@ namespace OPC.WebForms
 				}
 				if(Request.QueryString["SHZT"] != null)
 				{
-					if(zyclhj != zycl || zyclrhj !=zyscl)
+					if(Convert.ToDecimal(zyclhj) != Convert.ToDecimal(zycl) || Convert.ToDecimal(zyclrhj) != Convert.ToDecimal(zyscl))
 					{
 						string strReturn ="";
-						if (zyclhj != zycl )
+						if (Convert.ToDecimal(zyclhj) != Convert.ToDecimal(zycl) )
 						{
 							strReturn = "原油产量合计（"+ zyclhj + "）不等于核实总计产量（"+ zycl +"）";
 						}
-						if (zyclrhj !=zyscl )
+						if (Convert.ToDecimal(zyclrhj) != Convert.ToDecimal(zyscl) )
 						{
 							if(strReturn !="")
 							{
@@ -794,12 +795,13 @@ namespace OPC.WebForms
         ,b.entity_type
         ,'000'
         ,to_char(b.effective_date,'yyyymm')
-        ,b.accept_light_hyd
-        ,b.veri_oil_prod
+        ,b.accept_light_hyd/10000
+        ,b.veri_oil_prod/10000
         ,b.trans_lose_mon
      FROM pc_verify_prod_ten_days b
      WHERE to_char(b.effective_date,'yyyymm')=?
-       AND b.mark='3'";
+       AND b.mark='3'
+       AND NOT EXISTS (SELECT 1 FROM pc_prod_veri_mon c WHERE c.entity_id=b.entity_id AND c.entity_type=b.entity_type AND c.driving_type_code='000' AND c.year_mon=to_char(b.effective_date,'yyyymm'))";
 			try
 			{
 				OleDbParameter[] monthParam = new OleDbParameter[1];
