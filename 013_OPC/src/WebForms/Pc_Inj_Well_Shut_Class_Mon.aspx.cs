@@ -212,6 +212,7 @@ namespace OPC.WebForms{
 
 
 		private void btnQuery_Click(object sender, System.EventArgs e){
+			this.dg.CurrentPageIndex= 0;
 			BindGridData();
 		}
 
@@ -323,7 +324,7 @@ namespace OPC.WebForms{
 			dt = DBAccess.ExecuteDataTable(Config.EDMConnStr, CommandType.Text, SelectSql, selectParams.ToArray());
 			this.dg.DataSource = this.dt;
 			this.dg.DataBind();
-			this.dg.CurrentPageIndex= 0;
+			ViewState["BoundYearMon"] = this.ddlNY.SelectedItem.Text.Trim();
 
 		}
 
@@ -375,8 +376,8 @@ namespace OPC.WebForms{
 							"INFL_INJ_VOL_YEAR = ?"+
 							" where  entity_type= ? and entity_id = ?" +
 							" and inj_type = ? and driving_type_code = ?" +
-							" and shutin_reason = ?";
-						// Order matches the placeholders: the four edited values, then the five
+							" and shutin_reason = ? and year_mon = ?";
+						// Order matches the placeholders: the four edited values, then the six
 						// key columns of the WHERE clause.
 						OleDbParameter[] updateParams = new OleDbParameter[]{
 							new OleDbParameter("shutin_well_num", wellnum),
@@ -387,7 +388,8 @@ namespace OPC.WebForms{
 							new OleDbParameter("entity_id", prodid),
 							new OleDbParameter("inj_type", pmid),
 							new OleDbParameter("driving_type_code", pdid),
-							new OleDbParameter("shutin_reason", rsid)
+							new OleDbParameter("shutin_reason", rsid),
+							new OleDbParameter("year_mon", Convert.ToString(ViewState["BoundYearMon"]))
 						};
 						DBAccess.ExecuteNonQuery(Config.EDMConnStr, CommandType.Text, updateSql, updateParams);
 					}
@@ -422,17 +424,20 @@ namespace OPC.WebForms{
 
 					DeleteSql = "delete from PC_INJ_WELL_DOWN_CLASS_MON  where  entity_type= ? and entity_id = ?" +
 						" and inj_type = ? and driving_type_code = ?" +
-						" and shutin_reason = ?";
+						" and shutin_reason = ? and year_mon = ?";
 					OleDbParameter[] deleteParams = new OleDbParameter[]{
 						new OleDbParameter("entity_type", typeid),
 						new OleDbParameter("entity_id", prodid),
 						new OleDbParameter("inj_type", pmid),
 						new OleDbParameter("driving_type_code", pdid),
-						new OleDbParameter("shutin_reason", rsid)
+						new OleDbParameter("shutin_reason", rsid),
+						new OleDbParameter("year_mon", Convert.ToString(ViewState["BoundYearMon"]))
 					};
 					try
 					{
 						DBAccess.ExecuteNonQuery(Config.EDMConnStr, CommandType.Text, DeleteSql, deleteParams);
+						if (this.dg.Items.Count == 1 && this.dg.CurrentPageIndex > 0)
+							this.dg.CurrentPageIndex--;
 						this.dg.EditItemIndex = -1;
 						BindGridData();
 					}
