@@ -320,8 +320,9 @@ namespace OPC.WebForms
 
             if (dt != null) { dt.Clear(); }
             dt = DBAccess.ExecuteDataTable(Config.EDMConnStr, CommandType.Text, sql);
-            // If the new entity type has no rows, the previous type's names stay in the list and
-            // can still be saved.
+            // If the new entity type has no rows, the list is left empty so no name of the
+            // previous type can be saved.
+            this.ddlEntityName.Items.Clear();
             if (dt != null && dt.Rows.Count > 0)
             {
                 this.ddlEntityName.DataSource = dt;
