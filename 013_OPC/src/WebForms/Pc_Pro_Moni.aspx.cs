@@ -58,7 +58,7 @@ namespace OPC.WebForms {
                 }
                 else
                 {
-                    orgLevel = int.Parse(Level);
+                    orgLevel = Math.Max(int.Parse(Level), (user.OrgLevel - 1) * 10);
                 }
 
                 if (orgids != "''")
@@ -115,7 +115,7 @@ namespace OPC.WebForms {
 
             if (ddlOrgKuang.SelectedValue == "all" && ddlOrgDui.SelectedValue == "all")
             {
-                strDDL = org_ID;
+                strDDL = ddlOrgChang.Enabled && ddlOrgChang.SelectedValue.Trim() != "" ? ddlOrgChang.SelectedValue.Trim() : org_ID;
             }
             else if (ddlOrgKuang.SelectedValue != "all" && ddlOrgDui.SelectedValue == "all")
             {
@@ -564,6 +564,7 @@ strSql = @"SELECT TO_CHAR(a.rq,'yyyy-mm-dd') rq
                 ddlOrgKuang.DataBind();
             }
 
+            ddlOrgKuang_SelectedIndexChanged(sender, e);
         }
     }
 }
