@@ -125,7 +125,7 @@ namespace OPC.WebForms
     {
       //判断状态
 
-      string isAddSQL = "SELECT yj+2*sj bz " +
+      string isAddSQL = "SELECT NVL(yj,0)+2*NVL(sj,0) bz " +
                      " FROM" +
                          "(SELECT SIGN(SUM(CASE WHEN a.well_purpose LIKE '1%' OR a.well_purpose='Z1A' " +
                          "                              THEN 1" +
@@ -150,7 +150,7 @@ namespace OPC.WebForms
         dt1 = DBAccess.ExecuteDataTable(Config.EDMConnStr, CommandType.Text, isAddSQL,
                                         new OleDbParameter[] { new OleDbParameter("org_id", ddlOrgDui.SelectedValue.Trim()) }); 
         // SIGN(SUM(...)) yields 1 when the subtree has at least one well of that kind, and NULL
-        // otherwise. The expression yj+2*sj encodes 1 for production only, 2 for injection only
+        // otherwise. The expression NVL(yj,0)+2*NVL(sj,0) encodes 1 for production only, 2 for injection only
         // and 3 for both.
         if (dt1.Rows.Count > 0)
         {
