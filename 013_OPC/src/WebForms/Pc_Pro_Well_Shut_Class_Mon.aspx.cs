@@ -216,6 +216,7 @@ order by k.code";
 
 		private void btnQuery_Click(object sender, System.EventArgs e)
 		{
+			this.dg.CurrentPageIndex = 0;
 			BindGridData();
 		}
 
@@ -326,7 +327,7 @@ order by k.code";
 
 			this.dg.DataSource = dt;
 			this.dg.DataBind();
-			this.dg.CurrentPageIndex = 0;
+			ViewState["BoundYearMon"] = this.ddlNY.SelectedItem.Text.Trim();
 		}
 
 		private void OnItemCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
@@ -366,8 +367,8 @@ order by k.code";
 						string tmp_infl_alloc_liq_year = ((TextBox)e.Item.FindControl("tbAllocLiqYear")).Text;
 
 						// A row is identified by entity_type, entity_id, oil_prod_method,
-						// driving_type_code and shutin_reason. year_mon is not part of the WHERE
-						// clause, so every month's row with the same five values is updated.
+						// driving_type_code and shutin_reason within the year_mon the grid shows,
+						// so only that month's row is updated.
 						strSql = "Update pc_pro_well_shut_class_mon " + 
                                       "set shutin_well_num = ?, infl_oil_prod_daily = ?, infl_liq_prod_daily = ?, " +
                                       "infl_oil_prod_mon = ?, infl_liq_prod_mon = ?, infl_oil_prod_year = ?, " +
@@ -375,10 +376,10 @@ order by k.code";
                                       "infl_alloc_oil_mon = ?, infl_alloc_liq_mon = ?, infl_alloc_oil_year = ?, " +
                                       "infl_alloc_liq_year = ? " +
 					  " where  entity_type= ? and entity_id = ? and " +
-                                      "oil_prod_method = ? and driving_type_code = ? and shutin_reason = ?";
+                                      "oil_prod_method = ? and driving_type_code = ? and shutin_reason = ? and year_mon = ?";
 
 						// These parameters follow the "?" order of the UPDATE text: the thirteen
-						// SET values first, then the five key columns of the WHERE clause.
+						// SET values first, then the six key columns of the WHERE clause.
 						// Reordering either list silently writes values to the wrong columns.
 						OleDbParameter[] updateParams = new OleDbParameter[] {
 							new OleDbParameter("shutin_well_num", tmp_shutin_well_num),
@@ -398,7 +399,8 @@ order by k.code";
 							new OleDbParameter("entity_id", tmp_shut_infl_entity_id),
 							new OleDbParameter("oil_prod_method", tmp_oil_prod_method),
 							new OleDbParameter("driving_type_code", tmp_driving_type_code),
-							new OleDbParameter("shutin_reason", tmp_shutin_reason)
+							new OleDbParameter("shutin_reason", tmp_shutin_reason),
+							new OleDbParameter("year_mon", Convert.ToString(ViewState["BoundYearMon"]))
 						};
 
 						DBAccess.ExecuteNonQuery(Config.EDMConnStr, CommandType.Text, strSql, updateParams);
@@ -432,24 +434,27 @@ order by k.code";
 					string tmp_infl_driving_type_code = ((Label)e.Item.FindControl("lbDrivingTypeCode")).Text;
 					string tmp_infl_shutin_reason = ((Label)e.Item.FindControl("lbShutReason")).Text;
 
-					// This uses the same five-column key as the update, without year_mon, so
-					// matching rows in every month are deleted.
+					// This uses the same key as the update, including year_mon, so only the
+					// shown month's row is deleted.
 					strSql = "delete from pc_pro_well_shut_class_mon " +
 						" where  entity_type= ? and entity_id = ? and " +
-						"oil_prod_method = ? and driving_type_code = ? and shutin_reason = ?";
+						"oil_prod_method = ? and driving_type_code = ? and shutin_reason = ? and year_mon = ?";
 
 					OleDbParameter[] deleteParams = new OleDbParameter[] {
 						new OleDbParameter("entity_type", tmp_infl_entity_type),
 						new OleDbParameter("entity_id", tmp_infl_entity_id),
 						new OleDbParameter("oil_prod_method", tmp_infl_oil_prod_method),
 						new OleDbParameter("driving_type_code", tmp_infl_driving_type_code),
-						new OleDbParameter("shutin_reason", tmp_infl_shutin_reason)
+						new OleDbParameter("shutin_reason", tmp_infl_shutin_reason),
+						new OleDbParameter("year_mon", Convert.ToString(ViewState["BoundYearMon"]))
 					};
 
 					try
 					{
 						DBAccess.ExecuteNonQuery(Config.EDMConnStr, CommandType.Text, strSql, deleteParams);
 
+						if (this.dg.Items.Count == 1 && this.dg.CurrentPageIndex > 0)
+							this.dg.CurrentPageIndex--;
 						this.dg.EditItemIndex = -1;
 						BindGridData();
 					}
