@@ -693,9 +693,9 @@ namespace OPC.WebForms
                 {
                     dg.CurrentPageIndex = 0;
                 }
-                // Whenever the row count is an exact multiple of PAGEROW, any page index above 0
-                // drops by one. With 40 rows, index 2 becomes 1, and index 1 becomes 0.
-                if (dg.CurrentPageIndex > 0 && dt.Rows.Count % PAGEROW == 0)
+                // When the row count is an exact multiple of PAGEROW, a page index just past the
+                // last page drops by one. With 40 rows, index 2 becomes 1, and index 1 is kept.
+                if (dg.CurrentPageIndex > 0 && dt.Rows.Count % PAGEROW == 0 && dg.CurrentPageIndex == dt.Rows.Count / PAGEROW)
                 {
                     dg.CurrentPageIndex = dg.CurrentPageIndex - 1;
                 }
@@ -1043,6 +1043,7 @@ namespace OPC.WebForms
                                 StrParam(IncrGasDaily_text)
                             };
                         }
+                        oleDbDataReader.Close();
                         OPC.Utility.DBAccess.ExecuteNonQuery(Config.EDMConnStr, CommandType.Text, sql, sqlParams);
                     }
                 }
@@ -1118,6 +1119,9 @@ namespace OPC.WebForms
 
                     }
                     BindTempData();
+                    SetCtlEnable(false);
+                    btnSave.Enabled = true;
+                    btnCancel.Enabled = true;
                 }
                 catch (Exception ex)
                 {
@@ -1210,6 +1214,9 @@ namespace OPC.WebForms
             if (lbMark.Text.Trim().ToUpper() == "TEMP")
             {
                 BindTempData();
+                SetCtlEnable(false);
+                btnSave.Enabled = true;
+                btnCancel.Enabled = true;
             }
             else
             {
