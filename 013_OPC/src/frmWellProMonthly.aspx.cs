@@ -100,7 +100,7 @@ namespace OPC
 			// 在此处放置用户代码以初始化页面
 			orgids=OrgIDs;
 			// Requests from the local machine use a fixed organization list instead of the user's.
-			if(Request.Url.IsLoopback)
+			if(Request.IsLocal)
 			{
 				orgids="'Ovr3AoFKHJ'";
 			}
@@ -404,7 +404,7 @@ namespace OPC
 				return;
 			string strYm=this.ddlYear.SelectedValue+this.ddlMon.SelectedValue;
 			// Controls are locked during the procedure call and reopened in finally, whether or
-			// not the call succeeds.
+			// not the call succeeds; Edit and Generate follow the period rule.
 			this.btnGenerate.Enabled=false;
 			this.btnEdit.Enabled=false;
 			this.btnQuery.Enabled=false;
@@ -415,9 +415,9 @@ namespace OPC
 			{
 				string strMon=this.ddlMon.SelectedValue;
 				int iMonth=System.Convert.ToInt16(strMon);
-				// Only month numbers are compared here; the year is not. A December selection in
-				// January gives 1-12 = -11, which passes.
-				if(System.DateTime.Now.Month-iMonth<=1)
+				// Year and month are both compared, so only the current month and the one before
+				// it pass; in January, December of last year passes.
+				if(IsCurrentOrPreviousMonth())
 				{
 				
 					// Parameters are bound by position and must follow the procedure's parameter
@@ -452,8 +452,8 @@ namespace OPC
 			}
 			finally
 			{
-				this.btnGenerate.Enabled=true;
-				this.btnEdit.Enabled=true;
+				this.btnGenerate.Enabled=IsCurrentOrPreviousMonth();
+				this.btnEdit.Enabled=IsCurrentOrPreviousMonth();
 				this.btnQuery.Enabled=true;
 				this.ddlOrg.Enabled=true;
 				this.ddlYear.Enabled=true;
@@ -607,18 +607,26 @@ namespace OPC
 				}
 				else
 				{
-					this.btnEdit.Enabled=true;
+					this.btnEdit.Enabled=IsCurrentOrPreviousMonth();
 					this.btnSave.Enabled=false;
 					this.btnCancel.Enabled=false;
 
 					this.btnQuery.Enabled=true;
-					this.btnGenerate.Enabled=true;
+					this.btnGenerate.Enabled=IsCurrentOrPreviousMonth();
 					this.ddlYear.Enabled=true;
 					this.ddlMon.Enabled=true;
 					this.ddlOrg.Enabled=true;
 				}
 
 			}
+
+		private bool IsCurrentOrPreviousMonth()
+		{
+			int iYear=System.Convert.ToInt16(this.ddlYear.SelectedValue);
+			int iMonth=System.Convert.ToInt16(this.ddlMon.SelectedValue);
+			int iDiff=(System.DateTime.Now.Year*12+System.DateTime.Now.Month)-(iYear*12+iMonth);
+			return iDiff==0||iDiff==1;
+		}
 
 		private void btnGenerate_PreRender(object sender, System.EventArgs e)
 		{
