@@ -234,8 +234,8 @@ namespace OPC
 				this.dg1.DataSource = dt1;
 				
 				// After a delete empties the last page, this steps back one page. Example: 41 rows
-				// on page index 2, delete one, 40 % 20 == 0, so the grid moves to page index 1.
-				if (dg1.CurrentPageIndex > 0 && dt1.Rows.Count % PAGEROW == 0)
+				// on page index 2, delete one, 2 * 20 >= 40, so the grid moves to page index 1.
+				if (dg1.CurrentPageIndex > 0 && dg1.CurrentPageIndex * PAGEROW >= dt1.Rows.Count)
 				{
 					dg1.CurrentPageIndex --;
 				}
