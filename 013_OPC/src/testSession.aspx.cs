@@ -28,6 +28,8 @@ namespace OPC
 			}
 
             TWSBLogic.Entity.TWUser twUser = (TWSBLogic.Entity.TWUser)Session["TWUSER"];
+            if (twUser != null)
+            {
             Response.Write("GroupList : " + Enc(twUser.GroupList) + "<br>");
             Response.Write("CurrentProjectId : " + Enc(twUser.CurrentProjectId) + "<br>");
             Response.Write("CurrentWorkspace  : " + Enc(twUser.CurrentWorkspace) + "<br>");
@@ -47,6 +49,7 @@ namespace OPC
             string group2 = OPC.AppCode.EdmUserGroup.GetOrgGroupStr(group);
             Response.Write("TWSGroup  : " + Enc(group) + "<br>");
             Response.Write("EDMGroup  : " + Enc(group2) + "<br>");
+            }
 
 			// 显示配置文件路径
             Response.Write("ConfigPath  : " + Enc(Config.ConfigPath)  + "<br>");
