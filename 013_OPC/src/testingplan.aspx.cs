@@ -239,6 +239,7 @@ namespace OPC
 					dg1.CurrentPageIndex=0;
 				}
 				dg1.DataBind();
+				ViewState["BoundYear"] = this.ddlYear.SelectedValue;
 			}
 			catch(Exception ex)
 			{
@@ -388,7 +389,7 @@ namespace OPC
 					string txtPlanWellTimes = ((TextBox)e.Item.FindControl("txtPlanWellTimes")).Text;
 					sql="Update PC_TESTING_PLAN_YEAR set PLAN_WELL_TIMES = ?";
 					sql += " where ENTITY_TYPE=? and ENTITY_ID = ? and DRIVING_TYPE_CODE = ?"
-						+" and MONITORING_CODE = ?";
+						+" and MONITORING_CODE = ? and PLAN_YEAR = ?";
 					try 
 					{
 						DBAccess.ExecuteNonQuery(Config.EDMConnStr,CommandType.Text, sql, new OleDbParameter[] {
@@ -396,7 +397,8 @@ namespace OPC
 																												  NewParam(EntityType),
 																												  NewParam(EntityID),
 																												  NewParam(DrivingTypeCode),
-																												  NewParam(MonitoringCode)});
+																												  NewParam(MonitoringCode),
+																												  NewParam(Convert.ToString(ViewState["BoundYear"]))});
 					}
 					catch(Exception ex)
 					{
@@ -457,14 +459,15 @@ namespace OPC
 					DrivingTypeCode = e.Item.Cells[5].Text;
 					MonitoringCode = e.Item.Cells[7].Text;
 					sql="delete from PC_TESTING_PLAN_YEAR where ENTITY_TYPE=? and ENTITY_ID = ? and DRIVING_TYPE_CODE = ?"
-						+" and MONITORING_CODE = ?";
+						+" and MONITORING_CODE = ? and PLAN_YEAR = ?";
 					try 
 					{
 						DBAccess.ExecuteNonQuery(Config.EDMConnStr,CommandType.Text, sql, new OleDbParameter[] {
 																												  NewParam(EntityType),
 																												  NewParam(EntityID),
 																												  NewParam(DrivingTypeCode),
-																												  NewParam(MonitoringCode)});
+																												  NewParam(MonitoringCode),
+																												  NewParam(Convert.ToString(ViewState["BoundYear"]))});
 						dg1.EditItemIndex = -1; 
 					}
 					catch(Exception ex)
