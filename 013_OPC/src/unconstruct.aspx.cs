@@ -158,6 +158,8 @@ namespace OPC
 					// combined).
 					System.Data.OleDb.OleDbDataReader dataReader=(System.Data.OleDb.OleDbDataReader)OPC.Utility.DBAccess.ExecuteReader(OPC.Utility.Config.EDMConnStr,System.Data.CommandType.Text,SqlArr[ddlEntityType.SelectedIndex]);
 					
+					try
+					{
 					while(dataReader.Read())
 					{
 						ListItem li =new ListItem();
@@ -167,7 +169,11 @@ namespace OPC
 						li.Value=dataReader.GetString(0);
 						ddlEntityID.Items.Add(li);
 					}
+					}
+					finally
+					{
 					dataReader.Close();
+					}
 				
 			}
 			catch(Exception exp)
@@ -307,6 +313,8 @@ namespace OPC
 					{
 						dt1.Clear();
 						DBAccess.ExecuteNonQuery(OPC.Utility.Config.EDMConnStr,CommandType.Text,sql,deleteParms);
+						if(this.dg1.Items.Count==1&&this.dg1.CurrentPageIndex>0)
+							this.dg1.CurrentPageIndex--;
 						this.dg1.EditItemIndex=-1;
 						BindData();
 					}
