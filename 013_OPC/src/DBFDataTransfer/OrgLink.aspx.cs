@@ -263,6 +263,7 @@ namespace OPC.DBFDataTransfer
 		private void PcOrgGrid_EditCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
 			//设置成编辑状态
+			ViewState["EditOrgId"]=((Label)e.Item.FindControl("orgId")).Text.Trim();
 			PcOrgGrid.EditItemIndex=e.Item.ItemIndex;
 			BindGridData();
 		}
@@ -290,8 +291,8 @@ namespace OPC.DBFDataTransfer
 			strPCEDMorgName=((DropDownList)e.Item.FindControl("PCEDMOrgModifyDropList")).SelectedValue.Trim();
 			iIsA2Running=((DropDownList)e.Item.FindControl("a2RunModifyDropList")).SelectedValue.Trim();
 
-			// Both the new org_id and the key use the selected organization, so choosing a
-			// different organization matches no existing row instead of moving the old one.
+			// The key is the organization of the row put into edit mode, so choosing a
+			// different organization moves that row.
 			str=" update tmp_dq_org_link set org_id=?"
 				+",org_name_alias=?,is_a2_running=?"
 				+" where org_id = ? ";
@@ -301,7 +302,7 @@ namespace OPC.DBFDataTransfer
 				new System.Data.OleDb.OleDbParameter("org_id",strPCEDMorgName),
 				new System.Data.OleDb.OleDbParameter("org_name_alias",strDBForgName),
 				new System.Data.OleDb.OleDbParameter("is_a2_running",iIsA2Running),
-				new System.Data.OleDb.OleDbParameter("old_org_id",strPCEDMorgName)});
+				new System.Data.OleDb.OleDbParameter("old_org_id",Convert.ToString(ViewState["EditOrgId"]))});
 			//设置成非编辑状态
 			PcOrgGrid.EditItemIndex=-1;
 			BindGridData();
