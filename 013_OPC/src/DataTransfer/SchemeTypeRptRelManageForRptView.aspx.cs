@@ -47,7 +47,7 @@ namespace OPC.DataTransfer
 				if(dt.Rows .Count > 0)
 				{ 
 					string rpt_seq_type_name = dt.Rows[0][0].ToString();
-					this.LBSchemeType.Text = rpt_seq_type_name + "对应报表维护";
+					this.LBSchemeType.Text = HttpUtility.HtmlEncode(rpt_seq_type_name) + "对应报表维护";
 				}
 				//绑定报表队列列表
 				this.SetListBoxTable("rpt_name","rpt_id","pc_rpt_header"
