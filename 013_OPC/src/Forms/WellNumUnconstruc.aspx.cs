@@ -262,9 +262,12 @@ namespace OPC.Forms
 				string entity_type = e.Item.Cells[2].Text;
 				string entity_id = e.Item.Cells[3].Text;
 				string driving_type_code = e.Item.Cells[5].Text;
-				// The month comes from the dropdowns as they are at postback, which is not
-				// necessarily the month currently displayed.
-				strYearMon = this.ddlYear.SelectedValue + this.ddlMon.SelectedValue;
+				// The month is the one last displayed in the grid.
+				strYearMon = ViewState["WellNumYearMon"] as string;
+				if(strYearMon == null)
+				{
+					strYearMon = this.ddlYear.SelectedValue + this.ddlMon.SelectedValue;
+				}
 				strSQL = "delete from PC_WELL_NUM_UNCONSTRUCTE where Entity_type = ? and entity_id = ? and driving_type_code = ? and year_mon = ?";
                 DBAccess.ExecuteNonQuery(Config.EDMConnStr,CommandType.Text,strSQL,
 					new OleDbParameter[] {
