@@ -458,8 +458,8 @@ namespace OPC
 					strSql =strSql+ ",INJ_CHEM_CONDEN = ?";
 					strSql =strSql+ ",INJ_CHEM_VISCOSITY = ?";
 					// The key is entity type, entity id, driving type, year-month and chem code.
-					// The year-month comes from the drop-downs, not from the row, so the
-					// drop-downs must still match the bound data.
+					// The year-month is the one last displayed in the grid.
+					strYearMon = (string)ViewState["YearMon"];
 					strSql = strSql +" where ENTITY_TYPE = ? and ";
 					strSql = strSql +"ENTITY_ID = ? and ";
 					strSql = strSql +"DRIVING_TYPE_CODE = ? and ";
