@@ -204,6 +204,7 @@ namespace OPC
 				string strYear=ddlYear.SelectedValue;
 				string strMon=ddlMon.SelectedValue;
 				lblHead.Text = strYear + "年" + strMon + "月 注入量构成运行月计划";
+				ViewState["YearMon"] = strYearMon;
 				int year = Convert.ToInt16(strYear);
 				int mon = Convert.ToInt16(strMon);
 				//如果12月则默认为下一年1月
@@ -471,8 +472,8 @@ namespace OPC
 					strSQL = strSQL + " where ENTITY_TYPE = ? and ";
 					strSQL = strSQL + "ENTITY_ID = ? and ";
 					strSQL = strSQL + "DRIVING_TYPE_CODE = ? and ";
-					// YEAR_MON comes from the dropdowns, not the row. The query, edit and key must
-					// all use the same selected month.
+					// YEAR_MON is the month last displayed in the grid.
+					strYearMon = (string)ViewState["YearMon"];
 					strSQL = strSQL + "YEAR_MON = ? and ";
 					strSQL = strSQL + "STIM_KEY_ID = ?";
 					OleDbParameter[] prms = new OleDbParameter[] {
@@ -568,6 +569,7 @@ namespace OPC
 					string strDrivingTypeCode = e.Item.Cells[5].Text;
 					string strStimKeyId = e.Item.Cells[7].Text;
 
+					strYearMon = (string)ViewState["YearMon"];
 					strSQL = "delete from PC_INJ_PLAN_MON " +
 						"where ENTITY_TYPE = ? and ENTITY_ID = ? and DRIVING_TYPE_CODE = ?" +
 						" and YEAR_MON = ? and STIM_KEY_ID = ?" ;
