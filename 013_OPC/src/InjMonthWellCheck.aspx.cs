@@ -192,6 +192,7 @@ namespace OPC
 				{
 					lblHead.Text = year+"年"+mon+"月"+ddlOrg.SelectedItem.Text + " 注入井井史处理";
 				}
+				ViewState["YearMon"] = currentYearMon;
 
 				int iYear = Convert.ToInt16(year);
 				int iMon = Convert.ToInt16(mon);
@@ -261,7 +262,7 @@ namespace OPC
 
 		private void dg1_ItemCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
-			string currentYearMon = ddlYear.SelectedValue + ddlMon.SelectedValue;
+			string currentYearMon = (string)ViewState["YearMon"];
 			switch(e.CommandName)
 			{
 				case "Edit"://编辑
@@ -416,7 +417,7 @@ namespace OPC
 
 		private void btnSave_Click(object sender, System.EventArgs e)
 		{
-			string currentYearMon = ddlYear.SelectedValue + ddlMon.SelectedValue;
+			string currentYearMon = (string)ViewState["YearMon"];
 			try
 			{
 				foreach (DataGridItem di in dg1.Items)
