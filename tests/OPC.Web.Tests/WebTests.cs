@@ -126,5 +126,26 @@ namespace OPC.Web.Tests
 				File.Delete(path);
 			}
 		}
+
+		[Fact]
+		public void DataTransferShowsWithoutDbfFiles()
+		{
+			// The DBF folder of Web.config does not exist here, so the file list is empty.
+			int port;
+			WebHost host = StartHost(out port);
+			try
+			{
+				HttpStatusCode status;
+				CookieContainer cookies = new CookieContainer();
+				Send(cookies, port, "Aspxfromasp.aspx", "ixWSID=OPC&ixUser_userID=1&ixuser_username=tester", out status);
+				string html = Send(cookies, port, "DBFDataTransfer/DataTransfer.aspx", null, out status);
+				Assert.Equal(HttpStatusCode.OK, status);
+				Assert.Contains("id=\"ddlDBF\"", html);
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
 	}
 }
