@@ -424,8 +424,8 @@ namespace OPC.DBFDataTransfer
 		private void BindDataGrid()
 		{
 			// Nothing is bound if the drop-down list is empty, for example when no DBF files were
-			// found on the first load.
-			if(this.ddlDBF.SelectedItem == null)
+			// found on the first load, or if the file name is shorter than a table name.
+			if(this.ddlDBF.SelectedItem == null || this.ddlDBF.SelectedItem.Text.Length < 12)
 			{
 				return;
 			}
