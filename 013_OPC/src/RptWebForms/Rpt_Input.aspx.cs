@@ -123,7 +123,7 @@ namespace OPC.RptWebForms
 				MessageBox.Show(UInfo.Error);
 				return;
 			}
-			this.curUser=(Request.Url.IsLoopback==true)?"local":UInfo.UserName;
+			this.curUser=(Request.IsLocal==true)?"local":UInfo.UserName;
 
 			if(Request["RepID"]!=null)
 			{
@@ -134,7 +134,7 @@ namespace OPC.RptWebForms
                 targetDB = Request["DB"].ToString();
             }
 
-			if(Request.Url.IsLoopback==true)
+			if(Request.IsLocal==true)
 			{
 				if(rptID==null || rptID=="")
 				{
