@@ -147,5 +147,28 @@ namespace OPC.Web.Tests
 				host.Stop();
 			}
 		}
+
+		[Fact]
+		public void RightsPageShowsNoConnectionStrings()
+		{
+			int port;
+			WebHost host = StartHost(out port);
+			try
+			{
+				HttpStatusCode status;
+				CookieContainer cookies = new CookieContainer();
+				Send(cookies, port, "Aspxfromasp.aspx", "ixWSID=OPC&ixUser_userID=1&ixuser_username=tester", out status);
+				Assert.Equal(HttpStatusCode.OK, status);
+
+				string html = Send(cookies, port, "RightsPage.aspx", null, out status);
+				Assert.Equal(HttpStatusCode.OK, status);
+				Assert.Contains("OrgIDs: ", html);
+				Assert.DoesNotContain("Data Source=", html);
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
 	}
 }
