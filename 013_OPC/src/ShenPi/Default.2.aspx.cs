@@ -78,11 +78,11 @@ namespace OPC.ShenPi
                 // view, then each cumulative figure is compared with last month's.
                 for (int j = 0; j <= dt.Rows.Count - 1; j++)
                 {
-                    string _projectname = dt.Rows[j][0].ToString();
+                    string _projectname = dt.Rows[j][0].ToString().Trim(' ');
                     CSYXJC_YL = HSNZYL_YL = CSYXJC_SH = HSNZYL_SH = CSYXJC_BKGC = HSNZYL_BKGC = CSYXJC_ZC = HSNZYL_ZC = 0;
                     CSYXJC_YL_l = HSNZYL_YL_l = CSYXJC_SH_l = HSNZYL_SH_l = CSYXJC_BKGC_l = HSNZYL_BKGC_l = CSYXJC_ZC_l = HSNZYL_ZC_l = 0;
-                    // The stored project_name is trimmed but the parameter is passed as read. A
-                    // name read with padding from the first query may find no row here.
+                    // The stored project_name is trimmed, and so is the name read from the first
+                    // query, so padding on either side does not stop the match.
                     string selectname1 = "select CSYXJC_YL,HSNZYL_YL,CSYXJC_SH,HSNZYL_SH,CSYXJC_BKGC,HSNZYL_BKGC,CSYXJC_ZC,HSNZYL_ZC from  " + ViewName + " where ny=? and trim(project_name)=?";
                     var newdt = DBAccess.ExecuteDataTable(connStr, CommandType.Text, selectname1, new OleDbParameter[] { new OleDbParameter("ny", selectTime), new OleDbParameter("project_name", _projectname) });
                     if (newdt.Rows.Count > 0)
@@ -265,7 +265,7 @@ namespace OPC.ShenPi
                     // Reset per project so that one project's messages never appear under another
                     // project.
                     strAll = "";
-                    string _projectname = dt.Rows[j][0].ToString();
+                    string _projectname = dt.Rows[j][0].ToString().Trim(' ');
                     CSYXJC_YL = HSNZYL_YL = CSYXJC_SH = HSNZYL_SH = CSYXJC_BKGC = HSNZYL_BKGC = CSYXJC_ZC = HSNZYL_ZC = 0;
                     CSYXJC_YL_l = HSNZYL_YL_l = CSYXJC_SH_l = HSNZYL_SH_l = CSYXJC_BKGC_l = HSNZYL_BKGC_l = CSYXJC_ZC_l = HSNZYL_ZC_l = 0;
                     string selectname1 = "select CSYXJC_YL,HSNZYL_YL,CSYXJC_SH,HSNZYL_SH,CSYXJC_BKGC,HSNZYL_BKGC,CSYXJC_ZC,HSNZYL_ZC from  " + ViewName + " where ny=? and trim(project_name)=?";
@@ -472,12 +472,13 @@ namespace OPC.ShenPi
                 this.WriteStr = this.RepHead2(RepName, oInfoMsg);
                 for (int j = 0; j <= dt.Rows.Count - 1; j++)
                 {
-                    string _projectname = dt.Rows[j][0].ToString();//表一项目名
+                    string _projectname = dt.Rows[j][0].ToString().Trim(' ');//表一项目名
                     CSZJC_YL = CSZJC_SH = CSZJC_BKGC = CSZJC_ZC = CSZJC_HJB = CSZJC_XDB = CSZJC_KDS = CSZJC_QJ = CSZJC_DX = CSZJC_QT = 0;
                     CSYXJC_YL = CSYXJC_SH = CSYXJC_BKGC = CSYXJC_ZC = CSYXJC_HJB = CSYXJC_XDB = CSYXJC_KDS = CSYXJC_QJ = CSYXJC_DX = CSYXJC_QT = 0;
                     BYCSYXJC_YL = BYCSYXJC_SH = BYCSYXJC_BKGC = BYCSYXJC_ZC = BYCSYXJC_HJB = BYCSYXJC_XDB = BYCSYXJC_KDS = BYCSYXJC_QJ = BYCSYXJC_DX = BYCSYXJC_QT = 0;
                     HSRZYL_YL = HSRZYL_SH = HSRZYL_BKGC = HSRZYL_ZC = HSRZYL_HJB = HSRZYL_XDB = HSRZYL_KDS = HSRZYL_QJ = HSRZYL_DX = HSRZYL_QT = 0;
                     HSNZYL_YL = HSNZYL_SH = HSNZYL_BKGC = HSNZYL_ZC = HSNZYL_HJB = HSNZYL_XDB = HSNZYL_KDS = HSNZYL_QJ = HSNZYL_DX = HSNZYL_QT = 0;
+                    DYHSNLJCYL_l = XJHSNCYL_XJ_l = XJHSNCYL_YL_l = CSYXJC_LJ_l = HSNZYL_LJ_l = 0;
                     // Reads the totals that are checked against last month and against the detail
                     // reports. "?" values are bound by position: ny first, then project_name.
                     string selectname1 = "select DYHSNLJCYL,XJHSNCYL_XJ,XJHSNCYL_YL,CSYXJC_LJ,HSNZYL_LJ,BYCSYXJC_LJ,CSZJC_LJ,HSRZYL_LJ from  " + ViewName + " where ny=? and trim(project_name)=?";
