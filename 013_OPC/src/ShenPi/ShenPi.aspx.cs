@@ -232,7 +232,7 @@ namespace OPC.ShenPi
                 WriteStr = RepHead2(RepName, strrep);
                 for (int i = 0; i <= objDT2.Rows.Count - 1; i++)
                 {
-                    projectname = objDT2.Rows[i][0].ToString();
+                    projectname = objDT2.Rows[i][0].ToString().Trim(' ');
                     CSYXJC_DX_SY = HSNZYL_DX_SY = CSYXJC_QT_SY = HSNZYL_QT_SY = CSYXJC_FDYZ_SY = HSNZYL_FDYZ_SY = CSYXJC_TC_SY = HSNZYL_TC_SY = 0;
                     CSYXJC_DX_BY = HSNZYL_DX_BY = CSYXJC_QT_BY = HSNZYL_QT_BY = CSYXJC_FDYZ_BY = HSNZYL_FDYZ_BY = CSYXJC_TC_BY = HSNZYL_TC_BY = 0;
                     strsql = "select CSYXJC_DX,HSNZYL_DX,CSYXJC_QT,HSNZYL_QT,CSYXJC_FDYZ,HSNZYL_FDYZ,CSYXJC_TC,HSNZYL_TC from  " + ViewName +
@@ -483,7 +483,8 @@ namespace OPC.ShenPi
                     KDS_CSZJC_mg = FS_CSZJC_mg = JY_CSZJC_mg = QJ_CSZJC_mg = DX_CSZJC_mg = KDS_CSKJS_mg = FS_CSKJS_mg = JY_CSKJS_mg = QJ_CSKJS_mg = DX_CSKJS_mg = 0;
                     KDS_PJRZYL_mg = FS_PJRZYL_mg = JY_PJRZYL_mg = QJ_PJRZYL_mg = DX_PJRZYL_mg = KDS_HSNZYL_mg = FS_HSNZYL_mg = JY_HSNZYL_mg = QJ_HSNZYL_mg = DX_HSNZYL_mg = 0;
                     QTCS_CSZJC_QT = QTCS_CSKJS_QT = QTCS_HSRZYL_QT = QTCS_HSNZYL_QT = 0;
-                    string projectname = objDT2.Rows[i][0].ToString();
+                    DYHSNLJCYL1_BY = XJHSNCYL1_BY = XJYL_NLJCYL1_BY = LJHSNCYL1_BY = HSNZYL1_BY = 0;
+                    string projectname = objDT2.Rows[i][0].ToString().Trim(' ');
                     strsql = "select DYHSNLJCYL1,XJHSNCYL1,XJYL_NLJCYL1,LJHSNCYL1,HSNZYL1,CSZJC,CSKJS,PJRZYL1 from  " + ViewName + 
                              " where ny='" + EscapeSql(sNy) + "' and trim(project_name)='" + EscapeSql(projectname) + "'";
                     objDT = DBAccess.ExecuteDataTable(connStr, CommandType.Text, strsql);
