@@ -73,21 +73,19 @@ namespace OPC.ShenPi
                 for (i = 0; i <= wSet.Rows.Count - 1; i++)
                 {
                     str7 = "";
-                    strr = wSet.Rows[i][0].ToString();
+                    strr = wSet.Rows[i][0].ToString().Trim(' ');
                     StrSql = " select zzjs,xjzzjs,xtzsjs,ljzz,xjzz,xjtz from " + ViewName + " a,PC_DATA_VERIFY b where trim(a.project_name)=trim(b.rpt_grp_name) and a.ny=b.ny and a.ny=? and trim(a.project_name)=?";
                     StrSql1 = " select zzjs,xjzzjs,xtzsjs,ljzz,xjzz,xjtz from " + ViewName + " a,PC_DATA_VERIFY b where trim(a.project_name)=trim(b.rpt_grp_name) and a.ny=b.ny and a.ny=? and trim(a.project_name)=?";
                     dSet1 = DBAccess.ExecuteDataTable(connStr, System.Data.CommandType.Text, StrSql, new OleDbParameter[] { new OleDbParameter("ny", strr3), new OleDbParameter("project_name", strr) });
                     if (dSet1.Rows.Count > 0)
                     {
-                        // zzjs, xjzzjs and xtzsjs go through nulltozero. ljzz, xjzz and xjtz are
-                        // parsed with int.Parse, so they must hold whole numbers. A database null
-                        // becomes an empty string through ToString and makes int.Parse throw.
+                        // All six columns go through nulltozero, so a database null counts as 0.
                         A1_1 = nulltozero(dSet1.Rows[0]["zzjs"].ToString());
                         A2_1 = nulltozero(dSet1.Rows[0]["xjzzjs"].ToString());
                         A3_1 = nulltozero(dSet1.Rows[0]["xtzsjs"].ToString());
-                        A4_1 = int.Parse(dSet1.Rows[0]["ljzz"].ToString());
-                        A5_1 = int.Parse(dSet1.Rows[0]["xjzz"].ToString());
-                        A6_1 = int.Parse(dSet1.Rows[0]["xjtz"].ToString());
+                        A4_1 = nulltozero(dSet1.Rows[0]["ljzz"].ToString());
+                        A5_1 = nulltozero(dSet1.Rows[0]["xjzz"].ToString());
+                        A6_1 = nulltozero(dSet1.Rows[0]["xjtz"].ToString());
                         dSet1.Clear();
                     }
                     dSet1 = DBAccess.ExecuteDataTable(connStr, System.Data.CommandType.Text, StrSql1, new OleDbParameter[] { new OleDbParameter("ny", strr4), new OleDbParameter("project_name", strr) });
@@ -126,8 +124,6 @@ namespace OPC.ShenPi
                         WarnFlag = true;
                         State = false;
                     }
-                    if (State == true)
-                        WriteStr = "";
                 }
                 wSet.Clear();
             }
@@ -143,7 +139,7 @@ namespace OPC.ShenPi
 
                 for (i = 0; i <= wSet.Rows.Count - 1; i++)
                 {
-                    strr = wSet.Rows[i][0].ToString();
+                    strr = wSet.Rows[i][0].ToString().Trim(' ');
                     StrSql = " select DYNLZSL,TZZJNZSL,NZZSL,CSZJC,CSYXJC,RZZS from " + ViewName + "  where ny=? and trim(project_name)=?";
                     StrSql1 = " select DYNLZSL,TZZJNZSL,NZZSL from " + ViewName + " where ny=? and trim(project_name)=?";
                     dSet1 = DBAccess.ExecuteDataTable(connStr, System.Data.CommandType.Text, StrSql, new OleDbParameter[] { new OleDbParameter("ny", strr3), new OleDbParameter("project_name", strr) });
@@ -282,7 +278,7 @@ namespace OPC.ShenPi
                     {
                         WarnFlag = false;
                     }
-                    if (State == true)
+                    if (State == true && i == wSet.Rows.Count - 1)
                         WriteStr = "";
                 }
                 wSet.Clear();
@@ -347,7 +343,7 @@ namespace OPC.ShenPi
                 {
                     // Cleared for each unit, so a unit's message lists only its own broken rules.
                     strr = "";
-                    string str1 = wSet.Rows[i][0].ToString();
+                    string str1 = wSet.Rows[i][0].ToString().Trim(' ');
                     StrSql8 = "select CSYXJC_SH,NZZSL_SH,CSYXJC_YL,NZZSL_YL,CSYXJC_GYZS,NZZSL_GYZS,CSYXJC_BKGC,NZZSL_BKGC from  " + ViewName + " where ny=? and trim(project_name)=?";
                     dSet1 = DBAccess.ExecuteDataTable(connStr, System.Data.CommandType.Text, StrSql8, new OleDbParameter[] { new OleDbParameter("ny", strr3), new OleDbParameter("project_name", str1) });
                     if (dSet1.Rows.Count > 0)
@@ -488,7 +484,7 @@ namespace OPC.ShenPi
                 WriteStr = RepHead2(RepName,str11);
                 for (int i = 0; i <= wSet.Rows.Count - 1; i++)
                 {
-                    str1 = wSet.Rows[i][0].ToString();
+                    str1 = wSet.Rows[i][0].ToString().Trim(' ');
                     StrSql3 = "select CSYXJC_SH,NZZSL_SH,CSYXJC_YL,NZZSL_YL,CSYXJC_GYZS,NZZSL_GYZS,CSYXJC_BKGC,NZZSL_BKGC from  " + ViewName + " where ny=? and trim(project_name)=?";
                     dSet1 = DBAccess.ExecuteDataTable(connStr, System.Data.CommandType.Text, StrSql3, new OleDbParameter[] { new OleDbParameter("ny", strr3), new OleDbParameter("project_name", str1) });
                     if (dSet1.Rows.Count > 0)
