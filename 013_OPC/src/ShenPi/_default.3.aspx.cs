@@ -55,7 +55,7 @@ public partial class _default : IPage
                 // Mess is cleared for each project so that rule text from one project never
                 // carries into the next.
                 Mess = "";
-                string pROJECT_NAME = dt.Rows[n][0].ToString();
+                string pROJECT_NAME = dt.Rows[n][0].ToString().Trim(' ');
                 //本月数据
                 strsql = "select dylcyl,dylcsl,dylcyel,dyhsljcyl from  " + ViewName + " where ny=? and trim(project_name)=?";
                 DataTable dt1 = DBAccess.ExecuteDataTable(connStr, CommandType.Text, strsql, new OleDbParameter("ny", NowMon), new OleDbParameter("project_name", pROJECT_NAME));
@@ -156,7 +156,7 @@ public partial class _default : IPage
             WriteStr = RepHead2(RepName, strNoService);
             for (int n = 0; n <= dt.Rows.Count - 1; n++)
             {
-                string pROJECT_NAME = dt.Rows[n][0].ToString();
+                string pROJECT_NAME = dt.Rows[n][0].ToString().Trim(' ');
                 //本月数据
                 strsql = "select dylcyl,dylcsl,dylcyel,dyhsljcyl from  " + ViewName + " where ny=? and trim(project_name)=?";
 
@@ -280,7 +280,7 @@ public partial class _default : IPage
             for (int n = 0; n <= dt.Rows.Count - 1; n++)
             {
                 Mess = "";
-                string pROJECT_NAME = dt.Rows[n][0].ToString();
+                string pROJECT_NAME = dt.Rows[n][0].ToString().Trim(' ');
                 //本月数据
                 strsql = "select DYHSNLJCYL,DYHSLJCYL,DYHSNLJCSL,DYHSLCSL,DYHSNLJCYL1,DYHSLJCYL1 from  " + ViewName + " where ny=? and trim(project_name)=?";
                 // The columns are read by name, so the select list and the field names below must
@@ -396,7 +396,7 @@ public partial class _default : IPage
             WriteStr = RepHead2(RepName, strNoService);
             for (int n = 0; n <= dt.Rows.Count - 1; n++)
             {
-                string pROJECT_NAME = dt.Rows[n][0].ToString();
+                string pROJECT_NAME = dt.Rows[n][0].ToString().Trim(' ');
                 //本月数据
                 strsql = "select DYHSNLJCYL,DYHSLJCYL,DYHSNLJCSL,DYHSLCSL,DYHSNLJCYL1,DYHSLJCYL1 from  " + ViewName + " where ny=? and trim(project_name)=?";
 
@@ -537,7 +537,7 @@ public partial class _default : IPage
             for (int n = 0; n <= dt.Rows.Count - 1; n++)
             {
                 Mess = "";
-                string pROJECT_NAME = dt.Rows[n][0].ToString();
+                string pROJECT_NAME = dt.Rows[n][0].ToString().Trim(' ');
                 //本月数据
                 strsql = "select DYNLJCQL,DYLICQL,DYNLZSL,DYLZSL from  " + ViewName + " where ny=? and trim(project_name)=?";
                 DataTable dt1 = DBAccess.ExecuteDataTable(connStr, CommandType.Text, strsql, new OleDbParameter("ny", NowMon), new OleDbParameter("project_name", pROJECT_NAME));
@@ -635,7 +635,7 @@ public partial class _default : IPage
             WriteStr = RepHead(RepName, strNoService);
             for (int n = 0; n <= dt.Rows.Count - 1; n++)
             {
-                string pROJECT_NAME = dt.Rows[n][0].ToString();
+                string pROJECT_NAME = dt.Rows[n][0].ToString().Trim(' ');
                 //本月数据
                 strsql = "select DYNLJCQL,DYLICQL,DYNLZSL,DYLZSL from  " + ViewName + " where ny=? and trim(project_name)=?";
 
