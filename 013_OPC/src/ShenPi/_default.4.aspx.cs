@@ -126,10 +126,9 @@ namespace OPC.ShenPi
                     // Clears the message text per project, so one project's breaches are not
                     // written under the next.
                     sql_1 = "";
-                    project_name = dt3.Rows[k][0].ToString();
-                    // Project names are trimmed in SQL but the bound name is used as read. The
-                    // match therefore relies on the value read from the first query. Only the
-                    // first matching row is used.
+                    project_name = dt3.Rows[k][0].ToString().Trim(' ');
+                    // Project names are trimmed in SQL and the bound name is trimmed when read.
+                    // Only the first matching row is used.
                     sql = "select DYHSNLJCYL,XJHSNCYL_XJ,XJHSNCYL_YL,CSYXJC_LJ,HSNZYL_LJ,BYCSYXJC_LJ,CSZJC_LJ,HSRZYL_LJ from  " + ViewName + " where ny=? and trim(project_name)=?";
                     dt = DBAccess.ExecuteDataTable(connStr, CommandType.Text, sql, new OleDbParameter[] { new OleDbParameter("?", CheckDate), new OleDbParameter("?", project_name) });
                     if (dt.Rows.Count > 0)
