@@ -48,7 +48,7 @@ namespace OPC.ShenPi
                     // Cleared for each unit so that messages never leak from one unit into the
                     // next.
                     SaveStr="";
-                    v_gjdw=Dg.Rows[x][0].ToString();
+                    v_gjdw=Dg.Rows[x][0].ToString().Trim(' ');
                     //查计划
                     sql="select CSYXJC_HJB,HSNZYL_HJB,CSYXJC_XDB,HSNZYL_XDB,CSYXJC_XSLB,HSNZYL_XSLB,"+
                         "CSYXJC_RLCY,HSNZYL_RLCY from  "+ViewName+" where ny=? and trim(project_name)=?";
@@ -185,7 +185,7 @@ namespace OPC.ShenPi
                 //查单位记录集
                 for(int x=0;x<Dg.Rows.Count;x++)
                 {
-                    v_unit=Dg.Rows[x][0].ToString();
+                    v_unit=Dg.Rows[x][0].ToString().Trim(' ');
                     //查计划
                     sql="select CSYXJC_HJB,HSNZYL_HJB,CSYXJC_XDB,HSNZYL_XDB,CSYXJC_XSLB,HSNZYL_XSLB,"+
                         "CSYXJC_RLCY,HSNZYL_RLCY from  "+ViewName+" where ny=? and trim(project_name)=?";
@@ -326,7 +326,7 @@ namespace OPC.ShenPi
                 for(int x=0;x<Dg.Rows.Count;x++)
                 {
                     SaveStr="";
-                    v_gjdw=Dg.Rows[x][0].ToString();
+                    v_gjdw=Dg.Rows[x][0].ToString().Trim(' ');
                     //查计划
                     sql="select CSYXJC_KDS,HSNZYL_KDS,CSYXJC_FS,HSNZYL_FS,CSYXJC_JY,HSNZYL_JY,"+
                         "CSYXJC_QJ,HSNZYL_QJ from  "+ViewName+" where ny=? and trim(project_name)=?";
@@ -449,7 +449,7 @@ namespace OPC.ShenPi
                 //查单位记录集
                 for(int x=0;x<Dg.Rows.Count;x++)
                 {
-                    v_unit=Dg.Rows[x][0].ToString();
+                    v_unit=Dg.Rows[x][0].ToString().Trim(' ');
                     //查计划
                     sql="select CSYXJC_KDS,HSNZYL_KDS,CSYXJC_FS,HSNZYL_FS,CSYXJC_JY,HSNZYL_JY,"+
                         "CSYXJC_QJ,HSNZYL_QJ from  "+ViewName+" where ny=? and trim(project_name)=?";
