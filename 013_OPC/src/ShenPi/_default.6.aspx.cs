@@ -65,11 +65,10 @@ namespace OPC.ShenPi
 					HSNZYL11_1=XSNZYL11_1=XSLBZYL11_1=RLCY11_1=HSNZYL11_2=XSNZYL11_2=XSLBZYL11_2=RLCY11_2=0;
 					ls="";	
 					
-					xn=dt1.Rows[i][0].ToString();
+					xn=dt1.Rows[i][0].ToString().Trim(' ');
 
-					// trim(project_name) is compared with the untrimmed name read from the first
-					// query. A name stored with padding may therefore find no row and be compared
-					// as zero.
+					// trim(project_name) is compared with the name read from the first query,
+					// trimmed the same way, so a name stored with padding still finds its row.
 					sql1="select HJB_HSNZYL1,XDB_HSNZYL1,XSLB_HSNZYL1,RLCY_HSNZYL1 from  "+ViewName+" where ny=? and trim(project_name)=?";
 					dt=DBAccess.ExecuteDataTable(connStr,CommandType.Text,sql1,new OleDbParameter[]{new OleDbParameter("@ny",ny),new OleDbParameter("@project_name",xn)});
 					if(dt.Rows.Count>0)
@@ -197,7 +196,7 @@ namespace OPC.ShenPi
 				for (int i=0;i<dt1.Rows.Count;i++)
 				{
 					HSNZYL11_1=XSNZYL11_1=XSLBZYL11_1=RLCY11_1=HSNZYL11_2=XSNZYL11_2=XSLBZYL11_2=RLCY11_2=0;
-					xn=dt1.Rows[i][0].ToString();
+					xn=dt1.Rows[i][0].ToString().Trim(' ');
 
 					sql1="select HJB_HSNZYL1,XDB_HSNZYL1,XSLB_HSNZYL1,RLCY_HSNZYL1 from  "+ViewName+" where ny=? and trim(project_name)=?";
 					dt=DBAccess.ExecuteDataTable(connStr,CommandType.Text,sql1,new OleDbParameter[]{new OleDbParameter("@ny",ny),new OleDbParameter("@project_name",xn)});
@@ -331,7 +330,7 @@ namespace OPC.ShenPi
 					KDS11_1=FHG11_1=JY11_1=QJ11_1=DX11_1=KDS11_2=FHG11_2=JY11_2=QJ11_2=DX11_2=0;
 					ls="";	
 					
-					xn=dt1.Rows[i][0].ToString();
+					xn=dt1.Rows[i][0].ToString().Trim(' ');
 
 					sql1="select KDS_HSNZYL1,FS_HSNZYL1,JY_HSNZYL1,QJ_HSNZYL1,DX_HSNZYL1 from  "+ViewName+" where ny=? and trim(project_name)=?";
 					dt=DBAccess.ExecuteDataTable(connStr,CommandType.Text,sql1,new OleDbParameter[]{new OleDbParameter("@ny",ny),new OleDbParameter("@project_name",xn)});
@@ -462,7 +461,7 @@ namespace OPC.ShenPi
 				for (int i=0;i<dt1.Rows.Count;i++)
 				{
 					KDS11_1=FHG11_1=JY11_1=QJ11_1=DX11_1=KDS11_2=FHG11_2=JY11_2=QJ11_2=DX11_2=0;
-					xn=dt1.Rows[i][0].ToString();
+					xn=dt1.Rows[i][0].ToString().Trim(' ');
 
 					sql1="select KDS_HSNZYL1,FS_HSNZYL1,JY_HSNZYL1,QJ_HSNZYL1,DX_HSNZYL1 from  "+ViewName+" where ny=? and trim(project_name)=?";
 					dt=DBAccess.ExecuteDataTable(connStr,CommandType.Text,sql1,new OleDbParameter[]{new OleDbParameter("@ny",ny),new OleDbParameter("@project_name",xn)});
@@ -598,7 +597,7 @@ namespace OPC.ShenPi
 					QTCS11_1=TC11_1=FDYZ11_1=ZZ11_1=QTCS11_2=TC11_2=FDYZ11_2=ZZ11_2=0;
 					ls="";	
 					
-					xn=dt1.Rows[i][0].ToString();
+					xn=dt1.Rows[i][0].ToString().Trim(' ');
 
 					sql1="select QTCS_HSNZYL1,TC_HSNZYL1,FDYZ_HSNZYL1,ZZ_HSNZYL1 from  "+ViewName+" where ny=? and trim(project_name)=?";
 					dt=DBAccess.ExecuteDataTable(connStr,CommandType.Text,sql1,new OleDbParameter[]{new OleDbParameter("@ny",ny),new OleDbParameter("@project_name",xn)});
@@ -714,7 +713,7 @@ namespace OPC.ShenPi
 				for (int i=0;i<dt1.Rows.Count;i++)
 				{
 					QTCS11_1=TC11_1=FDYZ11_1=ZZ11_1=QTCS11_2=TC11_2=FDYZ11_2=ZZ11_2=0;
-					xn=dt1.Rows[i][0].ToString();
+					xn=dt1.Rows[i][0].ToString().Trim(' ');
 
 					sql1="select QTCS_HSNZYL1,TC_HSNZYL1,FDYZ_HSNZYL1,ZZ_HSNZYL1 from  "+ViewName+" where ny=? and trim(project_name)=?";
 					dt=DBAccess.ExecuteDataTable(connStr,CommandType.Text,sql1,new OleDbParameter[]{new OleDbParameter("@ny",ny),new OleDbParameter("@project_name",xn)});
