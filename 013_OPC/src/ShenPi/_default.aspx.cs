@@ -747,18 +747,17 @@ namespace OPC.ShenPi
 				for (int p=0;p<=dt1.Rows.Count-1;p++)
 				{
 				wrongz="";
-				yqz=dt1.Rows[p][0].ToString();
+				yqz=dt1.Rows[p][0].ToString().Trim(' ');
 				sql1="select zjs,bywzjhj,yjbf,sjbf,wzwjjhj,hj_hj,zszjs from "+ViewName+" a,PC_DATA_VERIFY b where trim(a.project_name)=trim(b.rpt_grp_name) and a.ny=b.ny and a.ny=? and trim(a.project_name)=?";
 				sql2="select zjs,wzwjjhj,hj_hj,zszjs from "+ViewName+" a,PC_DATA_VERIFY b where trim(a.project_name)=trim(b.rpt_grp_name) and a.ny=b.ny and a.ny=? and trim(a.project_name)=?";
 				dt=OPC.Utility.DBAccess.ExecuteDataTable(connStr,CommandType.Text,sql1,new OleDbParameter[]{new OleDbParameter("NY",nowdate),new OleDbParameter("PROJECT_NAME",yqz)});
 				if(dt.Rows.Count>0)
 				{
-					// These four columns go through int.Parse directly, so a null or non-numeric
-					// value throws. The columns read through nulltozero count as 0 when empty.
-					ZSSXJS=int.Parse(dt.Rows[0]["zjs"].ToString());
-					YJBF=int.Parse(dt.Rows[0]["yjbf"].ToString());
-					SJBF=int.Parse(dt.Rows[0]["sjbf"].ToString());
-					BYWZ=int.Parse(dt.Rows[0]["bywzjhj"].ToString());
+					// All columns go through nulltozero, so an empty value counts as 0.
+					ZSSXJS=nulltozero(dt.Rows[0]["zjs"].ToString());
+					YJBF=nulltozero(dt.Rows[0]["yjbf"].ToString());
+					SJBF=nulltozero(dt.Rows[0]["sjbf"].ToString());
+					BYWZ=nulltozero(dt.Rows[0]["bywzjhj"].ToString());
 					ZSWWJJZ=nulltozero(dt.Rows[0]["wzwjjhj"].ToString());
 					ZSHJZ=nulltozero(dt.Rows[0]["hj_hj"].ToString());
 					ZSZSZ=nulltozero(dt.Rows[0]["zszjs"].ToString());
@@ -773,7 +772,7 @@ namespace OPC.ShenPi
 				dt=OPC.Utility.DBAccess.ExecuteDataTable(connStr,CommandType.Text,sql2,new OleDbParameter[]{new OleDbParameter("NY",lastdate),new OleDbParameter("PROJECT_NAME",yqz)});
 				if(dt.Rows.Count>0)
 				{
-					SYSXJS=int.Parse(dt.Rows[0]["zjs"].ToString());
+					SYSXJS=nulltozero(dt.Rows[0]["zjs"].ToString());
 					SYWWJJZ=nulltozero(dt.Rows[0]["wzwjjhj"].ToString());
 					SYHJZ=nulltozero(dt.Rows[0]["hj_hj"].ToString());
 					SYZSZ=nulltozero(dt.Rows[0]["zszjs"].ToString());
