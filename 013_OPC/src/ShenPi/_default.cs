@@ -81,7 +81,7 @@ namespace OPC.ShenPi
 				for (int j=0;j<dt_Project.Rows.Count;j++)
 				{
 
-					project = dt_Project.Rows[j][0].ToString();
+					project = dt_Project.Rows[j][0].ToString().Trim(' ');
 					LastL7=LastL8=LastL9=LastL11=LastSigL8=LastSigL9=LastSigL10=LastSigL11=0;
 					XDYHSNLJCYL1=XDXJHSNCYL1=XDXJYL_NLJCYL1=XDLJHSNCYL1=XDHSNZYL1=0;
 					YJYHSNLJCYL1=YJXJHSNCYL1=YJXJYL_NLJCYL1=YJLJHSNCYL1=YJHSNZYL1=0;
@@ -364,7 +364,7 @@ namespace OPC.ShenPi
 					// The message text is reset for each project, so one project's failures do not
 					// carry over into the next project's output.
 					project1="";
-					project=dt_Project.Rows[j][0].ToString();
+					project=dt_Project.Rows[j][0].ToString().Trim(' ');
 					XJHSNZYL1=YJHSNZYL1=ERHSNZYL1=HJHSNZYL1=0;
 					LastXJHSNZYL1=LastYJHSNZYL1=LastERHSNZYL1=LastHJHSNZYL1=0;
 
@@ -467,7 +467,7 @@ namespace OPC.ShenPi
         {
           // project1 to project4 are not reset inside the loop, because they build up the names of
           // every failing project across the whole month.
-          project=dt_Project.Rows[j][0].ToString();
+          project=dt_Project.Rows[j][0].ToString().Trim(' ');
           XJHSNZYL1=YJHSNZYL1=ERHSNZYL1=HJHSNZYL1=0;
           LastXJHSNZYL1=LastYJHSNZYL1=LastERHSNZYL1=LastHJHSNZYL1=0;
 
