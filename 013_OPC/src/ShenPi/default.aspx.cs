@@ -58,7 +58,7 @@ namespace OPC.ShenPi
                     // Reset for each project so that one project's messages never appear under the
                     // next project.
                     tmpstr = "";
-                    tmp_project_name = TmpDT.Rows[i][0].ToString();
+                    tmp_project_name = TmpDT.Rows[i][0].ToString().Trim(' ');
                     // The stored project name is trimmed before comparing, so padding in the
                     // column does not stop the match.
                     sql = "select CSYXJC_DX,NZZSL_DX,CSYXJC_QT,NZZSL_QT from  " + ViewName +
@@ -190,7 +190,7 @@ namespace OPC.ShenPi
                 WriteStr = RepHead2(RepName, RepStr);
                 for (int i = 0; i <= TmpDT.Rows.Count - 1; i++)
                 {                    
-                    tmp_project_name = TmpDT.Rows[i][0].ToString();
+                    tmp_project_name = TmpDT.Rows[i][0].ToString().Trim(' ');
                     sql = "select CSYXJC_DX,NZZSL_DX,CSYXJC_QT,NZZSL_QT from  " + ViewName +
                           " where ny=? and trim(project_name)=?";
                     DataTable BengYue = OPC.Utility.DBAccess.ExecuteDataTable(connStr, CommandType.Text, sql,
@@ -334,7 +334,7 @@ namespace OPC.ShenPi
                 for (int i = 0; i <= TmpDT.Rows.Count - 1; i++)
                 {
                     tmpstr = "";
-                    tmp_rpt_grp_name = TmpDT.Rows[i][0].ToString();
+                    tmp_rpt_grp_name = TmpDT.Rows[i][0].ToString().Trim(' ');
 
                     sql = "select xjncyl,xjncsl,xjncyl_xq,xjncsl_xq,xjncyl_lq,xjncsl_lq from " + ViewName +
                           " a,PC_DATA_VERIFY b where trim(a.project_name)=trim(b.rpt_grp_name) and a.ny=b.ny and a.ny=? and trim(a.project_name)=?";
@@ -488,7 +488,7 @@ namespace OPC.ShenPi
                 WriteStr = RepHead(RepName, RepStr);
                 for (int i = 0; i <= TmpDT.Rows.Count - 1; i++)
                 {                    
-                    tmp_rpt_grp_name = TmpDT.Rows[i][0].ToString();
+                    tmp_rpt_grp_name = TmpDT.Rows[i][0].ToString().Trim(' ');
 
                     sql = "select xjncyl,xjncsl,xjncyl_xq,xjncsl_xq,xjncyl_lq,xjncsl_lq from " + ViewName +
                           " a,PC_DATA_VERIFY b where trim(a.project_name)=trim(b.rpt_grp_name) and a.ny=b.ny and a.ny=? and trim(a.project_name)=?";
@@ -652,7 +652,7 @@ namespace OPC.ShenPi
                     // Cleared for each project, so messages are only for the project being
                     // checked.
                     tmpstr = "";
-                    string tmp_project_name = TmpDT.Rows[i][0].ToString();
+                    string tmp_project_name = TmpDT.Rows[i][0].ToString().Trim(' ');
                     sql = "select cysd_jk,cccd_jk,cy1sd_jk,cysd_hs,cccd_hs,cy1sd_hs,hskcclcysd,hskcclcccd,hssykcclcysd,zhhs from " + ViewName +
                           " where ny=? and trim(project_name)=?";
                     DataTable BengYue = OPC.Utility.DBAccess.ExecuteDataTable(connStr, CommandType.Text, sql,
@@ -805,7 +805,7 @@ namespace OPC.ShenPi
                 WriteStr = RepHead2(RepName, RepStr);              
                 for (int i = 0; i <= TmpDT.Rows.Count - 1; i++)
                 {                  
-                    string tmp_project_name = TmpDT.Rows[i][0].ToString();
+                    string tmp_project_name = TmpDT.Rows[i][0].ToString().Trim(' ');
                     sql = "select cysd_jk,cccd_jk,cy1sd_jk,cysd_hs,cccd_hs,cy1sd_hs,hskcclcysd,hskcclcccd,hssykcclcysd,zhhs from " + ViewName +
                           " where ny=? and trim(project_name)=?";
                     DataTable BengYue = OPC.Utility.DBAccess.ExecuteDataTable(connStr, CommandType.Text, sql,
