@@ -58,7 +58,7 @@ namespace OPC.ShenPi
                 WriteStr = RepHead2(RepName,RepLink);
                 for(i=0;i<=dt_comp.Rows.Count-1;i++)
                 {
-                CheckKeyName = dt_comp.Rows[i][0].ToString();
+                CheckKeyName = dt_comp.Rows[i][0].ToString().Trim(' ');
                 zj1 = 0; bywywc1 = 0; yjbf1 = 0; sjbf1 = 0; zj2 = 0; wzwjjhj1 = 0; wzwjjhj2 = 0;
                 zszjs1 = 0; zszjs2 = 0; hj_hj1 = 0; hj_hj2 = 0; scbf = 0;
                 compSql = "select zjs,bywzjhj,yjbf,sjbf,wzwjjhj,hj_hj,zszjs from " + ViewName + " a,PC_DATA_VERIFY b where trim(a.project_name)=trim(b.rpt_grp_name) and a.ny=b.ny and a.ny=? and trim(a.project_name)=?";
@@ -85,7 +85,7 @@ namespace OPC.ShenPi
                 dt_comp1 = DBAccess.ExecuteDataTable(connStr,CommandType.Text,compSql1,new OleDbParameter[] { new OleDbParameter("ny",lastny), new OleDbParameter("project_name",CheckKeyName) });
                 if(dt_comp1.Rows.Count >0 )
                 {
-                    zj2 = int.Parse(dt_comp1.Rows[0]["zjs"].ToString());
+                    zj2 = nulltozero(dt_comp1.Rows[0]["zjs"].ToString());
                     wzwjjhj2 = nulltozero(dt_comp1.Rows[0]["wzwjjhj"].ToString());
                     hj_hj2 = nulltozero(dt_comp1.Rows[0]["hj_hj"].ToString());
                     zszjs2 = nulltozero(dt_comp1.Rows[0]["zszjs"].ToString());
@@ -186,7 +186,8 @@ namespace OPC.ShenPi
                     // The message is reset for each project, so only that project's failures are
                     // passed to CheckOut.
                     ErrInfo="";
-                    CheckKeyName = dt_comp.Rows[i][0].ToString();
+                    CheckKeyName = dt_comp.Rows[i][0].ToString().Trim(' ');
+                    lynew_ls_zszjs = 0; lynew_cfls_zszjs = 0; lynew_lsccz_zszjs = 0;
                     compSql = "select zzjs,xjzzjs,xtzsjs,ljzz,xjzz,xjtz from " + ViewName + " a,PC_DATA_VERIFY b where trim(a.project_name)=trim(b.rpt_grp_name) and a.ny=b.ny and a.ny=? and trim(a.project_name)=?";
                     compSql1 = "select zzjs,xjzzjs,xtzsjs,ljzz,xjzz,xjtz from " + ViewName + " a,PC_DATA_VERIFY b where trim(a.project_name)=trim(b.rpt_grp_name) and a.ny=b.ny and a.ny=? and trim(a.project_name)=?";
                     
@@ -198,11 +199,10 @@ namespace OPC.ShenPi
                         new_ls_zszjs=nulltozero(dt_comp1.Rows[0]["zzjs"].ToString());
                         new_cfls_zszjs=nulltozero(dt_comp1.Rows[0]["xjzzjs"].ToString());
                         lsccz_zszjs=nulltozero(dt_comp1.Rows[0]["xtzsjs"].ToString());
-                        // ljzz, xjzz and xjtz go through int.Parse, so an empty value throws. The
-                        // cumulative counts go through nulltozero.
-                        ls_ccz_xjs=int.Parse(dt_comp1.Rows[0]["ljzz"].ToString());
-                        ls_ccz_twzs_xjs=int.Parse(dt_comp1.Rows[0]["xjzz"].ToString());
-                        ls_tz_zszjs=int.Parse(dt_comp1.Rows[0]["xjtz"].ToString());
+                        // ljzz, xjzz and xjtz go through nulltozero, like the cumulative counts.
+                        ls_ccz_xjs=nulltozero(dt_comp1.Rows[0]["ljzz"].ToString());
+                        ls_ccz_twzs_xjs=nulltozero(dt_comp1.Rows[0]["xjzz"].ToString());
+                        ls_tz_zszjs=nulltozero(dt_comp1.Rows[0]["xjtz"].ToString());
                         
                         dt_comp1.Clear();;
                     }
@@ -259,7 +259,7 @@ namespace OPC.ShenPi
                 Err=false;
                 for(i=0;i<= dt_comp.Rows.Count -1;i++)
                 {
-                    CheckKeyName = dt_comp.Rows[i][0].ToString();
+                    CheckKeyName = dt_comp.Rows[i][0].ToString().Trim(' ');
                     ErrInfo = "";
                     lynew_ny_xjs = 0; lynew_ny_twzssl = 0; lynew_ny_nzljzszl = 0;
                     new_ls_zszjs_sh = 0; new_ls_zszjs_yl = 0; new_ls_zszjs_bkgc = 0; new_ls_zszjs_gyzs = 0;
