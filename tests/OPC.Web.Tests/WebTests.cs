@@ -170,5 +170,27 @@ namespace OPC.Web.Tests
 				host.Stop();
 			}
 		}
+
+		[Fact]
+		public void ShowLogShowsTheLogFileAsText()
+		{
+			string name = "showlog-test.log";
+			string path = Path.Combine(AppRoot, "ErrLog", name);
+			File.WriteAllText(path, "ny=202401 & count<3 failed\r\nnext line");
+			int port;
+			WebHost host = StartHost(out port);
+			try
+			{
+				HttpStatusCode status;
+				string html = Get(port, "ShowLog.aspx?fName=" + name, out status);
+				Assert.Equal(HttpStatusCode.OK, status);
+				Assert.Contains("ny=202401 &amp; count&lt;3 failed<br>next line", html);
+			}
+			finally
+			{
+				host.Stop();
+				File.Delete(path);
+			}
+		}
 	}
 }
