@@ -294,13 +294,13 @@ namespace OPC.WebForms
                     }
 
                     // Right after binding, the first item ("all") is selected. When the list had
-                    // rows, this branch loads every level-30 organisation into ddlOrgDui.
+                    // rows, this branch loads the teams below the user's unit into ddlOrgDui.
                     if (ddlOrgKuang.SelectedValue == "all")                //如果迁移台区选择所有则选择油矿下的所有采油厂
                     {
-                        strSql = "select a.org_id,a.org_name,LEVEL  from pc_organization_t a where org_level=30 order by a.report_sequ_num";
+                        strSql = "select a.org_id,a.org_name,LEVEL  from pc_organization_t a where Level=2 start with a.parent_id=? connect by prior a.org_id=a.parent_id order by a.report_sequ_num";
                         if (dt1 != null) { dt1.Clear(); }
                         dt1 = DBAccess.ExecuteDataTable(Config.EDMConnStr,
-                                CommandType.Text, strSql);
+                                CommandType.Text, strSql, new OleDbParameter("parent_id", org_ID));
                         if (dt1 != null && dt1.Rows.Count > 0)          //状态3
                         {
                             DataRow drAll = dt1.NewRow();
@@ -1091,6 +1091,9 @@ namespace OPC.WebForms
                             new OleDbParameter("stim_id", strStimId));
                     }
                     BindTempData();
+                    SetCtlEnable(false);
+                    btnSave.Enabled = true;
+                    btnCancel.Enabled = true;
                 }
                 catch (Exception ex)
                 {
@@ -1209,6 +1212,9 @@ namespace OPC.WebForms
             if (lbMark.Text.Trim().ToUpper() == "1")
             {
                 BindTempData();
+                SetCtlEnable(false);
+                btnSave.Enabled = true;
+                btnCancel.Enabled = true;
             }
             else
             {
