@@ -295,15 +295,15 @@ namespace OPC.WebForms
                     }
 
                     // The team list is filled only when the mine selection is "all". It then lists
-                    // every level-30 unit, regardless of the user's own branch.
+                    // the teams below the user's unit.
                     if (ddlOrgKuang.SelectedValue == "all")
                     {
-                        stmt = "select a.org_id,a.org_name,LEVEL  from pc_organization_t a where org_level=30 order by a.report_sequ_num";
+                        stmt = "select a.org_id,a.org_name,LEVEL  from pc_organization_t a where Level=2 start with a.parent_id=? connect by prior a.org_id=a.parent_id order by a.report_sequ_num";
                         if (dt1 != null)
                         {
                             dt1.Clear();
                         }
-                        dt1 = OPC.Utility.DBAccess.ExecuteDataTable(Config.EDMConnStr, CommandType.Text, stmt);
+                        dt1 = OPC.Utility.DBAccess.ExecuteDataTable(Config.EDMConnStr, CommandType.Text, stmt, StrParam(this.org_ID));
                         if (dt1 != null && dt1.Rows.Count > 0)
                         {
                             DataRow drAll = dt1.NewRow();
@@ -854,19 +854,18 @@ namespace OPC.WebForms
         }
         private void btnInit_Click(object sender, System.EventArgs e)
         {
-            // The page switches to the working-table mode and refreshes the measure list before
-            // the confirmation check. A declined confirmation still leaves lbMark set to "TEMP".
-            lbMark.Text = "TEMP";
-            BindUnitDropdownList();
-            string sOrg = string.Empty;
-            sOrg = strOrgID();
-
             // Only the value "OK" in txtConfirmResult lets the procedure run. Any other value
-            // returns without touching the data or the control visibility.
+            // returns without touching the data, the mode or the control visibility.
             if (txtConfirmResult.Text != "OK")
             {
                 return;
             }
+
+            // The page switches to the working-table mode and refreshes the measure list.
+            lbMark.Text = "TEMP";
+            BindUnitDropdownList();
+            string sOrg = string.Empty;
+            sOrg = strOrgID();
 
             //拼出需要使用的参数
             decimal success_inserted_rows = 0;
