@@ -138,10 +138,10 @@ namespace OPC.WebForms
 
 						if (ddlOrgKuang.SelectedValue=="all")
 						{
-							strSQL="select a.org_id,a.org_name,LEVEL  from pc_organization a where org_level=30 order by a.report_sequ_num";
+							strSQL="select a.org_id,a.org_name,LEVEL  from pc_organization a where Level=2 start with a.parent_id=? connect by prior a.org_id=a.parent_id order by a.report_sequ_num";
 							if (dt1 !=null)
 								dt1.Clear();
-							dt1=DBAccess.ExecuteDataTable(Config.EDMConnStr,CommandType.Text,strSQL);
+							dt1=DBAccess.ExecuteDataTable(Config.EDMConnStr,CommandType.Text,strSQL,new OleDbParameter("parent_id",org_ID));
 		
 							if (dt1 !=null && dt1.Rows.Count >0)
 							{
