@@ -351,6 +351,7 @@ namespace OPC.WebForms
             if (dt != null)
                 dt.Clear();
             dt = DBAccess.ExecuteDataTable(Config.EDMConnStr, CommandType.Text, strSQL, pars);
+            ddlEntityName.Items.Clear();
             if (dt != null && dt.Rows.Count > 0)
             {
                 ddlEntityName.DataSource = dt;
