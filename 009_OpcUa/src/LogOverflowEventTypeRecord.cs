@@ -48,7 +48,7 @@ namespace Opc.Ua
         /// <inheritdoc/>
         public virtual bool Equals(LogOverflowEventTypeRecord other)
         {
-            return (this == other || (base.Equals(other)));
+            return (ReferenceEquals(this, other) || (base.Equals(other)));
         }
         #endregion
 
