@@ -35,6 +35,16 @@ namespace Opc.Ua.Core.Tests
         }
 
         [Fact]
+        public void RecordsDecodedFromTheSameFieldsAreEqual()
+        {
+            Variant[] fields = new Variant[ExclusiveLimitAlarmTypeRecord.Decoder.StandardFields.Length];
+            fields[3] = Variant.From("Boiler");
+
+            Assert.Equal(ExclusiveLimitAlarmTypeRecord.Decoder.Decode(fields), ExclusiveLimitAlarmTypeRecord.Decoder.Decode(fields));
+            Assert.Equal(LogOverflowEventTypeRecord.Decoder.Decode(fields), LogOverflowEventTypeRecord.Decoder.Decode(fields));
+        }
+
+        [Fact]
         public void RegistryFilterSelectsSubtypeFieldsAndDecodesEventsAsTheirSubtype()
         {
             var registry = new EventRecordDecoderRegistry();
