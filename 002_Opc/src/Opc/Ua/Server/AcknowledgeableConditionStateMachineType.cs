@@ -21,9 +21,9 @@ namespace Opc.Ua.Server
                 new QualifiedName("AcknowledgeableConditionStateMachineType", GetNamespaceIndex(Namespaces.OpcUa)),
                 new NodeId(2792u, GetNamespaceIndex(Namespaces.OpcUa)));
 
-			// Registration happens in the constructor, so every instance created here, including
-			// clones, replaces whatever was registered for this node id before.
-			Server.TypeSources.SetTypeSource(this.NodeId, this);
+			// Registration happens in the constructor while no instance of this type is registered
+			// for this node id, so clones leave the registered one in place.
+			if (!(Server.TypeSources.FindTypeSource(this.NodeId) is AcknowledgeableConditionStateMachineType)) Server.TypeSources.SetTypeSource(this.NodeId, this);
         }
         #endregion
         
@@ -65,8 +65,9 @@ namespace Opc.Ua.Server
         {
             lock (DataLock)
             {
-                // The copy is built through the normal constructor, which registers it, and is
-                // then overwritten from this node; the parent argument is not used for a type.
+                // The copy is built through the normal constructor, which leaves the registered
+                // source in place, and is then overwritten from this node; the parent argument is
+                // not used for a type.
                 AcknowledgeableConditionStateMachineType source = new AcknowledgeableConditionStateMachineType(this.Server);
                 
                 source.Initialize(this);

@@ -17,7 +17,7 @@ namespace Opc.Ua.Server
 			      Initialize(new NodeId(Opc.Ua.ObjectTypes.AggregateFunctionType, this.GetNamespaceIndex(Namespaces.OpcUa)), new QualifiedName("AggregateFunctionType", this.GetNamespaceIndex(Namespaces.OpcUa)), new NodeId(Opc.Ua.ObjectTypes.BaseObjectType, this.GetNamespaceIndex(Namespaces.OpcUa)));
 			      // Self-registration in the constructor is what lets FindSource return this
 			      // instance later.
-			      server.TypeSources.SetTypeSource(this.NodeId, this);
+			      if (!(server.TypeSources.FindTypeSource(this.NodeId) is AggregateFunctionType)) server.TypeSources.SetTypeSource(this.NodeId, this);
 		    }
 
 		    /// <summary>
@@ -53,8 +53,8 @@ namespace Opc.Ua.Server
 		    public override NodeSource Clone(NodeSource parent)
 		    {
 			      lock (DataLock) {
-				        // The parent argument is not used; the copy is a type source registered
-				        // under the same node id.
+				        // The parent argument is not used; the copy is a type source for the same node
+				        // id and leaves the registered one in place.
 				        AggregateFunctionType source = new AggregateFunctionType(this.Server);
 				        source.Initialize(this);
 				        return source;

@@ -19,9 +19,9 @@ namespace Opc.Ua.Server
                 new QualifiedName("AuditAcknowledgeEventType", GetNamespaceIndex(Namespaces.OpcUa)),
                 new NodeId(2790u, GetNamespaceIndex(Namespaces.OpcUa)));
 
-			// The constructor registers this source, so FindSource returns it afterwards and
-			// clones replace it.
-			Server.TypeSources.SetTypeSource(this.NodeId, this);
+			// The constructor registers this source, so FindSource returns it afterwards;
+			// clones leave it in place.
+			if (!(Server.TypeSources.FindTypeSource(this.NodeId) is AuditAcknowledgeEventType)) Server.TypeSources.SetTypeSource(this.NodeId, this);
         }
         #endregion
         
@@ -59,8 +59,8 @@ namespace Opc.Ua.Server
         {
             lock (DataLock)
             {
-                // The clone goes through the constructor and therefore re-registers itself as the
-                // type source for 2891.
+                // The clone goes through the constructor, which leaves the registered type source
+                // for 2891 in place.
                 AuditAcknowledgeEventType source = new AuditAcknowledgeEventType(this.Server);
                 
                 source.Initialize(this);

@@ -23,7 +23,7 @@ namespace Opc.Ua.Server
                 new QualifiedName("AuditChannelEventType", this.GetNamespaceIndex("http://opcfoundation.org/UA/")),
                 new NodeId(2058, this.GetNamespaceIndex("http://opcfoundation.org/UA/")));
 
-            server.TypeSources.SetTypeSource(this.NodeId, this);
+            if (!(server.TypeSources.FindTypeSource(this.NodeId) is AuditChannelEventType)) server.TypeSources.SetTypeSource(this.NodeId, this);
         }
         #endregion
 
@@ -60,8 +60,8 @@ namespace Opc.Ua.Server
         {
             lock (DataLock)
             {
-                // Construction registers the copy, so it replaces this node as the server's source
-                // for the type.
+                // Construction leaves the registered source for the type in place, so the copy
+                // does not replace it.
                 AuditChannelEventType copy = new AuditChannelEventType(this.Server);
                 copy.Initialize(this);
                 return copy;

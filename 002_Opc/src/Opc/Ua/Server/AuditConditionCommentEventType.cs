@@ -18,7 +18,7 @@ namespace Opc.Ua.Server
                 new NodeId(Opc.Ua.ObjectTypes.AuditConditionEventType, GetNamespaceIndex("http://opcfoundation.org/UA/")));
             
             // Registering here lets FindSource return this same object on later lookups.
-            server.TypeSources.SetTypeSource(NodeId, this);
+            if (!(server.TypeSources.FindTypeSource(NodeId) is AuditConditionCommentEventType)) server.TypeSources.SetTypeSource(NodeId, this);
         }
         #endregion
 
@@ -63,8 +63,8 @@ namespace Opc.Ua.Server
         {
             lock (DataLock)
             {
-                // The constructor registers the new object, so the clone replaces the original as
-                // the registered type source.
+                // The constructor leaves the registered type source in place, so the clone does not
+                // replace it.
                 AuditConditionCommentEventType clone = new AuditConditionCommentEventType(Server);
                 clone.Initialize(this);
                 return clone;

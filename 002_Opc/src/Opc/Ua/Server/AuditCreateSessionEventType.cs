@@ -16,9 +16,8 @@ namespace Opc.Ua.Server
         private Property<double> m_revisedSessionTimeout;
         
         /// <summary>
-        /// The constructor registers itself in server.TypeSources, so building a second instance
-        /// for the same server replaces the registered one. Use FindSource to reuse an existing
-        /// registration.
+        /// The constructor registers itself in server.TypeSources unless an instance is already
+        /// registered for the same server. Use FindSource to reuse an existing registration.
         /// </summary>
         public AuditCreateSessionEventType(IServerInternal server) : 
                 base(server)
@@ -26,7 +25,7 @@ namespace Opc.Ua.Server
             // Initialize takes this type's NodeId, its browse name and the NodeId of its
             // supertype. All three use the namespace index of the standard OPC UA namespace.
             this.Initialize(new NodeId(2071u, this.GetNamespaceIndex("http://opcfoundation.org/UA/")), new QualifiedName("AuditCreateSessionEventType", this.GetNamespaceIndex("http://opcfoundation.org/UA/")), new NodeId(2069u, this.GetNamespaceIndex("http://opcfoundation.org/UA/")));
-            server.TypeSources.SetTypeSource(this.NodeId, this);
+            if (!(server.TypeSources.FindTypeSource(this.NodeId) is AuditCreateSessionEventType)) server.TypeSources.SetTypeSource(this.NodeId, this);
         }
         
         /// <summary>
@@ -66,8 +65,7 @@ namespace Opc.Ua.Server
                 // The parent argument is ignored. A type node has no parent, and the clone is
                 // built from Server alone.
                 AuditCreateSessionEventType clone = new AuditCreateSessionEventType(Server);
-                // The new constructor registers the clone in TypeSources before it is initialized.
-                // The clone therefore takes the place of this instance in the registry.
+                // The constructor leaves the registered instance in TypeSources in place.
                 clone.Initialize(this);
                 node = clone;
             }

@@ -24,10 +24,9 @@ namespace Opc.Ua.Server
                 new QualifiedName("AuditEventType", this.GetNamespaceIndex("http://opcfoundation.org/UA/")),
                 new NodeId(2041, this.GetNamespaceIndex("http://opcfoundation.org/UA/")));
 
-            // Registers this node with the server as soon as it is built, so every constructor
-            // call, including the one in Clone, replaces whatever source was stored under this
-            // NodeId.
-            server.TypeSources.SetTypeSource(this.NodeId, this);
+            // Registers this node with the server as soon as it is built, unless an AuditEventType
+            // is already stored under this NodeId, so the constructor call in Clone leaves it.
+            if (!(server.TypeSources.FindTypeSource(this.NodeId) is AuditEventType)) server.TypeSources.SetTypeSource(this.NodeId, this);
         }
         #endregion
 
@@ -73,9 +72,8 @@ namespace Opc.Ua.Server
             // from the server alone.
             lock (DataLock)
             {
-                // Building the copy registers it in the server's type sources under the same
-                // NodeId, so after Clone returns, the copy and not this node is what FindSource
-                // hands out.
+                // Building the copy leaves the source registered under the same NodeId in the
+                // server's type sources, so after Clone returns FindSource hands out the same node.
                 AuditEventType copy = new AuditEventType(this.Server);
                 copy.Initialize(this);
                 return copy;

@@ -18,9 +18,9 @@ namespace Opc.Ua.Server
             // Sets this node's id, browse name and supertype (AuditUpdateEventType), all in the
             // OPC UA namespace index of this server.
             this.Initialize(new NodeId(Opc.Ua.ObjectTypes.AuditHistoryUpdateEventType, (ushort)this.GetNamespaceIndex(Namespaces.OpcUa)), new QualifiedName("AuditHistoryUpdateEventType", (ushort)this.GetNamespaceIndex(Namespaces.OpcUa)), new NodeId(Opc.Ua.ObjectTypes.AuditUpdateEventType, (ushort)this.GetNamespaceIndex(Namespaces.OpcUa)));
-            // Registration happens in the constructor, so every construction, clones included,
-            // calls SetTypeSource for the same NodeId.
-            server.TypeSources.SetTypeSource(this.NodeId, this);
+            // Registration happens in the constructor only while no instance is registered for
+            // this NodeId, so clones leave the registered one in place.
+            if (!(server.TypeSources.FindTypeSource(this.NodeId) is AuditHistoryUpdateEventType)) server.TypeSources.SetTypeSource(this.NodeId, this);
         }
 
         /// <summary>

@@ -22,9 +22,9 @@ namespace Opc.Ua.Server
                 new QualifiedName("AuditSecurityEventType", this.GetNamespaceIndex("http://opcfoundation.org/UA/")),
                 new NodeId(2052, this.GetNamespaceIndex("http://opcfoundation.org/UA/")));
 
-            // Construction alone registers the node, so FindSource and Clone both depend on this
-            // call.
-            server.TypeSources.SetTypeSource(this.NodeId, this);
+            // Construction alone registers the node when none of this type is registered yet, so
+            // FindSource depends on this call and a clone leaves the registered node in place.
+            if (!(server.TypeSources.FindTypeSource(this.NodeId) is AuditSecurityEventType)) server.TypeSources.SetTypeSource(this.NodeId, this);
         }
         #endregion
 
@@ -61,8 +61,8 @@ namespace Opc.Ua.Server
         {
             lock (DataLock)
             {
-                // Building the copy re-registers it under the same NodeId, so it takes the place
-                // of this node in the server's type sources.
+                // Building the copy leaves the node registered under the same NodeId in the
+                // server's type sources.
                 AuditSecurityEventType copy = new AuditSecurityEventType(this.Server);
                 copy.Initialize(this);
                 return copy;

@@ -23,7 +23,7 @@ namespace Opc.Ua.Server
 				new QualifiedName(Opc.Ua.BrowseNames.AuditSessionEventType, GetNamespaceIndex(Opc.Ua.Namespaces.OpcUa)),
 				new NodeId(Opc.Ua.ObjectTypes.AuditSecurityEventType, GetNamespaceIndex(Opc.Ua.Namespaces.OpcUa)));
 
-			server.TypeSources.SetTypeSource(NodeId, this);
+			if (!(server.TypeSources.FindTypeSource(NodeId) is AuditSessionEventType)) server.TypeSources.SetTypeSource(NodeId, this);
 		}
 		#endregion
 		

@@ -19,9 +19,9 @@ namespace Opc.Ua.Server
             base(server)
         {
             this.Initialize(new NodeId(Opc.Ua.ObjectTypes.AuditUpdateMethodEventType, (ushort)this.GetNamespaceIndex(Namespaces.OpcUa)), new QualifiedName("AuditUpdateMethodEventType", (ushort)this.GetNamespaceIndex(Namespaces.OpcUa)), new NodeId(Opc.Ua.ObjectTypes.AuditEventType, (ushort)this.GetNamespaceIndex(Namespaces.OpcUa)));
-            // Each construction, clones included, registers itself under this NodeId, replacing
-            // any earlier entry.
-            server.TypeSources.SetTypeSource(this.NodeId, this);
+            // A construction registers itself under this NodeId only when no instance of this type
+            // is registered there, so clones leave the earlier entry.
+            if (!(server.TypeSources.FindTypeSource(this.NodeId) is AuditUpdateMethodEventType)) server.TypeSources.SetTypeSource(this.NodeId, this);
         }
 
         /// <summary>

@@ -12,14 +12,14 @@ namespace Opc.Ua.Server
         private Property<string> m_endpointUrl;
         
         /// <summary>
-        /// Registers itself in TypeSources on construction, so a second instance replaces the
-        /// first. Use FindSource instead.
+        /// Registers itself in TypeSources on construction unless an instance is registered
+        /// already. Use FindSource instead.
         /// </summary>
         public AuditUrlMismatchEventType(IServerInternal server) : 
                 base(server)
         {
             this.Initialize(new NodeId(2748u, this.GetNamespaceIndex("http://opcfoundation.org/UA/")), new QualifiedName("AuditUrlMismatchEventType", this.GetNamespaceIndex("http://opcfoundation.org/UA/")), new NodeId(2071u, this.GetNamespaceIndex("http://opcfoundation.org/UA/")));
-            server.TypeSources.SetTypeSource(this.NodeId, this);
+            if (!(server.TypeSources.FindTypeSource(this.NodeId) is AuditUrlMismatchEventType)) server.TypeSources.SetTypeSource(this.NodeId, this);
         }
         
         /// <summary>
@@ -50,8 +50,8 @@ namespace Opc.Ua.Server
             NodeSource node = null;
             lock (DataLock)
             {
-                // The parent argument is ignored. The new constructor also re-registers the clone
-                // in place of this instance.
+                // The parent argument is ignored. The new constructor leaves the registered
+                // instance in place.
                 AuditUrlMismatchEventType clone = new AuditUrlMismatchEventType(Server);
                 clone.Initialize(this);
                 node = clone;

@@ -28,7 +28,7 @@ namespace Opc.Ua.Server
                 new NodeId(Opc.Ua.ObjectTypes.BaseObjectType, GetNamespaceIndex(Namespaces.OpcUa)));
 
             // register with the type table.
-            server.TypeSources.SetTypeSource(NodeId, this);
+            if (!(server.TypeSources.FindTypeSource(NodeId) is BaseEventType)) server.TypeSources.SetTypeSource(NodeId, this);
         }
         #endregion
 

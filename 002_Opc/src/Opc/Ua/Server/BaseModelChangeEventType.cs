@@ -13,8 +13,8 @@ namespace Opc.Ua.Server
             base(server)
         {
             this.Initialize(new NodeId(Opc.Ua.ObjectTypes.BaseModelChangeEventType, (ushort)this.GetNamespaceIndex(Namespaces.OpcUa)), new QualifiedName("BaseModelChangeEventType", (ushort)this.GetNamespaceIndex(Namespaces.OpcUa)), new NodeId(Opc.Ua.ObjectTypes.BaseEventType, (ushort)this.GetNamespaceIndex(Namespaces.OpcUa)));
-            // Registers under its NodeId, so a later construction replaces the registered entry.
-            server.TypeSources.SetTypeSource(this.NodeId, this);
+            // Registers under its NodeId unless an instance is registered there already.
+            if (!(server.TypeSources.FindTypeSource(this.NodeId) is BaseModelChangeEventType)) server.TypeSources.SetTypeSource(this.NodeId, this);
         }
 
         /// <summary>

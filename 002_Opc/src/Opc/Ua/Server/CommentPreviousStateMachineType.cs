@@ -26,7 +26,7 @@ namespace Opc.Ua.Server
                 new NodeId(2791, GetNamespaceIndex("http://opcfoundation.org/UA/")));
 
             // associate this instance with type node.
-            server.TypeSources.SetTypeSource(NodeId, this);
+            if (!(server.TypeSources.FindTypeSource(NodeId) is CommentPreviousStateMachineType)) server.TypeSources.SetTypeSource(NodeId, this);
         }
         /// <summary>
         /// Returns the shared instance for the type definition.
@@ -68,8 +68,8 @@ namespace Opc.Ua.Server
         {
             lock (DataLock)
             {
-                // A clone takes no parent and, through its constructor, registers itself as the
-                // type source for the same NodeId.
+                // A clone takes no parent, and its constructor leaves the registered type source
+                // for the same NodeId in place.
                 CommentPreviousStateMachineType clone = new CommentPreviousStateMachineType(Server);
                 clone.Initialize(this);
                 return clone;

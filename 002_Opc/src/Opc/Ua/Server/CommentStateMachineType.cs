@@ -40,8 +40,8 @@ namespace Opc.Ua.Server
                 new NodeId(2791u, GetNamespaceIndex(Namespaces.OpcUa)));
             
             // The constructor registers itself, so FindSource finds this instance afterwards;
-            // creating another one replaces the registered entry.
-            server.TypeSources.SetTypeSource(NodeId, this);
+            // creating another one leaves the registered entry in place.
+            if (!(server.TypeSources.FindTypeSource(NodeId) is CommentStateMachineType)) server.TypeSources.SetTypeSource(NodeId, this);
         }
         #endregion
 
@@ -86,8 +86,8 @@ namespace Opc.Ua.Server
         {
             lock (DataLock)
             {
-                // The new instance's constructor registers it under the same NodeId, replacing
-                // this one as the server's type source.
+                // The new instance's constructor leaves the server's type source registered under
+                // the same NodeId in place.
                 CommentStateMachineType clone = new CommentStateMachineType(Server);
                 clone.Initialize(this);
                 return clone;

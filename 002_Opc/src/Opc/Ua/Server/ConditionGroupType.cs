@@ -22,9 +22,9 @@ namespace Opc.Ua.Server
                 new QualifiedName(Opc.Ua.BrowseNames.ConditionGroupType, GetNamespaceIndex(Opc.Ua.Namespaces.OpcUa)), // BrowseName
                 new NodeId(Opc.Ua.ObjectTypes.FolderType, GetNamespaceIndex(Opc.Ua.Namespaces.OpcUa))); // SuperType
 
-            // Registering makes this the instance FindSource returns; clones register too and
-            // replace the entry.
-            server.TypeSources.SetTypeSource(this.NodeId, this);
+            // Registering makes this the instance FindSource returns; clones leave the entry in
+            // place.
+            if (!(server.TypeSources.FindTypeSource(this.NodeId) is ConditionGroupType)) server.TypeSources.SetTypeSource(this.NodeId, this);
         }
         #endregion
         
@@ -74,8 +74,8 @@ namespace Opc.Ua.Server
 
             lock (DataLock)
             {
-                // The constructor registers the new object, so a clone becomes the server's type
-                // source for this id.
+                // The constructor leaves the server's type source for this id in place, so a clone
+                // does not replace it.
                 source = new ConditionGroupType(Server);
                 source.Initialize(this);
             }

@@ -24,10 +24,10 @@ namespace Opc.Ua.Server
                 new QualifiedName(Opc.Ua.BrowseNames.ConditionType, GetNamespaceIndex(Opc.Ua.Namespaces.OpcUa)), // BrowseName
                 new NodeId(2779u, GetNamespaceIndex(Opc.Ua.Namespaces.OpcUa))); // SuperType
 
-            // Registering here is what lets FindSource return this object later; any instance
-            // built through this constructor, including clones, replaces the registered entry for
-            // the same NodeId.
-            server.TypeSources.SetTypeSource(this.NodeId, this);
+            // Registering here is what lets FindSource return this object later; an instance
+            // built through this constructor, such as a clone, leaves an entry already registered
+            // for the same NodeId in place.
+            if (!(server.TypeSources.FindTypeSource(this.NodeId) is ConditionType)) server.TypeSources.SetTypeSource(this.NodeId, this);
         }
         #endregion
         
@@ -82,8 +82,8 @@ namespace Opc.Ua.Server
             // Initialize walks them.
             lock (DataLock)
             {
-                // Building the clone runs the constructor, which re-registers the clone as the
-                // server's type source for this NodeId.
+                // Building the clone runs the constructor, which leaves the server's type source
+                // for this NodeId in place.
                 source = new ConditionType(Server);
                 source.Initialize(this);
             }

@@ -20,9 +20,9 @@ namespace Opc.Ua.Server
 			      // The node id, browse name and supertype all take the namespace index of the
 			      // core OPC UA namespace, so they resolve within this server's namespace table.
 			      Initialize(new NodeId(Opc.Ua.VariableTypes.DataItemType, this.GetNamespaceIndex(Namespaces.OpcUa)), new QualifiedName("DataItemType", this.GetNamespaceIndex(Namespaces.OpcUa)), new NodeId(Opc.Ua.VariableTypes.BaseDataVariableType, this.GetNamespaceIndex(Namespaces.OpcUa)));
-			      // Registration runs in the constructor, so every instance built here, clones
-			      // included, becomes the source that later lookups under this node id return.
-			      server.TypeSources.SetTypeSource(this.NodeId, this);
+			      // Registration runs in the constructor while no source of this type is registered
+			      // under this node id, so a clone leaves the one later lookups return.
+			      if (!(server.TypeSources.FindTypeSource(this.NodeId) is DataItemType<T>)) server.TypeSources.SetTypeSource(this.NodeId, this);
 		    }
 
 		    /// <summary>

@@ -13,8 +13,8 @@ namespace Opc.Ua.Server
             base(server)
         {
             this.Initialize(new NodeId(Opc.Ua.ObjectTypes.DeviceFailureEventType, (ushort)this.GetNamespaceIndex(Namespaces.OpcUa)), new QualifiedName("DeviceFailureEventType", (ushort)this.GetNamespaceIndex(Namespaces.OpcUa)), new NodeId(Opc.Ua.ObjectTypes.SystemEventType, (ushort)this.GetNamespaceIndex(Namespaces.OpcUa)));
-            // Registers under its NodeId on every construction, clones included.
-            server.TypeSources.SetTypeSource(this.NodeId, this);
+            // Registers under its NodeId unless an instance is registered there, so clones do not.
+            if (!(server.TypeSources.FindTypeSource(this.NodeId) is DeviceFailureEventType)) server.TypeSources.SetTypeSource(this.NodeId, this);
         }
 
         /// <summary>

@@ -18,8 +18,8 @@ namespace Opc.Ua.Server
                 new QualifiedName(Opc.Ua.BrowseNames.DialogConditionType, GetNamespaceIndex("http://opcfoundation.org/UA/")),
                 new NodeId(Opc.Ua.ObjectTypes.ConditionType, GetNamespaceIndex("http://opcfoundation.org/UA/")));
             
-            // Constructing this type replaces whatever was registered under its NodeId.
-            server.TypeSources.SetTypeSource(NodeId, this);
+            // Constructing this type registers it unless one is registered under its NodeId.
+            if (!(server.TypeSources.FindTypeSource(NodeId) is DialogConditionType)) server.TypeSources.SetTypeSource(NodeId, this);
         }
         #endregion
 
@@ -62,8 +62,8 @@ namespace Opc.Ua.Server
         {
             lock (DataLock)
             {
-                // The new object re-registers itself, so after cloning the clone is the registered
-                // type source.
+                // The new object leaves the registered type source in place, so cloning does not
+                // replace it.
                 DialogConditionType clone = new DialogConditionType(Server);
                 clone.Initialize(this);
                 return clone;

@@ -16,7 +16,7 @@ namespace Opc.Ua.Server
 				
             // Registering under its NodeId lets FindSource return this same object on later
             // lookups.
-            server.TypeSources.SetTypeSource(NodeId, this);
+            if (!(server.TypeSources.FindTypeSource(NodeId) is HistoricalEventConfigurationType)) server.TypeSources.SetTypeSource(NodeId, this);
         }
         #endregion
         
@@ -52,7 +52,7 @@ namespace Opc.Ua.Server
             lock (DataLock)
             {
 				// The clone is a new type node built for the same server; its constructor
-				// registers it as the type source for this NodeId, replacing the earlier one.
+				// leaves the type source registered for this NodeId in place.
 				HistoricalEventConfigurationType source = new HistoricalEventConfigurationType(Server);
                 source.Initialize(this);
                 return source;

@@ -20,7 +20,7 @@ namespace Opc.Ua.Server
             
             // Registration under 2832 must match the id FindSource searches for, or every lookup
             // would create a new instance.
-            server.TypeSources.SetTypeSource(NodeId, this);
+            if (!(server.TypeSources.FindTypeSource(NodeId) is OkDialogConditionType)) server.TypeSources.SetTypeSource(NodeId, this);
         }
         #endregion
 

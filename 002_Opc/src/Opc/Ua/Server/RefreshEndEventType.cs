@@ -22,8 +22,8 @@ namespace Opc.Ua.Server
                 new QualifiedName(Opc.Ua.BrowseNames.RefreshEndEventType, GetNamespaceIndex(Opc.Ua.Namespaces.OpcUa)), // BrowseName
                 new NodeId(Opc.Ua.ObjectTypes.SystemEventType, GetNamespaceIndex(Opc.Ua.Namespaces.OpcUa))); // SuperType
 
-            // Clones also register themselves and replace the entry for this id.
-            server.TypeSources.SetTypeSource(this.NodeId, this);
+            // Clones leave an entry already registered for this id in place.
+            if (!(server.TypeSources.FindTypeSource(this.NodeId) is RefreshEndEventType)) server.TypeSources.SetTypeSource(this.NodeId, this);
         }
         #endregion
         
@@ -72,7 +72,8 @@ namespace Opc.Ua.Server
 
             lock (DataLock)
             {
-                // The constructor re-registers the clone before it is initialized from this node.
+                // The constructor leaves the registered entry in place; the clone is then
+                // initialized from this node.
                 source = new RefreshEndEventType(Server);
                 source.Initialize(this);
             }

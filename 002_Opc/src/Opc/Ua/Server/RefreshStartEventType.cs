@@ -22,9 +22,8 @@ namespace Opc.Ua.Server
                 new QualifiedName(Opc.Ua.BrowseNames.RefreshStartEventType, GetNamespaceIndex(Opc.Ua.Namespaces.OpcUa)), // BrowseName
                 new NodeId(Opc.Ua.ObjectTypes.SystemEventType, GetNamespaceIndex(Opc.Ua.Namespaces.OpcUa))); // SuperType
 
-            // Clones made through this constructor also register themselves and replace the
-            // existing entry.
-            server.TypeSources.SetTypeSource(this.NodeId, this);
+            // Clones made through this constructor leave the existing entry in place.
+            if (!(server.TypeSources.FindTypeSource(this.NodeId) is RefreshStartEventType)) server.TypeSources.SetTypeSource(this.NodeId, this);
         }
         #endregion
         
@@ -74,8 +73,8 @@ namespace Opc.Ua.Server
 
             lock (DataLock)
             {
-                // The new instance registers itself as it is built, before it is filled from this
-                // node.
+                // The new instance leaves the registered entry in place and is then filled from
+                // this node.
                 source = new RefreshStartEventType(Server);
                 source.Initialize(this);
             }

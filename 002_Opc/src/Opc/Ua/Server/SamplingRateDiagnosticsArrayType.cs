@@ -12,9 +12,9 @@ namespace Opc.Ua.Server
         public SamplingRateDiagnosticsArrayType(IServerInternal server) : base(server)
         {
             Initialize(new NodeId(2164u, GetNamespaceIndex("http://opcfoundation.org/UA/")), new QualifiedName("SamplingRateDiagnosticsArrayType", GetNamespaceIndex("http://opcfoundation.org/UA/")), new NodeId(63u, GetNamespaceIndex("http://opcfoundation.org/UA/")));
-            // Registration happens in the constructor, so every construction, including Clone,
-            // overwrites the entry stored for this NodeId.
-            server.TypeSources.SetTypeSource(this.NodeId, this);
+            // Registration happens in the constructor, but a construction such as Clone leaves an
+            // entry already stored for this NodeId in place.
+            if (!(server.TypeSources.FindTypeSource(this.NodeId) is SamplingRateDiagnosticsArrayType)) server.TypeSources.SetTypeSource(this.NodeId, this);
         }
 
         /// <summary>

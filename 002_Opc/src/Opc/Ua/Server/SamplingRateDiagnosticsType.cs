@@ -21,13 +21,13 @@ namespace Opc.Ua.Server
         private DataVariable<uint> m_disabledMonitoredItemsSamplingCount;
 
         /// <summary>
-        /// Registration in the constructor means a clone also takes over the TypeSources entry for
-        /// this id.
+        /// Registration in the constructor happens only while no instance holds the TypeSources
+        /// entry for this id, so a clone does not take it over.
         /// </summary>
         public SamplingRateDiagnosticsType(IServerInternal server) : base(server)
         {
             Initialize(new NodeId(2165u, GetNamespaceIndex("http://opcfoundation.org/UA/")), new QualifiedName("SamplingRateDiagnosticsType", GetNamespaceIndex("http://opcfoundation.org/UA/")), new NodeId(63u, GetNamespaceIndex("http://opcfoundation.org/UA/")));
-            server.TypeSources.SetTypeSource(this.NodeId, this);
+            if (!(server.TypeSources.FindTypeSource(this.NodeId) is SamplingRateDiagnosticsType)) server.TypeSources.SetTypeSource(this.NodeId, this);
         }
 
         /// <summary>
@@ -54,8 +54,8 @@ namespace Opc.Ua.Server
         {
             lock (DataLock)
             {
-                // The clone is built through the constructor, so it becomes the registered type
-                // source for id 2165.
+                // The clone is built through the constructor, which leaves the registered type
+                // source for id 2165 in place.
                 SamplingRateDiagnosticsType clone = new SamplingRateDiagnosticsType(this.Server);
                 // Initialize copies the children, cloning each one with the new node as parent.
                 clone.Initialize(this);

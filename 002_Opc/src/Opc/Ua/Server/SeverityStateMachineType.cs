@@ -34,7 +34,7 @@ namespace Opc.Ua.Server
             // The constructor registers itself, so FindSource finds this instance on later calls
             // instead of building another one; creating the type any other way replaces the
             // registered entry.
-            server.TypeSources.SetTypeSource(NodeId, this);
+            if (!(server.TypeSources.FindTypeSource(NodeId) is SeverityStateMachineType)) server.TypeSources.SetTypeSource(NodeId, this);
         }
         #endregion
 
@@ -81,8 +81,8 @@ namespace Opc.Ua.Server
         {
             lock (DataLock)
             {
-                // The clone is a new type source for the same server; its constructor registers it
-                // under the same NodeId, so it replaces this instance in the server's type table.
+                // The clone is a new type source for the same server; its constructor leaves the
+                // instance registered under the same NodeId in the server's type table.
                 SeverityStateMachineType clone = new SeverityStateMachineType(Server);
                 // Copying the children happens after construction so the clone's own default
                 // children are replaced by copies of this node's children.

@@ -18,9 +18,10 @@ namespace Opc.Ua.Server
 	{
 	    #region Constructors
 	    /// <summary>
-	    /// Every construction registers the new instance with the server's type sources under its
-	    /// own node id. This includes the instance made by Clone. Build shared instances through
-	    /// FindSource so that two callers do not each create and register their own.
+	    /// A construction registers the new instance with the server's type sources under its
+	    /// own node id unless one is registered there, so the instance made by Clone is not.
+	    /// Build shared instances through FindSource so that two callers do not each create
+	    /// and register their own.
 	    /// </summary>
 	    public SubscriptionDiagnosticsType(IServerInternal server)
 		: base(server)
@@ -33,7 +34,7 @@ namespace Opc.Ua.Server
 				new NodeId(Opc.Ua.VariableTypes.BaseDataVariableType, GetNamespaceIndex(Namespaces.OpcUa)));
 		    // Registration happens last, so the entry points at a fully initialized instance.
 		    // FindSource depends on this entry to return the same object on later calls.
-		    server.TypeSources.SetTypeSource(this.NodeId, this);
+		    if (!(server.TypeSources.FindTypeSource(this.NodeId) is SubscriptionDiagnosticsType)) server.TypeSources.SetTypeSource(this.NodeId, this);
 	    }
 
 	    /// <summary>
@@ -68,7 +69,7 @@ namespace Opc.Ua.Server
 	    }
     	
 	    /// <summary>
-	    /// The parent argument is not used. The clone is a new, self-registered instance that
+	    /// The parent argument is not used. The clone is a new instance, not registered, that
 	    /// copies this node and a clone of each non-null child. Holding DataLock keeps this node's
 	    /// children from being replaced while they are copied.
 	    /// </summary>

@@ -13,8 +13,8 @@ namespace Opc.Ua.Server
             base(server)
         {
             this.Initialize(new NodeId(Opc.Ua.ObjectTypes.SystemEventType, (ushort)this.GetNamespaceIndex(Namespaces.OpcUa)), new QualifiedName("SystemEventType", (ushort)this.GetNamespaceIndex(Namespaces.OpcUa)), new NodeId(Opc.Ua.ObjectTypes.BaseEventType, (ushort)this.GetNamespaceIndex(Namespaces.OpcUa)));
-            // Registers this node under its NodeId. A clone registers again under the same id.
-            server.TypeSources.SetTypeSource(this.NodeId, this);
+            // Registers this node under its NodeId. A clone leaves the registered one in place.
+            if (!(server.TypeSources.FindTypeSource(this.NodeId) is SystemEventType)) server.TypeSources.SetTypeSource(this.NodeId, this);
         }
 
         /// <summary>

@@ -734,7 +734,7 @@ namespace Opc.Ua.Server
             
             // Registering in the constructor is what lets FindSource return the same instance on
             // later calls.
-            server.TypeSources.SetTypeSource(NodeId, this);
+            if (!(server.TypeSources.FindTypeSource(NodeId) is AuditConditionEnableEventType)) server.TypeSources.SetTypeSource(NodeId, this);
         }
 
         /// <summary>
@@ -772,8 +772,8 @@ namespace Opc.Ua.Server
         {
             lock (DataLock)
             {
-                // The constructor registers the clone under the same NodeId, so cloning affects
-                // what FindSource returns afterwards.
+                // The constructor leaves the source registered under the same NodeId, so cloning
+                // does not change what FindSource returns afterwards.
                 AuditConditionEnableEventType clone = new AuditConditionEnableEventType(Server);
                 clone.Initialize(this);
                 return clone;
@@ -928,7 +928,7 @@ namespace Opc.Ua.Server
                 new QualifiedName("StatusStateMachineType", GetNamespaceIndex(Namespaces.OpcUa)),
                 new NodeId(2791, GetNamespaceIndex(Namespaces.OpcUa)));
             
-            server.TypeSources.SetTypeSource(NodeId, this);
+            if (!(server.TypeSources.FindTypeSource(NodeId) is StatusStateMachineType)) server.TypeSources.SetTypeSource(NodeId, this);
         }
 
         /// <summary>
@@ -963,8 +963,8 @@ namespace Opc.Ua.Server
         {
             lock (DataLock)
             {
-                // The constructor registers the clone under the same NodeId, so cloning affects
-                // what FindSource returns afterwards.
+                // The constructor leaves the source registered under the same NodeId, so cloning
+                // does not change what FindSource returns afterwards.
                 StatusStateMachineType clone = new StatusStateMachineType(Server);
                 clone.Initialize(this);
                 return clone;
