@@ -446,7 +446,7 @@ namespace OPC.UA.SOServer
 
                     if (request == null)
                     {
-                        return null;
+                        return new ServiceResult(StatusCodes.BadContinuationPointInvalid);
                     }
                 }
 
