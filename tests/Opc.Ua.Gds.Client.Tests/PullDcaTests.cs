@@ -56,6 +56,29 @@ namespace Opc.Ua.Gds.Client.Tests
             Assert.Equal(StatusCodes.BadInvalidArgument, e.StatusCode);
         }
 
+        [Fact]
+        public async Task AManagedApplicationWithoutAProtocolUriIsAccepted()
+        {
+            var registrar = new PullDcaRegistrar(new Uri("opc.tcp://localhost:4841"), new NodeId(1u, 2), new NodeId(2u, 2));
+            var profile = new PullDcaCertificateProfile(new NodeId(20u, 2), new NodeId(30u, 2));
+            var request = new PullDcaRequest(
+                new PullDcaIdentityOffer([new byte[] { 1, 2, 3 }], default, default),
+                profile,
+                [new PullDcaManagedApplication(
+                    new ApplicationRecordDataType { ApplicationUri = "urn:localhost:device" },
+                    null!,
+                    profile)]);
+            var workflow = new PullDcaWorkflow(
+                new PullDcaOptions { Registrars = [registrar] },
+                (_, _) => throw new NotSupportedException(),
+                new Providers(),
+                new Providers(),
+                TelemetryContext.Null);
+
+            // The request passes its checks, so the run goes on to connect.
+            await Assert.ThrowsAsync<NotSupportedException>(async () => await workflow.RunAsync(registrar, request));
+        }
+
         private static PullDcaNewKeyPairRecoveryScope Scope()
         {
             return new PullDcaNewKeyPairRecoveryScope(
