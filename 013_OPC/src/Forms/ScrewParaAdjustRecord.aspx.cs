@@ -108,7 +108,7 @@ namespace OPC.Forms
 		{
 			orgids =OrgIDs;
 
-			if(this.Request.Url.IsLoopback)
+			if(this.Request.Url.IsLoopback && System.Diagnostics.Debugger.IsAttached)
 			{
                 orgids = "'rCTg4LVshT','tE4nHmxrmM','GQbCEZnjP7'";
 			}
