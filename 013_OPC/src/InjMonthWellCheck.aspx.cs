@@ -106,7 +106,7 @@ namespace OPC
 		private void Page_Load(object sender, System.EventArgs e)
 		{
 			orgids = OrgIDs;
-			if(Request.Url.IsLoopback)
+			if(Request.Url.IsLoopback && System.Diagnostics.Debugger.IsAttached)
 			{
 				orgids = "'brjdEaU4jW','U8qUkR47PR','fZv0vyI7rz','ooP0Lbmx9m','UcjRxTumlN'"+
                     ",'DOVbhKAMIw','oWqGusqvXq','yWSxarEa01','K3EPD1EJ9I','HK2RDlI7mN'"+
