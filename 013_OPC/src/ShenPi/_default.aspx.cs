@@ -174,13 +174,13 @@ namespace OPC.ShenPi
 				dt1= OPC.Utility.DBAccess.ExecuteDataTable(connStr,CommandType.Text,sql,prms);
 
 				this.dg1.DataSource=dt1;
-				this.dg1.DataBind();
-				// When the row count is an exact multiple of 10 and the grid is past its first
-				// page, the grid steps back one page. The grid's page size is not set here.
-				if(dg1.CurrentPageIndex>0 && dt1.Rows.Count%10==0)
+				// When the grid is past its first page and no rows are left for that page, it
+				// steps back one page. The grid's page size is not set here.
+				if(dg1.CurrentPageIndex>0 && dg1.CurrentPageIndex*10>=dt1.Rows.Count)
 				{
 					dg1.CurrentPageIndex -=1;
 				}
+				this.dg1.DataBind();
 				// The grid already built its items during DataBind, so clearing the table does not
 				// empty what is shown.
 				dt1.Clear();
