@@ -252,7 +252,7 @@ namespace OPC
                     }
                 }
 			}
-            else if (e.Item.ItemType == ListItemType.Item)
+            else if (e.Item.ItemType == ListItemType.Item || e.Item.ItemType == ListItemType.AlternatingItem)
             { 
                 System.Web.UI.WebControls.DropDownList dpWellName = (System.Web.UI.WebControls.DropDownList)e.Item.FindControl("dpWell_Name");
 
