@@ -194,6 +194,7 @@ namespace OPC
 				curyear = ddlYear.SelectedValue;
 				curmon = ddlMon.SelectedValue;
 				lblHead.Text = curyear + "年" + curmon +"月 产量运行月计划";
+				ViewState["YearMon"] = yearmon;
 				int iyear = Convert.ToInt16(curyear);
 				int  imon = Convert.ToInt16(curmon);
 				// Columns 25 and 26 and the footer hold the edit, delete and insert controls. They
@@ -444,6 +445,8 @@ namespace OPC
 					strSql = strSql + "ENTITY_ID = ? and ";
 					strSql = strSql + "DRIVING_TYPE_CODE = ? and ";
 					strSql = strSql + "YEAR_MON = ?";
+					// YEAR_MON is the month last displayed in the grid.
+					yearmon = (string)ViewState["YearMon"];
 					try
 					{
 						// The values come in SET order first, then the four key values in WHERE
@@ -561,6 +564,7 @@ namespace OPC
 					ENTITY_ID1 = e.Item.Cells[3].Text;
 					DRIVING_TYPE_CODE1 = e.Item.Cells[5].Text;
 
+					yearmon = (string)ViewState["YearMon"];
 					deletesql = "delete from PC_PROD_PLAN_MON where ENTITY_TYPE = ? and ENTITY_ID = ? and DRIVING_TYPE_CODE = ? and YEAR_MON = ?" ;  
 					
 					try
