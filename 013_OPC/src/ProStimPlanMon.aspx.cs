@@ -235,6 +235,7 @@ namespace OPC
                 string year1 = this.ddlYear.SelectedValue;
                 string mon1 = this.ddlMon.SelectedValue;
                 this.lblHead.Text = year1 + "年" + mon1 + "月 产量构成运行月计划";
+                ViewState["YearMon"] = yearmon;
 
                 //判断权限，如果当月为12月份，则1月份的当前计划能修改；
                 //如果为非12月份,则下月的当前计划能修改
@@ -528,6 +529,8 @@ namespace OPC
                     sInsert += "DRIVING_TYPE_CODE = ? and ";
                     sInsert += "YEAR_MON = ? and ";
                     sInsert += "STIM_KEY_ID = ?";
+                    // YEAR_MON is the month last displayed in the grid.
+                    yearmon = (string)ViewState["YearMon"];
 
                     // The four new values come first, then the five key columns, in the same order
                     // as the "?" markers in the SET and WHERE clauses.
@@ -624,6 +627,7 @@ namespace OPC
                     driving_type_code = e.Item.Cells[5].Text;
                     stim_key_id = e.Item.Cells[7].Text;
 
+                    yearmon = (string)ViewState["YearMon"];
                     sInsert = "delete from PC_PRO_STIM_PLAN_MON where ENTITY_TYPE = ?"
                         + " and ENTITY_ID = ? and DRIVING_TYPE_CODE = ?"
                         + " and YEAR_MON = ? and STIM_KEY_ID = ?";
