@@ -301,6 +301,7 @@ namespace OPC
 				dt1 =DBAccess.ExecuteDataTable(Config.EDMConnStr,CommandType.Text,strSql,paras);
 				dg1.DataSource=dt1;
 				dg1.DataBind();
+				ViewState["YearMon"]=strDate;
 			}	
 			catch(Exception e)
 			{
@@ -327,7 +328,7 @@ namespace OPC
 
 		private void dg1_ItemCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
-			string strYm=this.ddlYear.SelectedValue+this.ddlMon.SelectedValue;
+			string strYm=(string)ViewState["YearMon"];
 			#region DataGrid用于修改、删除、更新处理的代码
 			switch (e.CommandName)
 			{
@@ -490,7 +491,7 @@ namespace OPC
 		}
 		private void addDgClientClickEventHandler()
 		{	
-			string strYm=this.ddlYear.SelectedValue+this.ddlMon.SelectedValue;
+			string strYm=(string)ViewState["YearMon"];
 			// btnSave is enabled only in edit mode, so the well-name popups exist only while
 			// editing.
 			if(this.btnSave.Enabled)
@@ -506,7 +507,7 @@ namespace OPC
 
 		private void btnSave_Click(object sender, System.EventArgs e)
 			{
-				string strYm=this.ddlYear.SelectedValue+this.ddlMon.SelectedValue;
+				string strYm=(string)ViewState["YearMon"];
 				try
 				{
 					// Every row on the current page is written back, whether or not it changed.
