@@ -181,6 +181,7 @@ namespace OPC.ShenPi
 					dg1.CurrentPageIndex -=1;
 				}
 				this.dg1.DataBind();
+				ViewState["NY"]=Year.SelectedValue+Mon.SelectedValue;
 				// The grid already built its items during DataBind, so clearing the table does not
 				// empty what is shown.
 				dt1.Clear();
@@ -646,10 +647,10 @@ namespace OPC.ShenPi
 				{
 					intSelected++;
 					strYq=((Label)testItem.Cells[0].FindControl("txtYq")).Text;
-					// Rows are deleted by area name and the selected month. Every stored row with
-					// that name in that month is removed.
+					// Rows are deleted by area name and the month the grid shows. Every stored row
+					// with that name in that month is removed.
 					string sql="delete from PC_DATA_VERIFY where RPT_GRP_NAME=? and NY=?";
-					OleDbParameter[] prms=new OleDbParameter[]{new OleDbParameter("RPT_GRP_NAME",strYq),new OleDbParameter("NY",Year.SelectedValue+Mon.SelectedValue)};
+					OleDbParameter[] prms=new OleDbParameter[]{new OleDbParameter("RPT_GRP_NAME",strYq),new OleDbParameter("NY",(string)ViewState["NY"])};
 					try{OPC.Utility.DBAccess.ExecuteNonQuery(connStr,CommandType.Text,sql,prms);}
 					catch(Exception en){OPC.Utility.MessageBox.Show(en.Message);}
 
