@@ -70,7 +70,7 @@ namespace OPC.ShenPi
 						new OleDbParameter("xjtz",xjtz),
 						new OleDbParameter("ljzz",ljzz),
 						new OleDbParameter("RPT_GRP_NAME",id),
-						new OleDbParameter("NY",Year.SelectedValue+Mon.SelectedValue)};
+						new OleDbParameter("NY",(string)ViewState["NY"])};
 					//连数据库
 					try
 					{
