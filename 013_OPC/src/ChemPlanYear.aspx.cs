@@ -203,6 +203,7 @@ namespace OPC
 				else if(this.dg1.PageCount == 0)
 					this.dg1.CurrentPageIndex = 0;
 				this.dg1.DataBind();
+				ViewState["BoundYear"] = this.ddlYear.SelectedValue;
 			}
 			catch (System.Exception ex)
 			{ 
@@ -386,7 +387,7 @@ namespace OPC
 							CreateParam("ENTITY_ID", EntityName),
 							CreateParam("ENTITY_TYPE", EntityType),
 							CreateParam("DRIVING_TYPE_CODE", DrivingTypeCode),
-							CreateParam("YEAR_MON", this.ddlYear.SelectedValue),
+							CreateParam("YEAR_MON", Convert.ToString(ViewState["BoundYear"])),
 							CreateParam("CHEM_CODE", ChemCode));
 					}
 					catch (Exception ex)
@@ -473,7 +474,7 @@ namespace OPC
 							CreateParam("ENTITY_ID", EntityName),
 							CreateParam("ENTITY_TYPE", EntityType),
 							CreateParam("DRIVING_TYPE_CODE", DrivingTypeCode),
-							CreateParam("YEAR_MON", this.ddlYear.SelectedValue),
+							CreateParam("YEAR_MON", Convert.ToString(ViewState["BoundYear"])),
 							CreateParam("CHEM_CODE", ChemCode));
 						this.dg1.EditItemIndex = -1;
 						BindData();
