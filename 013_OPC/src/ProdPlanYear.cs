@@ -179,6 +179,7 @@ namespace OPC
 					if(dg1.PageCount==0) 
 					dg1.CurrentPageIndex =0;
 				dg1.DataBind();
+				ViewState["BoundYear"] = ddlYear.SelectedValue;
 			}
 			catch(Exception ex)
 			{
@@ -348,7 +349,7 @@ namespace OPC
 					strSQL = strSQL + ",REMARKS = ?";
 
 					// The WHERE clause matches on entity, type, drive code and RPT_YEAR, so only
-					// the selected year's row receives these values.
+					// the displayed year's row receives these values.
 					strSQL = strSQL + " where ENTITY_ID = ?";
 					strSQL = strSQL + " and ENTITY_TYPE = ?";
 					strSQL = strSQL + " and DRIVING_TYPE_CODE = ?";
@@ -360,7 +361,7 @@ namespace OPC
 						new OleDbParameter("ENTITY_ID", strENTITY_ID),
 						new OleDbParameter("ENTITY_TYPE", strENTITY_TYPE),
 						new OleDbParameter("DRIVING_TYPE_CODE", strDRIVING_TYPE_CODE),
-						new OleDbParameter("RPT_YEAR", ddlYear.SelectedValue),
+						new OleDbParameter("RPT_YEAR", Convert.ToString(ViewState["BoundYear"])),
 						new OleDbParameter("COMPILE_DATE", strCOMPILE_DATE),
 						new OleDbParameter("CALIBRATION_GAS_RATE", strCALIBRATION_GAS_RATE),
 						new OleDbParameter("CALIBRATION_OIL_RATE", strCALIBRATION_OIL_RATE),
@@ -374,7 +375,7 @@ namespace OPC
 						new OleDbParameter("W_ENTITY_ID", strENTITY_ID),
 						new OleDbParameter("W_ENTITY_TYPE", strENTITY_TYPE),
 						new OleDbParameter("W_DRIVING_TYPE_CODE", strDRIVING_TYPE_CODE),
-						new OleDbParameter("W_RPT_YEAR", ddlYear.SelectedValue)};
+						new OleDbParameter("W_RPT_YEAR", Convert.ToString(ViewState["BoundYear"]))};
 					try
 					{
 						DBAccess.ExecuteNonQuery(Config.EDMConnStr,CommandType.Text,strSQL,sqlParams);
@@ -462,7 +463,7 @@ namespace OPC
 						new OleDbParameter("ENTITY_TYPE", strENTITY_TYPE),
 						new OleDbParameter("ENTITY_ID", strENTITY_ID),
 						new OleDbParameter("DRIVING_TYPE_CODE", strDRIVING_TYPE_CODE),
-						new OleDbParameter("RPT_YEAR", ddlYear.SelectedValue)};
+						new OleDbParameter("RPT_YEAR", Convert.ToString(ViewState["BoundYear"]))};
 					try
 					{
 						DBAccess.ExecuteNonQuery(Config.EDMConnStr,CommandType.Text,strSQL,sqlParams);
