@@ -11,8 +11,8 @@ using TWSBLogic;
 namespace OPC
 {
 	/// <summary>
-	/// Yearly well-treatment and new-well plan page. Every query is scoped to org_ID, and every
-	/// write is keyed by the year selected in ddlYear.
+	/// Yearly well-treatment and new-well plan page. Every query is scoped to org_ID; updates and
+	/// deletes are keyed by the year the grid shows, inserts by the year selected in ddlYear.
 	/// </summary>
 	public class StimPlanYear : OPC.IPage
 	{
@@ -228,6 +228,7 @@ namespace OPC
 				}
 
 				dg1.DataBind();
+				ViewState["BoundYear"] = ddlYear.SelectedValue;
 			}
 			catch (Exception ex)
 			{
@@ -436,7 +437,7 @@ namespace OPC
 																			new OleDbParameter("ENTITY_TYPE", entityType),
 																			new OleDbParameter("ENTITY_ID", entityID),
 																			new OleDbParameter("DRIVING_TYPE_CODE", drivingTypeCode),
-																			new OleDbParameter("RPT_YEAR", ddlYear.SelectedValue),
+																			new OleDbParameter("RPT_YEAR", Convert.ToString(ViewState["BoundYear"])),
 																			new OleDbParameter("STIM_KEY_ID", stimuKeyID)};
 					try
 					{
@@ -523,7 +524,7 @@ namespace OPC
 																			new OleDbParameter("ENTITY_TYPE", entityType),
 																			new OleDbParameter("ENTITY_ID", entityID),
 																			new OleDbParameter("DRIVING_TYPE_CODE", drivingTypeCode),
-																			new OleDbParameter("RPT_YEAR", ddlYear.SelectedValue),
+																			new OleDbParameter("RPT_YEAR", Convert.ToString(ViewState["BoundYear"])),
 																			new OleDbParameter("STIM_KEY_ID", stimuKeyID)};
 
 					try
