@@ -700,6 +700,7 @@ namespace OPC.WebForms
                     dg.CurrentPageIndex = dg.CurrentPageIndex - 1;
                 }
                 dg.DataBind();
+                ViewState["YearMon"] = selectDateMon;
 
             }
             catch (Exception ex)
@@ -1779,7 +1780,7 @@ namespace OPC.WebForms
         }
         private void btnDel_Click(object sender, System.EventArgs e)
         {
-            string strMon = ddlYear.SelectedValue + ddlMon.SelectedValue;
+            string strMon = (string)ViewState["YearMon"];
             //用户取消删除操作
             try
             {
@@ -1797,8 +1798,8 @@ namespace OPC.WebForms
                     {
                         string well_id = ((TableCell)DGItem.Cells[2]).Text.Trim();
                         string stim_id = ((TableCell)DGItem.Cells[3]).Text.Trim();
-                        // The delete is limited to the selected month, so the same well and
-                        // stim_id in another month is kept.
+                        // The delete is limited to the month the grid shows, so the same well
+                        // and stim_id in another month is kept.
                         string sql = "delete from PC_PRO_WELL_STIM_MON where well_id = ? and stim_id = ? and to_char(COMPLETION_DATE, 'YYYYMM') = ?";
                         OPC.Utility.DBAccess.ExecuteNonQuery(OPC.Utility.Config.EDMConnStr, CommandType.Text, sql, new OleDbParameter[]
                         {
