@@ -692,6 +692,7 @@ namespace OPC.WebForms
                     dg.CurrentPageIndex -= 1;
                 }
                 dg.DataBind();
+                ViewState["YearMon"] = strWellStimMon;
             }
             catch (Exception ex)
             {
@@ -1819,8 +1820,9 @@ namespace OPC.WebForms
         /// <param name="e"></param>
         private void btnDel_Click(object sender, System.EventArgs e)
         {
-            // Year + month in YYYYMM form. Only rows completed in the selected month are deleted.
-            string strCompletionDate = ddlYear.SelectedValue + ddlMon.SelectedValue;
+            // Year + month in YYYYMM form. Only rows completed in the month the grid shows are
+            // deleted.
+            string strCompletionDate = (string)ViewState["YearMon"];
             try
             {
                 // Nothing is deleted unless the confirmation set txtConfirmResult to "OK".
