@@ -124,8 +124,8 @@ namespace OPC.WebForms
 				BuildSearchCondition();		//生成查询条件字串
 				BindGridData();				//刷新表格
 			}
-			// This runs on every load, so the title and the button handlers use the year and month
-			// posted back, not the ones chosen when the page was first built.
+			// This runs on every load, so the title uses the year and month posted back, not the
+			// ones chosen when the page was first built.
 			BuildSearchCondition();
 
             // This needs yearmonCondition to be at least six characters, four for the year and two
@@ -228,6 +228,7 @@ string SqlStr = @"select mm.disp_seq,
 			dt = DBAccess.ExecuteDataTable(Config.EDMConnStr,CommandType.Text,SqlStr,prams) ;
 			PcProVerifyGrid.DataSource = dt ;
 			PcProVerifyGrid.DataBind() ;
+			ViewState["YearMon"] = yearmonCondition;
 		}
 
 		/// <summary>
@@ -280,7 +281,7 @@ string SqlStr = @"select mm.disp_seq,
 		//数据库增加操作
 		private void BtAdd_Click(object sender, System.EventArgs e)
 		{
-			BuildSearchCondition();		//生成查询条件字串
+			yearmonCondition = (string)ViewState["YearMon"];		//the month the grid shows
 
 			System.Collections.ArrayList ArrList = new System.Collections.ArrayList();
 
@@ -339,7 +340,7 @@ string SqlStr = @"select mm.disp_seq,
 				}
 			}
 
-			string dtTime = DLYear.SelectedValue + DLMon.SelectedValue ;
+			string dtTime = yearmonCondition ;
 			//对分配核实产油量和输入核实产油量合计做是否相等验证，如不相等则返回
 			//由于界面设计问题，当月的数据只存储在PC_VERIFY_PROD_TEN_DAYS表中mark='3'的数据，故从该表中查出性质分配核实产油量信息
 			SqlStr=@"select a.veri_oil_prod,a.accept_light_hyd                                
@@ -474,7 +475,7 @@ string SqlStr = @"select mm.disp_seq,
             if (txtConfirmResult.Text.Trim() != "OK") return;
 
 			this.lblErrorInfo.Visible=false;
-			BuildSearchCondition();		//生成查询条件字串
+			yearmonCondition = (string)ViewState["YearMon"];		//the month the grid shows
 
 			System.Collections.ArrayList ArrList = new System.Collections.ArrayList();
             
