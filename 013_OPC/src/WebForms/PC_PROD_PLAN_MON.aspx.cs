@@ -265,7 +265,7 @@ private void btnSave_Click(object sender, System.EventArgs e)
         try
         {
             string strSql, entityType, entityId, yearmon, drivingTypeCode;
-            yearmon = ddlYear.SelectedValue + ddlMon.SelectedValue;
+            yearmon = Convert.ToString(ViewState["BoundYearMon"]);
             foreach (DataGridItem dgr in this.dg1.Items)
             {
                 
