@@ -402,7 +402,7 @@ namespace OPC
 
 		private void addDgClientClickEventHandler()
 		{
-			string currentYearMon = ddlYear.SelectedValue + ddlMon.SelectedValue;
+			string currentYearMon = (string)ViewState["YearMon"];
 			if(btnSave.Enabled)
 			{
 				foreach (DataGridItem di in dg1.Items)
