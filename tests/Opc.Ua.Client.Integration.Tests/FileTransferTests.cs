@@ -10,7 +10,7 @@ using Opc.Ua.Server.Hosting;
 namespace Opc.Ua.Client.Integration.Tests
 {
     /// <summary>
-    /// Job 13: a file bound by the server's file type binder, written and read back through
+    /// A file bound by the server's file type binder, written and read back through
     /// UaFileStream.
     /// </summary>
     public class FileTransferTests

@@ -13,7 +13,7 @@ using Opc.Ua.Server.StateMachines;
 namespace Opc.Ua.Client.Integration.Tests
 {
     /// <summary>
-    /// Job 3: a fluent state machine and a fluent event source of a node manager of the server
+    /// A fluent state machine and a fluent event source of a node manager of the server
     /// program, seen through the client library.
     /// </summary>
     public class FluentStateMachineAndEventSourceTests

@@ -6,7 +6,7 @@ using Opc.Ua.Client.Subscriptions.Streaming;
 namespace Opc.Ua.Client.Integration.Tests
 {
     /// <summary>
-    /// Job 13: model change events of the server followed by ModelChangeTracker.
+    /// Model change events of the server followed by ModelChangeTracker.
     /// </summary>
     public class ModelChangeTests
     {

@@ -8,7 +8,7 @@ using Opc.Ua.Server.Network;
 namespace Opc.Ua.Client.Integration.Tests
 {
     /// <summary>
-    /// Job 13: the priority mapping table of the reference network model read through
+    /// The priority mapping table of the reference network model read through
     /// NetworkModelClient.
     /// </summary>
     public class NetworkModelTests

@@ -8,7 +8,7 @@ using Opc.Ua.Server;
 namespace Opc.Ua.Client.Integration.Tests
 {
     /// <summary>
-    /// Job 2: a node manager added, reloaded and removed through the running host's lifecycle,
+    /// A node manager added, reloaded and removed through the running host's lifecycle,
     /// watched over opc.tcp by a client that browses Objects and holds a data item on its node.
     /// </summary>
     public class NodeManagerReloadTests

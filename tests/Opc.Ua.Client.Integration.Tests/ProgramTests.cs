@@ -12,7 +12,7 @@ using Opc.Ua.Server.Programs;
 namespace Opc.Ua.Client.Integration.Tests
 {
     /// <summary>
-    /// Job 13: a Program of the server's Program node manager created, started and observed
+    /// A Program of the server's Program node manager created, started and observed
     /// through ProgramClient, its state machine read as a snapshot, then halted and deleted.
     /// </summary>
     public class ProgramTests

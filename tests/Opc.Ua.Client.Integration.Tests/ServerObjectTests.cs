@@ -10,7 +10,7 @@ using Opc.Ua.Server.Programs;
 namespace Opc.Ua.Client.Integration.Tests
 {
     /// <summary>
-    /// Job 1: the standard Server object, its children once each under their standard ids and
+    /// The standard Server object, its children once each under their standard ids and
     /// read live, the type nodes the client walks, GetMonitoredItems, and the event types the
     /// event filter knows.
     /// </summary>

@@ -9,7 +9,7 @@ using Microsoft.AspNetCore.Builder;
 namespace Opc.Ua.Client.Integration.Tests
 {
     /// <summary>
-    /// Jobs 14 and 15: a saved session and its subscriptions load back into a new session, and
+    /// A saved session and its subscriptions load back into a new session, and
     /// a Web API endpoint is read from the server before the session connects.
     /// </summary>
     public class SessionLoadAndUpdateTests

@@ -4,7 +4,7 @@ using System.Threading.Tasks;
 namespace Opc.Ua.Client.Integration.Tests
 {
     /// <summary>
-    /// Job 1: the server's subscription and monitored item services over opc.tcp, with event
+    /// The server's subscription and monitored item services over opc.tcp, with event
     /// items on the server's notifier, and its history read through the node managers.
     /// </summary>
     public class SubscriptionServicesTests

@@ -5,7 +5,7 @@ using Opc.Ua.Client.Subscriptions;
 namespace Opc.Ua.Client.Integration.Tests
 {
     /// <summary>
-    /// Job 12: a subscription with an event item on the server's notifier, over opc.tcp.
+    /// A subscription with an event item on the server's notifier, over opc.tcp.
     /// </summary>
     public class SubscriptionTests
     {

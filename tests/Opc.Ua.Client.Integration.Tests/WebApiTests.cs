@@ -14,7 +14,7 @@ using Opc.Ua.Server;
 namespace Opc.Ua.Client.Integration.Tests
 {
     /// <summary>
-    /// Job 15: a session over the Web API channel. The repository has no Web API server, so a
+    /// A session over the Web API channel. The repository has no Web API server, so a
     /// small HTTPS endpoint stands in for the remote host: it decodes each posted request and
     /// hands it to the in-process server's session endpoint.
     /// </summary>

@@ -6,7 +6,7 @@ using Opc.Ua.Redundancy;
 namespace Opc.Ua.Core.Tests
 {
     /// <summary>
-    /// Job 18: a deadline-guarded write of the freshness-protected store.
+    /// A deadline-guarded write of the freshness-protected store.
     /// </summary>
     public class FreshnessDeadlineTests
     {
