@@ -43,23 +43,23 @@ namespace System.Runtime.CompilerServices
         /// <summary>
         /// Initializes the instance with a single flag.
         /// </summary>
-        /// <param name="a">The flag.</param>
-        public NullableAttribute(byte a)
+        /// <param name="flag">The flag.</param>
+        public NullableAttribute(byte flag)
         {
             // Each byte covers one type in the flattened type tree, so a single flag applies the
             // same state to the whole type.
-            NullableFlags = new byte[] { a };
+            NullableFlags = new byte[] { flag };
         }
 
         /// <summary>
         /// Initializes the instance with an array of flags.
         /// </summary>
-        /// <param name="a">The array of a nullable attributes.</param>
-        public NullableAttribute(byte[] a)
+        /// <param name="flags">The array of a nullable attributes.</param>
+        public NullableAttribute(byte[] flags)
         {
             // The array is stored as given, not copied, so the caller must not change it
             // afterwards; its order follows the flattened type tree, one byte per type.
-            NullableFlags = a;
+            NullableFlags = flags;
         }
     }
 
@@ -73,11 +73,11 @@ namespace System.Runtime.CompilerServices
         /// <summary>
         /// Initializes the instance
         /// </summary>
-        public NullableContextAttribute(byte a)
+        public NullableContextAttribute(byte flag)
         {
             // This flag is the default nullable state for members in this scope that carry no
             // NullableAttribute of their own.
-            Flag = a;
+            Flag = flag;
         }
     }
 
@@ -103,9 +103,9 @@ namespace System.Runtime.CompilerServices
         /// <summary>
         /// Initiailizes the safety rule
         /// </summary>
-        public RefSafetyRulesAttribute(int a) {
+        public RefSafetyRulesAttribute(int version) {
             // The value is stored unchanged; this type does no range check on it.
-            this.Version = a;
+            this.Version = version;
         }
     }
 }
