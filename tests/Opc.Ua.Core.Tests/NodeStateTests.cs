@@ -37,7 +37,7 @@ namespace Opc.Ua.Core.Tests
 
             var errors = new List<ServiceResult>();
             var outputs = new List<Variant>();
-            ServiceResult result = create.Call(context, nodes[0].NodeId, [Variant.From(new NodeId(85u))], errors, outputs);
+            ServiceResult result = create.Call(context, nodes[0].NodeId, [Variant.From(ObjectIds.ObjectsFolder)], errors, outputs);
 
             Assert.Equal(StatusCodes.BadArgumentsMissing, result.StatusCode.Code);
             Assert.False(called);
@@ -52,12 +52,12 @@ namespace Opc.Ua.Core.Tests
             create.OnCallMethod2 = (_, _, _, _, outputs) => { outputs[0] = Variant.From(new NodeId(7u)); return ServiceResult.Good; };
 
             var errors = new List<ServiceResult>();
-            ServiceResult result = create.Call(context, nodes[0].NodeId, [Variant.From(new NodeId(85u)), Variant.From(5)], errors, new List<Variant>());
+            ServiceResult result = create.Call(context, nodes[0].NodeId, [Variant.From(ObjectIds.ObjectsFolder), Variant.From(5)], errors, new List<Variant>());
             Assert.Equal(StatusCodes.BadInvalidArgument, result.StatusCode.Code);
             Assert.Equal(StatusCodes.BadTypeMismatch, errors[1].StatusCode.Code);
 
             var outputs = new List<Variant>();
-            result = create.Call(context, nodes[0].NodeId, [Variant.From(new NodeId(85u)), Variant.From(new QualifiedName("P"))], new List<ServiceResult>(), outputs);
+            result = create.Call(context, nodes[0].NodeId, [Variant.From(ObjectIds.ObjectsFolder), Variant.From(new QualifiedName("P"))], new List<ServiceResult>(), outputs);
             Assert.True(ServiceResult.IsGood(result));
             Assert.Equal(new NodeId(7u), outputs[0].GetValue<NodeId>());
         }
@@ -100,13 +100,13 @@ namespace Opc.Ua.Core.Tests
         public void TypeTablePublishesAPreparedForkOnlyOverItsCapturedRevision()
         {
             var live = new TypeTable(new NamespaceTable());
-            live.AddSubtype(new NodeId(58u), NodeId.Null);
+            live.AddSubtype(ObjectTypeIds.BaseObjectType, NodeId.Null);
             TypeTable fork = live.CaptureSnapshot(out TypeTable original, out long revision, new NamespaceTable());
-            fork.AddSubtype(new NodeId(1000u, 1), new NodeId(58u));
+            fork.AddSubtype(new NodeId(1000u, 1), ObjectTypeIds.BaseObjectType);
             Assert.False(live.IsKnown(new NodeId(1000u, 1)));
 
             live.BeginPublication(revision).Complete(fork);
-            Assert.True(live.IsTypeOf(new NodeId(1000u, 1), new NodeId(58u)));
+            Assert.True(live.IsTypeOf(new NodeId(1000u, 1), ObjectTypeIds.BaseObjectType));
             Assert.False(live.IsCurrentSnapshot(original, revision));
             Assert.Throws<InvalidOperationException>(() => live.BeginPublication(revision));
         }

@@ -128,7 +128,7 @@ namespace Opc.Ua
             }
             if (!ModellingRuleId.IsNull)
             {
-                references.Add(new NodeStateReference(new NodeId(37u), false, ModellingRuleId));
+                references.Add(new NodeStateReference(ReferenceTypeIds.HasModellingRule, false, ModellingRuleId));
             }
             if (Parent != null)
             {

@@ -120,7 +120,7 @@ namespace Opc.Ua
         protected const uint UtcTime = 294;
 
         /// <inheritdoc/>
-        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => new(2041u);
+        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => ObjectTypeIds.BaseEventType;
 
         /// <inheritdoc/>
         protected override void Initialize(ISystemContext context)
@@ -226,7 +226,7 @@ namespace Opc.Ua
             => CreateOrReplaceChild(context, "ClientUserId", replacement, assignInstanceNodeIds, () => NewProperty<string>((uint)BuiltInType.String));
 
         /// <inheritdoc/>
-        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => new(2052u);
+        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => ObjectTypeIds.AuditEventType;
 
         /// <inheritdoc/>
         protected override void Initialize(ISystemContext context)
@@ -297,7 +297,7 @@ namespace Opc.Ua
             => CreateOrReplaceChild(context, "InputArguments", replacement, assignInstanceNodeIds, () => NewProperty<ArrayOf<Variant>>((uint)BuiltInType.Variant, ValueRanks.OneDimension));
 
         /// <inheritdoc/>
-        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => new(2127u);
+        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => ObjectTypeIds.AuditUpdateMethodEventType;
 
         /// <inheritdoc/>
         protected override void Initialize(ISystemContext context)
@@ -344,7 +344,7 @@ namespace Opc.Ua
             => CreateOrReplaceChild(context, "NewStateId", replacement, assignInstanceNodeIds, () => NewProperty());
 
         /// <inheritdoc/>
-        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => new(2315u);
+        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => ObjectTypeIds.AuditUpdateStateEventType;
 
         /// <inheritdoc/>
         protected override void Initialize(ISystemContext context)
@@ -380,7 +380,7 @@ namespace Opc.Ua
             => CreateOrReplaceChild(context, "TransitionNumber", replacement, assignInstanceNodeIds, () => NewProperty<uint>((uint)BuiltInType.UInt32));
 
         /// <inheritdoc/>
-        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => new(11856u);
+        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => ObjectTypeIds.AuditProgramTransitionEventType;
 
         /// <inheritdoc/>
         protected override void Initialize(ISystemContext context)
@@ -437,7 +437,7 @@ namespace Opc.Ua
             => CreateOrReplaceChild(context, "ToState", replacement, assignInstanceNodeIds, () => StateVariables.Declare(new StateVariableState(this), 2755u));
 
         /// <inheritdoc/>
-        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => new(2311u);
+        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => ObjectTypeIds.TransitionEventType;
 
         /// <inheritdoc/>
         protected override void Initialize(ISystemContext context)
@@ -475,7 +475,7 @@ namespace Opc.Ua
                 () => DeclareVariable(new BaseDataVariableState(this), (uint)BuiltInType.Variant, ValueRanks.Scalar, VariableTypeIds.BaseDataVariableType, ReferenceTypeIds.HasComponent));
 
         /// <inheritdoc/>
-        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => new(2378u);
+        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => ObjectTypeIds.ProgramTransitionEventType;
 
         /// <inheritdoc/>
         protected override void Initialize(ISystemContext context)

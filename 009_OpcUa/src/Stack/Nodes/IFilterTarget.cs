@@ -29,7 +29,7 @@ namespace Opc.Ua
         /// <inheritdoc/>
         public bool IsTypeOf(FilterContext context, NodeId typeDefinitionId)
         {
-            if (typeDefinitionId.IsNull || typeDefinitionId == TypeDefinitionId || typeDefinitionId == new NodeId(2041u))
+            if (typeDefinitionId.IsNull || typeDefinitionId == TypeDefinitionId || typeDefinitionId == ObjectTypeIds.BaseEventType)
             {
                 return true;
             }

@@ -105,7 +105,7 @@ namespace Opc.Ua
                 () => DeclareInstance(new BaseObjectState(this), ObjectTypeIds.BaseObjectType, ReferenceTypeIds.HasComponent));
 
         /// <inheritdoc/>
-        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => new(2391u);
+        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => ObjectTypeIds.ProgramStateMachineType;
 
         /// <inheritdoc/>
         protected override void Initialize(ISystemContext context)
@@ -309,11 +309,11 @@ namespace Opc.Ua.Programs
         {
             return method switch
             {
-                ProgramControlMethod.Start => new NodeId(2426u),
-                ProgramControlMethod.Suspend => new NodeId(2427u),
-                ProgramControlMethod.Resume => new NodeId(2428u),
-                ProgramControlMethod.Halt => new NodeId(2429u),
-                ProgramControlMethod.Reset => new NodeId(2430u),
+                ProgramControlMethod.Start => new NodeId(Methods.ProgramStateMachineType_Start),
+                ProgramControlMethod.Suspend => new NodeId(Methods.ProgramStateMachineType_Suspend),
+                ProgramControlMethod.Resume => new NodeId(Methods.ProgramStateMachineType_Resume),
+                ProgramControlMethod.Halt => new NodeId(Methods.ProgramStateMachineType_Halt),
+                ProgramControlMethod.Reset => new NodeId(Methods.ProgramStateMachineType_Reset),
                 _ => throw new ArgumentOutOfRangeException(nameof(method))
             };
         }

@@ -38,7 +38,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces TransitionTime.</summary>
         public PropertyState<DateTimeUtc> CreateOrReplaceTransitionTime(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "TransitionTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(new NodeId(294u), ValueRanks.Scalar));
+            => CreateOrReplaceChild(context, "TransitionTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(DataTypeIds.UtcTime, ValueRanks.Scalar));
 
         /// <summary>When the effective state last changed.</summary>
         public PropertyState<DateTimeUtc> EffectiveTransitionTime
@@ -49,7 +49,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces EffectiveTransitionTime.</summary>
         public PropertyState<DateTimeUtc> CreateOrReplaceEffectiveTransitionTime(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "EffectiveTransitionTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(new NodeId(294u), ValueRanks.Scalar));
+            => CreateOrReplaceChild(context, "EffectiveTransitionTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(DataTypeIds.UtcTime, ValueRanks.Scalar));
 
         /// <summary>The name of the true state.</summary>
         public PropertyState<LocalizedText> TrueState
@@ -106,7 +106,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces SourceTimestamp.</summary>
         public PropertyState<DateTimeUtc> CreateOrReplaceSourceTimestamp(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "SourceTimestamp", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(new NodeId(294u), ValueRanks.Scalar));
+            => CreateOrReplaceChild(context, "SourceTimestamp", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(DataTypeIds.UtcTime, ValueRanks.Scalar));
 
         /// <inheritdoc/>
         protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => new NodeId(9002u);
@@ -309,7 +309,7 @@ namespace Opc.Ua
             => CreateOrReplaceChild(context, "AddComment", replacement, assignInstanceNodeIds, () => NewMethod([MethodState.NewArgument("EventId", (uint)BuiltInType.ByteString, ValueRanks.Scalar), MethodState.NewArgument("Comment", (uint)BuiltInType.LocalizedText, ValueRanks.Scalar)], default));
 
         /// <inheritdoc/>
-        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => new NodeId(2782u);
+        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => ObjectTypeIds.ConditionType;
 
         /// <inheritdoc/>
         protected override void Initialize(ISystemContext context)
@@ -389,7 +389,7 @@ namespace Opc.Ua
             => CreateOrReplaceChild(context, "Confirm", replacement, assignInstanceNodeIds, () => NewMethod([MethodState.NewArgument("EventId", (uint)BuiltInType.ByteString, ValueRanks.Scalar), MethodState.NewArgument("Comment", (uint)BuiltInType.LocalizedText, ValueRanks.Scalar)], default));
 
         /// <inheritdoc/>
-        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => new NodeId(2881u);
+        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => ObjectTypeIds.AcknowledgeableConditionType;
 
         /// <inheritdoc/>
         protected override void Initialize(ISystemContext context)
@@ -733,7 +733,7 @@ namespace Opc.Ua
             => CreateOrReplaceChild(context, "GetGroupMemberships", replacement, assignInstanceNodeIds, () => NewMethod(default, [MethodState.NewArgument("Groups", (uint)BuiltInType.NodeId, ValueRanks.OneDimension)]));
 
         /// <inheritdoc/>
-        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => new NodeId(2915u);
+        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => ObjectTypeIds.AlarmConditionType;
 
         /// <inheritdoc/>
         protected override void Initialize(ISystemContext context)
@@ -880,7 +880,7 @@ namespace Opc.Ua
         }
 
         /// <inheritdoc/>
-        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => new NodeId(10523u);
+        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => ObjectTypeIds.DiscreteAlarmType;
     }
 
     /// <summary>
@@ -908,7 +908,7 @@ namespace Opc.Ua
             => CreateOrReplaceChild(context, "NormalState", replacement, assignInstanceNodeIds, () => NewProperty<NodeId>((uint)BuiltInType.NodeId, ValueRanks.Scalar));
 
         /// <inheritdoc/>
-        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => new NodeId(10637u);
+        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => ObjectTypeIds.OffNormalAlarmType;
 
         /// <inheritdoc/>
         protected override void Initialize(ISystemContext context)
@@ -932,7 +932,7 @@ namespace Opc.Ua
         }
 
         /// <inheritdoc/>
-        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => new NodeId(11753u);
+        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => ObjectTypeIds.SystemOffNormalAlarmType;
     }
 
     /// <summary>
@@ -957,7 +957,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces ExpirationDate.</summary>
         public PropertyState<DateTimeUtc> CreateOrReplaceExpirationDate(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "ExpirationDate", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(new NodeId(13u), ValueRanks.Scalar));
+            => CreateOrReplaceChild(context, "ExpirationDate", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(DataTypeIds.DateTime, ValueRanks.Scalar));
 
         /// <summary>How long before expiry the alarm is raised.</summary>
         public PropertyState<double> ExpirationLimit
@@ -993,7 +993,7 @@ namespace Opc.Ua
             => CreateOrReplaceChild(context, "Certificate", replacement, assignInstanceNodeIds, () => NewProperty<ByteString>((uint)BuiltInType.ByteString, ValueRanks.Scalar));
 
         /// <inheritdoc/>
-        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => new NodeId(13225u);
+        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => ObjectTypeIds.CertificateExpirationAlarmType;
 
         /// <inheritdoc/>
         protected override void Initialize(ISystemContext context)
@@ -1038,7 +1038,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces LastUpdateTime.</summary>
         public PropertyState<DateTimeUtc> CreateOrReplaceLastUpdateTime(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "LastUpdateTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(new NodeId(294u), ValueRanks.Scalar));
+            => CreateOrReplaceChild(context, "LastUpdateTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(DataTypeIds.UtcTime, ValueRanks.Scalar));
 
         /// <summary>How often the trust list should be updated.</summary>
         public PropertyState<double> UpdateFrequency
@@ -1052,7 +1052,7 @@ namespace Opc.Ua
             => CreateOrReplaceChild(context, "UpdateFrequency", replacement, assignInstanceNodeIds, () => NewProperty<double>(new NodeId(290u), ValueRanks.Scalar));
 
         /// <inheritdoc/>
-        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => new NodeId(19297u);
+        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => ObjectTypeIds.TrustListOutOfDateAlarmType;
 
         /// <inheritdoc/>
         protected override void Initialize(ISystemContext context)

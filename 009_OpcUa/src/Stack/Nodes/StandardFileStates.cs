@@ -93,7 +93,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces LastModifiedTime.</summary>
         public PropertyState<DateTimeUtc> CreateOrReplaceLastModifiedTime(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "LastModifiedTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(new NodeId(294u), ValueRanks.Scalar));
+            => CreateOrReplaceChild(context, "LastModifiedTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(DataTypeIds.UtcTime, ValueRanks.Scalar));
 
         /// <summary>Opens the file.</summary>
         public OpenMethodState Open
@@ -203,7 +203,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces LastUpdateTime.</summary>
         public PropertyState<DateTimeUtc> CreateOrReplaceLastUpdateTime(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "LastUpdateTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(new NodeId(294u), ValueRanks.Scalar));
+            => CreateOrReplaceChild(context, "LastUpdateTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(DataTypeIds.UtcTime, ValueRanks.Scalar));
 
         /// <summary>How often the trust list should be read.</summary>
         public PropertyState<double> UpdateFrequency
@@ -344,7 +344,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces LastUpdateTime.</summary>
         public PropertyState<DateTimeUtc> CreateOrReplaceLastUpdateTime(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "LastUpdateTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(new NodeId(294u), ValueRanks.Scalar));
+            => CreateOrReplaceChild(context, "LastUpdateTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(DataTypeIds.UtcTime, ValueRanks.Scalar));
 
         /// <summary>The version of the configuration.</summary>
         public PropertyState<uint> CurrentVersion

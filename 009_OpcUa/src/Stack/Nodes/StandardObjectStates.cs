@@ -27,7 +27,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces StartTime.</summary>
         public PropertyState<DateTimeUtc> CreateOrReplaceStartTime(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "StartTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(new NodeId(294u), ValueRanks.Scalar));
+            => CreateOrReplaceChild(context, "StartTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(DataTypeIds.UtcTime, ValueRanks.Scalar));
 
         /// <summary>When the transaction ended.</summary>
         public PropertyState<DateTimeUtc> EndTime
@@ -38,7 +38,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces EndTime.</summary>
         public PropertyState<DateTimeUtc> CreateOrReplaceEndTime(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "EndTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(new NodeId(294u), ValueRanks.Scalar));
+            => CreateOrReplaceChild(context, "EndTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(DataTypeIds.UtcTime, ValueRanks.Scalar));
 
         /// <summary>The result of the transaction.</summary>
         public PropertyState<StatusCode> Result
@@ -959,7 +959,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces NamespacePublicationDate.</summary>
         public PropertyState<DateTimeUtc> CreateOrReplaceNamespacePublicationDate(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "NamespacePublicationDate", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(new NodeId(13u), ValueRanks.Scalar));
+            => CreateOrReplaceChild(context, "NamespacePublicationDate", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(DataTypeIds.DateTime, ValueRanks.Scalar));
 
         /// <summary>True when the server holds part of the namespace.</summary>
         public PropertyState<bool> IsNamespaceSubset
@@ -992,7 +992,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces StaticNumericNodeIdRange.</summary>
         public PropertyState<ArrayOf<string>> CreateOrReplaceStaticNumericNodeIdRange(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "StaticNumericNodeIdRange", replacement, assignInstanceNodeIds, () => NewProperty<ArrayOf<string>>(new NodeId(291u), ValueRanks.OneDimension));
+            => CreateOrReplaceChild(context, "StaticNumericNodeIdRange", replacement, assignInstanceNodeIds, () => NewProperty<ArrayOf<string>>(DataTypeIds.NumericRange, ValueRanks.OneDimension));
 
         /// <summary>The pattern of the string ids of the static nodes.</summary>
         public PropertyState<string> StaticStringNodeIdPattern
@@ -1047,7 +1047,7 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces DefaultAccessRestrictions.</summary>
         public PropertyState<ushort> CreateOrReplaceDefaultAccessRestrictions(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "DefaultAccessRestrictions", replacement, assignInstanceNodeIds, () => NewProperty<ushort>(new NodeId(95u), ValueRanks.Scalar));
+            => CreateOrReplaceChild(context, "DefaultAccessRestrictions", replacement, assignInstanceNodeIds, () => NewProperty<ushort>(DataTypeIds.AccessRestrictionType, ValueRanks.Scalar));
 
         /// <summary>The version of the configuration of the namespace.</summary>
         public PropertyState<uint> ConfigurationVersion
@@ -1238,7 +1238,7 @@ namespace Opc.Ua
         }
 
         /// <inheritdoc/>
-        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => new NodeId(76u);
+        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => ObjectTypeIds.DataTypeEncodingType;
     }
 
     /// <summary>
@@ -1288,7 +1288,7 @@ namespace Opc.Ua
             => CreateOrReplaceChild(context, "Deprecated", replacement, assignInstanceNodeIds, () => NewProperty<bool>((uint)BuiltInType.Boolean, ValueRanks.Scalar));
 
         /// <inheritdoc/>
-        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => new NodeId(72u);
+        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => VariableTypeIds.DataTypeDictionaryType;
     }
 
     /// <summary>
@@ -1327,6 +1327,6 @@ namespace Opc.Ua
             => CreateOrReplaceChild(context, "DictionaryFragment", replacement, assignInstanceNodeIds, () => NewProperty<ByteString>((uint)BuiltInType.ByteString, ValueRanks.Scalar));
 
         /// <inheritdoc/>
-        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => new NodeId(69u);
+        protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => VariableTypeIds.DataTypeDescriptionType;
     }
 }

@@ -208,11 +208,11 @@ namespace Opc.Ua
 
         /// <summary>Creates or replaces TransitionTime.</summary>
         public PropertyState<DateTimeUtc> CreateOrReplaceTransitionTime(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "TransitionTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(294u));
+            => CreateOrReplaceChild(context, "TransitionTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(DataTypes.UtcTime));
 
         /// <summary>Creates or replaces EffectiveTransitionTime.</summary>
         public PropertyState<DateTimeUtc> CreateOrReplaceEffectiveTransitionTime(ISystemContext context, BaseInstanceState replacement = null, bool assignInstanceNodeIds = true)
-            => CreateOrReplaceChild(context, "EffectiveTransitionTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(294u));
+            => CreateOrReplaceChild(context, "EffectiveTransitionTime", replacement, assignInstanceNodeIds, () => NewProperty<DateTimeUtc>(DataTypes.UtcTime));
 
         /// <inheritdoc/>
         protected override NodeId GetDefaultTypeDefinitionId(NamespaceTable namespaceUris) => new(2762u);
