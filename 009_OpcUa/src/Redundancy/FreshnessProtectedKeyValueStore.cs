@@ -234,7 +234,7 @@ namespace Opc.Ua.Redundancy
 
             await VerifyEpochAsync(ct).ConfigureAwait(false);
 
-            (bool guardFound, ByteString pointer) = await ((ISharedKeyValueStore)guarded)
+            (bool guardFound, ByteString pointer) = await guarded
                 .TryGetAsync(guardGenerationKey, ct).ConfigureAwait(false);
 
             // This pre-check only returns false early. The authority re-checks the guard pointer
@@ -394,7 +394,7 @@ namespace Opc.Ua.Redundancy
                     }
 
                     (bool guardFound, ByteString currentGuardPointer) = await
-                        ((ISharedKeyValueStore)requiredGuard.Authority)
+                        requiredGuard.Authority
                         .TryGetAsync(requiredGuard.Key, ct)
                         .ConfigureAwait(false);
 
