@@ -254,9 +254,9 @@ namespace Opc.Ua.Server
                 namespaceIndex,
                 generation);
 
-            if (configuration is INamespaceDefaultPermissionCacheProvider cacheable2)
+            if (configuration is INamespaceDefaultPermissionCacheProvider cacheProvider)
             {
-                cacheable2.DefaultPermissionCache.TryAdd(
+                cacheProvider.DefaultPermissionCache.TryAdd(
                     state,
                     accessState,
                     rolesState,
