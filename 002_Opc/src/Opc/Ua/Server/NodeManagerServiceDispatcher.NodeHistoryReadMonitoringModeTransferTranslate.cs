@@ -176,7 +176,7 @@ namespace Opc.Ua.Server
                 throw new ArgumentNullException(nameof(errors));
             }
 
-            var valid = new List<bool>(itemsToModify.Count);
+            var processed = new List<bool>(itemsToModify.Count);
             for (int ii = 0; ii < itemsToModify.Count; ii++)
             {
                 // Source-unavailable items are handled here and skipped in
@@ -187,7 +187,7 @@ namespace Opc.Ua.Server
                 // A true flag means the grouped dispatch skips the item: its error is already bad,
                 // it is null, or its source is unavailable. errors is indexed in step with
                 // itemsToModify.
-                valid.Add(ServiceResult.IsBad(errors[ii]) || item == null || sourceUnavailable);
+                processed.Add(ServiceResult.IsBad(errors[ii]) || item == null || sourceUnavailable);
                 if (sourceUnavailable && item != null && ServiceResult.IsGood(errors[ii]))
                 {
                     MonitoringMode previous = item.SetMonitoringMode(monitoringMode);
@@ -206,13 +206,13 @@ namespace Opc.Ua.Server
                 context,
                 monitoringMode,
                 itemsToModify,
-                valid,
+                processed,
                 errors,
                 cancellationToken);
 
             await DispatchDataMonitoredItemsToOwningNodeManagersAsync(
                 itemsToModify,
-                valid,
+                processed,
                 errors,
                 (nodeManager, processedItems) => nodeManager.SetMonitoringModeAsync(
                     context,
@@ -228,7 +228,7 @@ namespace Opc.Ua.Server
             // BadMonitoredItemIdInvalid.
             for (int ii = 0; ii < errors.Count; ii++)
             {
-                if (!valid[ii])
+                if (!processed[ii])
                 {
                     errors[ii] = StatusCodes.BadMonitoredItemIdInvalid;
                 }
