@@ -274,7 +274,7 @@ namespace Opc.Ua.Server
             var diagnostics = new List<DiagnosticInfo>(browsePaths.Count);
             bool diagnosticsExist = false;
             // One budget is shared by all browse paths of the request.
-            var context_budget = new TranslateBrowsePathBudget(
+            var budget = new TranslateBrowsePathBudget(
                 MaxTranslateBrowsePathsRequestWork);
             for (int ii = 0; ii < browsePaths.Count; ii++)
             {
@@ -297,7 +297,7 @@ namespace Opc.Ua.Server
                         context,
                         browsePath,
                         result,
-                        context_budget,
+                        budget,
                         cancellationToken).ConfigureAwait(false);
                 }
                 catch (OperationCanceledException)
