@@ -346,7 +346,7 @@ internal sealed partial class NodeManagerServiceDispatcher
                     static item => item.ObjectId,
                     static item => item.Processed,
                     static (item, processed) => item.Processed = processed,
-                    nodeManager => ((ICallAsyncNodeManager)nodeManager).CallAsync(
+                    nodeManager => nodeManager.CallAsync(
                         context,
                         methodsToCall,
                         results,
@@ -369,7 +369,7 @@ internal sealed partial class NodeManagerServiceDispatcher
                         static item => item.ObjectId,
                         static item => item.Processed,
                         static (item, processed) => item.Processed = processed,
-                        () => ((ICallAsyncNodeManager)callTargets[i]).CallAsync(
+                        () => callTargets[i].CallAsync(
                             context,
                             methodsToCall,
                             results,
@@ -378,7 +378,7 @@ internal sealed partial class NodeManagerServiceDispatcher
                 }
                 else
                 {
-                    await ((ICallAsyncNodeManager)callTargets[i]).CallAsync(
+                    await callTargets[i].CallAsync(
                         context,
                         methodsToCall,
                         results,

@@ -47,7 +47,7 @@ namespace Opc.Ua.Server
                 while (rootCp != null)
                 {
                     ContinuationPoint previousCp = rootCp;
-                    rootCp = await ((IBrowseAsyncNodeManager)previousManager).BrowseAsync(
+                    rootCp = await previousManager.BrowseAsync(
                         context,
                         rootCp,
                         browsableReferences,

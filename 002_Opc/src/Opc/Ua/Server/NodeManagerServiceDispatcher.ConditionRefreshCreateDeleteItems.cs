@@ -31,7 +31,7 @@ namespace Opc.Ua.Server
                     {
                         try
                         {
-                            await ((IConditionRefreshAsyncNodeManager)dispatch.NodeManager)
+                            await dispatch.NodeManager
                                 .ConditionRefreshAsync(
                                     context,
                                     dispatch.CreateRefreshTargets(context),

@@ -112,7 +112,7 @@ namespace Opc.Ua.Server
                         bool isAnnotationUpdate = nodesToUpdate[ii] is UpdateStructureDataDetails && Opc.Ua.Server.Historian.HistorianDispatcher.IsAnnotationsProperty(await FindNodeInAddressSpaceAsync(nodesToUpdate[ii].NodeId, cancellationToken).ConfigureAwait(false));
                         AuditEvents.ReportAuditHistoryUpdateRejectedEvent(
                             Server,
-                            systemContext ??= ((IServerContext)Server).DefaultSystemContext.Copy(context),
+                            systemContext ??= Server.DefaultSystemContext.Copy(context),
                             nodesToUpdate[ii],
                             errorToValidate.Code,
                             m_logger,
@@ -423,7 +423,7 @@ namespace Opc.Ua.Server
 
                     try
                     {
-                        await ((ITransferMonitoredItemsAsyncNodeManager)nodeManager).TransferMonitoredItemsAsync(
+                        await nodeManager.TransferMonitoredItemsAsync(
                             destinationContext,
                             sendInitialValues,
                             monitoredItems,

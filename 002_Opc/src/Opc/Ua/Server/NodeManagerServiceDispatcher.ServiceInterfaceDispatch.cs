@@ -62,7 +62,7 @@ namespace Opc.Ua.Server
             {
                 using (var historyContext = new OperationContext(context, context.HistoryFlow.WithDispatch(dispatch)))
                 {
-                    await ((IHistoryReadAsyncNodeManager)nodeManager).HistoryReadAsync(
+                    await nodeManager.HistoryReadAsync(
                         historyContext,
                         details,
                         timestampsToReturn,
@@ -122,7 +122,7 @@ namespace Opc.Ua.Server
             ServiceResult[] errors,
             CancellationToken cancellationToken = default)
         {
-            await ((IWriteAsyncNodeManager)nodeManager).WriteAsync(
+            await nodeManager.WriteAsync(
                 context,
                 nodesToWrite,
                 errors,
@@ -148,7 +148,7 @@ namespace Opc.Ua.Server
             List<ServiceResult> errors,
             CancellationToken cancellationToken = default)
         {
-            await ((IHistoryUpdateAsyncNodeManager)nodeManager).HistoryUpdateAsync(
+            await nodeManager.HistoryUpdateAsync(
                 context,
                 detailsType,
                 (ArrayOf<HistoryUpdateDetails>)nodesToUpdate,
@@ -176,7 +176,7 @@ namespace Opc.Ua.Server
         {
             if (!context.ResponseBudgetExceeded)
             {
-                await ((ICallAsyncNodeManager)nodeManager).CallAsync(
+                await nodeManager.CallAsync(
                     context,
                     methodsToCall,
                     results,
@@ -212,7 +212,7 @@ namespace Opc.Ua.Server
             bool createDurable,
             CancellationToken cancellationToken)
         {
-            await ((ICreateMonitoredItemsAsyncNodeManager)nodeManager).CreateMonitoredItemsAsync(
+            await nodeManager.CreateMonitoredItemsAsync(
                 context,
                 subscriptionId,
                 publishingInterval,
@@ -286,7 +286,7 @@ namespace Opc.Ua.Server
             await ExecuteAndCommitOwnedGroupsSequentiallyAsync(
                     context,
                     ownedItems,
-                    (owner, ownedIndicators) => ((ISetMonitoringModeAsyncNodeManager)owner)
+                    (owner, ownedIndicators) => owner
                         .SetMonitoringModeAsync(
                             context,
                             monitoringMode,
