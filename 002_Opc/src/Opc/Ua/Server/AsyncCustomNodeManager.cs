@@ -42,7 +42,7 @@ namespace Opc.Ua.Server
             SystemContext.NodeIdFactory = this;
             NamespaceUris = namespaceUris ?? [];
             NamespaceIndexes = NamespaceUris
-                .Select(uri => (ushort)server.NamespaceUris.GetIndexOrAppend(uri))
+                .Select(uri => server.NamespaceUris.GetIndexOrAppend(uri))
                 .ToArray();
             PredefinedNodes = [];
         }

@@ -396,7 +396,7 @@ internal sealed class ChangePreparer
             ((EncodeableFactory)Factory).BindTo(preparation.Factory);
             // Starts from a copy of the serving system context, then swaps in this candidate's
             // tables and factory so nodes loaded through it resolve against them.
-            DefaultSystemContext = new ServerSystemContext((IServerInternal)this)
+            DefaultSystemContext = new ServerSystemContext(this)
                 .Copy(m_server.DefaultSystemContext);
             DefaultSystemContext.NamespaceUris = NamespaceUris;
             DefaultSystemContext.ServerUris = ServerUris;
@@ -615,7 +615,7 @@ internal sealed class ChangePreparer
 
         public ServerObjectState ServerObject => m_server.ServerObject;
 
-        public bool Auditing => ((IAuditEventServer)m_server).Auditing;
+        public bool Auditing => m_server.Auditing;
 
         public ISystemContext DefaultAuditContext => DefaultSystemContext;
 
@@ -965,7 +965,7 @@ internal sealed class ChangePreparer
             ISystemContext context,
             AuditEventState e)
         {
-            ((IAuditEventServer)m_server).ReportAuditEvent(context, e);
+            m_server.ReportAuditEvent(context, e);
         }
 
         public void ConditionRefresh(

@@ -561,7 +561,7 @@ public sealed partial class ProgramNodeManager : AsyncCustomNodeManager
                 // TypeDefinitionId was checked against a registered type when the invocation was
                 // added, so this lookup finds the registration.
                 TypeRegistration registration =
-                    m_types[(NodeId)runtime.Node.TypeDefinitionId];
+                    m_types[runtime.Node.TypeDefinitionId];
                 registration.InstanceCount--;
                 try
                 {
@@ -819,7 +819,7 @@ public sealed partial class ProgramNodeManager : AsyncCustomNodeManager
             // Uses the manager's SystemContext rather than the request's context, and marks the
             // request as coming from a client.
             ProgramRuntime runtime = await RegisterInvocationAsync(
-                (ServerSystemContext)SystemContext,
+                SystemContext,
                 typeId,
                 ExpandedNodeId.ToNodeId(item.ParentNodeId, Server.NamespaceUris),
                 item.BrowseName!,
