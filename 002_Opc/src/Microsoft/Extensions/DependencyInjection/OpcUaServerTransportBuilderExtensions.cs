@@ -21,7 +21,7 @@ public static class OpcUaServerTransportBuilderExtensions
             throw new ArgumentNullException(nameof(builder));
         }
 
-        ((IOpcUaBuilder)new BuilderAdapter(builder.Services))
+        new BuilderAdapter(builder.Services)
             .AddOpcTcpTransport();
 
         return builder;
