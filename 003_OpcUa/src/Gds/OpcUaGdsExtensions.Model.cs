@@ -481,7 +481,7 @@ namespace Opc.Ua.Gds
             return variable;
         }
 
-        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.17.cs
+        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.CertificateDeliveredAndRevokedAuditEvents.cs
 		/// <remarks />
 		internal static Opc.Ua.PropertyState<DateTimeUtc> CreateCertificateDeliveredAuditEventType_ActionTimeStamp(
 			this global::Opc.Ua.ISystemContext context,
@@ -609,7 +609,7 @@ namespace Opc.Ua.Gds
 			return variable;
 		}
 
-        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.9.cs
+        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.CertificateDirectoryTypeRegistrationMethods.cs
         /// <summary>
         /// Builds the RegisterApplication method, which takes one Application structure and returns
         /// an ApplicationId. It needs a signed channel and one of the two roles below.
@@ -781,7 +781,7 @@ namespace Opc.Ua.Gds
             return instance;
         }
 
-        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.27.cs
+        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.DirectoryHttpsGroup.cs
     /// <summary>
     /// OpenCount property: an unsigned 16-bit value that clients can only read, starting at 0.
     /// </summary>
@@ -1203,7 +1203,7 @@ namespace Opc.Ua.Gds
             return method;
         }
 
-        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.9.cs
+        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.CertificateDirectoryTypeRegistrationMethods.cs
         /// <summary>
         /// Builds the InputArguments property of RegisterApplication. Its id is 147 under parent
         /// 141, otherwise the type-level default.
@@ -1248,7 +1248,7 @@ namespace Opc.Ua.Gds
             return instance;
         }
 
-        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.9.cs
+        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.CertificateDirectoryTypeRegistrationMethods.cs
         /// <summary>
         /// Builds the OutputArguments property of RegisterApplication, holding the one
         /// ApplicationId result. Its id is 148 under parent 141.
@@ -1294,7 +1294,7 @@ namespace Opc.Ua.Gds
             return instance;
         }
 
-        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.9.cs
+        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.CertificateDirectoryTypeRegistrationMethods.cs
         /// <summary>
         /// Builds the InputArguments property of UnregisterApplication, holding the single
         /// ApplicationId. Its id is 150 under parent 141.
@@ -1339,7 +1339,7 @@ namespace Opc.Ua.Gds
             return instance;
         }
 
-        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.9.cs
+        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.CertificateDirectoryTypeRegistrationMethods.cs
         /// <summary>
         /// Builds the InputArguments property of UpdateApplication. Its id is 201 under parent 141.
         /// </summary>
@@ -1383,7 +1383,7 @@ namespace Opc.Ua.Gds
             return instance;
         }
 
-        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.27.cs
+        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.DirectoryHttpsGroup.cs
     /// <summary>
     /// Input argument list for Close: the single FileHandle previously returned by Open.
     /// </summary>
@@ -1419,7 +1419,7 @@ namespace Opc.Ua.Gds
         return instance;
     }
 
-        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.27.cs
+        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.DirectoryHttpsGroup.cs
     /// <summary>
     /// Input argument list for Open: one Byte argument named Mode.
     /// </summary>
@@ -1463,7 +1463,7 @@ namespace Opc.Ua.Gds
         return instance;
     }
 
-        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.27.cs
+        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.DirectoryHttpsGroup.cs
     /// <summary>
     /// Output argument list for Open: one element, the file handle.
     /// </summary>
@@ -1500,7 +1500,7 @@ namespace Opc.Ua.Gds
         return instance;
     }
 
-        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.27.cs
+        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.DirectoryHttpsGroup.cs
     /// <summary>
     /// Input argument list for Read: FileHandle first, then Length.
     /// </summary>
@@ -1540,7 +1540,7 @@ namespace Opc.Ua.Gds
         return instance;
     }
 
-        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.27.cs
+        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.DirectoryHttpsGroup.cs
     /// <summary>
     /// Output argument list for Read: one element, the data that was read.
     /// </summary>
