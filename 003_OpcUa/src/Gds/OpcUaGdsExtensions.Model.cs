@@ -10,7 +10,7 @@ namespace Opc.Ua.Gds
     /// </summary>
     public static partial class OpcUaGdsExtensions
     {
-        // from 004_OpcUaGds/src/OpcUaGdsExtensions.17.cs
+        // from 004_OpcUaGds/src/OpcUaGdsExtensions.ApplicationRegistrationChangedAuditEvent.cs
             /// <summary>
             /// Creates a new instance.
             /// </summary>
@@ -896,7 +896,7 @@ namespace Opc.Ua.Gds
         return instance;
     }
 
-        // from 004_OpcUaGds/src/OpcUaGdsExtensions.43.cs
+        // from 004_OpcUaGds/src/OpcUaGdsExtensions.DirectoryUserTokenGroupCertificatesAndRequestMethods.cs
         internal static Opc.Ua.PropertyState<Opc.Ua.ArrayOf<Opc.Ua.NodeId>> CreateDirectory_CertificateGroups_DefaultUserTokenGroup_CertificateTypes(this ISystemContext context, Opc.Ua.NodeState parent, bool forInstance = false)
         {
             // The builder is VariantBuilder rather than StructureBuilder because this property
@@ -1577,7 +1577,7 @@ namespace Opc.Ua.Gds
         return instance;
     }
 
-        // from 004_OpcUaGds/src/OpcUaGdsExtensions.43.cs
+        // from 004_OpcUaGds/src/OpcUaGdsExtensions.DirectoryUserTokenGroupCertificatesAndRequestMethods.cs
         internal static Opc.Ua.PropertyState<Opc.Ua.ArrayOf<Opc.Ua.Argument>> CreateDirectory_CertificateGroups_DefaultUserTokenGroup_TrustList_RemoveCertificate_InputArguments(this ISystemContext context, Opc.Ua.NodeState parent, bool forInstance = false)
         {
             var variable = Opc.Ua.PropertyState<Opc.Ua.ArrayOf<Opc.Ua.Argument>>.With<Opc.Ua.StructureBuilder<Opc.Ua.Argument>>(parent);
@@ -1631,7 +1631,7 @@ namespace Opc.Ua.Gds
             return variable;
         }
 
-        // from 004_OpcUaGds/src/OpcUaGdsExtensions.43.cs
+        // from 004_OpcUaGds/src/OpcUaGdsExtensions.DirectoryUserTokenGroupCertificatesAndRequestMethods.cs
         internal static Opc.Ua.PropertyState<Opc.Ua.ArrayOf<Opc.Ua.Argument>> CreateDirectory_CertificateGroups_DefaultUserTokenGroup_TrustList_RemoveCertificate_OutputArguments(this ISystemContext context, Opc.Ua.NodeState parent, bool forInstance = false)
         {
             var variable = Opc.Ua.PropertyState<Opc.Ua.ArrayOf<Opc.Ua.Argument>>.With<Opc.Ua.StructureBuilder<Opc.Ua.Argument>>(parent);
