@@ -24,10 +24,10 @@ namespace Opc.Ua.Gds.Server
                         // rather than assumed. GetIndexOrAppend adds the URI when the table lacks
                         // it, so a usable index comes back either way. The context's NamespaceUris
                         // must be a StringTable, otherwise the cast throws InvalidCastException.
-                        ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
+                        ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
                         // The type argument fixes the value type as NodeId. It has to agree with
                         // the DataType of the Purpose property in the model.
-                        return __node.Variable<NodeId>(new QualifiedName((string)global::Opc.Ua.BrowseNames.Purpose, __idx));
+                        return __node.Variable<NodeId>(new QualifiedName(global::Opc.Ua.BrowseNames.Purpose, __idx));
                     }
                 }
 
@@ -38,11 +38,11 @@ namespace Opc.Ua.Gds.Server
                 {
                     get
                     {
-                        ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
+                        ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
                         // The alarm child is fetched as a CertificateExpirationAlarmState and
                         // wrapped in a new builder on each access. Nothing is cached, so two reads
                         // give two separate wrapper instances.
-                        return new DefaultHttpsGroupBuilder.CertificateExpiredBuilder(__node.Child<CertificateExpirationAlarmState>(new QualifiedName((string)global::Opc.Ua.BrowseNames.CertificateExpired, __idx)));
+                        return new DefaultHttpsGroupBuilder.CertificateExpiredBuilder(__node.Child<CertificateExpirationAlarmState>(new QualifiedName(global::Opc.Ua.BrowseNames.CertificateExpired, __idx)));
                     }
                 }
 
@@ -53,11 +53,11 @@ namespace Opc.Ua.Gds.Server
                 {
                     get
                     {
-                        ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
+                        ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
                         // The trust-list alarm follows the same pattern: it resolves in the core
                         // namespace and a new TrustListOutOfDateBuilder is created per access. The
                         // type argument must match the child's node class.
-                        return new DefaultHttpsGroupBuilder.TrustListOutOfDateBuilder(__node.Child<TrustListOutOfDateAlarmState>(new QualifiedName((string)global::Opc.Ua.BrowseNames.TrustListOutOfDate, __idx)));
+                        return new DefaultHttpsGroupBuilder.TrustListOutOfDateBuilder(__node.Child<TrustListOutOfDateAlarmState>(new QualifiedName(global::Opc.Ua.BrowseNames.TrustListOutOfDate, __idx)));
                     }
                 }
 
@@ -68,11 +68,11 @@ namespace Opc.Ua.Gds.Server
                 {
                     get
                     {
-                        ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
+                        ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
                         // The method child is requested as a plain MethodState. The wrapper
                         // supplies the typed OnCall overloads that map a ByteString array to the
                         // method's single output.
-                        return new DefaultHttpsGroupBuilder.GetRejectedListMethodBuilder(__node.Child<MethodState>(new QualifiedName((string)global::Opc.Ua.BrowseNames.GetRejectedList, __idx)));
+                        return new DefaultHttpsGroupBuilder.GetRejectedListMethodBuilder(__node.Child<MethodState>(new QualifiedName(global::Opc.Ua.BrowseNames.GetRejectedList, __idx)));
                     }
                 }
 
@@ -211,10 +211,10 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
                             // EventId is typed as ByteString, which makes it an opaque byte value
                             // rather than a number or text.
-                            return __node.Variable<ByteString>(new QualifiedName((string)global::Opc.Ua.BrowseNames.EventId, __idx));
+                            return __node.Variable<ByteString>(new QualifiedName(global::Opc.Ua.BrowseNames.EventId, __idx));
                         }
                     }
 
@@ -225,10 +225,10 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
                             // EventType is a NodeId and names the event type node, not a display
                             // string.
-                            return __node.Variable<NodeId>(new QualifiedName((string)global::Opc.Ua.BrowseNames.EventType, __idx));
+                            return __node.Variable<NodeId>(new QualifiedName(global::Opc.Ua.BrowseNames.EventType, __idx));
                         }
                     }
 
@@ -239,11 +239,11 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
                             // SourceNode is a NodeId, while SourceName below is its plain-string
                             // counterpart. The two are separate children and are not kept in step
                             // by this builder.
-                            return __node.Variable<NodeId>(new QualifiedName((string)global::Opc.Ua.BrowseNames.SourceNode, __idx));
+                            return __node.Variable<NodeId>(new QualifiedName(global::Opc.Ua.BrowseNames.SourceNode, __idx));
                         }
                     }
 
@@ -254,8 +254,8 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
-                            return __node.Variable<string>(new QualifiedName((string)global::Opc.Ua.BrowseNames.SourceName, __idx));
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
+                            return __node.Variable<string>(new QualifiedName(global::Opc.Ua.BrowseNames.SourceName, __idx));
                         }
                     }
 
@@ -266,10 +266,10 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
                             // Time and ReceiveTime are typed DateTimeUtc, so the values are
                             // expected in UTC and not local time.
-                            return __node.Variable<DateTimeUtc>(new QualifiedName((string)global::Opc.Ua.BrowseNames.Time, __idx));
+                            return __node.Variable<DateTimeUtc>(new QualifiedName(global::Opc.Ua.BrowseNames.Time, __idx));
                         }
                     }
 
@@ -280,8 +280,8 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
-                            return __node.Variable<DateTimeUtc>(new QualifiedName((string)global::Opc.Ua.BrowseNames.ReceiveTime, __idx));
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
+                            return __node.Variable<DateTimeUtc>(new QualifiedName(global::Opc.Ua.BrowseNames.ReceiveTime, __idx));
                         }
                     }
 
@@ -292,10 +292,10 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
                             // LocalTime is a TimeZoneDataType structure describing the offset, not
                             // a second timestamp.
-                            return __node.Variable<TimeZoneDataType>(new QualifiedName((string)global::Opc.Ua.BrowseNames.LocalTime, __idx));
+                            return __node.Variable<TimeZoneDataType>(new QualifiedName(global::Opc.Ua.BrowseNames.LocalTime, __idx));
                         }
                     }
 
@@ -306,8 +306,8 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
-                            return __node.Variable<LocalizedText>(new QualifiedName((string)global::Opc.Ua.BrowseNames.Message, __idx));
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
+                            return __node.Variable<LocalizedText>(new QualifiedName(global::Opc.Ua.BrowseNames.Message, __idx));
                         }
                     }
 
@@ -318,10 +318,10 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
                             // Severity is a ushort. In OPC UA, event severity runs from 1 to 1000,
                             // so only part of the ushort range is meaningful.
-                            return __node.Variable<ushort>(new QualifiedName((string)global::Opc.Ua.BrowseNames.Severity, __idx));
+                            return __node.Variable<ushort>(new QualifiedName(global::Opc.Ua.BrowseNames.Severity, __idx));
                         }
                     }
 
@@ -332,8 +332,8 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
-                            return __node.Variable<NodeId>(new QualifiedName((string)global::Opc.Ua.BrowseNames.ConditionClassId, __idx));
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
+                            return __node.Variable<NodeId>(new QualifiedName(global::Opc.Ua.BrowseNames.ConditionClassId, __idx));
                         }
                     }
 
@@ -344,8 +344,8 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
-                            return __node.Variable<LocalizedText>(new QualifiedName((string)global::Opc.Ua.BrowseNames.ConditionClassName, __idx));
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
+                            return __node.Variable<LocalizedText>(new QualifiedName(global::Opc.Ua.BrowseNames.ConditionClassName, __idx));
                         }
                     }
 
@@ -356,10 +356,10 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
                             // ConditionSubClassId is array-valued and holds one NodeId per sub
                             // class. An empty array is still a value of this type.
-                            return __node.Variable<ArrayOf<NodeId>>(new QualifiedName((string)global::Opc.Ua.BrowseNames.ConditionSubClassId, __idx));
+                            return __node.Variable<ArrayOf<NodeId>>(new QualifiedName(global::Opc.Ua.BrowseNames.ConditionSubClassId, __idx));
                         }
                     }
 
@@ -370,10 +370,10 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
                             // ConditionSubClassName is an array of LocalizedText, parallel in
                             // meaning to ConditionSubClassId above.
-                            return __node.Variable<ArrayOf<LocalizedText>>(new QualifiedName((string)global::Opc.Ua.BrowseNames.ConditionSubClassName, __idx));
+                            return __node.Variable<ArrayOf<LocalizedText>>(new QualifiedName(global::Opc.Ua.BrowseNames.ConditionSubClassName, __idx));
                         }
                     }
 
@@ -384,8 +384,8 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
-                            return __node.Variable<string>(new QualifiedName((string)global::Opc.Ua.BrowseNames.ConditionName, __idx));
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
+                            return __node.Variable<string>(new QualifiedName(global::Opc.Ua.BrowseNames.ConditionName, __idx));
                         }
                     }
 
@@ -396,9 +396,9 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
                             // BranchId is a NodeId, separate from the alarm's own node.
-                            return __node.Variable<NodeId>(new QualifiedName((string)global::Opc.Ua.BrowseNames.BranchId, __idx));
+                            return __node.Variable<NodeId>(new QualifiedName(global::Opc.Ua.BrowseNames.BranchId, __idx));
                         }
                     }
 
@@ -409,10 +409,10 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
                             // Retain is a bool child addressed by name, just like the text and
                             // numeric properties.
-                            return __node.Variable<bool>(new QualifiedName((string)global::Opc.Ua.BrowseNames.Retain, __idx));
+                            return __node.Variable<bool>(new QualifiedName(global::Opc.Ua.BrowseNames.Retain, __idx));
                         }
                     }
 
@@ -423,10 +423,10 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
                             // EnabledState and the other state properties in this builder are
                             // typed LocalizedText, which gives the display form of each state.
-                            return __node.Variable<LocalizedText>(new QualifiedName((string)global::Opc.Ua.BrowseNames.EnabledState, __idx));
+                            return __node.Variable<LocalizedText>(new QualifiedName(global::Opc.Ua.BrowseNames.EnabledState, __idx));
                         }
                     }
 
@@ -437,8 +437,8 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
-                            return __node.Variable<StatusCode>(new QualifiedName((string)global::Opc.Ua.BrowseNames.Quality, __idx));
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
+                            return __node.Variable<StatusCode>(new QualifiedName(global::Opc.Ua.BrowseNames.Quality, __idx));
                         }
                     }
 
@@ -449,10 +449,10 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
                             // LastSeverity has the same ushort type as Severity above, so values
                             // written to one fit the other.
-                            return __node.Variable<ushort>(new QualifiedName((string)global::Opc.Ua.BrowseNames.LastSeverity, __idx));
+                            return __node.Variable<ushort>(new QualifiedName(global::Opc.Ua.BrowseNames.LastSeverity, __idx));
                         }
                     }
 
@@ -463,8 +463,8 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
-                            return __node.Variable<LocalizedText>(new QualifiedName((string)global::Opc.Ua.BrowseNames.Comment, __idx));
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
+                            return __node.Variable<LocalizedText>(new QualifiedName(global::Opc.Ua.BrowseNames.Comment, __idx));
                         }
                     }
 
@@ -475,8 +475,8 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
-                            return __node.Variable<string>(new QualifiedName((string)global::Opc.Ua.BrowseNames.ClientUserId, __idx));
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
+                            return __node.Variable<string>(new QualifiedName(global::Opc.Ua.BrowseNames.ClientUserId, __idx));
                         }
                     }
 
@@ -487,10 +487,10 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
                             // Disable is an optional child. It is wrapped in a nested method
                             // builder type of its own rather than in the GetRejectedList wrapper.
-                            return new DefaultHttpsGroupBuilder.CertificateExpiredBuilder.DisableMethodBuilder(__node.Child<MethodState>(new QualifiedName((string)global::Opc.Ua.BrowseNames.Disable, __idx)));
+                            return new DefaultHttpsGroupBuilder.CertificateExpiredBuilder.DisableMethodBuilder(__node.Child<MethodState>(new QualifiedName(global::Opc.Ua.BrowseNames.Disable, __idx)));
                         }
                     }
 
@@ -501,8 +501,8 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
-                            return new DefaultHttpsGroupBuilder.CertificateExpiredBuilder.EnableMethodBuilder(__node.Child<MethodState>(new QualifiedName((string)global::Opc.Ua.BrowseNames.Enable, __idx)));
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
+                            return new DefaultHttpsGroupBuilder.CertificateExpiredBuilder.EnableMethodBuilder(__node.Child<MethodState>(new QualifiedName(global::Opc.Ua.BrowseNames.Enable, __idx)));
                         }
                     }
 
@@ -513,10 +513,10 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
                             // AddComment resolves in the core namespace like every other child
                             // here, not in the server's own namespace.
-                            return new DefaultHttpsGroupBuilder.CertificateExpiredBuilder.AddCommentMethodBuilder(__node.Child<MethodState>(new QualifiedName((string)global::Opc.Ua.BrowseNames.AddComment, __idx)));
+                            return new DefaultHttpsGroupBuilder.CertificateExpiredBuilder.AddCommentMethodBuilder(__node.Child<MethodState>(new QualifiedName(global::Opc.Ua.BrowseNames.AddComment, __idx)));
                         }
                     }
 
@@ -527,8 +527,8 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
-                            return __node.Variable<LocalizedText>(new QualifiedName((string)global::Opc.Ua.BrowseNames.AckedState, __idx));
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
+                            return __node.Variable<LocalizedText>(new QualifiedName(global::Opc.Ua.BrowseNames.AckedState, __idx));
                         }
                     }
 
@@ -539,8 +539,8 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
-                            return __node.Variable<LocalizedText>(new QualifiedName((string)global::Opc.Ua.BrowseNames.ConfirmedState, __idx));
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
+                            return __node.Variable<LocalizedText>(new QualifiedName(global::Opc.Ua.BrowseNames.ConfirmedState, __idx));
                         }
                     }
 
@@ -551,10 +551,10 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
                             // Acknowledge and Confirm each have a dedicated nested builder, so
                             // handlers for them are attached through those types.
-                            return new DefaultHttpsGroupBuilder.CertificateExpiredBuilder.AcknowledgeMethodBuilder(__node.Child<MethodState>(new QualifiedName((string)global::Opc.Ua.BrowseNames.Acknowledge, __idx)));
+                            return new DefaultHttpsGroupBuilder.CertificateExpiredBuilder.AcknowledgeMethodBuilder(__node.Child<MethodState>(new QualifiedName(global::Opc.Ua.BrowseNames.Acknowledge, __idx)));
                         }
                     }
 
@@ -565,8 +565,8 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
-                            return new DefaultHttpsGroupBuilder.CertificateExpiredBuilder.ConfirmMethodBuilder(__node.Child<MethodState>(new QualifiedName((string)global::Opc.Ua.BrowseNames.Confirm, __idx)));
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
+                            return new DefaultHttpsGroupBuilder.CertificateExpiredBuilder.ConfirmMethodBuilder(__node.Child<MethodState>(new QualifiedName(global::Opc.Ua.BrowseNames.Confirm, __idx)));
                         }
                     }
 
@@ -577,8 +577,8 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
-                            return __node.Variable<LocalizedText>(new QualifiedName((string)global::Opc.Ua.BrowseNames.ActiveState, __idx));
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
+                            return __node.Variable<LocalizedText>(new QualifiedName(global::Opc.Ua.BrowseNames.ActiveState, __idx));
                         }
                     }
 
@@ -589,8 +589,8 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
-                            return __node.Variable<NodeId>(new QualifiedName((string)global::Opc.Ua.BrowseNames.InputNode, __idx));
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
+                            return __node.Variable<NodeId>(new QualifiedName(global::Opc.Ua.BrowseNames.InputNode, __idx));
                         }
                     }
 
@@ -601,8 +601,8 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
-                            return __node.Variable<LocalizedText>(new QualifiedName((string)global::Opc.Ua.BrowseNames.SuppressedState, __idx));
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
+                            return __node.Variable<LocalizedText>(new QualifiedName(global::Opc.Ua.BrowseNames.SuppressedState, __idx));
                         }
                     }
 
@@ -613,8 +613,8 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
-                            return __node.Variable<LocalizedText>(new QualifiedName((string)global::Opc.Ua.BrowseNames.OutOfServiceState, __idx));
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
+                            return __node.Variable<LocalizedText>(new QualifiedName(global::Opc.Ua.BrowseNames.OutOfServiceState, __idx));
                         }
                     }
 
@@ -625,10 +625,10 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
                             // ShelvingState is typed ShelvedStateMachineState, an object child
                             // with its own nested builder rather than a single value.
-                            return new DefaultHttpsGroupBuilder.CertificateExpiredBuilder.ShelvingStateBuilder(__node.Child<ShelvedStateMachineState>(new QualifiedName((string)global::Opc.Ua.BrowseNames.ShelvingState, __idx)));
+                            return new DefaultHttpsGroupBuilder.CertificateExpiredBuilder.ShelvingStateBuilder(__node.Child<ShelvedStateMachineState>(new QualifiedName(global::Opc.Ua.BrowseNames.ShelvingState, __idx)));
                         }
                     }
 
@@ -639,8 +639,8 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
-                            return __node.Variable<bool>(new QualifiedName((string)global::Opc.Ua.BrowseNames.SuppressedOrShelved, __idx));
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
+                            return __node.Variable<bool>(new QualifiedName(global::Opc.Ua.BrowseNames.SuppressedOrShelved, __idx));
                         }
                     }
 
@@ -651,10 +651,10 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
                             // MaxTimeShelved is a double because OPC UA durations are
                             // milliseconds. For example, 3600000 stands for one hour.
-                            return __node.Variable<double>(new QualifiedName((string)global::Opc.Ua.BrowseNames.MaxTimeShelved, __idx));
+                            return __node.Variable<double>(new QualifiedName(global::Opc.Ua.BrowseNames.MaxTimeShelved, __idx));
                         }
                     }
 
@@ -665,8 +665,8 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
-                            return __node.Variable<bool>(new QualifiedName((string)global::Opc.Ua.BrowseNames.AudibleEnabled, __idx));
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
+                            return __node.Variable<bool>(new QualifiedName(global::Opc.Ua.BrowseNames.AudibleEnabled, __idx));
                         }
                     }
 
@@ -677,8 +677,8 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
-                            return __node.Variable<ByteString>(new QualifiedName((string)global::Opc.Ua.BrowseNames.AudibleSound, __idx));
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
+                            return __node.Variable<ByteString>(new QualifiedName(global::Opc.Ua.BrowseNames.AudibleSound, __idx));
                         }
                     }
 
@@ -689,8 +689,8 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
-                            return __node.Variable<LocalizedText>(new QualifiedName((string)global::Opc.Ua.BrowseNames.SilenceState, __idx));
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
+                            return __node.Variable<LocalizedText>(new QualifiedName(global::Opc.Ua.BrowseNames.SilenceState, __idx));
                         }
                     }
 
@@ -701,9 +701,9 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
                             // OnDelay is a duration in milliseconds, so 5000 means five seconds.
-                            return __node.Variable<double>(new QualifiedName((string)global::Opc.Ua.BrowseNames.OnDelay, __idx));
+                            return __node.Variable<double>(new QualifiedName(global::Opc.Ua.BrowseNames.OnDelay, __idx));
                         }
                     }
 
@@ -714,10 +714,10 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
                             // OffDelay uses the same millisecond unit as OnDelay. For example, 250
                             // means a quarter of a second.
-                            return __node.Variable<double>(new QualifiedName((string)global::Opc.Ua.BrowseNames.OffDelay, __idx));
+                            return __node.Variable<double>(new QualifiedName(global::Opc.Ua.BrowseNames.OffDelay, __idx));
                         }
                     }
 
@@ -728,10 +728,10 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
                             // FirstInGroupFlag is a plain bool and is resolved independently of
                             // the FirstInGroup object below.
-                            return __node.Variable<bool>(new QualifiedName((string)global::Opc.Ua.BrowseNames.FirstInGroupFlag, __idx));
+                            return __node.Variable<bool>(new QualifiedName(global::Opc.Ua.BrowseNames.FirstInGroupFlag, __idx));
                         }
                     }
 
@@ -742,10 +742,10 @@ namespace Opc.Ua.Gds.Server
                     {
                         get
                         {
-                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend((string)global::Opc.Ua.Namespaces.OpcUa);
+                            ushort __idx = ((StringTable)__node.Builder.Context.NamespaceUris).GetIndexOrAppend(global::Opc.Ua.Namespaces.OpcUa);
                             // FirstInGroup is typed AlarmGroupState and wrapped in a new builder
                             // on each access, like the other object children.
-                            return new DefaultHttpsGroupBuilder.CertificateExpiredBuilder.FirstInGroupBuilder(__node.Child<AlarmGroupState>(new QualifiedName((string)global::Opc.Ua.BrowseNames.FirstInGroup, __idx)));
+                            return new DefaultHttpsGroupBuilder.CertificateExpiredBuilder.FirstInGroupBuilder(__node.Child<AlarmGroupState>(new QualifiedName(global::Opc.Ua.BrowseNames.FirstInGroup, __idx)));
                         }
                     }
 
