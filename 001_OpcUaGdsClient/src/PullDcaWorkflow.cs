@@ -1922,14 +1922,14 @@ namespace Opc.Ua.Gds.Client
             BaseTicketType snapshot = ticket.GetType() == typeof(DeviceIdentityTicketType)
                 ? new DeviceIdentityTicketType
                 {
-                    ProductInstanceUri = ((DeviceIdentityTicketType)(object)ticket).ProductInstanceUri
+                    ProductInstanceUri = ((DeviceIdentityTicketType)ticket).ProductInstanceUri
                 }
                 : ticket.GetType() == typeof(CompositeIdentityTicketType)
                     ? new CompositeIdentityTicketType
                     {
-                        CompositeInstanceUri = ((CompositeIdentityTicketType)(object)ticket).CompositeInstanceUri,
-                        Devices = ((CompositeIdentityTicketType)(object)ticket).Devices.ToArray().ToArrayOf(),
-                        Composites = ((CompositeIdentityTicketType)(object)ticket).Composites.ToArray().ToArrayOf()
+                        CompositeInstanceUri = ((CompositeIdentityTicketType)ticket).CompositeInstanceUri,
+                        Devices = ((CompositeIdentityTicketType)ticket).Devices.ToArray().ToArrayOf(),
+                        Composites = ((CompositeIdentityTicketType)ticket).Composites.ToArray().ToArrayOf()
                     }
                     : throw new ServiceResultException(
                         StatusCodes.BadNotSupported,
