@@ -51,8 +51,7 @@ namespace Opc.Ua.Gds.Server
                             get
                             {
                                 ushort qualifiedNameNsZero = __node.Builder.Context.NamespaceUris.GetIndexOrAppend(Namespaces.OpcUa);
-                                var component = __node.Variable<LocalizedText>(new QualifiedName("CurrentState", qualifiedNameNsZero));
-                                return component;
+                                return __node.Variable<LocalizedText>(new QualifiedName("CurrentState", qualifiedNameNsZero));
                             }
                         }
                     }
