@@ -245,7 +245,7 @@ namespace Opc.Ua.Gds.Server
             {
                 // Resolve namespace index for http://eldedor.org/UA/GDS/
                 var nsIdx = __inner.Context.NamespaceUris.GetIndexOrAppend("http://eldedor.org/UA/GDS/");
-                var nodeId = new global::Opc.Ua.NodeId(141u, nsIdx);
+                var nodeId = new global::Opc.Ua.NodeId(global::Opc.Ua.Gds.Objects.Directory, nsIdx);
                 var innerBuilder = __inner.Node<global::Opc.Ua.Gds.CertificateDirectoryState>(nodeId);
                 return new DirectoryBuilder(innerBuilder);
             }
