@@ -1,6 +1,6 @@
 namespace Microsoft.Extensions.Configuration.Binder.SourceGeneration
 {
-    internal static partial class k
+    internal static partial class BindingExtensions
     {
         public static void BindCore(global::Microsoft.Extensions.Configuration.IConfiguration configuration, ref global::Opc.Ua.ServerConfiguration instance, bool defaultValueIfNotFound, global::Microsoft.Extensions.Configuration.BinderOptions? binderOptions)
         {

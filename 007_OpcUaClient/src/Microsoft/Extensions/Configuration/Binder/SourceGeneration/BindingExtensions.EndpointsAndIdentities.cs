@@ -9,7 +9,7 @@ namespace Microsoft.Extensions.Configuration.Binder.SourceGeneration
     using Microsoft.Extensions.Configuration;
     using Microsoft.Extensions.DependencyInjection;
 
-    internal static partial class k
+    internal static partial class BindingExtensions
     {
         /// <summary>
         /// Copies scalar limits and timeouts from one section onto an existing
