@@ -173,7 +173,7 @@ namespace OPC
 				dg1.DataSource = this.dt1;
 					
 				//调整DataGrid页面的当前页，防止数据已经不存在的情况
-				if(dg1.CurrentPageIndex>0 && dg1.CurrentPageIndex*10 >= Convert.ToInt32(dt1.Rows.Count))
+				if(dg1.CurrentPageIndex>0 && dg1.CurrentPageIndex*10 >= dt1.Rows.Count)
 					dg1.CurrentPageIndex--;
 				else
 					if(dg1.PageCount==0) 
