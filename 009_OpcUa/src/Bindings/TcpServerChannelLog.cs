@@ -19,7 +19,7 @@ namespace Opc.Ua.Bindings
             Level = LogLevel.Information,
             Message =
                 "{Channel} TRANSPORT RECONNECTED: {RemoteEndpoint}, ChannelId={ChannelId}")]
-        public static partial void TcpServerLog0(
+        public static partial void TransportReconnected(
             this ILogger logger,
             string channel,
             [NetworkAddress] EndPoint remoteEndpoint,
@@ -29,7 +29,7 @@ namespace Opc.Ua.Bindings
             EventId = 391,
             Level = LogLevel.Debug,
             Message = "ChannelId {Id}: ProcessHelloMessage")]
-        public static partial void TcpServerLog1(
+        public static partial void ProcessHelloMessage(
             this ILogger logger,
             uint id);
 
@@ -37,7 +37,7 @@ namespace Opc.Ua.Bindings
             EventId = 392,
             Level = LogLevel.Debug,
             Message = "ChannelId {Id}: ProcessOpenSecureChannelRequest")]
-        public static partial void TcpServerLog2(
+        public static partial void ProcessOpenSecureChannelRequest(
             this ILogger logger,
             uint id);
 
@@ -45,7 +45,7 @@ namespace Opc.Ua.Bindings
             EventId = 393,
             Level = LogLevel.Debug,
             Message = "ChannelId {Id}: ProcessCloseSecureChannelRequest")]
-        public static partial void TcpServerLog3(
+        public static partial void ProcessCloseSecureChannelRequest(
             this ILogger logger,
             uint id);
 
@@ -57,7 +57,7 @@ namespace Opc.Ua.Bindings
             EventId = 394,
             Level = LogLevel.Error,
             Message = "Unexpected error re-sending request (ID={Id}).")]
-        public static partial void TcpServerLog4(
+        public static partial void ResendRequestFailed(
             this ILogger logger,
             Exception exception,
             uint id);
@@ -72,7 +72,7 @@ namespace Opc.Ua.Bindings
             Message =
                 "{Channel} ReconnectToExistingChannel Transport={RemoteEndpoint}, " +
                 "ChannelId={ChannelId}, TokenId={TokenId}")]
-        public static partial void TcpServerLog5(
+        public static partial void ReconnectToExistingChannel(
             this ILogger logger,
             string channel,
             [NetworkAddress] EndPoint remoteEndpoint,
@@ -83,7 +83,7 @@ namespace Opc.Ua.Bindings
             EventId = 396,
             Level = LogLevel.Error,
             Message = "Error raising StatusChanged event.")]
-        public static partial void TcpServerLog6(
+        public static partial void StatusChangedEventFailed(
             this ILogger logger,
             Exception exception);
 
@@ -92,7 +92,7 @@ namespace Opc.Ua.Bindings
             Level = LogLevel.Debug,
             Message =
                 "ChannelId {Id}: Request {RequestId}: SendServiceFault={ServiceFault}")]
-        public static partial void TcpServerLog7(
+        public static partial void SendServiceFault(
             this ILogger logger,
             uint id,
             uint requestId,
@@ -104,7 +104,7 @@ namespace Opc.Ua.Bindings
             Message =
                 "ChannelId {Id}: Request {RequestId}: SendServiceFault={ServiceFault}: " +
                 "Unexpected error.")]
-        public static partial void TcpServerLog8(
+        public static partial void SendServiceFaultFailed(
             this ILogger logger,
             Exception exception,
             uint id,
@@ -115,7 +115,7 @@ namespace Opc.Ua.Bindings
             EventId = 399,
             Level = LogLevel.Debug,
             Message = "ChannelId {Id}: SendOpenSecureChannelResponse()")]
-        public static partial void TcpServerLog9(
+        public static partial void SendOpenSecureChannelResponse(
             this ILogger logger,
             uint id);
 
@@ -123,7 +123,7 @@ namespace Opc.Ua.Bindings
             EventId = 400,
             Level = LogLevel.Error,
             Message = "Unexpected error processing CloseSecureChannel request.")]
-        public static partial void TcpServerLog10(
+        public static partial void CloseSecureChannelRequestFailed(
             this ILogger logger,
             Exception exception);
 
@@ -138,7 +138,7 @@ namespace Opc.Ua.Bindings
             Message =
                 "{Channel} ProcessCloseSecureChannelRequest success, ChannelId={ChannelId}, " +
                 "TokenId={TokenId}, Transport={RemoteEndpoint}")]
-        public static partial void TcpServerLog11(
+        public static partial void CloseSecureChannelRequestSucceeded(
             this ILogger logger,
             string channel,
             uint? channelId,
@@ -155,7 +155,7 @@ namespace Opc.Ua.Bindings
             Message =
                 "ChannelId {Id}: Server Current Token #{CurrentToken}, " +
                 "Revoked Token #{PreviousToken}.")]
-        public static partial void TcpServerLog12(
+        public static partial void ServerTokenRenewed(
             this ILogger logger,
             uint id,
             uint currentToken,
@@ -166,7 +166,7 @@ namespace Opc.Ua.Bindings
             Level = LogLevel.Warning,
             Message =
                 "ChannelId {Id}: ProcessRequestMessage RequestId {RequestId} was aborted.")]
-        public static partial void TcpServerLog15(
+        public static partial void RequestAborted(
             this ILogger logger,
             uint id,
             uint requestId);
@@ -175,7 +175,7 @@ namespace Opc.Ua.Bindings
             EventId = 406,
             Level = LogLevel.Error,
             Message = "Unexpected error processing request.")]
-        public static partial void TcpServerLog16(
+        public static partial void ProcessRequestFailed(
             this ILogger logger,
             Exception exception);
 
@@ -183,7 +183,7 @@ namespace Opc.Ua.Bindings
             EventId = 407,
             Level = LogLevel.Error,
             Message = "Could not verify security on OpenSecureChannel request.")]
-        public static partial void TcpServerLog17(
+        public static partial void OpenSecureChannelRequestNotVerified(
             this ILogger logger,
             Exception exception);
 

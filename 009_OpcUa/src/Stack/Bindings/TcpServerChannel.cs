@@ -56,7 +56,7 @@ namespace Opc.Ua.Bindings
             CancellationToken ct = m_cts.Token;
             try
             {
-                Logger.TcpServerLog1(ChannelId);
+                Logger.ProcessHelloMessage(ChannelId);
                 await ProcessHelloMessageAsync(await Transport!.ReceiveAsync(ReceiveBufferSize, ct).ConfigureAwait(false), ct).ConfigureAwait(false);
                 while (!IsClosed)
                 {
@@ -85,7 +85,7 @@ namespace Opc.Ua.Bindings
             }
             catch (Exception e)
             {
-                Logger.TcpServerLog16(e);
+                Logger.ProcessRequestFailed(e);
                 await ForceChannelFaultAsync(e is ServiceResultException sre ? sre.Result : new ServiceResult(e, StatusCodes.BadTcpInternalError)).ConfigureAwait(false);
             }
         }
@@ -102,7 +102,7 @@ namespace Opc.Ua.Bindings
         /// </summary>
         private async Task ProcessOpenSecureChannelRequestAsync(byte[] chunk, CancellationToken ct)
         {
-            Logger.TcpServerLog2(ChannelId);
+            Logger.ProcessOpenSecureChannelRequest(ChannelId);
             (string? policyUri, byte[]? senderCertificate, byte[]? receiverThumbprint, int headerLength) = ReadAsymmetricHeader(chunk);
             bool renew = CurrentToken != null;
             if (!renew)
@@ -141,7 +141,7 @@ namespace Opc.Ua.Bindings
             }
             catch (ServiceResultException e)
             {
-                Logger.TcpServerLog17(e);
+                Logger.OpenSecureChannelRequestNotVerified(e);
                 throw;
             }
             byte[]? message = AddChunk(requestId, BinaryPrimitives.ReadUInt32LittleEndian(chunk) & TcpMessageType.ChunkTypeMask, body);
@@ -214,7 +214,7 @@ namespace Opc.Ua.Bindings
                 },
                 ServerNonce = serverNonce
             };
-            Logger.TcpServerLog9(ChannelId);
+            Logger.SendOpenSecureChannelResponse(ChannelId);
             await SendMessageAsync(TcpMessageType.Open, requestId, response, ct).ConfigureAwait(false);
         }
 
@@ -251,12 +251,12 @@ namespace Opc.Ua.Bindings
             {
                 uint previous = CurrentToken!.TokenId;
                 ActivateToken(token);
-                Logger.TcpServerLog12(ChannelId, token.TokenId, previous);
+                Logger.ServerTokenRenewed(ChannelId, token.TokenId, previous);
             }
             uint chunkType = header & TcpMessageType.ChunkTypeMask;
             if (chunkType == TcpMessageType.Abort)
             {
-                Logger.TcpServerLog15(ChannelId, requestId);
+                Logger.RequestAborted(ChannelId, requestId);
             }
             byte[]? message = AddChunk(requestId, chunkType, body);
             if (message == null)
@@ -276,16 +276,16 @@ namespace Opc.Ua.Bindings
         /// </summary>
         private void ProcessCloseSecureChannelRequest(byte[] message)
         {
-            Logger.TcpServerLog3(ChannelId);
+            Logger.ProcessCloseSecureChannelRequest(ChannelId);
             try
             {
                 DecodeMessage(message, typeof(CloseSecureChannelRequest));
             }
             catch (Exception e)
             {
-                Logger.TcpServerLog10(e);
+                Logger.CloseSecureChannelRequestFailed(e);
             }
-            Logger.TcpServerLog11(ContextId, ChannelId, CurrentToken?.TokenId, RemoteEndpoint);
+            Logger.CloseSecureChannelRequestSucceeded(ContextId, ChannelId, CurrentToken?.TokenId, RemoteEndpoint);
             Close("closed by the client");
         }
 
@@ -310,7 +310,7 @@ namespace Opc.Ua.Bindings
             catch (Exception e)
             {
                 ServiceFault fault = EndpointBase.CreateFault(request, e);
-                Logger.TcpServerLog7(ChannelId, requestId, fault.ResponseHeader.ServiceResult);
+                Logger.SendServiceFault(ChannelId, requestId, fault.ResponseHeader.ServiceResult);
                 response = fault;
             }
             try
@@ -333,7 +333,7 @@ namespace Opc.Ua.Bindings
                 }
                 else
                 {
-                    Logger.TcpServerLog8(e, ChannelId, requestId, StatusCodes.BadTcpInternalError);
+                    Logger.SendServiceFaultFailed(e, ChannelId, requestId, StatusCodes.BadTcpInternalError);
                     await ForceChannelFaultAsync(new ServiceResult(e, StatusCodes.BadTcpInternalError)).ConfigureAwait(false);
                 }
             }
