@@ -27,7 +27,7 @@ namespace Opc.Ua.Bindings
             Level = LogLevel.Debug,
             Message = "{Channel} TRANSPORT ATTACHED: {RemoteEndpoint}, ChannelId="
             + "{ChannelId}")]
-        public static partial void TcpListenChannelLog0(
+        public static partial void TransportAttached(
             this ILogger logger,
             string channel,
             EndPoint remoteEndpoint,
@@ -38,7 +38,7 @@ namespace Opc.Ua.Bindings
             Level = LogLevel.Information,
             Message = "{Channel} ChannelId={ChannelId}: closing for certificate "
             + "rotation (thumbprint {Thumbprint}).")]
-        public static partial void TcpListenChannelLog1(
+        public static partial void ClosingForCertificateRotation(
             this ILogger logger,
             string channel,
             uint channelId,
@@ -52,7 +52,7 @@ namespace Opc.Ua.Bindings
             EventId = 362,
             Level = LogLevel.Error,
             Message = "ChannelId {Id}: ForceChannelFault due to {Message}.")]
-        public static partial void TcpListenChannelLog2(
+        public static partial void ForceChannelFaultReason(
             this ILogger logger,
             uint id,
             string message);
@@ -65,7 +65,7 @@ namespace Opc.Ua.Bindings
             EventId = 363,
             Level = LogLevel.Error,
             Message = "ChannelId {Id}: ForceChannelFault due to {Message}.")]
-        public static partial void TcpListenChannelLog3(
+        public static partial void ForceChannelFaultException(
             this ILogger logger,
             Exception exception,
             uint id,
@@ -76,7 +76,7 @@ namespace Opc.Ua.Bindings
             Level = LogLevel.Error,
             Message = "{Channel} ForceChannelFault Transport={RemoteEndpoint}, "
             + "ChannelId={ChannelId}, TokenId={TokenId}, Reason={Reason}")]
-        public static partial void TcpListenChannelLog4(
+        public static partial void ForceChannelFault(
             this ILogger logger,
             string channel,
             EndPoint remoteEndpoint,
@@ -89,7 +89,7 @@ namespace Opc.Ua.Bindings
             Level = LogLevel.Information,
             Message = "{Channel} Cleanup Transport={RemoteEndpoint}, ChannelId="
             + "{ChannelId}, TokenId={TokenId}, Reason={Reason}")]
-        public static partial void TcpListenChannelLog5(
+        public static partial void ChannelCleanup(
             this ILogger logger,
             string channel,
             EndPoint remoteEndpoint,
@@ -105,7 +105,7 @@ namespace Opc.Ua.Bindings
             EventId = 366,
             Level = LogLevel.Debug,
             Message = "ChannelId {ChannelId}: SendErrorMessage={Status}")]
-        public static partial void TcpListenChannelLog6(
+        public static partial void SendErrorMessage(
             this ILogger logger,
             uint channelId,
             StatusCode status);
@@ -115,7 +115,7 @@ namespace Opc.Ua.Bindings
             Level = LogLevel.Debug,
             Message = "ChannelId {Id}: Request {RequestId}: SendServiceFault="
             + "{ServiceFault}")]
-        public static partial void TcpListenChannelLog7(
+        public static partial void ServiceFaultSent(
             this ILogger logger,
             uint id,
             uint requestId,
@@ -126,7 +126,7 @@ namespace Opc.Ua.Bindings
             Level = LogLevel.Error,
             Message = "ChannelId {Id}: Request {RequestId}: SendServiceFault="
             + "{ServiceFault}: Unexpected error.")]
-        public static partial void TcpListenChannelLog8(
+        public static partial void ServiceFaultSendFailed(
             this ILogger logger,
             Exception exception,
             uint id,
@@ -138,7 +138,7 @@ namespace Opc.Ua.Bindings
             Level = LogLevel.Information,
             Message = "{Channel} ChannelId={ChannelId}: closing because the peer "
             + "certificate is no longer trusted.")]
-        public static partial void TcpListenChannelLog9(
+        public static partial void ClosingForUntrustedPeer(
             this ILogger logger,
             string channel,
             uint channelId);

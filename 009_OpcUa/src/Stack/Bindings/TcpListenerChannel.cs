@@ -36,7 +36,7 @@ namespace Opc.Ua.Bindings
             ChannelId = channelId;
             RemoteEndpoint = transport.RemoteEndpoint;
             m_listenerLogger = listenerLogger;
-            m_listenerLogger.TcpListenChannelLog0(ContextId, RemoteEndpoint, ChannelId);
+            m_listenerLogger.TransportAttached(ContextId, RemoteEndpoint, ChannelId);
         }
 
         /// <summary>
@@ -108,7 +108,7 @@ namespace Opc.Ua.Bindings
         /// </summary>
         protected async Task SendErrorMessageAsync(ServiceResult error, CancellationToken ct)
         {
-            m_listenerLogger.TcpListenChannelLog6(ChannelId, error.StatusCode);
+            m_listenerLogger.SendErrorMessage(ChannelId, error.StatusCode);
             string? reason = error.LocalizedText.Text;
             await SendRawAsync(TcpMessageCodec.Encode(new ErrorMessage(error.Code, reason ?? error.StatusCode.SymbolicId)), ct).ConfigureAwait(false);
         }
@@ -118,7 +118,7 @@ namespace Opc.Ua.Bindings
         /// </summary>
         protected async Task ForceChannelFaultAsync(ServiceResult reason)
         {
-            m_listenerLogger.TcpListenChannelLog4(ContextId, RemoteEndpoint, ChannelId, CurrentToken?.TokenId ?? 0, reason);
+            m_listenerLogger.ForceChannelFault(ContextId, RemoteEndpoint, ChannelId, CurrentToken?.TokenId ?? 0, reason);
             try
             {
                 using var timeout = new CancellationTokenSource(TimeSpan.FromSeconds(5));
@@ -126,7 +126,7 @@ namespace Opc.Ua.Bindings
             }
             catch (Exception e)
             {
-                m_listenerLogger.TcpListenChannelLog3(e, ChannelId, "sending the error message failed");
+                m_listenerLogger.ForceChannelFaultException(e, ChannelId, "sending the error message failed");
             }
             Close(reason.ToString());
         }
@@ -140,7 +140,7 @@ namespace Opc.Ua.Bindings
             {
                 return;
             }
-            m_listenerLogger.TcpListenChannelLog5(ContextId, RemoteEndpoint, ChannelId, CurrentToken?.TokenId ?? 0, reason);
+            m_listenerLogger.ChannelCleanup(ContextId, RemoteEndpoint, ChannelId, CurrentToken?.TokenId ?? 0, reason);
             OnClosed();
             Transport?.Close();
             Listener.ChannelClosed(ChannelId);
