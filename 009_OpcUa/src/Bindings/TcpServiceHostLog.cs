@@ -15,6 +15,6 @@ namespace Opc.Ua.Bindings
         /// </summary>
         [LoggerMessage(EventId = 420, Level = LogLevel.Error,
             Message = "Failed to create endpoint {Uri} because the transport profile is unsupported.")]
-        public static partial void TcpServiceHostLogMessage0(this ILogger logger, RedactionWrapper<UriBuilder> uri);
+        public static partial void UnsupportedTransportProfile(this ILogger logger, RedactionWrapper<UriBuilder> uri);
     }
 }

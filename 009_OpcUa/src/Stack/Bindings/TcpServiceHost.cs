@@ -48,7 +48,7 @@ namespace Opc.Ua.Bindings
                 if (!Uri.TryCreate(endpoint.EndpointUrl, UriKind.Absolute, out Uri? url) ||
                     !string.Equals(url.Scheme, "opc.tcp", StringComparison.OrdinalIgnoreCase))
                 {
-                    m_logger.TcpServiceHostLogMessage0(new RedactionWrapper<UriBuilder>(new UriBuilder(endpoint.EndpointUrl ?? string.Empty)));
+                    m_logger.UnsupportedTransportProfile(new RedactionWrapper<UriBuilder>(new UriBuilder(endpoint.EndpointUrl ?? string.Empty)));
                     continue;
                 }
                 if (!byUrl.TryGetValue(endpoint.EndpointUrl!, out List<EndpointDescription>? endpoints))
