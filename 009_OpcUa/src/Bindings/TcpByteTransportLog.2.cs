@@ -14,7 +14,7 @@ namespace Opc.Ua.Bindings
             EventId = 350,
             Level = LogLevel.Debug,
             Message = "Failed to connect socket to {IdnHost}:{Port}.")]
-        public static partial void TcpByteTransportLogMessage0(
+        public static partial void SocketConnectFailed(
             this ILogger logger,
             Exception exception,
             string idnHost,
@@ -27,7 +27,7 @@ namespace Opc.Ua.Bindings
             EventId = 351,
             Level = LogLevel.Debug,
             Message = "Unexpected error closing socket.")]
-        public static partial void TcpByteTransportLogMessage1(
+        public static partial void SocketCloseFailed(
             this ILogger logger,
             Exception exception);
     }

@@ -17,7 +17,7 @@ namespace Opc.Ua.Bindings
             EventId = 350,
             Level = LogLevel.Debug,
             Message = "Failed to connect socket to {IdnHost}:{Port}.")]
-        public static partial void TcpByteTransportLogMessage0(
+        public static partial void SocketConnectFailed(
             this ILogger logger,
             Exception exception,
             [NetworkAddress] string idnHost,
@@ -32,7 +32,7 @@ namespace Opc.Ua.Bindings
             EventId = 351,
             Level = LogLevel.Debug,
             Message = "Unexpected error closing socket.")]
-        public static partial void TcpByteTransportLogMessage1(
+        public static partial void SocketCloseFailed(
             this ILogger logger,
             Exception exception);
     }

@@ -47,7 +47,7 @@ namespace Opc.Ua.Bindings
             }
             catch (Exception e) when (e is SocketException or OperationCanceledException)
             {
-                logger.TcpByteTransportLogMessage0(e, url.IdnHost, port);
+                logger.SocketConnectFailed(e, url.IdnHost, port);
                 socket.Dispose();
                 if (e is OperationCanceledException)
                 {
@@ -116,7 +116,7 @@ namespace Opc.Ua.Bindings
             }
             catch (Exception e)
             {
-                m_logger.TcpByteTransportLogMessage1(e);
+                m_logger.SocketCloseFailed(e);
             }
             m_socket.Dispose();
         }
