@@ -54,55 +54,55 @@ namespace Opc.Ua
         /// Logs unexpected errors that occur while disposing a transport listener.
         /// </summary>
         [LoggerMessage(EventId = 310, Level = LogLevel.Error, Message = "Unexpected error disposing transport listener {Name}.")]
-        public static partial void ServerBaseLogMessage0(this ILogger logger, Exception exception, string name);
+        public static partial void TransportListenerDisposeFailed(this ILogger logger, Exception exception, string name);
 
         /// <summary>
         /// Logs an informational message indicating that a reverse connection is being created to a client at the specified URL.
         /// </summary>
         [LoggerMessage(EventId = 311, Level = LogLevel.Information, Message = "Create Reverse Connection to Client at {Url}.", SkipEnabledCheck = false)]
-        public static partial void ServerBaseLogMessage1(this ILogger logger, [NetworkAddress] Uri url);
+        public static partial void CreatingReverseConnection(this ILogger logger, [NetworkAddress] Uri url);
 
         /// <summary>
         /// Logs an unexpected error that occurs while closing a listener.
         /// </summary>
         [LoggerMessage(EventId = 312, Level = LogLevel.Error, Message = "Unexpected error closing a listener {Name}.")]
-        public static partial void ServerBaseLogMessage2(this ILogger logger, Exception exception, string name);
+        public static partial void ListenerCloseFailed(this ILogger logger, Exception exception, string name);
 
         /// <summary>
         /// Logs unexpected errors that occur while releasing a listener.
         /// </summary>
         [LoggerMessage(EventId = 313, Level = LogLevel.Error, Message = "Unexpected error disposing a listener {Name}.")]
-        public static partial void ServerBaseLogMessage3(this ILogger logger, Exception exception, string name);
+        public static partial void ListenerDisposeFailed(this ILogger logger, Exception exception, string name);
 
         /// <summary>
         /// Logs an error message indicating a failure to update the instance certificates.
         /// </summary>
         [LoggerMessage(EventId = 314, Level = LogLevel.Error, Message = "Failed to update Instance Certificates: {ApplicationCertificateCount}")]
-        public static partial void ServerBaseLogMessage4(this ILogger logger, Exception exception, int applicationCertificateCount);
+        public static partial void UpdateInstanceCertificatesFailed(this ILogger logger, Exception exception, int applicationCertificateCount);
 
         /// <summary>
         /// Logs a message indicating that a Stack Listener could not be loaded for the specified scheme.
         /// </summary>
         [LoggerMessage(EventId = 315, Level = LogLevel.Error, Message = "Could not load {Scheme} Stack Listener.")]
-        public static partial void ServerBaseLogMessage5(this ILogger logger, Exception exception, string scheme);
+        public static partial void LoadStackListenerFailed(this ILogger logger, Exception exception, string scheme);
 
         /// <summary>
         /// Logs a warning indicating inability to retrieve host addresses for a specified hostname.
         /// </summary>
         [LoggerMessage(EventId = 316, Level = LogLevel.Warning, Message = "Unable to get host addresses for hostname {Name}.", SkipEnabledCheck = false)]
-        public static partial void ServerBaseLogMessage6(this ILogger logger, Exception exception, [NetworkAddress] string name);
+        public static partial void GetHostAddressesFailed(this ILogger logger, Exception exception, [NetworkAddress] string name);
 
         /// <summary>
         /// Logs an error message indicating an inability to retrieve host addresses for a DNS hostname.
         /// </summary>
         [LoggerMessage(EventId = 317, Level = LogLevel.Error, Message = "Unable to get host addresses for DNS hostname {Name}.")]
-        public static partial void ServerBaseLogMessage7(this ILogger logger, Exception exception, [NetworkAddress] string name);
+        public static partial void GetDnsHostAddressesFailed(this ILogger logger, Exception exception, [NetworkAddress] string name);
 
         /// <summary>
         /// Logs an error message indicating a failure to check aliases for a given hostname.
         /// </summary>
         [LoggerMessage(EventId = 318, Level = LogLevel.Error, Message = "Unable to check aliases for hostname {Name}.")]
-        public static partial void ServerBaseLogMessage8(this ILogger logger, Exception exception, [NetworkAddress] string name);
+        public static partial void CheckAliasesFailed(this ILogger logger, Exception exception, [NetworkAddress] string name);
 
         /// <summary>
         /// Logs a debug message indicating too many operations with the current active thread count.

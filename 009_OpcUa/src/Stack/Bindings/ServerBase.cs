@@ -121,7 +121,7 @@ namespace Opc.Ua
                     }
                     catch (Exception e)
                     {
-                        m_logger.ServerBaseLogMessage2(e, listener.EndpointUrl?.ToString() ?? listener.UriScheme);
+                        m_logger.ListenerCloseFailed(e, listener.EndpointUrl?.ToString() ?? listener.UriScheme);
                     }
                 }
             }
