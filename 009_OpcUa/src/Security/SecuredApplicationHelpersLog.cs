@@ -10,19 +10,19 @@ internal static partial class SecuredApplicationHelpersLog
     /// </summary>
     [LoggerMessage(EventId = 290, Level = LogLevel.Warning,
         Message = "Deprecated Security Policy Basic128Rsa15 requested - Not recommended.")]
-    public static partial void SecuredApplicationHelpersLogMessage0(this ILogger logger);
+    public static partial void DeprecatedBasic128Rsa15(this ILogger logger);
 
     [LoggerMessage(EventId = 291, Level = LogLevel.Warning,
         Message = "Deprecated Security Policy Basic256 requested - Not recommended.")]
-    public static partial void SecuredApplicationHelpersLogMessage1(this ILogger logger);
+    public static partial void DeprecatedBasic256(this ILogger logger);
 
     [LoggerMessage(EventId = 292, Level = LogLevel.Warning,
         Message = "Deprecated Security Policy {PolicyUri} requested - Use ECC_nistP[256/384]_AES.")]
-    public static partial void SecuredApplicationHelpersLogMessage2(this ILogger logger, string policyUri);
+    public static partial void DeprecatedPolicyUseNistEcc(this ILogger logger, string policyUri);
 
     [LoggerMessage(EventId = 293, Level = LogLevel.Warning,
         Message = "Deprecated Security Policy {PolicyUri} requested - Use ECC_brainpoolP[256/384]r1_AES.")]
-    public static partial void SecuredApplicationHelpersLogMessage3(this ILogger logger, string policyUri);
+    public static partial void DeprecatedPolicyUseBrainpoolEcc(this ILogger logger, string policyUri);
 
     /// <summary>
     /// The {Policy} placeholder binds to the policy parameter by name, so renaming only one side
@@ -30,5 +30,5 @@ internal static partial class SecuredApplicationHelpersLog
     /// </summary>
     [LoggerMessage(EventId = 294, Level = LogLevel.Warning,
         Message = "Security level requested for unknown Security Policy {Policy}. Returning security level 0")]
-    public static partial void SecuredApplicationHelpersLogMessage4(this ILogger logger, string policy);
+    public static partial void UnknownSecurityPolicy(this ILogger logger, string policy);
 }
