@@ -29,7 +29,7 @@ namespace Opc.Ua
         /// </summary>
         [LoggerMessage(EventId = 60, Level = LogLevel.Debug,
             Message = "Trust list '{TrustList}' is already registered, skipping.")]
-        public static partial void CertificateManagerLogMessage0(
+        public static partial void TrustListAlreadyRegistered(
             this ILogger logger,
             string trustList);
 
@@ -39,7 +39,7 @@ namespace Opc.Ua
         /// </summary>
         [LoggerMessage(EventId = 61, Level = LogLevel.Warning,
             Message = "Failed to resolve issuer chain for application certificate {Certificate}; sending leaf certificate only.")]
-        public static partial void CertificateManagerLogMessage1(
+        public static partial void IssuerChainNotResolved(
             this ILogger logger,
             Exception exception,
             Security.Certificates.Certificate certificate);

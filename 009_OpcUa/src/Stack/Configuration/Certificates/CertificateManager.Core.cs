@@ -206,7 +206,7 @@ namespace Opc.Ua
             {
                 if (m_trustLists.ContainsKey(identifier))
                 {
-                    m_logger.CertificateManagerLogMessage0(identifier.Name);
+                    m_logger.TrustListAlreadyRegistered(identifier.Name);
                     return;
                 }
                 m_trustLists[identifier] = (trusted, issuers);
@@ -335,7 +335,7 @@ namespace Opc.Ua
             }
             catch (Exception e) when (e is not OperationCanceledException)
             {
-                m_logger.CertificateManagerLogMessage1(e, certificate);
+                m_logger.IssuerChainNotResolved(e, certificate);
                 chain.Dispose();
             }
             return chain;
