@@ -19,7 +19,7 @@ namespace Opc.Ua.Bindings
             EventId = 430,
             Level = LogLevel.Error,
             Message = "RemoteClient IPAddress: {IpAddress} blocked for {Duration} ms due to exceeding {ActionCOunt} actions under {ActionInterval} ms ")]
-        public static partial void TcpTransportLog0(
+        public static partial void ClientBlocked(
             this ILogger logger,
             IPAddress ipAddress,
             int duration,
@@ -34,31 +34,31 @@ namespace Opc.Ua.Bindings
             EventId = 431,
             Level = LogLevel.Debug,
             Message = "Active Client with IP {IpAddress} is now unblocked, blocking duration of {BlockDurationMs} ms has been exceeded")]
-        public static partial void TcpTransportLog1(this ILogger logger, IPAddress ipAddress, int blockDurationMs);
+        public static partial void ClientUnblocked(this ILogger logger, IPAddress ipAddress, int blockDurationMs);
 
         [LoggerMessage(
             EventId = 432,
             Level = LogLevel.Debug,
             Message = "Active Client with IP {IpAddress} is not tracked any longer, hasn't had actions for more than {ExpirationMs} ms")]
-        public static partial void TcpTransportLog2(this ILogger logger, IPAddress ipAddress, int expirationMs);
+        public static partial void ClientUntracked(this ILogger logger, IPAddress ipAddress, int expirationMs);
 
         [LoggerMessage(
             EventId = 433,
             Level = LogLevel.Information,
             Message = "ChannelId {Id}: reconnected")]
-        public static partial void TcpTransportLog3(this ILogger logger, uint id);
+        public static partial void ChannelReconnected(this ILogger logger, uint id);
 
         [LoggerMessage(
             EventId = 434,
             Level = LogLevel.Information,
             Message = "ChannelId {Id}: closed")]
-        public static partial void TcpTransportLog4(this ILogger logger, uint id);
+        public static partial void ClosedChannelRemoved(this ILogger logger, uint id);
 
         [LoggerMessage(
             EventId = 435,
             Level = LogLevel.Information,
             Message = "ChannelId {Id}: closed, but channel was not found")]
-        public static partial void TcpTransportLog5(this ILogger logger, uint id);
+        public static partial void ClosedChannelNotFound(this ILogger logger, uint id);
 
         /// <summary>
         /// An Exception parameter becomes the exception of the log entry rather than a template
@@ -69,25 +69,25 @@ namespace Opc.Ua.Bindings
             EventId = 436,
             Level = LogLevel.Warning,
             Message = "Failed to create IPv4 listening socket on port {Port}")]
-        public static partial void TcpTransportLog6(this ILogger logger, Exception exception, int port);
+        public static partial void CreateIPv4SocketFailed(this ILogger logger, Exception exception, int port);
 
         [LoggerMessage(
             EventId = 437,
             Level = LogLevel.Warning,
             Message = "Failed to create IPv6 listening socket on port {Port}")]
-        public static partial void TcpTransportLog7(this ILogger logger, Exception exception, int port);
+        public static partial void CreateIPv6SocketFailed(this ILogger logger, Exception exception, int port);
 
         [LoggerMessage(
             EventId = 438,
             Level = LogLevel.Warning,
             Message = "Failed to close channel for certificate rotation (thumbprint {Thumbprint}).")]
-        public static partial void TcpTransportLog8(this ILogger logger, Exception exception, string thumbprint);
+        public static partial void CertificateRotationCloseFailed(this ILogger logger, Exception exception, string thumbprint);
 
         [LoggerMessage(
             EventId = 439,
             Level = LogLevel.Information,
             Message = "Closed {Count} SecureChannel(s) for certificate rotation (thumbprint {Thumbprint}).")]
-        public static partial void TcpTransportLog9(this ILogger logger, int count, string thumbprint);
+        public static partial void CertificateRotationChannelsClosed(this ILogger logger, int count, string thumbprint);
 
         /// <summary>
         /// Placeholder names become structured property names. {RemoteEndpoint} here and
@@ -98,19 +98,19 @@ namespace Opc.Ua.Bindings
             EventId = 440,
             Level = LogLevel.Debug,
             Message = "MarkClientAsPotentialProblematic address: {RemoteEndpoint} ")]
-        public static partial void TcpTransportLog10(this ILogger logger, IPAddress remoteEndpoint);
+        public static partial void ClientMarkedProblematic(this ILogger logger, IPAddress remoteEndpoint);
 
         [LoggerMessage(
             EventId = 441,
             Level = LogLevel.Debug,
             Message = "OnAccept: RemoteEndpoint address: {IpAddress} refused access for behaving as potential problematic ")]
-        public static partial void TcpTransportLog11(this ILogger logger, IPAddress ipAddress);
+        public static partial void ProblematicClientRefused(this ILogger logger, IPAddress ipAddress);
 
         [LoggerMessage(
             EventId = 442,
             Level = LogLevel.Error,
             Message = "OnAccept: Listensocket was null.")]
-        public static partial void TcpTransportLog12(this ILogger logger);
+        public static partial void ListenSocketNull(this ILogger logger);
 
         /// <summary>
         /// A null retryAfter is rendered as "(null)" in the message text, while the structured
@@ -120,7 +120,7 @@ namespace Opc.Ua.Bindings
             EventId = 443,
             Level = LogLevel.Warning,
             Message = "OnAccept: connection from {RemoteEndPoint} rejected by the connection rate limiter; server is too busy (retry after {RetryAfter}).")]
-        public static partial void TcpTransportLog13(this ILogger logger, EndPoint remoteEndPoint, TimeSpan? retryAfter);
+        public static partial void ConnectionRateLimited(this ILogger logger, EndPoint remoteEndPoint, TimeSpan? retryAfter);
 
         /// <summary>
         /// Entries 444 and 445 report a single channel by id. Entries 449 and 450 report only a
@@ -130,13 +130,13 @@ namespace Opc.Ua.Bindings
             EventId = 444,
             Level = LogLevel.Information,
             Message = "TCPLISTENER: Channel Id {Id} scheduled for IdleCleanup - Oldest without established session.")]
-        public static partial void TcpTransportLog14(this ILogger logger, uint id);
+        public static partial void ChannelIdleCleanupScheduled(this ILogger logger, uint id);
 
         [LoggerMessage(
             EventId = 445,
             Level = LogLevel.Information,
             Message = "TCPLISTENER: Channel Id {Id} finished IdleCleanup - Oldest without established session.")]
-        public static partial void TcpTransportLog15(this ILogger logger, uint id);
+        public static partial void ChannelIdleCleanupFinished(this ILogger logger, uint id);
 
         /// <summary>
         /// Both counts are logged exactly as passed in. For example, 101 and 100 would read
@@ -146,73 +146,73 @@ namespace Opc.Ua.Bindings
             EventId = 446,
             Level = LogLevel.Error,
             Message = "OnAccept: Maximum number of channels {CurrentCount} reached, serving channels is stopped until number is lower or equal than {MaxChannelCount} ")]
-        public static partial void TcpTransportLog16(this ILogger logger, int currentCount, int maxChannelCount);
+        public static partial void MaxChannelCountReached(this ILogger logger, int currentCount, int maxChannelCount);
 
         [LoggerMessage(
             EventId = 447,
             Level = LogLevel.Error,
             Message = "Unexpected error accepting a new connection.")]
-        public static partial void TcpTransportLog17(this ILogger logger, Exception exception);
+        public static partial void AcceptFailed(this ILogger logger, Exception exception);
 
         [LoggerMessage(
             EventId = 448,
             Level = LogLevel.Error,
             Message = "Unexpected error listening for a new connection.")]
-        public static partial void TcpTransportLog18(this ILogger logger, Exception exception);
+        public static partial void ListenFailed(this ILogger logger, Exception exception);
 
         [LoggerMessage(
             EventId = 449,
             Level = LogLevel.Information,
             Message = "TCPLISTENER: {ChannelCount} channels scheduled for IdleCleanup.")]
-        public static partial void TcpTransportLog19(this ILogger logger, int channelCount);
+        public static partial void IdleCleanupScheduled(this ILogger logger, int channelCount);
 
         [LoggerMessage(
             EventId = 450,
             Level = LogLevel.Information,
             Message = "TCPLISTENER: {ChannelCount} channels finished IdleCleanup.")]
-        public static partial void TcpTransportLog20(this ILogger logger, int channelCount);
+        public static partial void IdleCleanupFinished(this ILogger logger, int channelCount);
 
         [LoggerMessage(
             EventId = 451,
             Level = LogLevel.Debug,
             Message = "TCPLISTENER - Could not send response; secure channel was closed by the client.")]
-        public static partial void TcpTransportLog21(this ILogger logger);
+        public static partial void ResponseNotSentChannelClosed(this ILogger logger);
 
         [LoggerMessage(
             EventId = 452,
             Level = LogLevel.Error,
             Message = "TCPLISTENER - Unexpected error processing request.")]
-        public static partial void TcpTransportLog22(this ILogger logger, Exception exception);
+        public static partial void ListenerRequestFailed(this ILogger logger, Exception exception);
 
         [LoggerMessage(
             EventId = 453,
             Level = LogLevel.Debug,
             Message = "TCPLISTENER - Could not send fault response; secure channel was closed by the client.")]
-        public static partial void TcpTransportLog23(this ILogger logger);
+        public static partial void FaultNotSentChannelClosed(this ILogger logger);
 
         [LoggerMessage(
             EventId = 454,
             Level = LogLevel.Error,
             Message = "TCPLISTENER - Failed to send fault response to client.")]
-        public static partial void TcpTransportLog24(this ILogger logger, Exception exception);
+        public static partial void SendFaultFailed(this ILogger logger, Exception exception);
 
         [LoggerMessage(
             EventId = 455,
             Level = LogLevel.Error,
             Message = "TCPLISTENER - Unexpected error sending OpenSecureChannel Audit event.")]
-        public static partial void TcpTransportLog25(this ILogger logger, Exception exception);
+        public static partial void OpenSecureChannelAuditFailed(this ILogger logger, Exception exception);
 
         [LoggerMessage(
             EventId = 456,
             Level = LogLevel.Error,
             Message = "TCPLISTENER - Unexpected error sending CloseSecureChannel Audit event.")]
-        public static partial void TcpTransportLog26(this ILogger logger, Exception exception);
+        public static partial void CloseSecureChannelAuditFailed(this ILogger logger, Exception exception);
 
         [LoggerMessage(
             EventId = 457,
             Level = LogLevel.Error,
             Message = "TCPLISTENER - Unexpected error sending Certificate Audit event.")]
-        public static partial void TcpTransportLog27(this ILogger logger, Exception exception);
+        public static partial void CertificateAuditFailed(this ILogger logger, Exception exception);
 
         /// <summary>
         /// Here the channel id is passed as a string under the key ChannelId. The entries for
@@ -223,13 +223,13 @@ namespace Opc.Ua.Bindings
             EventId = 458,
             Level = LogLevel.Warning,
             Message = "Failed to re-validate peer certificate for channel {ChannelId}; leaving it open.")]
-        public static partial void TcpTransportLog28(this ILogger logger, Exception exception, string channelId);
+        public static partial void PeerCertificateRevalidationFailed(this ILogger logger, Exception exception, string channelId);
 
         [LoggerMessage(
             EventId = 459,
             Level = LogLevel.Warning,
             Message = "Failed to close channel {ChannelId} for peer-certificate trust change.")]
-        public static partial void TcpTransportLog29(this ILogger logger, Exception exception, string channelId);
+        public static partial void TrustChangeCloseFailed(this ILogger logger, Exception exception, string channelId);
 
         /// <summary>
         /// Count is the number of channels closed in one trust-change pass. Failures on individual
@@ -239,7 +239,7 @@ namespace Opc.Ua.Bindings
             EventId = 460,
             Level = LogLevel.Information,
             Message = "Closed {Count} SecureChannel(s) whose peer certificate is no longer trusted.")]
-        public static partial void TcpTransportLog30(this ILogger logger, int count);
+        public static partial void UntrustedChannelsClosed(this ILogger logger, int count);
 
         [LoggerMessage(
             EventId = 461,

@@ -329,7 +329,7 @@ namespace Opc.Ua.Bindings
             {
                 if (IsClosed)
                 {
-                    Listener.Logger.TcpTransportLog21();
+                    Listener.Logger.ResponseNotSentChannelClosed();
                 }
                 else
                 {

@@ -75,11 +75,11 @@ namespace Opc.Ua.Bindings
                     socket.Dispose();
                     if (bindAddress.AddressFamily == AddressFamily.InterNetworkV6)
                     {
-                        Logger.TcpTransportLog7(e, port);
+                        Logger.CreateIPv6SocketFailed(e, port);
                     }
                     else
                     {
-                        Logger.TcpTransportLog6(e, port);
+                        Logger.CreateIPv4SocketFailed(e, port);
                     }
                 }
             }
@@ -122,11 +122,11 @@ namespace Opc.Ua.Bindings
         {
             if (m_channels.TryRemove(channelId, out _))
             {
-                Logger.TcpTransportLog4(channelId);
+                Logger.ClosedChannelRemoved(channelId);
             }
             else
             {
-                Logger.TcpTransportLog5(channelId);
+                Logger.ClosedChannelNotFound(channelId);
             }
         }
 
@@ -145,7 +145,7 @@ namespace Opc.Ua.Bindings
                 }
                 catch (Exception e)
                 {
-                    Logger.TcpTransportLog18(e);
+                    Logger.ListenFailed(e);
                     continue;
                 }
                 try
@@ -154,7 +154,7 @@ namespace Opc.Ua.Bindings
                     int maxChannelCount = m_settings!.MaxChannelCount;
                     if (maxChannelCount > 0 && m_channels.Count >= maxChannelCount)
                     {
-                        Logger.TcpTransportLog16(m_channels.Count, maxChannelCount);
+                        Logger.MaxChannelCountReached(m_channels.Count, maxChannelCount);
                         _ = RefuseAsync(transport);
                         continue;
                     }
@@ -165,7 +165,7 @@ namespace Opc.Ua.Bindings
                 }
                 catch (Exception e)
                 {
-                    Logger.TcpTransportLog17(e);
+                    Logger.AcceptFailed(e);
                     socket.Dispose();
                 }
             }
