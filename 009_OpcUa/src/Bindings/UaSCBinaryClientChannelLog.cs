@@ -14,7 +14,7 @@ namespace Opc.Ua.Bindings
         /// </summary>
         [LoggerMessage(490, LogLevel.Information,
             "CLIENTCHANNEL SOCKET CONNECTING to {Url} via {Proxy}: ChannelId={ChannelId}")]
-        public static partial void UaSCClientLog0(this ILogger logger,
+        public static partial void SocketConnectingViaProxy(this ILogger logger,
             [NetworkAddress] Uri url, [NetworkAddress] string proxy, uint channelId);
 
         /// <summary>
@@ -23,12 +23,12 @@ namespace Opc.Ua.Bindings
         /// </summary>
         [LoggerMessage(491, LogLevel.Information,
             "CLIENTCHANNEL SOCKET CONNECTING to {Url}: ChannelId={ChannelId}")]
-        public static partial void UaSCClientLog1(this ILogger logger,
+        public static partial void SocketConnecting(this ILogger logger,
             [NetworkAddress] Uri url, uint channelId);
 
         [LoggerMessage(492, LogLevel.Information,
             "CLIENTCHANNEL CONNECTED via {Url}: {RemoteEndpoint}, ChannelId={ChannelId}")]
-        public static partial void UaSCClientLog2(this ILogger logger, [NetworkAddress] Uri url,
+        public static partial void ChannelConnected(this ILogger logger, [NetworkAddress] Uri url,
             [NetworkAddress] System.Net.EndPoint remoteEndpoint, uint channelId);
 
         /// <summary>
@@ -37,28 +37,28 @@ namespace Opc.Ua.Bindings
         /// </summary>
         [LoggerMessage(493, LogLevel.Error,
             "CLIENTCHANNEL CONNECT FAILED via {Url}: {RemoteEndpoint}, ChannelId={ChannelId}")]
-        public static partial void UaSCClientLog3(this ILogger logger, Exception exception,
+        public static partial void ChannelConnectFailed(this ILogger logger, Exception exception,
             [NetworkAddress] Uri url, [NetworkAddress] System.Net.EndPoint remoteEndpoint, uint channelId);
 
         [LoggerMessage(494, LogLevel.Error,
             "ChannelId {ChannelId}: Could not gracefully close the channel.")]
-        public static partial void UaSCClientLog4(this ILogger logger, Exception exception, uint channelId);
+        public static partial void GracefulCloseFailed(this ILogger logger, Exception exception, uint channelId);
 
         [LoggerMessage(495, LogLevel.Debug,
             "ChannelId {ChannelId}: BeginSendRequest()")]
-        public static partial void UaSCClientLog5(this ILogger logger, uint channelId);
+        public static partial void BeginSendRequest(this ILogger logger, uint channelId);
 
         [LoggerMessage(496, LogLevel.Debug,
             "ChannelId {ChannelId}: SendHelloMessage()")]
-        public static partial void UaSCClientLog6(this ILogger logger, uint channelId);
+        public static partial void SendHelloMessage(this ILogger logger, uint channelId);
 
         [LoggerMessage(497, LogLevel.Debug,
             "ChannelId {ChannelId}: ProcessAcknowledgeMessage()")]
-        public static partial void UaSCClientLog7(this ILogger logger, uint channelId);
+        public static partial void ProcessAcknowledgeMessageCall(this ILogger logger, uint channelId);
 
         [LoggerMessage(498, LogLevel.Debug,
             "ChannelId {ChannelId}: ProcessOpenSecureChannelResponse()")]
-        public static partial void UaSCClientLog8(this ILogger logger, uint channelId);
+        public static partial void ProcessOpenSecureChannelResponseCall(this ILogger logger, uint channelId);
 
         /// <summary>
         /// This message is only Debug. The Error for the same response comes from the next message,
@@ -66,15 +66,15 @@ namespace Opc.Ua.Bindings
         /// </summary>
         [LoggerMessage(499, LogLevel.Debug,
             "ChannelId {ChannelId}: Could not verify security on OpenSecureChannel response")]
-        public static partial void UaSCClientLog9(this ILogger logger, Exception exception, uint channelId);
+        public static partial void OpenSecureChannelResponseNotVerified(this ILogger logger, Exception exception, uint channelId);
 
         [LoggerMessage(500, LogLevel.Error,
             "ChannelId {ChannelId}: Could not process OpenSecureChannelResponse")]
-        public static partial void UaSCClientLog10(this ILogger logger, Exception exception, uint channelId);
+        public static partial void OpenSecureChannelResponseFailed(this ILogger logger, Exception exception, uint channelId);
 
         [LoggerMessage(501, LogLevel.Debug,
             "ChannelId {ChannelId}: ProcessResponseMessage")]
-        public static partial void UaSCClientLog11(this ILogger logger, uint channelId);
+        public static partial void ProcessResponseMessage(this ILogger logger, uint channelId);
 
         /// <summary>
         /// The text matches 497 apart from the parentheses. The separate id is the only reliable
@@ -82,11 +82,11 @@ namespace Opc.Ua.Bindings
         /// </summary>
         [LoggerMessage(502, LogLevel.Debug,
             "ChannelId {ChannelId}: ProcessAcknowledgeMessage")]
-        public static partial void UaSCClientLog12(this ILogger logger, uint channelId);
+        public static partial void ProcessAcknowledgeMessage(this ILogger logger, uint channelId);
 
         [LoggerMessage(503, LogLevel.Debug,
             "ChannelId {ChannelId}: ProcessErrorMessage")]
-        public static partial void UaSCClientLog13(this ILogger logger, uint channelId);
+        public static partial void ProcessErrorMessage(this ILogger logger, uint channelId);
 
         /// <summary>
         /// The text matches 498 apart from the parentheses. As with 502, the id tells the two
@@ -94,15 +94,15 @@ namespace Opc.Ua.Bindings
         /// </summary>
         [LoggerMessage(504, LogLevel.Debug,
             "ChannelId {ChannelId}: ProcessOpenSecureChannelResponse")]
-        public static partial void UaSCClientLog14(this ILogger logger, uint channelId);
+        public static partial void ProcessOpenSecureChannelResponse(this ILogger logger, uint channelId);
 
         [LoggerMessage(505, LogLevel.Debug,
             "ChannelId {ChannelId}: ProcessResponseMessage (close)")]
-        public static partial void UaSCClientLog15(this ILogger logger, uint channelId);
+        public static partial void ProcessCloseResponseMessage(this ILogger logger, uint channelId);
 
         [LoggerMessage(506, LogLevel.Warning,
             "ChannelId {ChannelId}: Could not gracefully close the channel. Reason={ServiceResult}")]
-        public static partial void UaSCClientLog16(this ILogger logger, uint channelId,
+        public static partial void GracefulCloseFailedWithReason(this ILogger logger, uint channelId,
             ServiceResult serviceResult);
 
         /// <summary>
@@ -110,59 +110,59 @@ namespace Opc.Ua.Bindings
         /// </summary>
         [LoggerMessage(507, LogLevel.Information,
             "ChannelId {ChannelId}: Scheduled Handshake Starting: TokenId={TokenId}")]
-        public static partial void UaSCClientLog17(this ILogger logger, uint channelId, uint? tokenId);
+        public static partial void ScheduledHandshakeStarting(this ILogger logger, uint channelId, uint? tokenId);
 
         /// <summary>
         /// TokenId may be null for the same reason as in the scheduled handshake message.
         /// </summary>
         [LoggerMessage(508, LogLevel.Information,
             "ChannelId {ChannelId}: Attempting Renew Token Now: TokenId={TokenId}")]
-        public static partial void UaSCClientLog18(this ILogger logger, uint channelId, uint? tokenId);
+        public static partial void RenewingToken(this ILogger logger, uint channelId, uint? tokenId);
 
         [LoggerMessage(509, LogLevel.Information,
             "ChannelId {ChannelId}: Attempting Reconnect Now.")]
-        public static partial void UaSCClientLog19(this ILogger logger, uint channelId);
+        public static partial void ReconnectingNow(this ILogger logger, uint channelId);
 
         [LoggerMessage(510, LogLevel.Information,
             "ChannelId {ChannelId}: CLIENTCHANNEL TRANSPORT CLOSED ON SCHEDULED HANDSHAKE: {RemoteEndpoint}")]
-        public static partial void UaSCClientLog20(this ILogger logger, uint channelId,
+        public static partial void TransportClosedOnScheduledHandshake(this ILogger logger, uint channelId,
             [NetworkAddress] System.Net.EndPoint remoteEndpoint);
 
         [LoggerMessage(511, LogLevel.Information,
             "CLIENTCHANNEL TRANSPORT RECONNECTED: {RemoteEndpoint}, ChannelId={ChannelId}")]
-        public static partial void UaSCClientLog21(this ILogger logger,
+        public static partial void ClientTransportReconnected(this ILogger logger,
             [NetworkAddress] System.Net.EndPoint remoteEndpoint, uint channelId);
 
         [LoggerMessage(512, LogLevel.Error,
             "CLIENTCHANNEL TRANSPORT RECONNECT FAILED: {RemoteEndpoint}, ChannelId={ChannelId}")]
-        public static partial void UaSCClientLog22(this ILogger logger, Exception exception,
+        public static partial void ClientTransportReconnectFailed(this ILogger logger, Exception exception,
             [NetworkAddress] System.Net.EndPoint remoteEndpoint, uint channelId);
 
         [LoggerMessage(513, LogLevel.Error,
             "ChannelId {ChannelId}: Reconnect Failed.")]
-        public static partial void UaSCClientLog23(this ILogger logger, Exception exception, uint channelId);
+        public static partial void ChannelReconnectFailed(this ILogger logger, Exception exception, uint channelId);
 
         [LoggerMessage(514, LogLevel.Debug,
             "ChannelId {ChannelId}: OnHandshakeComplete")]
-        public static partial void UaSCClientLog24(this ILogger logger, uint channelId);
+        public static partial void HandshakeComplete(this ILogger logger, uint channelId);
 
         [LoggerMessage(515, LogLevel.Error,
             "ChannelId {ChannelId}: Handshake Failed")]
-        public static partial void UaSCClientLog25(this ILogger logger, Exception exception,
+        public static partial void HandshakeFailed(this ILogger logger, Exception exception,
             uint channelId);
 
         [LoggerMessage(516, LogLevel.Error,
             "ChannelId {ChannelId}: Cannot Recover Channel")]
-        public static partial void UaSCClientLog26(this ILogger logger, uint channelId);
+        public static partial void CannotRecoverChannel(this ILogger logger, uint channelId);
 
         [LoggerMessage(517, LogLevel.Information,
             "ChannelId {ChannelId}: CLIENTCHANNEL TRANSPORT CLOSED SHUTDOWN: {RemoteEndpoint}")]
-        public static partial void UaSCClientLog27(this ILogger logger, uint channelId,
+        public static partial void TransportClosedOnShutdown(this ILogger logger, uint channelId,
             [NetworkAddress] System.Net.EndPoint remoteEndpoint);
 
         [LoggerMessage(518, LogLevel.Warning,
             "ChannelId {ChannelId}: Force reconnect reason={ServiceResult}")]
-        public static partial void UaSCClientLog28(this ILogger logger, uint channelId,
+        public static partial void ForceReconnect(this ILogger logger, uint channelId,
             ServiceResult serviceResult);
 
         /// <summary>
@@ -172,7 +172,7 @@ namespace Opc.Ua.Bindings
         /// </summary>
         [LoggerMessage(519, LogLevel.Information,
             "ChannelId {ChannelId}: Attempting Reconnect in {Delay} ms. Reason: {ServiceResult}")]
-        public static partial void UaSCClientLog29(this ILogger logger, uint channelId,
+        public static partial void ReconnectScheduled(this ILogger logger, uint channelId,
             int delay, [SensitiveText] string serviceResult);
 
         /// <summary>
@@ -182,33 +182,33 @@ namespace Opc.Ua.Bindings
         /// </summary>
         [LoggerMessage(520, LogLevel.Information,
             "ChannelId {ChannelId}: Token Expiry {Expiration:HH:mm:ss.fff}, renewal scheduled at {Renewal:HH:mm:ss.fff} in {Duration} ms.")]
-        public static partial void UaSCClientLog30(this ILogger logger, uint channelId,
+        public static partial void TokenRenewalScheduled(this ILogger logger, uint channelId,
             System.DateTime expiration, System.DateTime renewal, int duration);
 
         [LoggerMessage(521, LogLevel.Debug,
             "Could not remove requestId {RequestId} from list of pending operations.")]
-        public static partial void UaSCClientLog31(this ILogger logger, uint requestId);
+        public static partial void PendingRequestNotRemoved(this ILogger logger, uint requestId);
 
         [LoggerMessage(522, LogLevel.Debug,
             "ChannelId {ChannelId}: Close")]
-        public static partial void UaSCClientLog32(this ILogger logger, uint channelId);
+        public static partial void ChannelClosing(this ILogger logger, uint channelId);
 
         [LoggerMessage(523, LogLevel.Debug,
             "ChannelId {ChannelId}: ProcessErrorMessage({ServiceResult})")]
-        public static partial void UaSCClientLog33(this ILogger logger, uint channelId,
+        public static partial void ProcessErrorMessageResult(this ILogger logger, uint channelId,
             ServiceResult serviceResult);
 
         [LoggerMessage(524, LogLevel.Debug,
             "ChannelId {ChannelId}: SendCloseSecureChannelRequest()")]
-        public static partial void UaSCClientLog34(this ILogger logger, uint channelId);
+        public static partial void SendCloseSecureChannelRequest(this ILogger logger, uint channelId);
 
         [LoggerMessage(525, LogLevel.Debug,
             "ChannelId {ChannelId}: ProcessResponseMessage()")]
-        public static partial void UaSCClientLog35(this ILogger logger, uint channelId);
+        public static partial void ProcessResponseMessageCall(this ILogger logger, uint channelId);
 
         [LoggerMessage(526, LogLevel.Error,
             "Unexpected error processing response.")]
-        public static partial void UaSCClientLog36(this ILogger logger, Exception exception);
+        public static partial void ProcessResponseFailed(this ILogger logger, Exception exception);
 
         /// <summary>
         /// The sequence number is a plain uint and is not redacted.

@@ -74,7 +74,7 @@ namespace Opc.Ua.Bindings
         /// <inheritdoc/>
         public async ValueTask<IServiceResponse> SendRequestAsync(IServiceRequest request, CancellationToken ct = default)
         {
-            Logger.UaSCClientLog5(ChannelId);
+            Logger.BeginSendRequest(ChannelId);
             if (m_fault != null || CurrentToken == null)
             {
                 throw new ServiceResultException(m_fault ?? new ServiceResult(StatusCodes.BadSecureChannelClosed));
@@ -97,16 +97,16 @@ namespace Opc.Ua.Bindings
             {
                 throw new ServiceResultException(StatusCodes.BadNotSupported, "The channel cannot take over a waiting connection.");
             }
-            Logger.UaSCClientLog19(ChannelId);
+            Logger.ReconnectingNow(ChannelId);
             Shutdown(new ServiceResult(StatusCodes.BadSecureChannelClosed));
             try
             {
                 await ConnectAsync(ct).ConfigureAwait(false);
-                Logger.UaSCClientLog21(m_remoteEndpoint!, ChannelId);
+                Logger.ClientTransportReconnected(m_remoteEndpoint!, ChannelId);
             }
             catch (Exception e)
             {
-                Logger.UaSCClientLog22(e, m_remoteEndpoint ?? new DnsEndPoint(m_url!.IdnHost, m_url.Port), ChannelId);
+                Logger.ClientTransportReconnectFailed(e, m_remoteEndpoint ?? new DnsEndPoint(m_url!.IdnHost, m_url.Port), ChannelId);
                 throw;
             }
         }
@@ -114,24 +114,24 @@ namespace Opc.Ua.Bindings
         /// <inheritdoc/>
         public async ValueTask CloseAsync(CancellationToken ct = default)
         {
-            Logger.UaSCClientLog32(ChannelId);
+            Logger.ChannelClosing(ChannelId);
             if (CurrentToken != null && m_fault == null && Transport != null)
             {
                 try
                 {
-                    Logger.UaSCClientLog34(ChannelId);
+                    Logger.SendCloseSecureChannelRequest(ChannelId);
                     var request = new CloseSecureChannelRequest { RequestHeader = CreateRequestHeader() };
                     await SendMessageAsync(TcpMessageType.Close, Interlocked.Increment(ref m_lastRequestId), request, ct).ConfigureAwait(false);
                 }
                 catch (Exception e)
                 {
-                    Logger.UaSCClientLog4(e, ChannelId);
+                    Logger.GracefulCloseFailed(e, ChannelId);
                 }
             }
             Shutdown(new ServiceResult(StatusCodes.BadSecureChannelClosed));
             if (m_remoteEndpoint != null)
             {
-                Logger.UaSCClientLog27(ChannelId, m_remoteEndpoint);
+                Logger.TransportClosedOnShutdown(ChannelId, m_remoteEndpoint);
             }
         }
 
@@ -175,10 +175,10 @@ namespace Opc.Ua.Bindings
 
             using var timeout = CancellationTokenSource.CreateLinkedTokenSource(ct);
             timeout.CancelAfter(OperationTimeout > 0 ? OperationTimeout : Timeout.Infinite);
-            Logger.UaSCClientLog1(m_url!, ChannelId);
+            Logger.SocketConnecting(m_url!, ChannelId);
             Transport = await TcpByteTransport.ConnectAsync(m_url!, Logger, timeout.Token).ConfigureAwait(false);
             m_remoteEndpoint = Transport.RemoteEndpoint;
-            Logger.UaSCClientLog2(m_url!, m_remoteEndpoint, ChannelId);
+            Logger.ChannelConnected(m_url!, m_remoteEndpoint, ChannelId);
             try
             {
                 ChannelId = 0;
@@ -187,7 +187,7 @@ namespace Opc.Ua.Bindings
                 ResetSequenceNumbers();
                 ReceiveBufferSize = SendBufferSize = Math.Max(Quotas.MaxBufferSize, TcpMessageLimits.MinBufferSize);
 
-                Logger.UaSCClientLog6(ChannelId);
+                Logger.SendHelloMessage(ChannelId);
                 var hello = new HelloMessage(TcpMessageLimits.ProtocolVersion, (uint)ReceiveBufferSize, (uint)SendBufferSize, (uint)Math.Max(MaxMessageSize, 0), 0, m_url!.ToString());
                 await SendRawAsync(TcpMessageCodec.Encode(hello), timeout.Token).ConfigureAwait(false);
                 ProcessAcknowledgeMessage(await Transport.ReceiveAsync(ReceiveBufferSize, timeout.Token).ConfigureAwait(false), hello);
@@ -216,7 +216,7 @@ namespace Opc.Ua.Bindings
             }
             catch (Exception e)
             {
-                Logger.UaSCClientLog3(e, m_url!, m_remoteEndpoint, ChannelId);
+                Logger.ChannelConnectFailed(e, m_url!, m_remoteEndpoint, ChannelId);
                 Transport.Close();
                 Transport = null;
                 throw;
@@ -231,7 +231,7 @@ namespace Opc.Ua.Bindings
         /// </summary>
         private void ProcessAcknowledgeMessage(byte[] message, HelloMessage hello)
         {
-            Logger.UaSCClientLog7(ChannelId);
+            Logger.ProcessAcknowledgeMessageCall(ChannelId);
             uint type = BinaryPrimitives.ReadUInt32LittleEndian(message) & TcpMessageType.MessageTypeMask;
             if (type == TcpMessageType.Error)
             {
@@ -255,10 +255,10 @@ namespace Opc.Ua.Bindings
 
         private ServiceResultException ProcessErrorMessage(byte[] message)
         {
-            Logger.UaSCClientLog13(ChannelId);
+            Logger.ProcessErrorMessage(ChannelId);
             ErrorMessage error = TcpMessageCodec.DecodeError(message);
             var result = new ServiceResult(error.StatusCode, error.Reason);
-            Logger.UaSCClientLog33(ChannelId, result);
+            Logger.ProcessErrorMessageResult(ChannelId, result);
             return new ServiceResultException(result);
         }
 
@@ -293,7 +293,7 @@ namespace Opc.Ua.Bindings
         /// </summary>
         private (uint RequestId, byte[]? Message) ReadOpenChunk(byte[] chunk)
         {
-            Logger.UaSCClientLog14(ChannelId);
+            Logger.ProcessOpenSecureChannelResponse(ChannelId);
             (string? policyUri, byte[]? senderCertificate, byte[]? receiverThumbprint, int headerLength) = ReadAsymmetricHeader(chunk);
             if (policyUri != Policy.Uri)
             {
@@ -315,14 +315,14 @@ namespace Opc.Ua.Bindings
             }
             catch (ServiceResultException e)
             {
-                Logger.UaSCClientLog9(e, ChannelId);
+                Logger.OpenSecureChannelResponseNotVerified(e, ChannelId);
                 throw;
             }
         }
 
         private OpenSecureChannelResponse DecodeOpenResponse(byte[] message)
         {
-            Logger.UaSCClientLog8(ChannelId);
+            Logger.ProcessOpenSecureChannelResponseCall(ChannelId);
             IEncodeable response = DecodeMessage(message, null);
             if (response is ServiceFault fault)
             {
@@ -348,10 +348,10 @@ namespace Opc.Ua.Bindings
             var token = new ChannelToken(securityToken.TokenId, DateTime.UtcNow, (int)Math.Min(securityToken.RevisedLifetime, int.MaxValue));
             token.DeriveKeys(Policy, clientNonce, serverNonce);
             ActivateToken(token);
-            Logger.UaSCClientLog24(ChannelId);
+            Logger.HandshakeComplete(ChannelId);
 
             int delay = (int)(token.Lifetime * 0.75);
-            Logger.UaSCClientLog30(ChannelId, token.CreatedAt.AddMilliseconds(token.Lifetime), token.CreatedAt.AddMilliseconds(delay), delay);
+            Logger.TokenRenewalScheduled(ChannelId, token.CreatedAt.AddMilliseconds(token.Lifetime), token.CreatedAt.AddMilliseconds(delay), delay);
             m_renewTimer?.Dispose();
             m_renewTimer = new Timer(_ => _ = RenewTokenAsync(), null, delay, Timeout.Infinite);
         }
@@ -361,7 +361,7 @@ namespace Opc.Ua.Bindings
         /// </summary>
         private async Task RenewTokenAsync()
         {
-            Logger.UaSCClientLog18(ChannelId, CurrentToken?.TokenId);
+            Logger.RenewingToken(ChannelId, CurrentToken?.TokenId);
             try
             {
                 (OpenSecureChannelRequest request, byte[] clientNonce) = CreateOpenRequest(SecurityTokenRequestType.Renew);
@@ -371,7 +371,7 @@ namespace Opc.Ua.Bindings
             }
             catch (Exception e)
             {
-                Logger.UaSCClientLog25(e, ChannelId);
+                Logger.HandshakeFailed(e, ChannelId);
             }
         }
 
@@ -434,7 +434,7 @@ namespace Opc.Ua.Bindings
             {
                 if (!ct.IsCancellationRequested)
                 {
-                    Logger.UaSCClientLog36(e);
+                    Logger.ProcessResponseFailed(e);
                     Shutdown(e is ServiceResultException sre ? sre.Result : new ServiceResult(e, StatusCodes.BadConnectionClosed));
                 }
             }
@@ -442,7 +442,7 @@ namespace Opc.Ua.Bindings
 
         private void ProcessResponseChunk(byte[] chunk, uint chunkType)
         {
-            Logger.UaSCClientLog35(ChannelId);
+            Logger.ProcessResponseMessageCall(ChannelId);
             (uint requestId, byte[] body, _) = ReadSymmetricChunk(chunk);
             if (chunkType == TcpMessageType.Abort)
             {
@@ -474,7 +474,7 @@ namespace Opc.Ua.Bindings
         {
             if (!m_requests.TryRemove(requestId, out TaskCompletionSource<IEncodeable>? pending))
             {
-                Logger.UaSCClientLog31(requestId);
+                Logger.PendingRequestNotRemoved(requestId);
                 return;
             }
             try
