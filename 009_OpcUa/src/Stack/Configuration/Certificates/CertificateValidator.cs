@@ -339,11 +339,11 @@ namespace Opc.Ua
                 {
                     if (remaining.All(e => Security.Certificates.CertificateValidation.IsSuppressible(e.StatusCode)))
                     {
-                        m_logger.CertificateValidationLog11(leaf, string.Join(", ", remaining.Select(e => e.StatusCode.ToString())));
+                        m_logger.CertificateRejectedSuppressible(leaf, string.Join(", ", remaining.Select(e => e.StatusCode.ToString())));
                     }
                     else
                     {
-                        m_logger.CertificateValidationLog5(leaf, remaining[0]);
+                        m_logger.CertificateRejected(leaf, remaining[0]);
                     }
                     if (options.RecordRejectedCertificates)
                     {
@@ -372,7 +372,7 @@ namespace Opc.Ua
             }
             if (error.StatusCode.CodeBits == StatusCodes.BadCertificateUntrusted && options.AutoAcceptUntrustedCertificates)
             {
-                m_logger.CertificateValidationLog10(leaf);
+                m_logger.CertificateAutoAccepted(leaf);
                 return true;
             }
             if (options.AcceptError != null)
@@ -381,13 +381,13 @@ namespace Opc.Ua
                 {
                     if (options.AcceptError(leaf, error))
                     {
-                        m_logger.CertificateValidationLog13(error.StatusCode.ToString(), error.LocalizedText.Text ?? string.Empty);
+                        m_logger.ErrorSuppressedByAcceptError(error.StatusCode.ToString(), error.LocalizedText.Text ?? string.Empty);
                         return true;
                     }
                 }
                 catch (Exception e)
                 {
-                    m_logger.CertificateValidationLog1(e);
+                    m_logger.AcceptErrorCallbackFailed(e);
                     return false;
                 }
             }
@@ -401,12 +401,12 @@ namespace Opc.Ua
                 }
                 catch (Exception e)
                 {
-                    m_logger.CertificateValidationLog4(e);
+                    m_logger.ValidationHandlerFailed(e);
                     return false;
                 }
                 if (args.Accept)
                 {
-                    m_logger.CertificateValidationLog14(error.StatusCode.ToString(), error.LocalizedText.Text ?? string.Empty);
+                    m_logger.ErrorSuppressedByValidationHandler(error.StatusCode.ToString(), error.LocalizedText.Text ?? string.Empty);
                     return true;
                 }
             }
@@ -470,7 +470,7 @@ namespace Opc.Ua
                 }
                 catch (Exception e) when (e is not OperationCanceledException)
                 {
-                    m_logger.CertificateValidationLog12(identifier);
+                    m_logger.IssuerStoreOpenFailed(identifier);
                 }
                 finally
                 {
@@ -506,7 +506,7 @@ namespace Opc.Ua
             }
             catch (Exception e) when (e is not OperationCanceledException)
             {
-                m_logger.CertificateValidationLog17(e.Message);
+                m_logger.ResultDetailError(e.Message);
             }
         }
     }
