@@ -9,7 +9,7 @@ namespace Opc.Ua
         /// </summary>
         [LoggerMessage(EventId = 190, Level = LogLevel.Debug,
             Message = @"Certificate {Thumbprint} added to store.")]
-        public static partial void DirectoryStoreLog0(
+        public static partial void CertificateAdded(
             this ILogger logger,
             string thumbprint);
         /// <summary>
@@ -17,7 +17,7 @@ namespace Opc.Ua
         /// </summary>
         [LoggerMessage(EventId = 191, Level = LogLevel.Error,
             Message = @"Failed to add certificate with thumbprint {Thumbprint} to store {StorePath}.")]
-        public static partial void DirectoryStoreLog1(
+        public static partial void AddCertificateFailed(
             this ILogger logger,
             System.Exception exception,
             string thumbprint,
@@ -27,7 +27,7 @@ namespace Opc.Ua
         /// </summary>
         [LoggerMessage(EventId = 192, Level = LogLevel.Debug,
             Message = @"Failed to delete {FileName} - force reload.")]
-        public static partial void DirectoryStoreLog2(
+        public static partial void DeleteFileFailed(
             this ILogger logger,
             System.Exception exception,
             string fileName);
@@ -36,7 +36,7 @@ namespace Opc.Ua
         /// </summary>
         [LoggerMessage(EventId = 193, Level = LogLevel.Warning,
             Message = @"Failed to delete cert [{Thumbprint}], retry.")]
-        public static partial void DirectoryStoreLog3(
+        public static partial void DeleteCertificateRetry(
             this ILogger logger,
             string thumbprint);
         /// <summary>
@@ -44,7 +44,7 @@ namespace Opc.Ua
         /// </summary>
         [LoggerMessage(EventId = 194, Level = LogLevel.Debug,
             Message = @"Certificate {Thumbprint} removed from store.")]
-        public static partial void DirectoryStoreLog4(
+        public static partial void CertificateRemoved(
             this ILogger logger,
             string thumbprint);
         /// <summary>
@@ -52,7 +52,7 @@ namespace Opc.Ua
         /// </summary>
         [LoggerMessage(EventId = 195, Level = LogLevel.Information,
             Message = @"Imported the PFX private key for {Certificate}.")]
-        public static partial void DirectoryStoreLog5(
+        public static partial void PfxKeyImported(
             this ILogger logger,
             Security.Certificates.Certificate certificate);
         /// <summary>
@@ -60,7 +60,7 @@ namespace Opc.Ua
         /// </summary>
         [LoggerMessage(EventId = 196, Level = LogLevel.Debug,
             Message = @"PFX Private key could not be verified for {Certificate}.")]
-        public static partial void DirectoryStoreLog6(
+        public static partial void PfxKeyNotVerified(
             this ILogger logger,
             Security.Certificates.Certificate certificate);
         /// <summary>
@@ -68,7 +68,7 @@ namespace Opc.Ua
         /// </summary>
         [LoggerMessage(EventId = 197, Level = LogLevel.Debug,
             Message = @"Failed to import the PFX private for {Certificate}.")]
-        public static partial void DirectoryStoreLog7(
+        public static partial void PfxKeyImportFailed(
             this ILogger logger,
             System.Exception exception,
             Security.Certificates.Certificate certificate);
@@ -77,7 +77,7 @@ namespace Opc.Ua
         /// </summary>
         [LoggerMessage(EventId = 198, Level = LogLevel.Information,
             Message = @"Imported the PEM private key for {Certificate}.")]
-        public static partial void DirectoryStoreLog8(
+        public static partial void PemRsaKeyImported(
             this ILogger logger,
             Security.Certificates.Certificate certificate);
         /// <summary>
@@ -85,7 +85,7 @@ namespace Opc.Ua
         /// </summary>
         [LoggerMessage(EventId = 199, Level = LogLevel.Debug,
             Message = @"PEM Private key could not be verified for {Certificate}.")]
-        public static partial void DirectoryStoreLog9(
+        public static partial void PemRsaKeyNotVerified(
             this ILogger logger,
             Security.Certificates.Certificate certificate);
         /// <summary>
@@ -93,7 +93,7 @@ namespace Opc.Ua
         /// </summary>
         [LoggerMessage(EventId = 200, Level = LogLevel.Debug,
             Message = @"Failed to import the PEM private for {Certificate}.")]
-        public static partial void DirectoryStoreLog10(
+        public static partial void PemRsaKeyImportFailed(
             this ILogger logger,
             System.Exception exception,
             Security.Certificates.Certificate certificate);
@@ -102,7 +102,7 @@ namespace Opc.Ua
         /// </summary>
         [LoggerMessage(EventId = 201, Level = LogLevel.Information,
             Message = @"Imported the PEM private key for {Certificate}.")]
-        public static partial void DirectoryStoreLog11(
+        public static partial void PemEcdsaKeyImported(
             this ILogger logger,
             Security.Certificates.Certificate certificate);
         /// <summary>
@@ -110,7 +110,7 @@ namespace Opc.Ua
         /// </summary>
         [LoggerMessage(EventId = 202, Level = LogLevel.Debug,
             Message = @"PEM Private key could not be verified for {Certificate}.")]
-        public static partial void DirectoryStoreLog12(
+        public static partial void PemEcdsaKeyNotVerified(
             this ILogger logger,
             Security.Certificates.Certificate certificate);
         /// <summary>
@@ -118,7 +118,7 @@ namespace Opc.Ua
         /// </summary>
         [LoggerMessage(EventId = 203, Level = LogLevel.Debug,
             Message = @"Failed to import the PEM private for {Certificate}.")]
-        public static partial void DirectoryStoreLog13(
+        public static partial void PemEcdsaKeyImportFailed(
             this ILogger logger,
             System.Exception exception,
             Security.Certificates.Certificate certificate);
@@ -127,7 +127,7 @@ namespace Opc.Ua
         /// </summary>
         [LoggerMessage(EventId = 204, Level = LogLevel.Error,
             Message = @"A private key for the certificate {Certificate} does not exist.")]
-        public static partial void DirectoryStoreLog14(
+        public static partial void PrivateKeyFileMissing(
             this ILogger logger,
             Security.Certificates.Certificate certificate);
         /// <summary>
@@ -135,7 +135,7 @@ namespace Opc.Ua
         /// </summary>
         [LoggerMessage(EventId = 205, Level = LogLevel.Error,
             Message = @"Could not load private key for certificate with thumbprint [{Thumbprint}]")]
-        public static partial void DirectoryStoreLog15(
+        public static partial void LoadPrivateKeyFailed(
             this ILogger logger,
             System.Exception exception,
             string thumbprint);
@@ -144,7 +144,7 @@ namespace Opc.Ua
         /// </summary>
         [LoggerMessage(EventId = 206, Level = LogLevel.Error,
             Message = @"The private key for the certificate with thumbprint [{Thumbprint}] failed to import.")]
-        public static partial void DirectoryStoreLog16(
+        public static partial void PrivateKeyImportFailed(
             this ILogger logger,
             System.Exception exception,
             string thumbprint);
@@ -153,7 +153,7 @@ namespace Opc.Ua
         /// </summary>
         [LoggerMessage(EventId = 207, Level = LogLevel.Error,
             Message = @"The private key for the certificate with thumbprint [{Thumbprint}] failed to import.")]
-        public static partial void DirectoryStoreLog17(
+        public static partial void PrivateKeyNotImported(
             this ILogger logger,
             string thumbprint);
         /// <summary>
@@ -161,7 +161,7 @@ namespace Opc.Ua
         /// </summary>
         [LoggerMessage(EventId = 208, Level = LogLevel.Debug,
             Message = @"A Private key for the certificate with thumbprint [{Thumbprint}] was not found.")]
-        public static partial void DirectoryStoreLog18(
+        public static partial void PrivateKeyNotFound(
             this ILogger logger,
             string thumbprint);
         /// <summary>
@@ -169,7 +169,7 @@ namespace Opc.Ua
         /// </summary>
         [LoggerMessage(EventId = 209, Level = LogLevel.Information,
             Message = @"Retry to import private key for certificate with thumbprint [{Thumbprint}] after {Duration} ms.")]
-        public static partial void DirectoryStoreLog19(
+        public static partial void PrivateKeyImportRetry(
             this ILogger logger,
             string thumbprint,
             int duration);
@@ -178,7 +178,7 @@ namespace Opc.Ua
         /// </summary>
         [LoggerMessage(EventId = 210, Level = LogLevel.Error,
             Message = @"Failed to parse CRL {Crl} in store {StorePath}.")]
-        public static partial void DirectoryStoreLog20(
+        public static partial void CrlParseFailed(
             this ILogger logger,
             System.Exception exception,
             string crl,
@@ -198,7 +198,7 @@ namespace Opc.Ua
         /// </summary>
         [LoggerMessage(EventId = 212, Level = LogLevel.Error,
             Message = @"Could not load certificate from file: {FilePath}")]
-        public static partial void DirectoryStoreLog22(
+        public static partial void LoadCertificateFileFailed(
             this ILogger logger,
             System.Exception exception,
             string filePath);
@@ -207,7 +207,7 @@ namespace Opc.Ua
         /// </summary>
         [LoggerMessage(EventId = 213, Level = LogLevel.Information,
             Message = @"Certificate store reloaded from {Path}, {Count} entries.")]
-        public static partial void DirectoryStoreLog23(
+        public static partial void StoreReloaded(
             this ILogger logger,
             Redaction.RedactionWrapper<string> path,
             int count);

@@ -20,7 +20,7 @@ namespace Opc.Ua
             EventId = 190,
             Level = LogLevel.Debug,
             Message = "Certificate {Thumbprint} added to store.")]
-        public static partial void DirectoryStoreLog0(
+        public static partial void CertificateAdded(
             this ILogger logger,
             [ApplicationIdentity] string thumbprint);
 
@@ -33,7 +33,7 @@ namespace Opc.Ua
             Level = LogLevel.Error,
             Message =
                 "Failed to add certificate with thumbprint {Thumbprint} to store {StorePath}.")]
-        public static partial void DirectoryStoreLog1(
+        public static partial void AddCertificateFailed(
             this ILogger logger,
             Exception exception,
             [ApplicationIdentity] string thumbprint,
@@ -46,7 +46,7 @@ namespace Opc.Ua
             EventId = 192,
             Level = LogLevel.Debug,
             Message = "Failed to delete {FileName} - force reload.")]
-        public static partial void DirectoryStoreLog2(
+        public static partial void DeleteFileFailed(
             this ILogger logger,
             Exception exception,
             [FilePath] string fileName);
@@ -55,7 +55,7 @@ namespace Opc.Ua
             EventId = 193,
             Level = LogLevel.Warning,
             Message = "Failed to delete cert [{Thumbprint}], retry.")]
-        public static partial void DirectoryStoreLog3(
+        public static partial void DeleteCertificateRetry(
             this ILogger logger,
             [ApplicationIdentity] string thumbprint);
 
@@ -63,7 +63,7 @@ namespace Opc.Ua
             EventId = 194,
             Level = LogLevel.Debug,
             Message = "Certificate {Thumbprint} removed from store.")]
-        public static partial void DirectoryStoreLog4(
+        public static partial void CertificateRemoved(
             this ILogger logger,
             [ApplicationIdentity] string thumbprint);
 
@@ -75,7 +75,7 @@ namespace Opc.Ua
             EventId = 195,
             Level = LogLevel.Information,
             Message = "Imported the PFX private key for {Certificate}.")]
-        public static partial void DirectoryStoreLog5(
+        public static partial void PfxKeyImported(
             this ILogger logger,
             [ApplicationIdentity] Certificate certificate);
 
@@ -83,7 +83,7 @@ namespace Opc.Ua
             EventId = 196,
             Level = LogLevel.Debug,
             Message = "PFX Private key could not be verified for {Certificate}.")]
-        public static partial void DirectoryStoreLog6(
+        public static partial void PfxKeyNotVerified(
             this ILogger logger,
             [ApplicationIdentity] Certificate certificate);
 
@@ -91,7 +91,7 @@ namespace Opc.Ua
             EventId = 197,
             Level = LogLevel.Debug,
             Message = "Failed to import the PFX private for {Certificate}.")]
-        public static partial void DirectoryStoreLog7(
+        public static partial void PfxKeyImportFailed(
             this ILogger logger,
             Exception exception,
             [ApplicationIdentity] Certificate certificate);
@@ -100,7 +100,7 @@ namespace Opc.Ua
             EventId = 198,
             Level = LogLevel.Information,
             Message = "Imported the PEM private key for {Certificate}.")]
-        public static partial void DirectoryStoreLog8(
+        public static partial void PemRsaKeyImported(
             this ILogger logger,
             [ApplicationIdentity] Certificate certificate);
 
@@ -108,7 +108,7 @@ namespace Opc.Ua
             EventId = 199,
             Level = LogLevel.Debug,
             Message = "PEM Private key could not be verified for {Certificate}.")]
-        public static partial void DirectoryStoreLog9(
+        public static partial void PemRsaKeyNotVerified(
             this ILogger logger,
             [ApplicationIdentity] Certificate certificate);
 
@@ -116,7 +116,7 @@ namespace Opc.Ua
             EventId = 200,
             Level = LogLevel.Debug,
             Message = "Failed to import the PEM private for {Certificate}.")]
-        public static partial void DirectoryStoreLog10(
+        public static partial void PemRsaKeyImportFailed(
             this ILogger logger,
             Exception exception,
             [ApplicationIdentity] Certificate certificate);
@@ -129,7 +129,7 @@ namespace Opc.Ua
             EventId = 201,
             Level = LogLevel.Information,
             Message = "Imported the PEM private key for {Certificate}.")]
-        public static partial void DirectoryStoreLog11(
+        public static partial void PemEcdsaKeyImported(
             this ILogger logger,
             [ApplicationIdentity] Certificate certificate);
 
@@ -140,7 +140,7 @@ namespace Opc.Ua
             EventId = 202,
             Level = LogLevel.Debug,
             Message = "PEM Private key could not be verified for {Certificate}.")]
-        public static partial void DirectoryStoreLog12(
+        public static partial void PemEcdsaKeyNotVerified(
             this ILogger logger,
             [ApplicationIdentity] Certificate certificate);
 
@@ -151,7 +151,7 @@ namespace Opc.Ua
             EventId = 203,
             Level = LogLevel.Debug,
             Message = "Failed to import the PEM private for {Certificate}.")]
-        public static partial void DirectoryStoreLog13(
+        public static partial void PemEcdsaKeyImportFailed(
             this ILogger logger,
             Exception exception,
             [ApplicationIdentity] Certificate certificate);
@@ -160,7 +160,7 @@ namespace Opc.Ua
             EventId = 204,
             Level = LogLevel.Error,
             Message = "A private key for the certificate {Certificate} does not exist.")]
-        public static partial void DirectoryStoreLog14(
+        public static partial void PrivateKeyFileMissing(
             this ILogger logger,
             [ApplicationIdentity] Certificate certificate);
 
@@ -168,7 +168,7 @@ namespace Opc.Ua
             EventId = 205,
             Level = LogLevel.Error,
             Message = "Could not load private key for certificate with thumbprint [{Thumbprint}]")]
-        public static partial void DirectoryStoreLog15(
+        public static partial void LoadPrivateKeyFailed(
             this ILogger logger,
             Exception exception,
             [ApplicationIdentity] string thumbprint);
@@ -178,7 +178,7 @@ namespace Opc.Ua
             Level = LogLevel.Error,
             Message =
                 "The private key for the certificate with thumbprint [{Thumbprint}] failed to import.")]
-        public static partial void DirectoryStoreLog16(
+        public static partial void PrivateKeyImportFailed(
             this ILogger logger,
             Exception exception,
             [ApplicationIdentity] string thumbprint);
@@ -192,7 +192,7 @@ namespace Opc.Ua
             Level = LogLevel.Error,
             Message =
                 "The private key for the certificate with thumbprint [{Thumbprint}] failed to import.")]
-        public static partial void DirectoryStoreLog17(
+        public static partial void PrivateKeyNotImported(
             this ILogger logger,
             [ApplicationIdentity] string thumbprint);
 
@@ -201,7 +201,7 @@ namespace Opc.Ua
             Level = LogLevel.Debug,
             Message =
                 "A Private key for the certificate with thumbprint [{Thumbprint}] was not found.")]
-        public static partial void DirectoryStoreLog18(
+        public static partial void PrivateKeyNotFound(
             this ILogger logger,
             [ApplicationIdentity] string thumbprint);
 
@@ -214,7 +214,7 @@ namespace Opc.Ua
             Level = LogLevel.Information,
             Message =
                 "Retry to import private key for certificate with thumbprint [{Thumbprint}] after {Duration} ms.")]
-        public static partial void DirectoryStoreLog19(
+        public static partial void PrivateKeyImportRetry(
             this ILogger logger,
             [ApplicationIdentity] string thumbprint,
             int duration);
@@ -223,7 +223,7 @@ namespace Opc.Ua
             EventId = 210,
             Level = LogLevel.Error,
             Message = "Failed to parse CRL {Crl} in store {StorePath}.")]
-        public static partial void DirectoryStoreLog20(
+        public static partial void CrlParseFailed(
             this ILogger logger,
             Exception exception,
             [FilePath] string crl,
@@ -246,7 +246,7 @@ namespace Opc.Ua
             EventId = 212,
             Level = LogLevel.Error,
             Message = "Could not load certificate from file: {FilePath}")]
-        public static partial void DirectoryStoreLog22(
+        public static partial void LoadCertificateFileFailed(
             this ILogger logger,
             Exception exception,
             [FilePath] string filePath);
@@ -258,7 +258,7 @@ namespace Opc.Ua
             EventId = 213,
             Level = LogLevel.Information,
             Message = "Certificate store reloaded from {Path}, {Count} entries.")]
-        public static partial void DirectoryStoreLog23(
+        public static partial void StoreReloaded(
             this ILogger logger,
             [FilePath] string path,
             int count);

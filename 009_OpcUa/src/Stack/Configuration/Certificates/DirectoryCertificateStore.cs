@@ -152,10 +152,10 @@ namespace Opc.Ua
                 }
                 catch (Exception e) when (e is IOException or UnauthorizedAccessException or CryptographicException)
                 {
-                    m_logger.DirectoryStoreLog1(e, certificate.Thumbprint, StorePath);
+                    m_logger.AddCertificateFailed(e, certificate.Thumbprint, StorePath);
                     throw new ServiceResultException(StatusCodes.BadUnexpectedError, "The certificate could not be added to the store.", e);
                 }
-                m_logger.DirectoryStoreLog0(certificate.Thumbprint);
+                m_logger.CertificateAdded(certificate.Thumbprint);
                 m_lastDirectoryCheck = DateTime.MinValue;
             }
             finally
@@ -225,11 +225,11 @@ namespace Opc.Ua
                     }
                     catch (IOException) when (attempt < kRetries)
                     {
-                        m_logger.DirectoryStoreLog3(thumbprint);
+                        m_logger.DeleteCertificateRetry(thumbprint);
                         await Task.Delay(kRetryDelay, ct).ConfigureAwait(false);
                     }
                 }
-                m_logger.DirectoryStoreLog4(thumbprint);
+                m_logger.CertificateRemoved(thumbprint);
                 m_lastDirectoryCheck = DateTime.MinValue;
                 return true;
             }
@@ -268,7 +268,7 @@ namespace Opc.Ua
                         }
                         catch (IOException e)
                         {
-                            m_logger.DirectoryStoreLog2(e, file.Name);
+                            m_logger.DeleteFileFailed(e, file.Name);
                         }
                     }
                 }
@@ -318,7 +318,7 @@ namespace Opc.Ua
                 }
                 if (!string.IsNullOrEmpty(thumbprint))
                 {
-                    m_logger.DirectoryStoreLog18(thumbprint);
+                    m_logger.PrivateKeyNotFound(thumbprint);
                 }
                 return null;
             }
@@ -348,7 +348,7 @@ namespace Opc.Ua
             FileInfo? keyFile = entry.PrivateKeyFile;
             if (keyFile == null || !keyFile.Exists)
             {
-                m_logger.DirectoryStoreLog14(certificate);
+                m_logger.PrivateKeyFileMissing(certificate);
                 return null;
             }
             for (int attempt = 0; ; attempt++)
@@ -360,19 +360,19 @@ namespace Opc.Ua
                         : ImportPfx(certificate, keyFile, password);
                     if (loaded == null)
                     {
-                        m_logger.DirectoryStoreLog17(certificate.Thumbprint);
+                        m_logger.PrivateKeyNotImported(certificate.Thumbprint);
                     }
                     return loaded;
                 }
                 catch (IOException e) when (attempt < kRetries)
                 {
-                    m_logger.DirectoryStoreLog15(e, certificate.Thumbprint);
-                    m_logger.DirectoryStoreLog19(certificate.Thumbprint, kRetryDelay);
+                    m_logger.LoadPrivateKeyFailed(e, certificate.Thumbprint);
+                    m_logger.PrivateKeyImportRetry(certificate.Thumbprint, kRetryDelay);
                     await Task.Delay(kRetryDelay, ct).ConfigureAwait(false);
                 }
                 catch (Exception e) when (e is IOException or CryptographicException or UnauthorizedAccessException)
                 {
-                    m_logger.DirectoryStoreLog16(e, certificate.Thumbprint);
+                    m_logger.PrivateKeyImportFailed(e, certificate.Thumbprint);
                     return null;
                 }
             }
@@ -390,17 +390,17 @@ namespace Opc.Ua
             }
             catch (CryptographicException e)
             {
-                m_logger.DirectoryStoreLog7(e, certificate);
+                m_logger.PfxKeyImportFailed(e, certificate);
                 return null;
             }
             if (!string.Equals(loaded.Thumbprint, certificate.Thumbprint, StringComparison.OrdinalIgnoreCase) ||
                 !X509Utils.VerifyKeyPair(certificate, loaded))
             {
-                m_logger.DirectoryStoreLog6(certificate);
+                m_logger.PfxKeyNotVerified(certificate);
                 loaded.Dispose();
                 return null;
             }
-            m_logger.DirectoryStoreLog5(certificate);
+            m_logger.PfxKeyImported(certificate);
             return loaded;
         }
 
@@ -430,16 +430,16 @@ namespace Opc.Ua
                     var loaded = Certificate.From(withKey);
                     if (!X509Utils.VerifyKeyPair(certificate, loaded))
                     {
-                        if (isRsa) { m_logger.DirectoryStoreLog9(certificate); } else { m_logger.DirectoryStoreLog12(certificate); }
+                        if (isRsa) { m_logger.PemRsaKeyNotVerified(certificate); } else { m_logger.PemEcdsaKeyNotVerified(certificate); }
                         loaded.Dispose();
                         return null;
                     }
-                    if (isRsa) { m_logger.DirectoryStoreLog8(certificate); } else { m_logger.DirectoryStoreLog11(certificate); }
+                    if (isRsa) { m_logger.PemRsaKeyImported(certificate); } else { m_logger.PemEcdsaKeyImported(certificate); }
                     return loaded;
                 }
                 catch (Exception e) when (e is CryptographicException or ArgumentException)
                 {
-                    if (isRsa) { m_logger.DirectoryStoreLog10(e, certificate); } else { m_logger.DirectoryStoreLog13(e, certificate); }
+                    if (isRsa) { m_logger.PemRsaKeyImportFailed(e, certificate); } else { m_logger.PemEcdsaKeyImportFailed(e, certificate); }
                     return null;
                 }
             }
@@ -488,7 +488,7 @@ namespace Opc.Ua
                     }
                     catch (Exception e) when (e is ServiceResultException or IOException)
                     {
-                        m_logger.DirectoryStoreLog20(e, file.Name, StorePath);
+                        m_logger.CrlParseFailed(e, file.Name, StorePath);
                     }
                 }
             }
@@ -607,7 +607,7 @@ namespace Opc.Ua
                     }
                     catch (Exception e) when (e is CryptographicException or IOException)
                     {
-                        m_logger.DirectoryStoreLog22(e, file.FullName);
+                        m_logger.LoadCertificateFileFailed(e, file.FullName);
                         continue;
                     }
                     if (certificates.ContainsKey(certificate.Thumbprint))
@@ -625,7 +625,7 @@ namespace Opc.Ua
             }
             m_certificates = certificates;
             m_lastDirectoryCheck = lastWrite;
-            m_logger.DirectoryStoreLog23(StorePath, certificates.Count);
+            m_logger.StoreReloaded(StorePath, certificates.Count);
             return certificates;
         }
 
