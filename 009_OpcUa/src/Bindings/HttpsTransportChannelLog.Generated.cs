@@ -12,7 +12,7 @@ namespace Opc.Ua.Bindings
     {
         [global::Microsoft.Extensions.Logging.LoggerMessageAttribute(EventId = 240, Level = global::Microsoft.Extensions.Logging.LogLevel.Information, Message = "{ChannelType} Closing http channel with {Url}.")]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Gen.Logging", "11.0.0.0")]
-        public static partial void HttpsChannelLog0(
+        public static partial void ClosingChannel(
             this global::Microsoft.Extensions.Logging.ILogger logger,
             string channelType,
             [global::Opc.Ua.Redaction.NetworkAddress] global::System.Uri url)
@@ -45,7 +45,7 @@ namespace Opc.Ua.Bindings
                 // name that sinks record for event 240, while the numeric id stays.
                 logger.Log(
                     global::Microsoft.Extensions.Logging.LogLevel.Information,
-                    new global::Microsoft.Extensions.Logging.EventId(240, nameof(HttpsChannelLog0)),
+                    new global::Microsoft.Extensions.Logging.EventId(240, nameof(ClosingChannel)),
                     __state,
                     null,
                     static (s, _) => string.Create(global::System.Globalization.CultureInfo.InvariantCulture, $"{s.TagArray[0].Value ?? "(null)"} Closing http channel with {s.RedactedTagArray[0].Value ?? "(null)"}."));
@@ -123,7 +123,7 @@ namespace Opc.Ua.Bindings
         /// </summary>
         [global::Microsoft.Extensions.Logging.LoggerMessageAttribute(EventId = 243, Level = global::Microsoft.Extensions.Logging.LogLevel.Error, Message = "Send request timed out after {OperationTimeout}ms.")]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Gen.Logging", "11.0.0.0")]
-        public static partial void HttpsChannelLog3(
+        public static partial void SendRequestTimedOut(
             this global::Microsoft.Extensions.Logging.ILogger logger,
             global::System.Exception exception,
             int operationTimeout)
@@ -140,7 +140,7 @@ namespace Opc.Ua.Bindings
                 // request timed out after 5000ms." whatever the current thread culture is.
                 logger.Log(
                     global::Microsoft.Extensions.Logging.LogLevel.Error,
-                    new global::Microsoft.Extensions.Logging.EventId(243, nameof(HttpsChannelLog3)),
+                    new global::Microsoft.Extensions.Logging.EventId(243, nameof(SendRequestTimedOut)),
                     __state,
                     exception,
                     static (s, _) => string.Create(global::System.Globalization.CultureInfo.InvariantCulture, $"Send request timed out after {s.TagArray[0].Value}ms."));
@@ -181,7 +181,7 @@ namespace Opc.Ua.Bindings
         /// </summary>
         [global::Microsoft.Extensions.Logging.LoggerMessageAttribute(EventId = 245, Level = global::Microsoft.Extensions.Logging.LogLevel.Information, Message = "{ChannelType} Open {Url}.")]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Gen.Logging", "11.0.0.0")]
-        public static partial void HttpsChannelLog5(
+        public static partial void OpeningChannel(
             this global::Microsoft.Extensions.Logging.ILogger logger,
             string channelType,
             [global::Opc.Ua.Redaction.NetworkAddress] global::System.Uri url)
@@ -201,7 +201,7 @@ namespace Opc.Ua.Bindings
                 __state.ClassifiedTagArray[0] = new global::Microsoft.Extensions.Logging.LoggerMessageState.ClassifiedTag("Url", url, _Opc_Ua_Redaction_NetworkAddressAttribute);
                 logger.Log(
                     global::Microsoft.Extensions.Logging.LogLevel.Information,
-                    new global::Microsoft.Extensions.Logging.EventId(245, nameof(HttpsChannelLog5)),
+                    new global::Microsoft.Extensions.Logging.EventId(245, nameof(OpeningChannel)),
                     __state,
                     null,
                     static (s, _) => string.Create(global::System.Globalization.CultureInfo.InvariantCulture, $"{s.TagArray[0].Value ?? "(null)"} Open {s.RedactedTagArray[0].Value ?? "(null)"}."));
@@ -219,7 +219,7 @@ namespace Opc.Ua.Bindings
         /// </summary>
         [global::Microsoft.Extensions.Logging.LoggerMessageAttribute(EventId = 246, Level = global::Microsoft.Extensions.Logging.LogLevel.Warning, Message = "{ChannelType}: Bypassing IOpcUaHttpClientFactory because an OPC UA CertificateValidator is configured for this channel; using a direct HttpClient with OPC UA TLS server-cert validation and the OPC UA client instance certificate for mTLS. The named HttpClient pipeline is NOT applied to this OPC UA HTTPS channel.")]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Gen.Logging", "11.0.0.0")]
-        public static partial void HttpsChannelLog6(
+        public static partial void BypassingHttpClientFactory(
             this global::Microsoft.Extensions.Logging.ILogger logger,
             string channelType)
         {
@@ -236,7 +236,7 @@ namespace Opc.Ua.Bindings
                 __state.TagArray[0] = new global::System.Collections.Generic.KeyValuePair<string, object?>("ChannelType", channelType);
                 logger.Log(
                     global::Microsoft.Extensions.Logging.LogLevel.Warning,
-                    new global::Microsoft.Extensions.Logging.EventId(246, nameof(HttpsChannelLog6)),
+                    new global::Microsoft.Extensions.Logging.EventId(246, nameof(BypassingHttpClientFactory)),
                     __state,
                     null,
                     static (s, _) => string.Create(global::System.Globalization.CultureInfo.InvariantCulture, $"{s.TagArray[0].Value ?? "(null)"}: Bypassing IOpcUaHttpClientFactory because an OPC UA CertificateValidator is configured for this channel; using a direct HttpClient with OPC UA TLS server-cert validation and the OPC UA client instance certificate for mTLS. The named HttpClient pipeline is NOT applied to this OPC UA HTTPS channel."));
@@ -249,7 +249,7 @@ namespace Opc.Ua.Bindings
 
         [global::Microsoft.Extensions.Logging.LoggerMessageAttribute(EventId = 247, Level = global::Microsoft.Extensions.Logging.LogLevel.Error, Message = "Exception creating HTTPS Client.")]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Gen.Logging", "11.0.0.0")]
-        public static partial void HttpsChannelLog7(
+        public static partial void CreateClientFailed(
             this global::Microsoft.Extensions.Logging.ILogger logger,
             global::System.Exception exception)
         {
@@ -260,7 +260,7 @@ namespace Opc.Ua.Bindings
                 __state.TagArray[0] = new global::System.Collections.Generic.KeyValuePair<string, object?>("{OriginalFormat}", "Exception creating HTTPS Client.");
                 logger.Log(
                     global::Microsoft.Extensions.Logging.LogLevel.Error,
-                    new global::Microsoft.Extensions.Logging.EventId(247, nameof(HttpsChannelLog7)),
+                    new global::Microsoft.Extensions.Logging.EventId(247, nameof(CreateClientFailed)),
                     __state,
                     exception,
                     static (s, _) => "Exception creating HTTPS Client.");
@@ -277,7 +277,7 @@ namespace Opc.Ua.Bindings
         /// </summary>
         [global::Microsoft.Extensions.Logging.LoggerMessageAttribute(EventId = 248, Level = global::Microsoft.Extensions.Logging.LogLevel.Error, Message = "Copy of the private key for https was denied")]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Gen.Logging", "11.0.0.0")]
-        public static partial void HttpsChannelLog8(
+        public static partial void PrivateKeyCopyDenied(
             this global::Microsoft.Extensions.Logging.ILogger logger,
             global::System.Exception exception)
         {
@@ -288,7 +288,7 @@ namespace Opc.Ua.Bindings
                 __state.TagArray[0] = new global::System.Collections.Generic.KeyValuePair<string, object?>("{OriginalFormat}", "Copy of the private key for https was denied");
                 logger.Log(
                     global::Microsoft.Extensions.Logging.LogLevel.Error,
-                    new global::Microsoft.Extensions.Logging.EventId(248, nameof(HttpsChannelLog8)),
+                    new global::Microsoft.Extensions.Logging.EventId(248, nameof(PrivateKeyCopyDenied)),
                     __state,
                     exception,
                     static (s, _) => "Copy of the private key for https was denied");
@@ -305,7 +305,7 @@ namespace Opc.Ua.Bindings
         /// </summary>
         [global::Microsoft.Extensions.Logging.LoggerMessageAttribute(EventId = 249, Level = global::Microsoft.Extensions.Logging.LogLevel.Information, Message = "{ChannelType} Validate server chain:")]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Gen.Logging", "11.0.0.0")]
-        public static partial void HttpsChannelLog9(
+        public static partial void ValidateServerChain(
             this global::Microsoft.Extensions.Logging.ILogger logger,
             string channelType)
         {
@@ -322,7 +322,7 @@ namespace Opc.Ua.Bindings
                 __state.TagArray[0] = new global::System.Collections.Generic.KeyValuePair<string, object?>("ChannelType", channelType);
                 logger.Log(
                     global::Microsoft.Extensions.Logging.LogLevel.Information,
-                    new global::Microsoft.Extensions.Logging.EventId(249, nameof(HttpsChannelLog9)),
+                    new global::Microsoft.Extensions.Logging.EventId(249, nameof(ValidateServerChain)),
                     __state,
                     null,
                     static (s, _) => string.Create(global::System.Globalization.CultureInfo.InvariantCulture, $"{s.TagArray[0].Value ?? "(null)"} Validate server chain:"));
@@ -335,7 +335,7 @@ namespace Opc.Ua.Bindings
 
         [global::Microsoft.Extensions.Logging.LoggerMessageAttribute(EventId = 250, Level = global::Microsoft.Extensions.Logging.LogLevel.Information, Message = "{Index}: {Certificate}")]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Gen.Logging", "11.0.0.0")]
-        public static partial void HttpsChannelLog10(
+        public static partial void ServerChainCertificate(
             this global::Microsoft.Extensions.Logging.ILogger logger,
             int index,
             [global::Opc.Ua.Redaction.ApplicationIdentity] string certificate)
@@ -360,7 +360,7 @@ namespace Opc.Ua.Bindings
                 __state.ClassifiedTagArray[0] = new global::Microsoft.Extensions.Logging.LoggerMessageState.ClassifiedTag("Certificate", certificate, _Opc_Ua_Redaction_ApplicationIdentityAttribute);
                 logger.Log(
                     global::Microsoft.Extensions.Logging.LogLevel.Information,
-                    new global::Microsoft.Extensions.Logging.EventId(250, nameof(HttpsChannelLog10)),
+                    new global::Microsoft.Extensions.Logging.EventId(250, nameof(ServerChainCertificate)),
                     __state,
                     null,
                     static (s, _) => string.Create(global::System.Globalization.CultureInfo.InvariantCulture, $"{s.TagArray[0].Value}: {s.RedactedTagArray[0].Value ?? "(null)"}"));
@@ -373,7 +373,7 @@ namespace Opc.Ua.Bindings
 
         [global::Microsoft.Extensions.Logging.LoggerMessageAttribute(EventId = 251, Level = global::Microsoft.Extensions.Logging.LogLevel.Information, Message = "{ChannelType} Validate Server Certificate: {Certificate}")]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Gen.Logging", "11.0.0.0")]
-        public static partial void HttpsChannelLog11(
+        public static partial void ValidateServerCertificate(
             this global::Microsoft.Extensions.Logging.ILogger logger,
             string channelType,
             [global::Opc.Ua.Redaction.ApplicationIdentity] string certificate)
@@ -393,7 +393,7 @@ namespace Opc.Ua.Bindings
                 __state.ClassifiedTagArray[0] = new global::Microsoft.Extensions.Logging.LoggerMessageState.ClassifiedTag("Certificate", certificate, _Opc_Ua_Redaction_ApplicationIdentityAttribute);
                 logger.Log(
                     global::Microsoft.Extensions.Logging.LogLevel.Information,
-                    new global::Microsoft.Extensions.Logging.EventId(251, nameof(HttpsChannelLog11)),
+                    new global::Microsoft.Extensions.Logging.EventId(251, nameof(ValidateServerCertificate)),
                     __state,
                     null,
                     static (s, _) => string.Create(global::System.Globalization.CultureInfo.InvariantCulture, $"{s.TagArray[0].Value ?? "(null)"} Validate Server Certificate: {s.RedactedTagArray[0].Value ?? "(null)"}"));
@@ -410,7 +410,7 @@ namespace Opc.Ua.Bindings
         /// </summary>
         [global::Microsoft.Extensions.Logging.LoggerMessageAttribute(EventId = 252, Level = global::Microsoft.Extensions.Logging.LogLevel.Error, Message = "{ChannelType} Failed to validate certificate.")]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Gen.Logging", "11.0.0.0")]
-        public static partial void HttpsChannelLog12(
+        public static partial void ValidateCertificateFailed(
             this global::Microsoft.Extensions.Logging.ILogger logger,
             global::System.Exception exception,
             string channelType)
@@ -423,7 +423,7 @@ namespace Opc.Ua.Bindings
                 __state.TagArray[0] = new global::System.Collections.Generic.KeyValuePair<string, object?>("ChannelType", channelType);
                 logger.Log(
                     global::Microsoft.Extensions.Logging.LogLevel.Error,
-                    new global::Microsoft.Extensions.Logging.EventId(252, nameof(HttpsChannelLog12)),
+                    new global::Microsoft.Extensions.Logging.EventId(252, nameof(ValidateCertificateFailed)),
                     __state,
                     exception,
                     static (s, _) => string.Create(global::System.Globalization.CultureInfo.InvariantCulture, $"{s.TagArray[0].Value ?? "(null)"} Failed to validate certificate."));
@@ -436,7 +436,7 @@ namespace Opc.Ua.Bindings
 
         [global::Microsoft.Extensions.Logging.LoggerMessageAttribute(EventId = 253, Level = global::Microsoft.Extensions.Logging.LogLevel.Information, Message = "{ChannelType} ServerCertificate callback enabled.")]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Gen.Logging", "11.0.0.0")]
-        public static partial void HttpsChannelLog13(
+        public static partial void ServerCertificateCallbackEnabled(
             this global::Microsoft.Extensions.Logging.ILogger logger,
             string channelType)
         {
@@ -453,7 +453,7 @@ namespace Opc.Ua.Bindings
                 __state.TagArray[0] = new global::System.Collections.Generic.KeyValuePair<string, object?>("ChannelType", channelType);
                 logger.Log(
                     global::Microsoft.Extensions.Logging.LogLevel.Information,
-                    new global::Microsoft.Extensions.Logging.EventId(253, nameof(HttpsChannelLog13)),
+                    new global::Microsoft.Extensions.Logging.EventId(253, nameof(ServerCertificateCallbackEnabled)),
                     __state,
                     null,
                     static (s, _) => string.Create(global::System.Globalization.CultureInfo.InvariantCulture, $"{s.TagArray[0].Value ?? "(null)"} ServerCertificate callback enabled."));
