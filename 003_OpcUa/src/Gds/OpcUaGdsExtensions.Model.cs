@@ -242,7 +242,7 @@ namespace Opc.Ua.Gds
                 return _;
             }
 
-        // from 004_OpcUaGds/src/Gds.NodeManager.cs
+        // from 004_OpcUaGds/src/OpcUaGdsExtensions.AuthorizationServicesAndServiceType.cs
         internal static AuthorizationServicesFolderState CreateAuthorizationServices(this ISystemContext context, bool forInstance = true)
         {
             // The folder starts with no parent. It is hooked into the address space only through
