@@ -4,6 +4,6 @@ set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build OpcUa.slnx
 dotnet test OpcUa.slnx --no-build
-# 013_OPC (net48, runs under Mono): the test exe builds the part and its host, then runs its tests.
+# OPC (net48, runs under Mono): the test exe builds the part and its host, then runs its tests.
 dotnet build tests/OPC.Web.Tests/OPC.Web.Tests.csproj
 mono tests/OPC.Web.Tests/bin/OPC.Web.Tests.exe

@@ -1,5 +1,5 @@
 // Stand-in for TWSBLogic.Entity.TWUser of the TWS portal (not available): the logged-in portal
-// user that the portal puts into Session["TWUSER"]. Only the members 013_OPC reads.
+// user that the portal puts into Session["TWUSER"]. Only the members OPC reads.
 using System;
 using System.Collections;
 

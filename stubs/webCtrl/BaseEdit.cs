@@ -1,5 +1,5 @@
 // Stand-in for the third-party webCtrl.BaseEdit control (not available): writes the HTML of one
-// input field of a report form, a text box or a drop-down list. Only the members 013_OPC uses.
+// input field of a report form, a text box or a drop-down list. Only the members OPC uses.
 using System;
 using System.Data;
 using System.Text;

@@ -20,9 +20,9 @@ namespace OPC.Web.Tests
 		private static string FindAppRoot()
 		{
 			DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-			while (!Directory.Exists(Path.Combine(dir.FullName, "013_OPC")))
+			while (!Directory.Exists(Path.Combine(dir.FullName, "OPC")))
 				dir = dir.Parent;
-			return Path.Combine(dir.FullName, "013_OPC", "src");
+			return Path.Combine(dir.FullName, "OPC", "src");
 		}
 
 		/// <summary>A request context with an empty session, as the pages see it.</summary>

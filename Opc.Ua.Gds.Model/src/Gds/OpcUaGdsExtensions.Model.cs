@@ -10,7 +10,7 @@ namespace Opc.Ua.Gds
     /// </summary>
     public static partial class OpcUaGdsExtensions
     {
-        // from 004_OpcUaGds/src/OpcUaGdsExtensions.ApplicationRegistrationChangedAuditEvent.cs
+        // from Opc.Ua.Gds.TypeClients/src/OpcUaGdsExtensions.ApplicationRegistrationChangedAuditEvent.cs
             /// <summary>
             /// Creates a new instance.
             /// </summary>
@@ -242,7 +242,7 @@ namespace Opc.Ua.Gds
                 return _;
             }
 
-        // from 004_OpcUaGds/src/OpcUaGdsExtensions.AuthorizationServicesAndServiceType.cs
+        // from Opc.Ua.Gds.TypeClients/src/OpcUaGdsExtensions.AuthorizationServicesAndServiceType.cs
         internal static AuthorizationServicesFolderState CreateAuthorizationServices(this ISystemContext context, bool forInstance = true)
         {
             // The folder starts with no parent. It is hooked into the address space only through
@@ -481,7 +481,7 @@ namespace Opc.Ua.Gds
             return variable;
         }
 
-        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.CertificateDeliveredAndRevokedAuditEvents.cs
+        // from Opc.Ua.Gds.Model/src/Gds/OpcUaGdsExtensions.CertificateDeliveredAndRevokedAuditEvents.cs
 		/// <remarks />
 		internal static Opc.Ua.PropertyState<DateTimeUtc> CreateCertificateDeliveredAuditEventType_ActionTimeStamp(
 			this global::Opc.Ua.ISystemContext context,
@@ -609,7 +609,7 @@ namespace Opc.Ua.Gds
 			return variable;
 		}
 
-        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.CertificateDirectoryTypeRegistrationMethods.cs
+        // from Opc.Ua.Gds.Model/src/Gds/OpcUaGdsExtensions.CertificateDirectoryTypeRegistrationMethods.cs
         /// <summary>
         /// Builds the RegisterApplication method, which takes one Application structure and returns
         /// an ApplicationId. It needs a signed channel and one of the two roles below.
@@ -781,7 +781,7 @@ namespace Opc.Ua.Gds
             return instance;
         }
 
-        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.DirectoryHttpsGroup.cs
+        // from Opc.Ua.Gds.Model/src/Gds/OpcUaGdsExtensions.DirectoryHttpsGroup.cs
     /// <summary>
     /// OpenCount property: an unsigned 16-bit value that clients can only read, starting at 0.
     /// </summary>
@@ -896,7 +896,7 @@ namespace Opc.Ua.Gds
         return instance;
     }
 
-        // from 004_OpcUaGds/src/OpcUaGdsExtensions.DirectoryUserTokenGroupCertificatesAndRequestMethods.cs
+        // from Opc.Ua.Gds.TypeClients/src/OpcUaGdsExtensions.DirectoryUserTokenGroupCertificatesAndRequestMethods.cs
         internal static Opc.Ua.PropertyState<Opc.Ua.ArrayOf<Opc.Ua.NodeId>> CreateDirectory_CertificateGroups_DefaultUserTokenGroup_CertificateTypes(this ISystemContext context, Opc.Ua.NodeState parent, bool forInstance = false)
         {
             // The builder is VariantBuilder rather than StructureBuilder because this property
@@ -1203,7 +1203,7 @@ namespace Opc.Ua.Gds
             return method;
         }
 
-        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.CertificateDirectoryTypeRegistrationMethods.cs
+        // from Opc.Ua.Gds.Model/src/Gds/OpcUaGdsExtensions.CertificateDirectoryTypeRegistrationMethods.cs
         /// <summary>
         /// Builds the InputArguments property of RegisterApplication. Its id is 147 under parent
         /// 141, otherwise the type-level default.
@@ -1248,7 +1248,7 @@ namespace Opc.Ua.Gds
             return instance;
         }
 
-        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.CertificateDirectoryTypeRegistrationMethods.cs
+        // from Opc.Ua.Gds.Model/src/Gds/OpcUaGdsExtensions.CertificateDirectoryTypeRegistrationMethods.cs
         /// <summary>
         /// Builds the OutputArguments property of RegisterApplication, holding the one
         /// ApplicationId result. Its id is 148 under parent 141.
@@ -1294,7 +1294,7 @@ namespace Opc.Ua.Gds
             return instance;
         }
 
-        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.CertificateDirectoryTypeRegistrationMethods.cs
+        // from Opc.Ua.Gds.Model/src/Gds/OpcUaGdsExtensions.CertificateDirectoryTypeRegistrationMethods.cs
         /// <summary>
         /// Builds the InputArguments property of UnregisterApplication, holding the single
         /// ApplicationId. Its id is 150 under parent 141.
@@ -1339,7 +1339,7 @@ namespace Opc.Ua.Gds
             return instance;
         }
 
-        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.CertificateDirectoryTypeRegistrationMethods.cs
+        // from Opc.Ua.Gds.Model/src/Gds/OpcUaGdsExtensions.CertificateDirectoryTypeRegistrationMethods.cs
         /// <summary>
         /// Builds the InputArguments property of UpdateApplication. Its id is 201 under parent 141.
         /// </summary>
@@ -1383,7 +1383,7 @@ namespace Opc.Ua.Gds
             return instance;
         }
 
-        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.DirectoryHttpsGroup.cs
+        // from Opc.Ua.Gds.Model/src/Gds/OpcUaGdsExtensions.DirectoryHttpsGroup.cs
     /// <summary>
     /// Input argument list for Close: the single FileHandle previously returned by Open.
     /// </summary>
@@ -1419,7 +1419,7 @@ namespace Opc.Ua.Gds
         return instance;
     }
 
-        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.DirectoryHttpsGroup.cs
+        // from Opc.Ua.Gds.Model/src/Gds/OpcUaGdsExtensions.DirectoryHttpsGroup.cs
     /// <summary>
     /// Input argument list for Open: one Byte argument named Mode.
     /// </summary>
@@ -1463,7 +1463,7 @@ namespace Opc.Ua.Gds
         return instance;
     }
 
-        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.DirectoryHttpsGroup.cs
+        // from Opc.Ua.Gds.Model/src/Gds/OpcUaGdsExtensions.DirectoryHttpsGroup.cs
     /// <summary>
     /// Output argument list for Open: one element, the file handle.
     /// </summary>
@@ -1500,7 +1500,7 @@ namespace Opc.Ua.Gds
         return instance;
     }
 
-        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.DirectoryHttpsGroup.cs
+        // from Opc.Ua.Gds.Model/src/Gds/OpcUaGdsExtensions.DirectoryHttpsGroup.cs
     /// <summary>
     /// Input argument list for Read: FileHandle first, then Length.
     /// </summary>
@@ -1540,7 +1540,7 @@ namespace Opc.Ua.Gds
         return instance;
     }
 
-        // from 003_OpcUa/src/Gds/OpcUaGdsExtensions.DirectoryHttpsGroup.cs
+        // from Opc.Ua.Gds.Model/src/Gds/OpcUaGdsExtensions.DirectoryHttpsGroup.cs
     /// <summary>
     /// Output argument list for Read: one element, the data that was read.
     /// </summary>
@@ -1577,7 +1577,7 @@ namespace Opc.Ua.Gds
         return instance;
     }
 
-        // from 004_OpcUaGds/src/OpcUaGdsExtensions.DirectoryUserTokenGroupCertificatesAndRequestMethods.cs
+        // from Opc.Ua.Gds.TypeClients/src/OpcUaGdsExtensions.DirectoryUserTokenGroupCertificatesAndRequestMethods.cs
         internal static Opc.Ua.PropertyState<Opc.Ua.ArrayOf<Opc.Ua.Argument>> CreateDirectory_CertificateGroups_DefaultUserTokenGroup_TrustList_RemoveCertificate_InputArguments(this ISystemContext context, Opc.Ua.NodeState parent, bool forInstance = false)
         {
             var variable = Opc.Ua.PropertyState<Opc.Ua.ArrayOf<Opc.Ua.Argument>>.With<Opc.Ua.StructureBuilder<Opc.Ua.Argument>>(parent);
@@ -1631,7 +1631,7 @@ namespace Opc.Ua.Gds
             return variable;
         }
 
-        // from 004_OpcUaGds/src/OpcUaGdsExtensions.DirectoryUserTokenGroupCertificatesAndRequestMethods.cs
+        // from Opc.Ua.Gds.TypeClients/src/OpcUaGdsExtensions.DirectoryUserTokenGroupCertificatesAndRequestMethods.cs
         internal static Opc.Ua.PropertyState<Opc.Ua.ArrayOf<Opc.Ua.Argument>> CreateDirectory_CertificateGroups_DefaultUserTokenGroup_TrustList_RemoveCertificate_OutputArguments(this ISystemContext context, Opc.Ua.NodeState parent, bool forInstance = false)
         {
             var variable = Opc.Ua.PropertyState<Opc.Ua.ArrayOf<Opc.Ua.Argument>>.With<Opc.Ua.StructureBuilder<Opc.Ua.Argument>>(parent);
