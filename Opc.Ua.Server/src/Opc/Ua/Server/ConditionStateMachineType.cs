@@ -23,9 +23,11 @@ namespace Opc.Ua.Server
 				new QualifiedName("ConditionStateMachineType", GetNamespaceIndex(Namespaces.OpcUa)),
 				new NodeId(2791u, GetNamespaceIndex(Namespaces.OpcUa)));
 			
-			// Registration happens last so that it uses the NodeId set by Initialize above.
-			// FindSource relies on this step to find an existing instance.
-			server.TypeSources.SetTypeSource(this.NodeId, this);
+			// Registration happens last so that it uses the NodeId set by Initialize above, and
+			// only while no ConditionStateMachineType is registered there, so a clone leaves the
+			// registered instance in place. FindSource relies on this step to find an existing
+			// instance.
+			if (!(server.TypeSources.FindTypeSource(this.NodeId) is ConditionStateMachineType)) server.TypeSources.SetTypeSource(this.NodeId, this);
 		}
 		#endregion
 			
@@ -62,11 +64,9 @@ namespace Opc.Ua.Server
 		{
 			lock (DataLock)
 			{
-				// The constructor registers the new instance before Initialize copies this
-				// instance's state and children into it.
+				// The constructor leaves the registered instance in place; Initialize then copies
+				// this instance's state and children into the new one.
 				ConditionStateMachineType clone = new ConditionStateMachineType(Server);
-				// Keep this instance registered as the type source for its id.
-				Server.TypeSources.SetTypeSource(this.NodeId, this);
 				// Initialize clones every non-null child of this instance, so the copy does not
 				// share child objects with the original.
 				clone.Initialize(this);

@@ -25,13 +25,7 @@ namespace Opc.Ua.Server
 			// Registration happens in the constructor, but only while no ProgramStateMachineType is
 			// registered for this NodeId. Clones and later instances leave the registered source
 			// in place.
-			lock (server.TypeSources.SyncRoot)
-			{
-				if (!(server.TypeSources.FindTypeSource(this.NodeId) is ProgramStateMachineType))
-				{
-					server.TypeSources.SetTypeSource(this.NodeId, this);
-				}
-			}
+			if (!(server.TypeSources.FindTypeSource(this.NodeId) is ProgramStateMachineType)) server.TypeSources.SetTypeSource(this.NodeId, this);
 		}
 
 		/// <remarks />

@@ -24,9 +24,10 @@ namespace Opc.Ua.Server
                 new QualifiedName(Opc.Ua.BrowseNames.ServerType, GetNamespaceIndex(Namespaces.OpcUa)),
                 new NodeId(Opc.Ua.ObjectTypes.BaseObjectType, GetNamespaceIndex(Namespaces.OpcUa)));
             
-            // Each construction registers itself as the type source for its node id, so a later
-            // FindSource returns this instance.
-            server.TypeSources.SetTypeSource(NodeId, this);
+            // A construction registers itself as the type source for its node id unless a ServerType
+            // is already registered there, so a later FindSource returns the first instance and a
+            // clone leaves it in place.
+            if (!(server.TypeSources.FindTypeSource(NodeId) is ServerType)) server.TypeSources.SetTypeSource(NodeId, this);
         }
         #endregion
         #region Factory Methods
@@ -72,14 +73,8 @@ namespace Opc.Ua.Server
         {
             lock (DataLock)
             {
-                // The clone's constructor also registers it under the same node id, so the
-                // previously registered type source is restored afterwards.
-                ServerType registered = this.Server.TypeSources.FindTypeSource(NodeId) as ServerType;
+                // The clone's constructor leaves the registered type source in place.
                 var clone = new ServerType(this.Server);
-                if (registered != null)
-                {
-                    this.Server.TypeSources.SetTypeSource(NodeId, registered);
-                }
                 clone.Initialize(this);
                 return clone;
             }
