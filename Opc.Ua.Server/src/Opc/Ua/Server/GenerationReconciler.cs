@@ -302,22 +302,17 @@ namespace Opc.Ua.Server
             {
                 Func<ValueTask>? action;
                 NodeManagerGeneration[] generations;
-                TaskCompletionSource? running = null;
+                TaskCompletionSource? running;
                 lock (m_lock)
                 {
-                    // Action and generations are read, and Executing is set, under one lock. This
+                    // Action and generations are read, and Running is set, under one lock. This
                     // keeps Supersede from clearing the step between the read and the run. A step
                     // that is already running is not run again; this caller waits for that run.
-                    if (operation.Executing)
+                    running = operation.Running;
+                    action = running is null ? operation.Action : null;
+                    if (action is not null)
                     {
-                        running = operation.Running;
-                        action = null;
-                    }
-                    else
-                    {
-                        action = operation.Action;
-                        operation.Executing = action is not null;
-                        operation.Running = running = action is null ? null : new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
+                        operation.Running = running = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
                     }
                     generations = operation.Generations;
                 }
@@ -387,7 +382,7 @@ namespace Opc.Ua.Server
                     }
                     lock (m_lock)
                     {
-                        operation.Executing = false;
+                        operation.Running = null;
                         // A failed step whose generation retired, or whose view changed, while it
                         // ran becomes superseded instead of retryable.
                         if (operation.Action is not null &&
@@ -484,7 +479,7 @@ namespace Opc.Ua.Server
                 internal Exception? InitialFailure { get; set; }
                 internal Exception? CurrentFailure { get; set; }
                 internal bool Superseded { get; set; }
-                internal bool Executing { get; set; }
+                internal bool Executing => Running is not null;
                 internal TaskCompletionSource? Running { get; set; }
                 internal bool RequireOriginalView { get; }
             }
