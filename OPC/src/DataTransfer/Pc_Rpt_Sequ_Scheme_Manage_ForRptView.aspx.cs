@@ -115,7 +115,7 @@ namespace OPC.DataTransfer
 				score = ((Label)e.Item.FindControl("rptSequId")).Text.Trim();
 				lb.Attributes.Add("onmouseenter", "this.style.textDecorationUnderline=true;return SetCursorHand();");
 				lb.Attributes.Add("onmouseleave", "this.style.textDecorationUnderline=false;return SetCursorDefault();");
-				lb.Attributes.Add("onclick", "return showOrg('" + score +"','" + EscapeJs(orgid) + "')");
+				lb.Attributes.Add("onclick", "return showOrg('" + score +"','" + HttpUtility.JavaScriptStringEncode(orgid) + "')");
 			}
 		}
 
@@ -236,14 +236,6 @@ namespace OPC.DataTransfer
 		private static string EscapeSql(string value)
 		{
 			return value == null ? String.Empty : value.Replace("'","''");
-		}
-
-		private static string EscapeJs(string value)
-		{
-			if (value == null) return String.Empty;
-			return value.Replace("\\","\\\\").Replace("'","\\'").Replace("\"","\\x22")
-				.Replace("<","\\x3c").Replace(">","\\x3e").Replace("&","\\x26")
-				.Replace("\r","\\r").Replace("\n","\\n");
 		}
 		#endregion
 	}

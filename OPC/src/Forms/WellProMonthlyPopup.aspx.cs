@@ -88,19 +88,13 @@ namespace OPC.Forms
                 strOnClickVal = strProOilDay + "@" + strProWaterDay
                     + "@" + strRemarks+"@"+ strProGasDay;
 
-                lblProdDate.Attributes.Add("onclick", "return setReturnValue('" + EscapeJsString(strOnClickVal) + "');");
+                lblProdDate.Attributes.Add("onclick", "return setReturnValue('" + HttpUtility.JavaScriptStringEncode(strOnClickVal) + "');");
 
                 lblProdDate.Attributes.Add("onmouseenter", "this.style.textDecorationUnderline=true;return SetCursorHand();");
                 lblProdDate.Attributes.Add("onmouseleave", "this.style.textDecorationUnderline=false;return SetCursorDefault();");
             }
             
             
-        }
-
-        private static string EscapeJsString(string s)
-        {
-            return s.Replace("\\", "\\\\").Replace("'", "\\'").Replace("\"", "\\\"")
-                .Replace("<", "\\x3c").Replace(">", "\\x3e");
         }
 
 

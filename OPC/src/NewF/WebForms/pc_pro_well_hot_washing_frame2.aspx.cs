@@ -272,7 +272,7 @@ namespace OPC.NewF.WebForms
             }
             if (e.Item.ItemType!=System.Web.UI.WebControls.ListItemType.Header)
             {
-                e.Item.Cells[2].Attributes.Add("onclick", "showUp('" + e.Item.Cells[e.Item.Cells.Count - 1].Text.Trim().Replace("\\","\\\\").Replace("'","\\'") + "','" + e.Item.Cells[e.Item.Cells.Count - 2].Text.Trim().Replace("\\","\\\\").Replace("'","\\'") + "','" + e.Item.Cells[e.Item.Cells.Count - 3].Text.Trim().Replace("\\","\\\\").Replace("'","\\'") + "');");
+                e.Item.Cells[2].Attributes.Add("onclick", "showUp('" + System.Web.HttpUtility.JavaScriptStringEncode(e.Item.Cells[e.Item.Cells.Count - 1].Text.Trim()) + "','" + System.Web.HttpUtility.JavaScriptStringEncode(e.Item.Cells[e.Item.Cells.Count - 2].Text.Trim()) + "','" + System.Web.HttpUtility.JavaScriptStringEncode(e.Item.Cells[e.Item.Cells.Count - 3].Text.Trim()) + "');");
 
                 e.Item.Cells[2].Attributes.Add("style", "cursor:hand;");
                 e.Item.Cells[2].Attributes.Add("bgcolor", "#E6E6FA");

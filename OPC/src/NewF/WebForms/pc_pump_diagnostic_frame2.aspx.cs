@@ -234,7 +234,7 @@ namespace OPC.NewF.WebForms
 			}
 			if(e.Item.ItemType != ListItemType.Header)
 			{				
-				e.Item.Cells[2].Attributes.Add("onclick","showUp('"+e.Item.Cells[e.Item.Cells.Count-1].Text.Trim().Replace("\\","\\\\").Replace("'","\\'")+"','"+e.Item.Cells[3].Text.Trim().Replace("\\","\\\\").Replace("'","\\'")+"');");
+				e.Item.Cells[2].Attributes.Add("onclick","showUp('"+HttpUtility.JavaScriptStringEncode(e.Item.Cells[e.Item.Cells.Count-1].Text.Trim())+"','"+HttpUtility.JavaScriptStringEncode(e.Item.Cells[3].Text.Trim())+"');");
 				e.Item.Cells[2].Attributes.Add("style","cursor:hand;");
 				e.Item.Cells[2].Attributes.Add("bgcolor","#E6E6FA");
 			}		

@@ -625,7 +625,7 @@ namespace OPC.NewF.WebForms
 			TableRow tr = (TableRow)e.Item;
 			tr.Cells[1].Attributes.Add(
 				"onclick","showUp('"+
-				((Label)tr.Cells[tr.Cells.Count-1].FindControl("lblWell_id")).Text.Replace("\\","\\\\").Replace("'","\\'")+"','"+
+				System.Web.HttpUtility.JavaScriptStringEncode(((Label)tr.Cells[tr.Cells.Count-1].FindControl("lblWell_id")).Text)+"','"+
 				Server.UrlEncode(((Label)tr.Cells[2].FindControl("lblRecord_id")).Text)+"');");
 			tr.Cells[1].Attributes.Add("style","cursor:hand;");
 			tr.Cells[1].Attributes.Add("bgcolor","#E6E6FA");
