@@ -144,8 +144,7 @@ namespace Opc.Ua.Gds
         internal static BaseObjectTypeState CreateCertificateDeliveredAuditEventType(this ISystemContext context, bool forInstance = false)
         {
             // Builds the certificate-delivered audit event type together with all of its mandatory
-            // properties. When forInstance is true the children lose their modelling rules and the
-            // type gains role permissions.
+            // properties. When forInstance is true the children lose their modelling rules.
             BaseObjectTypeState type = new();
 
             type.SymbolicName = Gds.BrowseNames.CertificateDeliveredAuditEventType;
@@ -164,27 +163,21 @@ namespace Opc.Ua.Gds
             // an instance of this exact type.
             type.IsAbstract = true;
             
-            // Role permissions are attached only when the node is built for an instance; the type
-            // definition itself carries none, so access to it falls back to whatever defaults the
-            // server applies.
-            if (forInstance)
+            // Anonymous users may browse and read the node but are not granted ReceiveEvents;
+            // only the SecurityAdmin role gets ReceiveEvents in addition to Browse and Read.
+            type.RolePermissions = (ArrayOf<RolePermissionType>)new RolePermissionType[]
             {
-                // Anonymous users may browse and read the node but are not granted ReceiveEvents;
-                // only the SecurityAdmin role gets ReceiveEvents in addition to Browse and Read.
-                type.RolePermissions = (ArrayOf<RolePermissionType>)new RolePermissionType[]
+                new()
                 {
-                    new()
-                    {
-                        RoleId  = NodeId.Create(Opc.Ua.Objects.WellKnownRole_Anonymous, Namespaces.OpcUa, context.NamespaceUris),
-                        Permissions = (uint)(PermissionType.Browse | PermissionType.Read)
-                    },
-                    new()
-                    {
-                        RoleId  = NodeId.Create(Opc.Ua.Objects.WellKnownRole_SecurityAdmin, Namespaces.OpcUa, context.NamespaceUris),
-                        Permissions = (uint)(PermissionType.Browse | PermissionType.Read | PermissionType.ReceiveEvents)
-                    }
-                };
-            }
+                    RoleId  = NodeId.Create(Opc.Ua.Objects.WellKnownRole_Anonymous, Namespaces.OpcUa, context.NamespaceUris),
+                    Permissions = (uint)(PermissionType.Browse | PermissionType.Read)
+                },
+                new()
+                {
+                    RoleId  = NodeId.Create(Opc.Ua.Objects.WellKnownRole_SecurityAdmin, Namespaces.OpcUa, context.NamespaceUris),
+                    Permissions = (uint)(PermissionType.Browse | PermissionType.Read | PermissionType.ReceiveEvents)
+                }
+            };
 
             // Children are added in the fixed order of the inherited event fields: the base event
             // fields first, then the audit fields, then the method-call fields, then the two
