@@ -228,7 +228,7 @@ namespace Opc.Ua.Gds
         /// <summary>
         /// This builds the revoked-certificate audit event type node together with its fifteen
         /// property children. With forInstance set to false it yields the type definition; with
-        /// true it yields a node that carries role permissions instead of modelling rules.
+        /// true it yields a node without modelling rules.
         /// </summary>
         internal static BaseObjectTypeState CreateCertificateRevokedAuditEventType(this ISystemContext context, bool forInstance = false)
         {
@@ -245,26 +245,22 @@ namespace Opc.Ua.Gds
             // The type is abstract, so clients see it as a type that must not be instantiated
             // directly.
             type.IsAbstract = true;
-            // Role permissions are attached only when forInstance is true. The type definition
-            // built with false carries none. The role ids and permission masks are fixed values,
-            // and they are not derived here.
-            if (forInstance)
+            // Anonymous may browse and read the type; only SecurityAdmin also receives its events.
+            // The role ids and permission masks are fixed values, and they are not derived here.
+            type.RolePermissions = new RolePermissionType[]
             {
-                type.RolePermissions = new RolePermissionType[]
+                new RolePermissionType()
                 {
-                    new RolePermissionType()
-                    {
-                        RoleId = NodeId.Create(15644, "http://opcfoundation.org/UA/", context.NamespaceUris),
-                        Permissions = 33
-                    },
+                    RoleId = NodeId.Create(15644, "http://opcfoundation.org/UA/", context.NamespaceUris),
+                    Permissions = 33
+                },
 
-                    new RolePermissionType()
-                    {
-                        RoleId = NodeId.Create(15704, "http://opcfoundation.org/UA/", context.NamespaceUris),
-                        Permissions = 2081
-                    }
-                };
-            }
+                new RolePermissionType()
+                {
+                    RoleId = NodeId.Create(15704, "http://opcfoundation.org/UA/", context.NamespaceUris),
+                    Permissions = 2081
+                }
+            };
 
             // Children are added in this order and each receives this type as its parent. The
             // forInstance flag is passed down so every child follows the same rule on modelling

@@ -58,6 +58,17 @@ namespace Opc.Ua.Gds.Model.Tests
         }
 
         [Fact]
+        public void CertificateRevokedAuditEventTypeGrantsReceiveEventsToSecurityAdminOnly()
+        {
+            SystemContext context = NewContext();
+            NodeStateCollection nodes = new NodeStateCollection().AddOpcUaGds(context);
+
+            NodeState type = nodes.Single(n => n.NodeId == NodeId.Create(ObjectTypes.CertificateRevokedAuditEventType, Namespaces.OpcUaGds, context.NamespaceUris));
+            RolePermissionType receiver = Assert.Single(type.RolePermissions.ToArray(), r => (r.Permissions & (uint)PermissionType.ReceiveEvents) != 0);
+            Assert.Equal(Opc.Ua.ObjectIds.WellKnownRole_SecurityAdmin, receiver.RoleId);
+        }
+
+        [Fact]
         public void KeyCredentialEventRecordDecodesFromItsFieldList()
         {
             Variant[] fields = new Variant[KeyCredentialRevokedAuditEventTypeRecord.Decoder.StandardFields.Length];
