@@ -360,14 +360,11 @@ namespace Opc.Ua.Gds
 
             type.Specification = "Part12";
 
-            if (forInstance)
+            type.RolePermissions = new RolePermissionType[]
             {
-                type.RolePermissions = new RolePermissionType[]
-                {
-                    new RolePermissionType (){ RoleId = NodeId.Create(Opc.Ua.Objects.WellKnownRole_Anonymous, "http://opcfoundation.org/UA/", context.NamespaceUris), Permissions = (uint)(PermissionType.Browse | PermissionType.Read)},
-                    new RolePermissionType (){ RoleId = NodeId.Create(Opc.Ua.Objects.WellKnownRole_SecurityAdmin, "http://opcfoundation.org/UA/", context.NamespaceUris), Permissions = (uint)(PermissionType.Browse | PermissionType.Read | PermissionType.ReceiveEvents)},
-                };
-            }
+                new RolePermissionType (){ RoleId = NodeId.Create(Opc.Ua.Objects.WellKnownRole_Anonymous, "http://opcfoundation.org/UA/", context.NamespaceUris), Permissions = (uint)(PermissionType.Browse | PermissionType.Read)},
+                new RolePermissionType (){ RoleId = NodeId.Create(Opc.Ua.Objects.WellKnownRole_SecurityAdmin, "http://opcfoundation.org/UA/", context.NamespaceUris), Permissions = (uint)(PermissionType.Browse | PermissionType.Read | PermissionType.ReceiveEvents)},
+            };
 
             type.AddChild(CreateAccessTokenIssuedAuditEventType_EventId(context, type, forInstance));
             type.AddChild(CreateAccessTokenIssuedAuditEventType_EventType(context, type, forInstance));

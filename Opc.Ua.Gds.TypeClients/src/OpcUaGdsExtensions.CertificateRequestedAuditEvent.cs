@@ -4,8 +4,8 @@ public static partial class OpcUaGdsExtensions {
     /// <summary>
     /// Builds the node for an abstract audit event type. With forInstance false it is a type
     /// definition: it joins the type hierarchy and its properties carry a modelling rule. With
-    /// forInstance true it carries role permissions instead. The same flag is passed to every
-    /// child, so parent and children always agree on which form is built.
+    /// forInstance true it does neither. The same flag is passed to every child, so parent and
+    /// children always agree on which form is built.
     /// </summary>
     internal static BaseObjectTypeState CreateCertificateRequestedAuditEventType(this ISystemContext context, bool forInstance = false)
     {
@@ -26,26 +26,22 @@ public static partial class OpcUaGdsExtensions {
         nodeState.UserWriteMask = AttributeWriteMask.None;
         ((BaseTypeState)instance).SuperTypeId = NodeId.Create(2127u, "http://opcfoundation.org/UA/", context.NamespaceUris);
         ((BaseTypeState)instance).IsAbstract = true;
-        // Role permissions are attached only to the instance form. The type form leaves them unset
-        // so that it does not restrict access to the type definition itself.
-        if (forInstance)
+        // Anonymous may browse and read the type; only SecurityAdmin also receives its events.
+        ((NodeState)instance).RolePermissions = (ArrayOf<RolePermissionType>)new RolePermissionType[2]
         {
-            ((NodeState)instance).RolePermissions = (ArrayOf<RolePermissionType>)new RolePermissionType[2]
+            new RolePermissionType
             {
-                new RolePermissionType
-                {
-                    // The two roles get different permission masks. Keep each mask paired with its
-                    // own RoleId when editing this list.
-                    RoleId = NodeId.Create(15644u, "http://opcfoundation.org/UA/", context.NamespaceUris),
-                    Permissions = 33u
-                },
-                new RolePermissionType
-                {
-                    RoleId = NodeId.Create(15704u, "http://opcfoundation.org/UA/", context.NamespaceUris),
-                    Permissions = 2081u
-                }
-            };
-        }
+                // The two roles get different permission masks. Keep each mask paired with its
+                // own RoleId when editing this list.
+                RoleId = NodeId.Create(15644u, "http://opcfoundation.org/UA/", context.NamespaceUris),
+                Permissions = 33u
+            },
+            new RolePermissionType
+            {
+                RoleId = NodeId.Create(15704u, "http://opcfoundation.org/UA/", context.NamespaceUris),
+                Permissions = 2081u
+            }
+        };
         ((NodeState)instance).AddChild((BaseInstanceState)(object)context.CreateCertificateRequestedAuditEventType_EventId(instance, forInstance));
         ((NodeState)instance).AddChild((BaseInstanceState)(object)context.CreateCertificateRequestedAuditEventType_EventType(instance, forInstance));
         ((NodeState)instance).AddChild((BaseInstanceState)(object)context.CreateCertificateRequestedAuditEventType_SourceNode(instance, forInstance));

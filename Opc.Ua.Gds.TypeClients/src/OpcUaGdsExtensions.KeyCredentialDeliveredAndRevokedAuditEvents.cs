@@ -247,9 +247,8 @@ namespace Opc.Ua.Gds
 
         /// <summary>
         /// Builds the KeyCredentialRevokedAuditEventType object type node with all sixteen of its
-        /// event properties. When forInstance is false the result is a type declaration: it gets no
-        /// RolePermissions and is marked as part of the type hierarchy. When true it gets
-        /// RolePermissions and IsPartOfTypeHierarchy stays unset.
+        /// event properties. When forInstance is false the result is a type declaration: it is
+        /// marked as part of the type hierarchy. When true IsPartOfTypeHierarchy stays unset.
         /// </summary>
         internal static BaseObjectTypeState CreateKeyCredentialRevokedAuditEventType(this ISystemContext context, bool forInstance = false)
         {
@@ -267,17 +266,12 @@ namespace Opc.Ua.Gds
             type.SuperTypeId = NodeId.Create(18011, "http://opcfoundation.org/UA/", context.NamespaceUris);
             type.IsAbstract = false;
 
-            // Role permissions are attached only in the instance case. The type declaration leaves
-            // RolePermissions unset.
-            if (forInstance)
-            {
-                // Both roles may browse and read the node. Only the second role is also granted
-                // ReceiveEvents, so only that role gets ReceiveEvents from this list.
-                type.RolePermissions = new ArrayOf<RolePermissionType>([
-                    new RolePermissionType { RoleId = NodeId.Create(15644, "http://opcfoundation.org/UA/", context.NamespaceUris), Permissions = (uint)(PermissionType.Browse | PermissionType.Read) },
-                    new RolePermissionType { RoleId = NodeId.Create(15704, "http://opcfoundation.org/UA/", context.NamespaceUris), Permissions = (uint)(PermissionType.Browse | PermissionType.Read | PermissionType.ReceiveEvents) }
-                ]);
-            }
+            // Both roles may browse and read the node. Only the second role is also granted
+            // ReceiveEvents, so only that role gets ReceiveEvents from this list.
+            type.RolePermissions = new ArrayOf<RolePermissionType>([
+                new RolePermissionType { RoleId = NodeId.Create(15644, "http://opcfoundation.org/UA/", context.NamespaceUris), Permissions = (uint)(PermissionType.Browse | PermissionType.Read) },
+                new RolePermissionType { RoleId = NodeId.Create(15704, "http://opcfoundation.org/UA/", context.NamespaceUris), Permissions = (uint)(PermissionType.Browse | PermissionType.Read | PermissionType.ReceiveEvents) }
+            ]);
 
             // Every child receives the same forInstance flag as the type. Each child then leaves
             // ModellingRuleId unset when forInstance is true. Passing a different flag to one

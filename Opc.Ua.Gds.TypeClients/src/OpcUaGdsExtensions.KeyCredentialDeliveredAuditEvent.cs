@@ -174,8 +174,7 @@ namespace Opc.Ua.Gds
         {
             // Builds the KeyCredentialDeliveredAuditEventType node together with its full set of
             // event properties. When forInstance is false the result is a type declaration. When
-            // it is true, modelling rules are left off the children and role permissions are
-            // attached to the node instead.
+            // it is true, modelling rules are left off the children.
             BaseObjectTypeState type = new BaseObjectTypeState();
 
             type.SymbolicName = "KeyCredentialDeliveredAuditEventType";
@@ -195,18 +194,13 @@ namespace Opc.Ua.Gds
             type.SuperTypeId = NodeId.Create(18011, "http://opcfoundation.org/UA/", context.NamespaceUris);
             type.IsAbstract = false;
 
-            // Role permissions are set only in the instance form. The type declaration built with
-            // forInstance false carries none and relies on whatever default the server applies.
-            if (forInstance)
-            {
-                // The first role gets Browse and Read. The second role also gets ReceiveEvents, so
-                // only that role is granted event delivery for this node. Permissions are stored
-                // as a uint bit mask, which is why the flag combination is cast.
-                type.RolePermissions = [
-                    new RolePermissionType() { RoleId = NodeId.Create(15644, "http://opcfoundation.org/UA/", context.NamespaceUris), Permissions = (uint)(PermissionType.Browse | PermissionType.Read) },
-                    new RolePermissionType() { RoleId = NodeId.Create(15704, "http://opcfoundation.org/UA/", context.NamespaceUris), Permissions = (uint)(PermissionType.Browse | PermissionType.Read | PermissionType.ReceiveEvents) }
-                ];
-            }
+            // The first role gets Browse and Read. The second role also gets ReceiveEvents, so
+            // only that role is granted event delivery for this node. Permissions are stored
+            // as a uint bit mask, which is why the flag combination is cast.
+            type.RolePermissions = [
+                new RolePermissionType() { RoleId = NodeId.Create(15644, "http://opcfoundation.org/UA/", context.NamespaceUris), Permissions = (uint)(PermissionType.Browse | PermissionType.Read) },
+                new RolePermissionType() { RoleId = NodeId.Create(15704, "http://opcfoundation.org/UA/", context.NamespaceUris), Permissions = (uint)(PermissionType.Browse | PermissionType.Read | PermissionType.ReceiveEvents) }
+            ];
 
             // Each child is created with this type as its parent and receives the same forInstance
             // flag. This keeps modelling rules and instance handling consistent across the whole

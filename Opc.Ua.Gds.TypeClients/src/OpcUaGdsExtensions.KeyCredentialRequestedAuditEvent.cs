@@ -96,26 +96,21 @@ namespace Opc.Ua.Gds
             // Not abstract, so events of exactly this type can be raised, not just of subtypes.
             state.IsAbstract = false;
 
-            // Role permissions are attached only when building an instance. The type declaration
-            // itself carries none.
-            if (forInstance)
+            // Anonymous users may browse and read but cannot subscribe to these events. Only
+            // SecurityAdmin gets ReceiveEvents in addition to Browse and Read.
+            state.RolePermissions = new RolePermissionType[]
             {
-                // Anonymous users may browse and read but cannot subscribe to these events. Only
-                // SecurityAdmin gets ReceiveEvents in addition to Browse and Read.
-                state.RolePermissions = new RolePermissionType[]
+                new RolePermissionType()
                 {
-                    new RolePermissionType()
-                    {
-                        RoleId = Opc.Ua.NodeId.Create(Opc.Ua.Objects.WellKnownRole_Anonymous, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
-                        Permissions = (uint)(PermissionType.Browse | PermissionType.Read)
-                    },
-                    new RolePermissionType()
-                    {
-                        RoleId = Opc.Ua.NodeId.Create(Opc.Ua.Objects.WellKnownRole_SecurityAdmin, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
-                        Permissions = (uint)(PermissionType.Browse | PermissionType.Read | PermissionType.ReceiveEvents)
-                    }
-                };
-            }
+                    RoleId = Opc.Ua.NodeId.Create(Opc.Ua.Objects.WellKnownRole_Anonymous, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    Permissions = (uint)(PermissionType.Browse | PermissionType.Read)
+                },
+                new RolePermissionType()
+                {
+                    RoleId = Opc.Ua.NodeId.Create(Opc.Ua.Objects.WellKnownRole_SecurityAdmin, Opc.Ua.Namespaces.OpcUa, context.NamespaceUris),
+                    Permissions = (uint)(PermissionType.Browse | PermissionType.Read | PermissionType.ReceiveEvents)
+                }
+            };
 
             // Every property is created with this type node as its parent, and forInstance is
             // passed through unchanged. The type and its children are therefore always built in

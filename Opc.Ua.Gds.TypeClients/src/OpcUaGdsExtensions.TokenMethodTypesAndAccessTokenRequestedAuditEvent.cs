@@ -446,25 +446,20 @@ namespace Opc.Ua.Gds
             // and does not affect behaviour.
             type.Specification = "Part12";
 
-            // Role permissions are set only when forInstance is true. A type declaration built
-            // with the default false carries no permissions of its own.
-            if (forInstance)
+            type.RolePermissions = (ArrayOf<RolePermissionType>)new RolePermissionType[]
             {
-                type.RolePermissions = (ArrayOf<RolePermissionType>)new RolePermissionType[]
-                {
-                    new RolePermissionType {
-                        // The first role gets only Browse and Read. The second role below also
-                        // gets ReceiveEvents, so only that role is granted event delivery by this
-                        // node.
-                        RoleId = NodeId.Create(15644, "http://opcfoundation.org/UA/", context.NamespaceUris),
-                        Permissions = (uint)(PermissionType.Browse | PermissionType.Read)
-                    },
-                    new RolePermissionType {
-                        RoleId = NodeId.Create(15704, "http://opcfoundation.org/UA/", context.NamespaceUris),
-                        Permissions = (uint)(PermissionType.Browse | PermissionType.Read | PermissionType.ReceiveEvents)
-                    }
-                };
-            }
+                new RolePermissionType {
+                    // The first role gets only Browse and Read. The second role below also
+                    // gets ReceiveEvents, so only that role is granted event delivery by this
+                    // node.
+                    RoleId = NodeId.Create(15644, "http://opcfoundation.org/UA/", context.NamespaceUris),
+                    Permissions = (uint)(PermissionType.Browse | PermissionType.Read)
+                },
+                new RolePermissionType {
+                    RoleId = NodeId.Create(15704, "http://opcfoundation.org/UA/", context.NamespaceUris),
+                    Permissions = (uint)(PermissionType.Browse | PermissionType.Read | PermissionType.ReceiveEvents)
+                }
+            };
 
             // Each child is built with the same forInstance flag as the type. This keeps the
             // children's modelling rules consistent with the parent: all are set, or all are left
