@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
@@ -226,6 +227,46 @@ namespace Opc.Ua.Server.Tests
                     Assert.Equal("Test", source);
                 }
                 Assert.Equal(["Hello"], messages);
+            }
+            finally
+            {
+                await server.StopAsync();
+            }
+        }
+
+        [Fact]
+        public async Task DeferredEventThatFailsWhileMoreArriveIsDeliveredOnTheNextFlush()
+        {
+            var server = new StandardServer(TelemetryContext.Null);
+            await server.StartAsync(CreateConfiguration());
+            try
+            {
+                var generation = new NodeManagerGeneration(
+                    new NodeManagerSlot(),
+                    1,
+                    new AsyncCustomNodeManager(server.CurrentInstance, CreateConfiguration(), TestNamespace),
+                    NodeManagerGenerationState.Prepared);
+                generation.ReadinessPending = true;
+                generation.ReadinessPending = false;
+                var delivered = new List<string>();
+                bool fail = true;
+                Assert.True(generation.TryDeferEvent(7, () =>
+                {
+                    if (fail)
+                    {
+                        // A delivery for the same event arrives while the event is flushed.
+                        fail = false;
+                        generation.TryDeferEvent(7, () => { delivered.Add("late"); return Task.CompletedTask; }, 1, out _);
+                        throw new InvalidOperationException("Not delivered.");
+                    }
+                    delivered.Add("first");
+                    return Task.CompletedTask;
+                }, 1, out _));
+
+                await Assert.ThrowsAsync<AggregateException>(generation.FlushDeferredEventsAsync);
+                await generation.FlushDeferredEventsAsync();
+                Assert.Equal(["first", "late"], delivered);
+                Assert.False(generation.IsDeferringEvents);
             }
             finally
             {

@@ -432,6 +432,7 @@ namespace Opc.Ua.Server
                             out DeferredEventWork? arrivedWhileFlushing) == true)
                         {
                             m_deferredEventsById.Remove(nextId);
+                            m_deferredEventOrder!.Remove(nextId);
                             // Retried failures stay ahead of newly arrived work.
                             failed.Deliveries.AddRange(arrivedWhileFlushing.Deliveries);
                             failed.DeliveryCount += arrivedWhileFlushing.DeliveryCount;
