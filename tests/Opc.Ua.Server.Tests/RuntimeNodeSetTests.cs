@@ -72,5 +72,32 @@ namespace Opc.Ua.Server.Tests
                 File.Delete(path);
             }
         }
+
+        [Fact]
+        public async Task ABatchDisposedUncommittedLeavesTheServerTablesUnchanged()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "nodeset-" + Guid.NewGuid().ToString("N") + ".xml");
+            await File.WriteAllTextAsync(path, NodeSet);
+            var server = new StandardServer(TelemetryContext.Null);
+            await server.StartAsync(NodeManagerLifecycleTests.CreateConfiguration());
+            try
+            {
+                ushort next = (ushort)server.CurrentInstance.NamespaceUris.Count;
+                IPreparedNodeManagerBatch batch = await server.NodeManagerLifecycle.PrepareAsync(
+                    [NodeManagerBatchChange.Add(new RuntimeNodeSetNodeManagerFactory(new RuntimeNodeSetOptions
+                    {
+                        Sources = [RuntimeNodeSetSource.FromFile(path)]
+                    }))]);
+                await batch.DisposeAsync();
+
+                Assert.Equal(-1, server.CurrentInstance.NamespaceUris.GetIndex("urn:opcua:server:tests:nodeset"));
+                Assert.False(server.CurrentInstance.TypeTree.IsKnown(new NodeId(1000u, next)));
+            }
+            finally
+            {
+                await server.StopAsync();
+                File.Delete(path);
+            }
+        }
     }
 }

@@ -160,11 +160,8 @@ internal sealed class ChangePreparer
                 server, manager);
             NodeManagerGenerationRegistry.BindForwardedSources(server,
                 manager);
-            // Bind switches this candidate's namespace, server URI, type and encoder tables to the
-            // serving ones and ends staging before any node is loaded. The load below therefore
-            // works against the serving tables, and TryStageExternalReference and
-            // TryStageRootNotifierReference return false from here on.
-            server.Bind();
+            // The candidate stays staging until its batch is published: the load below works
+            // against the preparation's tables, and the commit binds it to the serving ones.
             try
             {
                 // Replacements always load their predefined nodes. A non-replacement that
@@ -196,9 +193,9 @@ internal sealed class ChangePreparer
 
             if (replacement)
             {
-                // Replacement managers start collecting prepared references into a fresh, empty
-                // map. TrackExternalReferences throws if a map already exists, but Bind above has
-                // just cleared it.
+                // Replacement managers start collecting prepared references into a fresh map that
+                // takes the references staged so far. TrackExternalReferences throws if a map
+                // already exists.
                 server.TrackExternalReferences(new());
             }
             return (manager, handoffCandidate);

@@ -526,9 +526,8 @@ namespace Opc.Ua.Server
         {
             PublishStrings(m_server.NamespaceUris, preparation.NamespaceUris, preparation.NamespaceRevision, batch);
             PublishStrings(m_server.ServerUris, preparation.ServerUris, preparation.ServerRevision, batch);
-            // The loads of the candidates run against the serving type tree (see
-            // ChangePreparer.Bind), so it may have changed since the snapshot; the staged types
-            // are added to it as it stands.
+            // The serving type tree may have changed since the snapshot; the staged types are
+            // added to it as it stands.
             preparation.OriginalTypes.CaptureSnapshot(out TypeTable servingTypes, out long typeRevision);
             servingTypes.BeginPublication(typeRevision).Complete(preparation.TypeTree);
             preparation.OriginalFactory.BeginPublication(preparation.FactoryRevision).Complete(preparation.Factory);
