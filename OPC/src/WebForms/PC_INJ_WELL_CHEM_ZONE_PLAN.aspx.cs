@@ -170,10 +170,12 @@ namespace OPC.WebForms
                 "from PC_INJ_WELL_CHEM_ZONE_PLAN a,cd_well_source b where "+
                 "a.WELL_ID = b.WELL_ID and "+
                 "a.IMPLEMENTATION_START_DATE between to_date(?,'yyyy-mm-dd') and to_date(?,'yyyy-mm-dd') "+
+                "and b.ORG_ID in (select org_id from pc_organization_t start with org_id = ? connect by prior org_id = parent_id) "+
                 "order by WELL_COMMON_NAME";
 				OleDbParameter[] parms = new OleDbParameter[] {
 					new OleDbParameter("dSta", dSta),
-					new OleDbParameter("dEnd", dEnd)
+					new OleDbParameter("dEnd", dEnd),
+					new OleDbParameter("org_id", ddlOrg.SelectedValue)
 				};
 				dt1 = DBAccess.ExecuteDataTable(Config.EDMConnStr, CommandType.Text, strSQL, parms);
 				dg.DataSource = dt1;
