@@ -645,13 +645,16 @@ namespace OPC.RptWebForms
 			if(dt==null)
 				return null;
 			XmlElement xNode=null;
+			XmlNode xRoot=xDoc.DocumentElement;
+			if(xRoot==null)
+				xRoot=xDoc.AppendChild(xDoc.CreateElement("Result"));
 			int level_old=0;
 			int iChilds=0;
 			for(int i=0;i<dt.Rows.Count;i++)
 			{
 				level_old=int.Parse(dt.Rows[i]["qkLevel"].ToString());
 				xNode=xDoc.CreateElement("QKDY");
-				xDoc.AppendChild(xNode);
+				xRoot.AppendChild(xNode);
 				xNode.SetAttribute("ID",dt.Rows[i]["qkID"].ToString());
 				xNode.SetAttribute("NAME",dt.Rows[i]["qkName"].ToString());
 				xNode.SetAttribute("SJID",dt.Rows[i]["sjID"].ToString());
