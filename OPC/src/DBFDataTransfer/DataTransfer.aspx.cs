@@ -95,8 +95,8 @@ namespace OPC.DBFDataTransfer
 			string ssrq =dbfname.Substring(4,8);//数据采集时间条件
 			string ssy = ssrq.Substring(0, 6);//数据采集年月条件
 			// These three deletes remove every row of this date or month that was tagged 'DBF' by
-			// earlier imports, in one transaction. They are committed before the file is read, so
-			// a later failure leaves those rows deleted.
+			// earlier imports. They share one transaction with the inserts of every unit below,
+			// committed after the last unit, so a later failure puts those rows back.
 			string sDelSQL1="delete Pc_Verify_Prod_Ten_Days a where effective_date=to_date(?,'yyyymmdd') and a.remarks='DBF'";
 			string sDelSQL2="delete PC_OIL_PROD_DAILY c where  prod_date=to_date(?,'yyyymmdd') and c.create_user_id='DBF'";
 			string sDelSQL3="delete pc_prod_plan_mon b where year_mon=? and b.remarks='DBF'";
@@ -117,16 +117,6 @@ namespace OPC.DBFDataTransfer
 						OPC.Utility.DBAccess.ExecuteNonQuery(trans,CommandType.Text,sDelSQL3,this.BuildParams(ssy));
 					
 
-						trans.Commit();
-
-					}
-					catch(Exception)
-					{
-						trans.Rollback();
-						throw;
-					}
-				}
-			}
 
 			string strSQLAdapter = "select * from "+ dbfname;
 			OdbcConnection conn=new OdbcConnection(OPC.Utility.Config.DBFConnStr);
@@ -186,7 +176,7 @@ namespace OPC.DBFDataTransfer
 						{
 							intoCode = dtDBF.Rows[j].ItemArray[3].ToString();
 							// int.Parse throws on blanks or decimals. That aborts the whole run
-							// after the bulk deletes above have already been committed.
+							// and rolls back the bulk deletes above with the units imported so far.
 							temOil = int.Parse(dtDBF.Rows[j].ItemArray[1].ToString());
 							agoOutput = int.Parse(dtDBF.Rows[j].ItemArray[2].ToString());
 							agoOil = 0;
@@ -211,32 +201,14 @@ namespace OPC.DBFDataTransfer
 							OleDbParameter[] insertVeriParams = this.BuildParams(orgId, ssrq, intoCode, lightCode, Xun);
 							string sqlDeleteVeriOutput="delete Pc_Verify_Prod_Ten_Days where  entity_id = ? AND entity_type = '1' AND effective_date = to_date(?,'yyyymmdd')";
 							lightCode=string.Empty;
-							using(OleDbConnection cnn=new OleDbConnection(OPC.Utility.Config.EDMConnStr))
-							{
-								cnn.Open();
-								using(OleDbTransaction trans=cnn.BeginTransaction())
-								{
-			
-			
-									try
-									{
 					
 										//删除核实产量表中的数据
 										OPC.Utility.DBAccess.ExecuteNonQuery(trans,CommandType.Text,sqlDeleteVeriOutput,this.BuildParams(orgId, ssrq));
 										//向核实产量表中插入数据
 										OPC.Utility.DBAccess.ExecuteNonQuery(trans,CommandType.Text,sqlInsertVeriOutput,insertVeriParams);
 										
-										trans.Commit();
 										intFlag++;
 						
-									}
-									catch(Exception)
-									{
-										trans.Rollback();
-										throw;
-									}
-								}
-							}
 						}
 						else
 						{
@@ -250,15 +222,6 @@ namespace OPC.DBFDataTransfer
 							string sqlInsertDayOutput="insert into PC_OIL_PROD_DAILY (entity_id,entity_type,oil_prod_method,driving_type_code,prod_date,oil_prod_vol_mon,create_user_id) values (?,'1','1A','000',to_date(?,'yyyymmdd'),"+agoOutput+",'DBF')";
 							string sqlDeleteDayOutput="delete PC_OIL_PROD_DAILY where  entity_id = ? AND entity_type = '1' AND oil_prod_method = '1A' AND driving_type_code = '000'" +
 								" AND prod_date = to_date(?,'yyyymmdd')";
-                            using(OleDbConnection cnn=new OleDbConnection(OPC.Utility.Config.EDMConnStr))
-							{
-								cnn.Open();
-								using(OleDbTransaction trans=cnn.BeginTransaction())
-								{
-			
-			
-									try
-									{
 					
 										//删除核实产量表中的数据
 										OPC.Utility.DBAccess.ExecuteNonQuery(trans,CommandType.Text,sqlDeleteVeriOutput,this.BuildParams(orgId, ssrq));
@@ -273,19 +236,10 @@ namespace OPC.DBFDataTransfer
 										//向井口产量表中插入数据
 										OPC.Utility.DBAccess.ExecuteNonQuery(trans,CommandType.Text,sqlInsertDayOutput,this.BuildParams(orgId, ssrq));
 										
-										trans.Commit();
 										intFlag++;
 										intPlan++;
 										intType++;
 						
-									}
-									catch(Exception)
-									{
-										trans.Rollback();
-										throw;
-									}
-								}
-							}
 						}
 						
 						this.strShowMessage = this.strShowMessage + "<tr><td style=\"FONT-SIZE: 12px\">"+HttpUtility.HtmlEncode(orgName)+"</td>"; 
@@ -306,6 +260,16 @@ namespace OPC.DBFDataTransfer
 				}                                                  								
 				
 			}                                                  
+						trans.Commit();
+
+					}
+					catch(Exception)
+					{
+						trans.Rollback();
+						throw;
+					}
+				}
+			}
 			this.strShowMessage += "</table>";
 			Response.Write(this.strShowMessage);
 		}
