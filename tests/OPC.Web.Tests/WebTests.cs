@@ -4,6 +4,8 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.SessionState;
 using OPC.Host;
@@ -192,5 +194,59 @@ namespace OPC.Web.Tests
 				File.Delete(path);
 			}
 		}
+
+		/// <summary>Posts the form back with the page's hidden fields and returns the response as sent, not redirected.</summary>
+		private static byte[] PostBack(int port, string page, string html, string fields, out WebHeaderCollection headers)
+		{
+			StringBuilder form = new StringBuilder(fields);
+			foreach (Match hidden in Regex.Matches(html, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
+				if (hidden.Groups[1].Value != "__EVENTTARGET")
+					form.Append('&').Append(hidden.Groups[1].Value).Append('=').Append(HttpUtility.UrlEncode(HttpUtility.HtmlDecode(hidden.Groups[2].Value)));
+			HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + port + "/" + page);
+			request.Method = "POST";
+			request.AllowAutoRedirect = false;
+			request.ContentType = "application/x-www-form-urlencoded";
+			byte[] body = Encoding.UTF8.GetBytes(form.ToString());
+			using (Stream stream = request.GetRequestStream())
+				stream.Write(body, 0, body.Length);
+			using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+			using (MemoryStream bytes = new MemoryStream())
+			{
+				headers = response.Headers;
+				response.GetResponseStream().CopyTo(bytes);
+				return bytes.ToArray();
+			}
+		}
+
+		[Fact]
+		public void ProMoniDateLinkPassesTheChosenUnitToTheDailyPage()
+		{
+			// Pc_Pro_Moni's own markup and grid command, with its lists and one row of the 19 cells
+			// its header handler sets up, filled here instead of from the database.
+			string page = Path.Combine(AppRoot, "pc_pro_moni_link.aspx");
+			string markup = File.ReadAllText(Path.Combine(AppRoot, "WebForms", "Pc_Pro_Moni.aspx"));
+			File.WriteAllText(page, markup.Replace("<asp:LinkButton id=\"lbtRQ\" runat=\"server\" />", "<asp:LinkButton id=\"lbtRQ\" runat=\"server\" CommandName=\"Button_RQ\" Text=\"2024-03-01\" />")
+				.Replace("<html>", "<script runat=\"server\">protected override void OnLoad(EventArgs e) { if (IsPostBack) return;"
+				+ " ddlOrgKuang.Items.Add(\"all\"); ddlOrgKuang.Items.Add(\"K1\"); ddlOrgKuang.SelectedValue = \"K1\"; ddlOrgDui.Items.Add(\"all\");"
+				+ " System.Data.DataTable t = new System.Data.DataTable(); for (int i = 0; i < 18; i++) t.Columns.Add(); t.Rows.Add(t.NewRow()); dg1.DataSource = t; dg1.DataBind(); }</script>\n<html>"));
+			int port;
+			WebHost host = StartHost(out port);
+			try
+			{
+				HttpStatusCode status;
+				string html = Send(new CookieContainer(), port, "pc_pro_moni_link.aspx", null, out status);
+				Assert.Equal(HttpStatusCode.OK, status);
+				string link = Regex.Match(html, "__doPostBack\\((?:'|&#39;)([^'&]+)").Groups[1].Value;
+				WebHeaderCollection headers;
+				PostBack(port, "pc_pro_moni_link.aspx", html, "__EVENTTARGET=" + HttpUtility.UrlEncode(link) + "&ddlOrgKuang=K1&ddlOrgDui=all", out headers);
+				Assert.Contains("Pc_Pro_Moni_Daily.aspx?Level=0&Date=2024-03-01&OrgID=K1", headers["Location"]);
+			}
+			finally
+			{
+				host.Stop();
+				File.Delete(page);
+			}
+		}
+
 	}
 }

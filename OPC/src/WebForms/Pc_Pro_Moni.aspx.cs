@@ -521,7 +521,7 @@ strSql = @"SELECT TO_CHAR(a.rq,'yyyy-mm-dd') rq
 
                 if (ddlOrgKuang.SelectedValue == "all" && ddlOrgDui.SelectedValue == "all")
                 {
-                    strDDL = org_ID;
+                    strDDL = ddlOrgChang.Enabled && ddlOrgChang.SelectedValue.Trim() != "" ? ddlOrgChang.SelectedValue.Trim() : org_ID;
                 }
                 else if (ddlOrgKuang.SelectedValue != "all" && ddlOrgDui.SelectedValue == "all")
                 {
@@ -533,7 +533,7 @@ strSql = @"SELECT TO_CHAR(a.rq,'yyyy-mm-dd') rq
                 }
                 #endregion
 
-                Response.Redirect("Pc_Pro_Moni_Daily.aspx?Level=" + orgLevel + "&Date=" + strType);
+                Response.Redirect("Pc_Pro_Moni_Daily.aspx?Level=" + orgLevel + "&Date=" + strType + "&OrgID=" + strDDL);
 
             }
         }

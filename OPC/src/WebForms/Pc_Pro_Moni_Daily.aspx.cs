@@ -102,7 +102,7 @@ namespace OPC.WebForms
             string strRQ = this.tbDate.Text.Trim();
             if (ddlOrgKuang.SelectedValue == "all" && ddlOrgDui.SelectedValue == "all")
             {
-                this.strDDL = this.org_ID;
+                this.strDDL = Request.QueryString["OrgID"] ?? this.org_ID;
             }
             else if (ddlOrgKuang.SelectedValue != "all" && ddlOrgDui.SelectedValue == "all")
             {
