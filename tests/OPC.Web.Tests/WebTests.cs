@@ -248,5 +248,30 @@ namespace OPC.Web.Tests
 			}
 		}
 
+		[Fact]
+		public void ShenPiWordDownloadIsInTheCharsetItDeclares()
+		{
+			// The report check page's own markup and Word button, with the checked text set here.
+			string page = Path.Combine(AppRoot, "shenpi_word.aspx");
+			string markup = File.ReadAllText(Path.Combine(AppRoot, "ShenPi", "default.aspx"));
+			File.WriteAllText(page, markup.Replace("<html>", "<script runat=\"server\">protected override void OnLoad(EventArgs e) { Session[\"PrintStr\"] = \"老井转注累积增液\"; }</script>\n<html>"));
+			int port;
+			WebHost host = StartHost(out port);
+			try
+			{
+				HttpStatusCode status;
+				string html = Send(new CookieContainer(), port, "shenpi_word.aspx", null, out status);
+				Assert.Equal(HttpStatusCode.OK, status);
+				WebHeaderCollection headers;
+				byte[] body = PostBack(port, "shenpi_word.aspx", html, "word=", out headers);
+				string charset = Regex.Match(headers["Content-Type"], "charset=([^;]+)").Groups[1].Value;
+				Assert.Contains("老井转注累积增液", Encoding.GetEncoding(charset).GetString(body));
+			}
+			finally
+			{
+				host.Stop();
+				File.Delete(page);
+			}
+		}
 	}
 }

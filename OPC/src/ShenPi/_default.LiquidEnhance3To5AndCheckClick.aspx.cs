@@ -802,16 +802,14 @@ namespace OPC.ShenPi
 			Response.Clear(); 
 			
 			Response.Charset = "GB2312";
-			// The body is encoded as UTF-8 even though Charset is set to GB2312, so the declared
-			// charset and the actual bytes can differ.
-			Response.ContentEncoding= System.Text.Encoding.GetEncoding("utf-8");
+			Response.ContentEncoding= System.Text.Encoding.GetEncoding("GB2312");
 			Response.Write(Session["PrintStr"]); 
 
 			#region 输出word
 			Response.Charset = "GB2312";
 			// The Content-Disposition header is added twice with the same file name.
 			Response.AppendHeader("Content-Disposition","attachment;filename=Log.doc"); 
-			Response.ContentEncoding= System.Text.Encoding.GetEncoding("utf-8");
+			Response.ContentEncoding= System.Text.Encoding.GetEncoding("GB2312");
 			Response.ContentType = "application/vnd.ms-word"; 
 			Response.AddHeader("Content-Disposition","attachment; filename=Log.doc");			
 			#endregion			
