@@ -484,10 +484,10 @@ namespace OPC.DBFDataTransfer
 
 		private void UploadButton_Click(object sender, System.EventArgs e)
 		{
-			// The success message is shown whatever SaveFiles returns. The result table built
-			// there is never written to the page.
-			this.SaveFiles();
-			OPC.Utility.MessageBox.Show("上传成功！");
+			// The success message is shown only when SaveFiles saved without an error. The result
+			// table built there is never written to the page.
+			if(this.SaveFiles())
+				OPC.Utility.MessageBox.Show("上传成功！");
 			this.ddlDBF.Items.Clear();
 			this.GetInfoDDL("*.DBF");
 		}
