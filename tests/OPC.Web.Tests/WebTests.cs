@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -249,7 +250,7 @@ namespace OPC.Web.Tests
 		}
 
 		[Fact]
-		public void ShenPiWordDownloadIsInTheCharsetItDeclares()
+		public void ShenPiWordDownloadMatchesItsHeaders()
 		{
 			// The report check page's own markup and Word button, with the checked text set here.
 			string page = Path.Combine(AppRoot, "shenpi_word.aspx");
@@ -266,6 +267,7 @@ namespace OPC.Web.Tests
 				byte[] body = PostBack(port, "shenpi_word.aspx", html, "word=", out headers);
 				string charset = Regex.Match(headers["Content-Type"], "charset=([^;]+)").Groups[1].Value;
 				Assert.Contains("老井转注累积增液", Encoding.GetEncoding(charset).GetString(body));
+				Assert.Single(headers.GetValues("Content-Disposition").Distinct());
 			}
 			finally
 			{

@@ -807,11 +807,12 @@ namespace OPC.ShenPi
 
 			#region 输出word
 			Response.Charset = "GB2312";
-			// The Content-Disposition header is added twice with the same file name.
+			// The Content-Disposition header is added twice with the same value; browsers refuse a
+			// download whose copies of it differ.
 			Response.AppendHeader("Content-Disposition","attachment;filename=Log.doc"); 
 			Response.ContentEncoding= System.Text.Encoding.GetEncoding("GB2312");
 			Response.ContentType = "application/vnd.ms-word"; 
-			Response.AddHeader("Content-Disposition","attachment; filename=Log.doc");			
+			Response.AddHeader("Content-Disposition","attachment;filename=Log.doc");			
 			#endregion			
 			Response.End();
 			Session.Remove("PrintStr");
