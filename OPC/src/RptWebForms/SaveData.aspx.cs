@@ -113,6 +113,10 @@ namespace OPC.RptWebForms
 				}
 				try
 				{
+					// Only the procedure of the report (RPT_PROCEDURE, which Rpt_Input and Rpt_Verify give the page's script) is run.
+					DataTable tblRpt = loadData.LoadRpt(Convert.ToString(prams[0].Value),DB);
+					if(tblRpt==null || tblRpt.Rows.Count!=1 || tblRpt.Rows[0]["RPT_PROCEDURE"].ToString().Trim()!=sPROCEDUREName.Trim())
+						return "参数错误";
 				    iResult = loadData.ExcuteProcedure(sPROCEDUREName,prams,DB) ;
 					if(prams[4].Value.ToString() == "-1")
 					{
