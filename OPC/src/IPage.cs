@@ -8,7 +8,7 @@ using TWSBLogic.Entity;
 namespace OPC
 {
 	/// <summary>
-	/// Base page for pages that need the logged-in user. On first load it builds Session["User"]
+	/// Base page for pages that need the logged-in user. Before the page's Load it builds Session["User"]
 	/// from Session["TWUSER"], so derived pages can read the user through the properties below.
 	/// </summary>
 	public class IPage :System.Web.UI.Page
@@ -72,7 +72,7 @@ namespace OPC
 		/// </summary>
 		private void InitializeComponent()
 		{    
-			this.Load += new System.EventHandler(this.Page_Load);
+			this.PreLoad += new System.EventHandler(this.Page_Load);
 		}
 		#endregion
 

@@ -115,7 +115,9 @@ namespace OPC.Web.Tests
 			try
 			{
 				HttpStatusCode status;
-				string html = Send(new CookieContainer(), port, "testingplan_footer.aspx", null, out status);
+				CookieContainer cookies = new CookieContainer();
+				Send(cookies, port, "Aspxfromasp.aspx", "ixWSID=OPC&ixUser_userID=1&ixuser_username=tester", out status);
+				string html = Send(cookies, port, "testingplan_footer.aspx", null, out status);
 				Assert.Equal(HttpStatusCode.OK, status);
 				string footer = html.Substring(html.IndexOf("dg1_ctl02_"));
 				Assert.Matches("id=\"dg1_ctl02_ft_ddlDrivingTypeCode\">\\s*<option value=\"11\">水驱</option>\\s*</select>", footer);

@@ -230,6 +230,9 @@ namespace OPC.Web.Tests
 				.Replace("<html>", "<script runat=\"server\">protected override void OnLoad(EventArgs e) { if (IsPostBack) return;"
 				+ " ddlOrgKuang.Items.Add(\"all\"); ddlOrgKuang.Items.Add(\"K1\"); ddlOrgKuang.SelectedValue = \"K1\"; ddlOrgDui.Items.Add(\"all\");"
 				+ " System.Data.DataTable t = new System.Data.DataTable(); for (int i = 0; i < 18; i++) t.Columns.Add(); t.Rows.Add(t.NewRow()); dg1.DataSource = t; dg1.DataBind(); }</script>\n<html>"));
+		[Fact]
+		public void SaveDataRunsNoStatementWithoutLogin()
+		{
 			int port;
 			WebHost host = StartHost(out port);
 			try
@@ -241,6 +244,9 @@ namespace OPC.Web.Tests
 				WebHeaderCollection headers;
 				PostBack(port, "pc_pro_moni_link.aspx", html, "__EVENTTARGET=" + HttpUtility.UrlEncode(link) + "&ddlOrgKuang=K1&ddlOrgDui=all", out headers);
 				Assert.Contains("Pc_Pro_Moni_Daily.aspx?Level=0&Date=2024-03-01&OrgID=K1", headers["Location"]);
+				string html = Send(new CookieContainer(), port, "RptWebForms/SaveData.aspx", "SQL=" + HttpUtility.UrlEncode("update pc_rpt_item_event set remarks = null where rpt_id = '0000000022'"), out status);
+				Assert.Contains("用户信息不存在", html);
+				Assert.DoesNotContain("OleDb is not implemented", html);
 			}
 			finally
 			{
@@ -273,6 +279,51 @@ namespace OPC.Web.Tests
 			{
 				host.Stop();
 				File.Delete(page);
+			}
+		}
+
+		[Fact]
+		public void GetContrlDataRunsItsQueryOnlyAfterLogin()
+		{
+			int port;
+			WebHost host = StartHost(out port);
+			try
+			{
+				HttpStatusCode status;
+				CookieContainer cookies = new CookieContainer();
+				string form = "OBJ=ddlOrg&SQL=" + HttpUtility.UrlEncode("select org_id, org_name from pc_organization");
+				string html = Send(cookies, port, "RptWebForms/GetContrlData.aspx", form, out status);
+				Assert.Contains("用户信息不存在", html);
+				Assert.DoesNotContain("OleDb is not implemented", html);
+
+				Send(cookies, port, "Aspxfromasp.aspx", "ixWSID=OPC&ixUser_userID=1&ixuser_username=tester", out status);
+				html = Send(cookies, port, "RptWebForms/GetContrlData.aspx", form, out status);
+				Assert.Contains("OleDb is not implemented", html);
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
+
+		[Fact]
+		public void WellPagesRunNoQueryWithoutLogin()
+		{
+			int port;
+			WebHost host = StartHost(out port);
+			try
+			{
+				foreach (string page in new string[] { "pc_pro_well_hot_washing_frame2", "pc_pump_diagnostic_frame2", "pc_pump_para_adjust_record" })
+				{
+					HttpStatusCode status;
+					string html = Send(new CookieContainer(), port, "NewF/WebForms/" + page + ".aspx", null, out status);
+					Assert.Contains("用户信息不存在", html);
+					Assert.DoesNotContain("OleDb is not implemented", html);
+				}
+			}
+			finally
+			{
+				host.Stop();
 			}
 		}
 	}

@@ -9,7 +9,7 @@ namespace OPC.RptWebForms
 	/// <summary>
 	/// GetContrlData 的摘要说明。
 	/// </summary>
-	public class GetContrlData : System.Web.UI.Page
+	public class GetContrlData : IPage
 	{
 		private string obj=null;
 		private string sql=null;
