@@ -43,9 +43,9 @@ namespace OPC.NewF.WebForms
             string strsql = "select sysdate from dual";
             DateTime sysdate =(DateTime) DBAccess.ExecuteScalar(Config.EDMConnStr, CommandType.Text, strsql);            
             string[] time = new string[2];
-            time[0] = sysdate.ToShortDateString().Substring(0, sysdate.ToShortDateString().LastIndexOf("-"));
+            time[0] = sysdate.ToString("yyyy-MM");
             sysdate = sysdate.AddMonths(1);
-            time[1] = sysdate.ToShortDateString().Substring(0, sysdate.ToShortDateString().LastIndexOf("-"));
+            time[1] = sysdate.ToString("yyyy-MM");
             return time;
         }
 		private void bindData()
