@@ -40,9 +40,9 @@ namespace OPC.NewF.WebForms
            string sql = "select sysdate from dual";
            DateTime curr = (DateTime)DBAccess.ExecuteScalar(Config.EDMConnStr,CommandType.Text,sql);
            string[] dt = new string[2];
-           dt[0] = curr.ToShortDateString().Substring(0,curr.ToShortDateString().LastIndexOf("-"));
+           dt[0] = curr.ToString("yyyy-MM");
            curr = curr.AddMonths(1);
-           dt[1] = curr.ToShortDateString().Substring(0,curr.ToShortDateString().LastIndexOf("-"));
+           dt[1] = curr.ToString("yyyy-MM");
            return dt;
          }
 		private void BindData()
