@@ -51,10 +51,10 @@ namespace OPC.NewF.WebForms
 				sqlCurrentDateYM);
 			string[] dateYM=new string[2];
 
-			dateYM[0]=dt.ToShortDateString().Substring(0,dt.ToShortDateString().LastIndexOf("-"));//开始时间为当前年月
+			dateYM[0]=dt.ToString("yyyy-MM");//开始时间为当前年月
 			//取当前时间的下个月 获取当前月的结束时间
 			dt=dt.AddMonths(1);
-			dateYM[1]=dt.ToShortDateString().Substring(0,dt.ToShortDateString().LastIndexOf("-"));
+			dateYM[1]=dt.ToString("yyyy-MM");
 			return dateYM;
 		}
 
