@@ -37,7 +37,7 @@ namespace OPC
                 Config.LogPath = Request.PhysicalApplicationPath + "ErrLog\\" + System.DateTime.Now.ToString("yyyyMMdd") + ".log";
      		}
             else             
-                Config.ConfigPath ="";
+                Session["SessionSpace"] = null;
 
 			/*
 			 给user对象赋值：

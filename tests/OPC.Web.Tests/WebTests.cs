@@ -326,5 +326,25 @@ namespace OPC.Web.Tests
 				host.Stop();
 			}
 		}
+
+		[Fact]
+		public void AHandOffWithoutWorkspaceLeavesOtherSessionsTheirConnections()
+		{
+			int port;
+			WebHost host = StartHost(out port);
+			try
+			{
+				HttpStatusCode status;
+				CookieContainer cookies = new CookieContainer();
+				Send(cookies, port, "Aspxfromasp.aspx", "ixWSID=OPC&ixUser_userID=1&ixuser_username=tester", out status);
+				Send(new CookieContainer(), port, "Aspxfromasp.aspx", "ixUser_userID=2&ixuser_username=other", out status);
+				string html = Send(cookies, port, "RightsPage.aspx", null, out status);
+				Assert.Contains("Connection.Config<BR>", html);
+			}
+			finally
+			{
+				host.Stop();
+			}
+		}
 	}
 }

@@ -71,7 +71,7 @@ namespace OPC.Utility
 
 		/// <summary>
 		/// Reads one child of the current workspace's connection entry; empty when the file has
-		/// no entry for the workspace, or no file is set (Aspxfromasp sets "" without a workspace).
+		/// no entry for the workspace, or no file is set.
 		/// </summary>
 		private static string ReadConnection(string name)
 		{
