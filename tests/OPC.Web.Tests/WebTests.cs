@@ -197,7 +197,7 @@ namespace OPC.Web.Tests
 		}
 
 		/// <summary>Posts the form back with the page's hidden fields and returns the response as sent, not redirected.</summary>
-		private static byte[] PostBack(int port, string page, string html, string fields, out WebHeaderCollection headers)
+		private static byte[] PostBack(CookieContainer cookies, int port, string page, string html, string fields, out WebHeaderCollection headers)
 		{
 			StringBuilder form = new StringBuilder(fields);
 			foreach (Match hidden in Regex.Matches(html, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
@@ -206,6 +206,7 @@ namespace OPC.Web.Tests
 			HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + port + "/" + page);
 			request.Method = "POST";
 			request.AllowAutoRedirect = false;
+			request.CookieContainer = cookies;
 			request.ContentType = "application/x-www-form-urlencoded";
 			byte[] body = Encoding.UTF8.GetBytes(form.ToString());
 			using (Stream stream = request.GetRequestStream())
@@ -230,23 +231,19 @@ namespace OPC.Web.Tests
 				.Replace("<html>", "<script runat=\"server\">protected override void OnLoad(EventArgs e) { if (IsPostBack) return;"
 				+ " ddlOrgKuang.Items.Add(\"all\"); ddlOrgKuang.Items.Add(\"K1\"); ddlOrgKuang.SelectedValue = \"K1\"; ddlOrgDui.Items.Add(\"all\");"
 				+ " System.Data.DataTable t = new System.Data.DataTable(); for (int i = 0; i < 18; i++) t.Columns.Add(); t.Rows.Add(t.NewRow()); dg1.DataSource = t; dg1.DataBind(); }</script>\n<html>"));
-		[Fact]
-		public void SaveDataRunsNoStatementWithoutLogin()
-		{
 			int port;
 			WebHost host = StartHost(out port);
 			try
 			{
 				HttpStatusCode status;
-				string html = Send(new CookieContainer(), port, "pc_pro_moni_link.aspx", null, out status);
+				CookieContainer cookies = new CookieContainer();
+				Send(cookies, port, "Aspxfromasp.aspx", "ixWSID=OPC&ixUser_userID=1&ixuser_username=tester", out status);
+				string html = Send(cookies, port, "pc_pro_moni_link.aspx", null, out status);
 				Assert.Equal(HttpStatusCode.OK, status);
 				string link = Regex.Match(html, "__doPostBack\\((?:'|&#39;)([^'&]+)").Groups[1].Value;
 				WebHeaderCollection headers;
-				PostBack(port, "pc_pro_moni_link.aspx", html, "__EVENTTARGET=" + HttpUtility.UrlEncode(link) + "&ddlOrgKuang=K1&ddlOrgDui=all", out headers);
+				PostBack(cookies, port, "pc_pro_moni_link.aspx", html, "__EVENTTARGET=" + HttpUtility.UrlEncode(link) + "&ddlOrgKuang=K1&ddlOrgDui=all", out headers);
 				Assert.Contains("Pc_Pro_Moni_Daily.aspx?Level=0&Date=2024-03-01&OrgID=K1", headers["Location"]);
-				string html = Send(new CookieContainer(), port, "RptWebForms/SaveData.aspx", "SQL=" + HttpUtility.UrlEncode("update pc_rpt_item_event set remarks = null where rpt_id = '0000000022'"), out status);
-				Assert.Contains("用户信息不存在", html);
-				Assert.DoesNotContain("OleDb is not implemented", html);
 			}
 			finally
 			{
@@ -267,10 +264,12 @@ namespace OPC.Web.Tests
 			try
 			{
 				HttpStatusCode status;
-				string html = Send(new CookieContainer(), port, "shenpi_word.aspx", null, out status);
+				CookieContainer cookies = new CookieContainer();
+				Send(cookies, port, "Aspxfromasp.aspx", "ixWSID=OPC&ixUser_userID=1&ixuser_username=tester", out status);
+				string html = Send(cookies, port, "shenpi_word.aspx", null, out status);
 				Assert.Equal(HttpStatusCode.OK, status);
 				WebHeaderCollection headers;
-				byte[] body = PostBack(port, "shenpi_word.aspx", html, "word=", out headers);
+				byte[] body = PostBack(cookies, port, "shenpi_word.aspx", html, "word=", out headers);
 				string charset = Regex.Match(headers["Content-Type"], "charset=([^;]+)").Groups[1].Value;
 				Assert.Contains("老井转注累积增液", Encoding.GetEncoding(charset).GetString(body));
 				Assert.Single(headers.GetValues("Content-Disposition").Distinct());
@@ -279,6 +278,24 @@ namespace OPC.Web.Tests
 			{
 				host.Stop();
 				File.Delete(page);
+			}
+		}
+
+		[Fact]
+		public void SaveDataRunsNoStatementWithoutLogin()
+		{
+			int port;
+			WebHost host = StartHost(out port);
+			try
+			{
+				HttpStatusCode status;
+				string html = Send(new CookieContainer(), port, "RptWebForms/SaveData.aspx", "SQL=" + HttpUtility.UrlEncode("update pc_rpt_item_event set remarks = null where rpt_id = '0000000022'"), out status);
+				Assert.Contains("用户信息不存在", html);
+				Assert.DoesNotContain("OleDb is not implemented", html);
+			}
+			finally
+			{
+				host.Stop();
 			}
 		}
 
