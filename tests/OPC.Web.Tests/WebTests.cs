@@ -282,24 +282,6 @@ namespace OPC.Web.Tests
 		}
 
 		[Fact]
-		public void SaveDataRunsNoStatementWithoutLogin()
-		{
-			int port;
-			WebHost host = StartHost(out port);
-			try
-			{
-				HttpStatusCode status;
-				string html = Send(new CookieContainer(), port, "RptWebForms/SaveData.aspx", "SQL=" + HttpUtility.UrlEncode("update pc_rpt_item_event set remarks = null where rpt_id = '0000000022'"), out status);
-				Assert.Contains("用户信息不存在", html);
-				Assert.DoesNotContain("OleDb is not implemented", html);
-			}
-			finally
-			{
-				host.Stop();
-			}
-		}
-
-		[Fact]
 		public void GetContrlDataRunsItsQueryOnlyAfterLogin()
 		{
 			int port;
@@ -324,16 +306,18 @@ namespace OPC.Web.Tests
 		}
 
 		[Fact]
-		public void WellPagesRunNoQueryWithoutLogin()
+		public void PagesRunNoRequestWithoutLogin()
 		{
 			int port;
 			WebHost host = StartHost(out port);
 			try
 			{
-				foreach (string page in new string[] { "pc_pro_well_hot_washing_frame2", "pc_pump_diagnostic_frame2", "pc_pump_para_adjust_record" })
+				string save = "SQL=" + HttpUtility.UrlEncode("update pc_rpt_item_event set remarks = null where rpt_id = '0000000022'");
+				foreach (string[] page in new string[][] { new string[] { "RptWebForms/SaveData", save }, new string[] { "NewF/WebForms/pc_pro_well_hot_washing_frame2", null },
+					new string[] { "NewF/WebForms/pc_pump_diagnostic_frame2", null }, new string[] { "NewF/WebForms/pc_pump_para_adjust_record", null } })
 				{
 					HttpStatusCode status;
-					string html = Send(new CookieContainer(), port, "NewF/WebForms/" + page + ".aspx", null, out status);
+					string html = Send(new CookieContainer(), port, page[0] + ".aspx", page[1], out status);
 					Assert.Contains("用户信息不存在", html);
 					Assert.DoesNotContain("OleDb is not implemented", html);
 				}
